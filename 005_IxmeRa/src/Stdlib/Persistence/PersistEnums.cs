@@ -1,0 +1,34 @@
+using System;
+
+namespace IxmeRa.Stdlib.Persistence
+{
+	/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistFlags/class' />
+	[Flags]
+	public enum PersistFlags
+	{
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistFlags/None/field' />
+		None				= 0x00,
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistFlags/TrackButDontPersist/field' />
+		TrackButDontPersist	= 0x02,
+		// no referring bits - recorded with data
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistFlags/TrackReference/field' />
+		TrackReference		= 0x08,
+		// no deref bits - data stored with reference
+		// OR'd across all reference users for reference tracking
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistFlags/ForwardReference/field' />
+		ForwardReference	= 0x20
+	}
+
+	/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/class' />
+	public enum PersistPriority
+	{
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/Last/field' />
+		Last = 0, 
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/None/field' />
+		None = 1, 
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/High/field' />
+		High = 2, 
+		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/First/field' />
+		First = 3
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Linq;
+using IxmeRa.Stdlib.Collections;
+
+namespace IxmeRa.Stdlib {
+	public class TrackedThread {
+		static bool _addExecutingThread=true;
+		static readonly List<Thread> _all = new List<Thread>();
+		public readonly Thread Thread;
+		
+		public TrackedThread(string name, ThreadStart ts) {
+			// We can only figure out who started the app when the first tracked thread is started
+			if (_addExecutingThread) {
+				_addExecutingThread = false;
+				_all.AddOnce(Thread.CurrentThread);
+				}
+				
+			// Threads that have finished are pruned here so the list does not grow without bound.
+			CleanUpUnused();
+			
+			Thread = new Thread(ts) { Name=name };
+			// Not yet started, but it counts as tracked at once; CleanUpUnused removes threads
+			// that are not alive, so a thread that is never started is dropped by the next
+			// cleanup.
+			_all.Add(Thread);
+			}
+
+		public bool IsBackground {
+			get { return Thread.IsBackground; }
+			set { Thread.IsBackground = value; }
+			}
+			
+		public static IEnumerable<Thread> IterateAll() {
+			// Change-during-iteration is exception
+			CleanUpUnused();
+			
+			// The list is shared with no lock, so creating a tracked thread while this enumerates
+			// makes it throw.
+			foreach (var t in _all)
+				yield return t;
+			}
+			
+		static void CleanUpUnused() {
+			_all.RemoveAll(t => !t.IsAlive);
+			}
+
+		public void Start() 	{			Thread.Start();		}
+		public void Abort() 	{			Thread.Abort();		}
+		public bool Join(TimeSpan ts) { return Thread.Join(ts);	}
+		public void Join() 		{			Thread.Join();		}
+		}
+	}

@@ -1,0 +1,13 @@
+using IxmeRa.Stdlib;
+
+namespace IxmeRa.Core
+{
+    /// <summary>
+    /// [EnableTypeLookup] marks this enum for lookup by name.
+    /// </summary>
+    [EnableTypeLookup]
+    public enum AllowedMeasurementScales
+    {
+        Any, Absolute, Categorical, Quantitative, None
+    }
+}

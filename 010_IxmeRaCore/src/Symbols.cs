@@ -1,0 +1,18 @@
+namespace IxmeRa.Core
+{
+    public enum Symbols
+    {
+        /// <summary>
+        /// Default shares the value 9 with Circle, so the two compare equal.
+        /// </summary>
+        Default = 9, None = -1,
+        First = 0, Cross = First, Star = 1, Dot = 2, Plus = 3, 
+        Backslash = 4, Slash = 5, VLine = 6, HLine = 7,
+        Square = 8, Circle = 9, Triangle = 10, Diamond = 11,
+        /// <summary>
+        /// First and Last bound the drawable symbols for iteration. None, at -1, lies outside that
+        /// range.
+        /// </summary>
+        Last = Diamond
+    }
+}

@@ -1,0 +1,715 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Xml;
+using IxmeRa;
+using System.Xml.Serialization;
+using IxmeRa.Stdlib;
+
+namespace IxmeRa.XML {
+
+    #region Report classes
+    /// <summary>
+    /// Root of a report layout; build it through XML below and then call InitialiseBlockDepths.
+    /// </summary>
+    [XmlRoot(ElementName = "report")]
+    public class ReportDefinition {
+	
+	[XmlAttribute("title")]
+	public string Title;
+
+	[XmlAttribute("tab")]
+	public string Tab;
+
+	[XmlElement("section")]
+	public readonly List<Section> Sections = new List<Section>();
+
+	/// <summary>
+	/// Top-level sections start at depth 1; nested depths follow from which sections carry labels.
+	/// </summary>
+	public void InitialiseBlockDepths() {
+	    foreach (Section s in Sections)
+		s.SetBlockDepth(1);
+	}
+
+	public abstract class Block {
+	    [XmlAttribute("id")]
+	    public string Id;
+	    [XmlAttribute("label")]
+	    public string Label;
+	    [XmlAttribute("value")]
+	    public string Value;
+	    [XmlAttribute("visible")]
+	    public string Visible;
+
+	    /// <summary>
+	    /// Not read from XML and not assigned by the code here.
+	    /// </summary>
+	    [XmlIgnore]
+	    public Section Section { get; internal set; }
+
+	}
+
+	public class Section : Block {
+	    //The depth of this section.  Depth begins at 1.
+	    [XmlIgnore]
+	    public int Depth { get; private set; }
+
+	    [XmlAttribute("anchorToBottom")]
+	    public bool AnchorToBottom;
+	    [XmlAttribute("marginBottom")]
+	    public int MarginBottom;
+	    [XmlAttribute("subtitle")]
+	    public string Subtitle;
+
+	    [XmlElement("chart", typeof(Chart)),
+	     XmlElement("table", typeof(Table)),
+	     XmlElement("section", typeof(Section)),
+	     XmlElement("crosstab", typeof(Crosstab))]
+	    public readonly List<Block> All = new List<Block>();
+
+	    /// <summary>
+	    /// Only Section children recurse; charts, tables and crosstabs carry no depth.
+	    /// </summary>
+	    public void SetBlockDepth(int depth) {
+		this.Depth = depth;
+
+		int childDepth;
+		// A null label is treated the same as an empty one.
+		if ( string.IsNullOrEmpty(this.Label) ) {
+		    //This block is untitled, so does not
+		    //increase in depth.
+		    childDepth = depth;
+		} else {
+		    //This block is titled, so it constists
+		    //of a title and its blocks, and hence
+		    //it is of a greather depth than its 
+		    //children.
+		    childDepth = depth + 1;
+		}
+
+		foreach (Block b in All) {
+		    Section child = b as Section;
+		    if (child != null)
+			child.SetBlockDepth(childDepth);
+		}
+	    }
+	}
+
+	public class Chart : Block {
+	    
+	    public enum ShowAxes { Default, None, OnEdges, OnLeftEdge }
+	    public enum ShowLegend { @false, @true, Global }
+	    public enum ChartCellFlowLayoutDirection { across, down }
+
+	    //Typical charts would use one of the layout 
+	    //cells below as their root. The <plot>s must
+	    //be the only elements in cells.
+	    //We can't use an abstract base class, as
+	    //XML serialisation doesn't seem to like it.
+	    //We also can't use xmlincludes on <plot>,
+	    //as .NET will only look at includes on
+	    //top-level objects, not array members.
+	    [XmlElement("cell", typeof(ChartCell)),
+	     XmlElement("cellWithEdges", typeof(ChartCellWithEdgesLayout)),
+	     XmlElement("cellList", typeof(ChartCellListLayout)),
+	     XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
+	     XmlElement("cellGrid", typeof(ChartCellGridLayout))]
+	    public ChartCell Root;
+
+	    #region Chart cell type definitions
+
+	    //A chart within a template consists of a series of
+	    //cells. These cells are either plots or layout cells.
+
+	    //ChartCell is the base of all the chart cells.
+	    public class ChartCell {
+
+		[XmlAttribute("visible")]
+		public string Visible;
+		    
+		[XmlAttribute("value")]
+		public string Value;
+
+		/// <summary>
+		/// Expects "x:y"; e.g. "4:3" gives AspectRatio 1.333. Anything without exactly one colon
+		/// fails the assertion, and non-numeric parts throw from double.Parse.
+		/// </summary>
+		[XmlAttribute("aspectRatio")]
+		public string AspectRatioProxy {
+		    get { return strRatio; }
+		    set { 
+			strRatio = value;
+			string[] xy = value.Split(':');
+			Verify.Assert(xy.Length == 2);
+			this.AspectRatio 
+			    = double.Parse(xy[0]) / double.Parse(xy[1]); 
+		    }
+		}
+
+		private string strRatio;
+
+		/// <summary>
+		/// Stays 1 when the aspectRatio attribute is absent, since the setter above never runs.
+		/// </summary>
+		public double AspectRatio = 1;
+
+		/// <summary>
+		/// float.MaxValue marks a width that was not given in the XML.
+		/// </summary>
+		[XmlAttribute("width")]
+		public float Width = float.MaxValue; 
+
+		[XmlAttribute("height")]
+		public float Height = float.MaxValue;
+
+		[XmlAttribute("omitIfEmpty")]
+		public bool OmitIfEmpty = true;
+		    
+		[XmlElement("plot", typeof(ChartCellPlot))]
+		public readonly List<ChartCellPlot> Plots
+		    = new List<ChartCellPlot>();
+
+		public class ChartCellPlot {
+		    [XmlAttribute("showLegend")]
+		    public ShowLegend Legend;
+		    [XmlAttribute("orientation")]
+		    public Orientation Orientation;
+		    [XmlAttribute("visible")]
+		    public string Visible;
+		    [XmlAttribute("value")]
+		    public string Value;
+
+		    [XmlAttribute("type")]
+		    public string Type;
+
+		    Type _resolvedType;
+		    /// <summary>
+		    /// The lookup result is cached only when it is non-null, so a failed lookup is retried
+		    /// on each access.
+		    /// </summary>
+		    public Type ResolvedType {
+			get {
+			    return _resolvedType
+				?? (_resolvedType
+				    = TypeLookup.Find(Type));
+			}
+		    }
+
+		    [XmlElement("xAxis", typeof(Axis))]
+		    public Axis XAxis = new Axis();
+		    [XmlElement("yAxis", typeof(Axis))]
+		    public Axis YAxis = new Axis();
+
+		    [XmlAttribute("alignMargins")]
+		    public bool AlignMargins = true;
+
+		    //We don't makre this private and use a property,
+		    //as serialisation doesn't work with properties.
+		    public class Axis {
+		    
+			//The name of the axis we want to merge this
+			//one with, if any.
+			[XmlAttribute("merge")]
+			public ChartMergeAxisTypes Merge;
+
+			[XmlAttribute("visible")]
+			public AxisVisibleState Visible = AxisVisibleState.unspecified;
+
+		    }
+
+		}
+	    }
+
+	    public class ChartCellGridLayout : ChartCell {
+		[XmlAttribute("showAxes")]
+		public ShowAxes Axes;
+		//Indicates whether this grid should be filled
+		//diagonally - EXPERIMENTAL
+		[XmlAttribute("diagonal")]
+		public string Diagonal;
+
+		[XmlElement("cell", typeof(ChartCell)),
+		 XmlElement("cellWithEdges", typeof(ChartCellWithEdgesLayout)),
+		 XmlElement("cellList", typeof(ChartCellListLayout)),
+		 XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
+		 XmlElement("cellGrid", typeof(ChartCellGridLayout))]
+		public ChartCell Cell;
+		
+	    }
+	    
+	    //If neither Width not Height is specified: probably make it
+	    //as tall as needed to display
+	    public class ChartCellFlowLayout : ChartCell {
+
+		[XmlAttribute("showAxes")]
+		public ShowAxes Axes;
+
+		[XmlAttribute("direction")]
+		public ChartCellFlowLayoutDirection Direction;
+		    
+
+		//expand cells to fill available space
+		//in one axis (width if across, height if down).
+		//This is equivalent to aligning to smallest width/height
+		//(i.e. the largest chart) then keeping that axis
+		//of all subsequent cells at the same size.
+		[XmlAttribute("padding")]
+		public bool Padding = true;
+
+		//Break to a new layout direction at this depth of nesting.
+		[XmlAttribute("breakAt")]
+		public int BreakAt = int.MaxValue;
+
+		[XmlElement("cell", typeof(ChartCell)),
+		 XmlElement("cellWithEdges", typeof(ChartCellWithEdgesLayout)),
+		 XmlElement("cellList", typeof(ChartCellListLayout)),
+		 XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
+		 XmlElement("cellGrid", typeof(ChartCellGridLayout))]
+		public readonly List<ChartCell> Cells = new List<ChartCell>();
+
+	    }
+
+	    public class ChartCellListLayout : ChartCell {
+
+		[XmlAttribute("direction")]
+		public ChartCellFlowLayoutDirection Direction;
+
+		[XmlElement("cell", typeof(ChartCell)),
+		 XmlElement("cellWithEdges", typeof(ChartCellWithEdgesLayout)),
+		 XmlElement("cellList", typeof(ChartCellListLayout)),
+		 XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
+		 XmlElement("cellGrid", typeof(ChartCellGridLayout))]
+		public readonly List<ChartCell> Cells = new List<ChartCell>();
+	    }
+
+	    public class ChartCellWithEdgesLayout : ChartCell {
+
+		[XmlElement("cell", typeof(ChartCell)),
+		 XmlElement("cellWithEdges", typeof(ChartCellWithEdgesLayout)),
+		 XmlElement("cellList", typeof(ChartCellListLayout)),
+		 XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
+		 XmlElement("cellGrid", typeof(ChartCellGridLayout))]
+		public ChartCell CentreCell;
+
+		//We'd like this to be a ChartCellListLayout,
+		//But this causes confusion when serialising
+		//the 'direction' attribute.
+		public class ChartCellList {
+		    [XmlElement("cell", typeof(ChartCell)),
+		     XmlElement("cellWithEdges", typeof(ChartCellWithEdgesLayout)),
+		     XmlElement("cellList", typeof(ChartCellListLayout)),
+		     XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
+		     XmlElement("cellGrid", typeof(ChartCellGridLayout))]
+		    public readonly List<ChartCell> Cells = new List<ChartCell>();
+		}
+
+		[XmlElement("right", typeof(ChartCellList))]
+		public ChartCellList CellsRight;
+		[XmlElement("above", typeof(ChartCellList))]
+		public ChartCellList CellsAbove;
+	    }
+	    #endregion
+	}
+
+	public class AdditionalValue {
+	    [XmlAttribute("name")]
+	    public string Name;
+	    [XmlAttribute("value")]
+	    public string Value;
+	}
+
+	public class Table : Block {
+
+	    public enum Orientations { horizontal, vertical }
+
+	    /// <summary>
+	    /// Readonly and built in the constructor; the serialiser fills it through Add, which sets
+	    /// each row's back reference.
+	    /// </summary>
+	    [XmlElement("row")]
+	    public readonly TableElementCollection<Row> Rows;
+
+	    /// <summary>
+	    /// A "columnDatabar" element yields a ColumnDatabar, which starts with a span of 2.
+	    /// </summary>
+	    [XmlElement("column", typeof(Column)),
+	     XmlElement("columnDatabar", typeof(ColumnDatabar))]
+	    public readonly TableElementCollection<Column> Columns;
+
+	    [XmlAttribute("orientation")]
+	    public Orientations Orientation;
+
+	    [XmlAttribute("format")]
+	    public string Format;
+
+	    //The child table element types
+	    //must be able to back refer to this table.
+	    public class TableElementCollection<T> : IEnumerable<T>
+		where T : TableElement {
+
+		public readonly Table Table;
+
+		private readonly List<T> al = new List<T>();
+
+		public TableElementCollection(Table _td) {
+		    this.Table = _td;
+		}
+
+		public int Count {
+		    get { return al.Count; }
+		}
+
+		public T this[int i] {
+		    get { return al[i]; }
+		}
+
+		/// <summary>
+		/// Add is the only way in, so every element held knows its table.
+		/// </summary>
+		public void Add(T t) {
+		    al.Add(t);
+		    t.Table = Table;
+		}
+
+		IEnumerator<T> IEnumerable<T>.GetEnumerator() {
+		    return al.GetEnumerator();
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
+		    return al.GetEnumerator();
+		}
+
+
+	    }
+
+	    public abstract class TableElement {
+		[XmlIgnore]
+		public Table Table { get; internal set; }
+	    }
+	    
+	    public class Note {
+		[XmlAttribute("value")]
+		public string Text;
+		[XmlAttribute("visible")]
+		public string Visible;
+		[XmlAttribute("selectorIndex")]
+		public int SelectorIndex = -1;
+	    }
+
+	    public class Row : TableElement {
+		[XmlAttribute("label")]
+		public string Label;
+		[XmlAttribute("value")]
+		public string Value;
+		[XmlAttribute("title")]
+		public string Title;
+		[XmlElement("additionalValue", typeof(AdditionalValue))]
+		public AdditionalValue[] AdditionalValues;
+		[XmlAttribute("format")]
+		public string Format;
+		[XmlAttribute("visible")]
+		public string Visible;
+		[XmlAttribute("highlight")]
+		public string Highlight;
+		[XmlAttribute("warning")]
+		public string HighlightAsWarning;
+		[XmlAttribute("total")]
+		public bool IsTotal;
+	    }
+
+	    public class Column : TableElement {
+
+		public enum Alignments { @default, left, right, centre };
+
+		public enum ColumnStyles { @default, label };
+
+		[XmlAttribute("label")]
+		public string Label;
+		[XmlAttribute("style")]
+		public ColumnStyles Style;
+		[XmlAttribute("value")]
+		public string Value;
+		[XmlAttribute("visible")]
+		public string Visible;
+		[XmlAttribute("format")]
+		public string Format;
+		[XmlAttribute("divider")]
+		public bool HasDivider;
+		[XmlAttribute("align")]
+		public Alignments Align;
+		[XmlAttribute("headerAlign")]
+		public Alignments HeaderAlign;
+		[XmlElement("note", typeof(Note))]
+		public Note[] Notes;
+		[XmlAttribute("styles")]
+		public string StylesMapName;
+		[XmlAttribute("selector")]
+		public string Selector;
+		[XmlAttribute("selectorAppliesWhen")]
+		public string SelectorAppliesWhen;
+		/// <summary>
+		/// Number of grid columns this column occupies; an explicit span attribute overrides the
+		/// default.
+		/// </summary>
+		[XmlAttribute("span")]
+		public int Span = 1;
+
+	    }
+
+	    public class ColumnDatabar : Column {
+		public ColumnDatabar() {
+		    Span = 2;
+		}
+	    }
+
+	    public Table() {
+		Rows = new TableElementCollection<Row>(this);
+		Columns = new TableElementCollection<Column>(this);
+	    }
+
+	    /// <summary>
+	    /// Yields a single blank Row when no rows are defined, so callers always see at least one
+	    /// row.
+	    /// </summary>
+	    public IEnumerable<Row> IteratorRowsOrDummy{
+		get {
+		    if (Rows.Count > 0) {
+			foreach ( Row r in Rows ) {
+			    yield return r;
+			}
+		    } else {
+			//Create a row representing the conventional
+			//total row.
+			yield return new Row();
+		    }
+		}
+	    }
+	}
+
+	public class Crosstab : Block {
+	    [XmlElement("additionalValue", typeof(AdditionalValue))]
+	    public AdditionalValue[] AdditionalValues;
+
+	    [XmlAttribute("total")]
+	    public string TotalValue;
+
+	    [XmlElement("rows")]
+	    public Dimension Rows{get; set;}
+	    [XmlElement("columns")]
+	    public Dimension Columns{get; set;}
+
+	    [XmlAttribute("format")]
+	    public string Format;
+
+	    [XmlElement("cell", typeof(CrosstabCell))]
+	    public readonly List<CrosstabCell> Cells
+		= new List<CrosstabCell>();
+
+	    /// <summary>
+	    /// Rows and Columns are never null even when the XML omits those elements.
+	    /// </summary>
+	    public Crosstab() {
+		Rows = new Dimension();
+		Columns = new Dimension();
+	    }
+
+	    public abstract class CrosstabElement {
+	    }
+
+	    public class Dimension : CrosstabElement {
+		[XmlAttribute("levels")]
+		public string Levels;
+		[XmlAttribute("totalsVisible")]
+		public string TotalsVisible;
+		[XmlAttribute("totals")]
+		public string Totals;
+		[XmlAttribute("label")]
+		public string Label;
+
+		/// <summary>
+		/// Both null and empty count as no totals.
+		/// </summary>
+		public bool HasTotals {
+		    get{return !string.IsNullOrEmpty(Totals);}
+		}
+
+		[XmlElement("fixedLevel")]
+		public readonly List<FixedLevel> FixedLevels 
+		    = new List<FixedLevel>();
+
+		public class FixedLevel : CrosstabElement {
+		    [XmlAttribute("label")]
+		    public string Label;
+		}
+
+	    }
+
+	    public class CrosstabCell : CrosstabElement {
+		[XmlAttribute("label")]
+		public string Label;
+		[XmlAttribute("value")]
+		public string Value;
+		[XmlAttribute("format")]
+		public string Format;
+		[XmlAttribute("visible")]
+		public string Visible;
+		/// <summary>
+		/// Both flags default to true, so a cell shows on totals unless the XML turns it off.
+		/// </summary>
+		[XmlAttribute("showOnRowTotal")]
+		public bool showOnRowTotal = true;
+		[XmlAttribute("showOnColumnTotal")]
+		public bool showOnColumnTotal = true;
+	    }
+
+
+	}
+
+
+	//This allows us to lazy access the parent class, even
+	//though our reporting declarations are created within it.
+	public static readonly ValidatingXMLReader<ReportDefinition> XML 
+	    = new ValidatingXMLReader<ReportDefinition>();
+    }
+
+
+
+    #endregion
+}
+
+namespace IxmeRa.XML {
+
+    /// <summary>
+    /// Excluded from type lookup.
+    /// </summary>
+    [DisableTypeLookup]
+    public class AnalysisResources {
+
+	public readonly Type AnalysisType;
+
+	public AnalysisResources(Type type) {
+	    AnalysisType = type;
+	}
+
+	RibbonDefinition _ribbon;
+	public RibbonDefinition Ribbon {
+	    get {
+		// ReadFromDisk forces a fresh parse on every access; while it returns false the first
+		// parse is kept.
+		if (_ribbon == null || ReadFromDisk) {
+		    _ribbon = RibbonDefinition.LoadXML(
+			new XmlTextReader
+			    (new StringReader( GetXML("Ribbon") )),
+			AnalysisType);
+		}
+		return _ribbon;
+	    }
+	}
+
+	UI.UIDefinition _ui;
+	public UI.UIDefinition UI {
+	    get {
+		if (_ui == null || ReadFromDisk) {
+		    _ui = IxmeRa.XML.UI.UIDefinition.XML.Deserialise(GetXML("UI"));
+		}
+		return _ui;
+	    }
+	}
+
+	UI.StringsDefinition _strings;
+	public UI.StringsDefinition Strings {
+	    get {
+		// Unlike Ribbon, UI and Report, strings are cached even when ReadFromDisk is set, so the
+		// parent chain is built only once.
+		if (_strings == null) {
+		    _strings = IxmeRa.XML.UI.StringsDefinition.XML.Deserialise(GetXML("Resources"));
+
+		    //Allow parent analysis to provide strings.
+		    Type parent = AnalysisType.BaseType;
+		    UI.StringsDefinition child = _strings;
+		    // Walks every base type up to object, so each ancestor analysis must expose a static
+		    // "Resources" field and its own "Resources" string XML, or this chain fails part way.
+		    while (parent != typeof(object))
+		    {
+			// Each parent's Strings getter builds its own chain, so the links set below re-assign
+			// the same Parent values that parent already holds.
+			UI.StringsDefinition ps
+			    = GetResources(parent).Strings;
+			// Chains child to parent so lookups can fall back to the nearer ancestor first, then
+			// further ancestors.
+			child.Parent = ps;
+			child = ps;
+			parent = parent.BaseType;
+		    }
+
+		}
+		return _strings;
+	    }
+	}
+
+	public static AnalysisResources GetResources(Type t) {
+	    // Throws if the type has no static field named "Resources", whether public or not, or if
+	    // that field is not an AnalysisResources.
+	    return (AnalysisResources)t
+		 .GetField("Resources",
+			   System.Reflection.BindingFlags.Static
+			   | System.Reflection.BindingFlags.Public
+			   | System.Reflection.BindingFlags.NonPublic)
+			   .GetValue(null);
+	}
+
+	ReportDefinition _report;
+	public ReportDefinition Report {
+	    get {
+		if (_report == null || ReadFromDisk) {
+		    _report = ReportDefinition.XML.Deserialise(GetXML("Report"));
+		    // Depths are set only here after deserialising; a ReportDefinition built any other way
+		    // has every section at depth 0.
+		    _report.InitialiseBlockDepths();
+		}
+		return _report;
+	    }
+	}
+
+	/// <summary>
+	/// Always false, so every cached definition is parsed at most once per AnalysisResources
+	/// instance.
+	/// </summary>
+	static bool ReadFromDisk { get { return false; } }
+	
+
+	string GetXML(string suffix) {
+	    return GetXML(suffix, AnalysisType);
+	}
+
+	public static string GetXML(string suffix, Type type) {
+
+	    // Resource name is the analysis type's simple name, the suffix, then "XML"; e.g. type
+	    // "Regression" with suffix "Report" looks up "RegressionReportXML" in the type's own
+	    // assembly.
+	    string finalResource = type.Name + suffix + "XML";
+
+	    string resource
+		= Resources.GetResourceString(type.Assembly, finalResource);
+
+	    // A missing resource fails here with the resource and assembly named, rather than passing
+	    // null on to a deserialiser.
+	    Verify.Assert(resource != null, string.Format(
+		    "Cannot locate analysis resources for {0} in assembly {1}",
+		    finalResource, type.Assembly.FullName));
+
+	    return resource;
+	}
+    }
+
+    /// <summary>
+    /// T is the analysis type whose assembly and name locate the resources.
+    /// </summary>
+    public class Resources<T> : AnalysisResources {
+
+	public Resources() : base(typeof(T)) {
+	}
+
+    }
+}
