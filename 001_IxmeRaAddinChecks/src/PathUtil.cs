@@ -122,8 +122,13 @@ namespace IxmeRa.AddinChecks {
       StringBuilder sb = new StringBuilder(520);
       // GetLongPathName returns 0 on failure, such as a missing file, so the expanded path is used
       // unchanged; a result longer than the buffer also leaves it unchanged.
-      if (GetLongPathName(path, sb, sb.Capacity) > 0) {
-        path = sb.ToString();
+      try {
+        if (GetLongPathName(path, sb, sb.Capacity) > 0) {
+          path = sb.ToString();
+        }
+      } catch (EntryPointNotFoundException) {
+        // Mono outside Windows has no GetLongPathName, and no 8.3 names to expand.
+      } catch (DllNotFoundException) {
       }
       return path.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
     }

@@ -1,26 +1,6 @@
 namespace IxmeRa.AddinChecks {
   using Microsoft.Win32;
 
-  /// <summary>
-  /// Fixed marks a finding that was repaired during the run, as opposed to only reported.
-  /// </summary>
-  public enum CheckSeverity {
-    Info,
-    Warning,
-    Error,
-    Fixed,
-  }
-
-  /// <summary>What launched the run.</summary>
-  public enum SessionKind {
-    AddIn,
-    Loader,
-    Utility,
-    Launcher,
-    Check,
-    TroubleShooter,
-  }
-
   public interface ICheckReport {
     void Add(CheckSeverity severity, string code, string title, string detail);
     /// <summary>

@@ -337,7 +337,7 @@ namespace IxmeRa.AddinChecks
 				if (_registry.DeleteSubKeyTree(chosen.Hive, chosen.View, root))
 				{
 					report.Fixed("com.taskpane-stray-removed",
-						"Removed a task pane registration for another copy of Ixmera",
+						"Removed a task pane registration for another build of Ixmera",
 						where + " Excel would have used it instead of the installed one.");
 					return true;
 				}
