@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using IxmeRa.AddinChecks;
-using IxmeRa.TroubleShooter.WebServices;
+using IxmeRa.ExcelAddin.AdminWebServices;
 using Microsoft.Win32;
 
 namespace IxmeRa.TroubleShooter

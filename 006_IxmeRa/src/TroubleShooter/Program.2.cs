@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using IxmeRa.AddinChecks;
-using IxmeRa.PackageSelf;
 
 namespace IxmeRa.TroubleShooter {
  public static class RegistryHelpers {

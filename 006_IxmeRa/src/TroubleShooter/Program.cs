@@ -445,7 +445,7 @@ namespace IxmeRa.TroubleShooter
 				var rootKeyPath = @"PackagedCom\Package\" + package + @"\" + key;
 
 				// 1. Locate the HKCR\PackagedCom\Package\<package>\key\value path (where value is Win32Path or Win64Path)
-				var windowsAppsPath = RegistryHelpers.GetRegKey(Microsoft.Win32.RegistryHive.ClassesRoot, rootKeyPath, value, RegistryHelpers.RegSAM.WOW64_64Key) as string;
+				var windowsAppsPath = new WindowsRegistry().GetValue(Microsoft.Win32.RegistryHive.ClassesRoot, Microsoft.Win32.RegistryView.Registry64, rootKeyPath, value) as string;
 
 				// 2. Then get the path of the app (e.g. C:\Program Files\Microsoft Office\Root)
 				var pathToPackageRoot = GetPackagePathByFullName(package);
@@ -483,7 +483,7 @@ namespace IxmeRa.TroubleShooter
 			CheckIfExcelInstalled(progress, "Excel CTR 64-bit", @"SOFTWARE\Microsoft\Office\ClickToRun\REGISTRY\MACHINE\Software\Classes\TypeLib\{00020813-0000-0000-C000-000000000046}\1.9\0\win64", Microsoft.Win32.RegistryHive.LocalMachine);
 			
 			// AppStore paths
-			foreach (var package in RegistryHelpers.EnumerateKeys(Microsoft.Win32.RegistryHive.ClassesRoot, @"PackagedCom\TypeLibIndex\{00020813-0000-0000-C000-000000000046}", RegistryHelpers.RegSAM.WOW64_64Key))
+			foreach (var package in new WindowsRegistry().GetSubKeyNames(Microsoft.Win32.RegistryHive.ClassesRoot, Microsoft.Win32.RegistryView.Registry64, @"PackagedCom\TypeLibIndex\{00020813-0000-0000-C000-000000000046}"))
 			{
 				// Both bitness values are probed for every package. Only those whose file exists
 				// are logged.
@@ -513,7 +513,7 @@ namespace IxmeRa.TroubleShooter
 		{
 			// This reads the key's default value, which holds the file path. A missing key yields
 			// null, and DetermineEXEType then logs nothing.
-			var path = RegistryHelpers.GetRegKey(hive, key, (string)null, RegistryHelpers.RegSAM.WOW64_64Key) as string;
+			var path = new WindowsRegistry().GetValue(hive, Microsoft.Win32.RegistryView.Registry64, key, null) as string;
 			DetermineEXEType(progress, path, excelVersion);
 		}
 
