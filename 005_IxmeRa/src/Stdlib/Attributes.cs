@@ -6,7 +6,6 @@ using System.Management;
 using System.Reflection;
 using System.Windows.Forms;
 using IxmeRa.Stdlib.Collections;
-using IxmeRa.Stdlib.Controls;
 using IxmeRa.Stdlib.Testing;
 
 using PostSharp.Aspects;

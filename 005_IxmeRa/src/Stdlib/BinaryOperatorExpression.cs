@@ -102,10 +102,10 @@ namespace IxmeRa.Stdlib
           return string.Format("(({0}) >= ({1}))", _lhs.MemberSpecifier, _rhs.MemberSpecifier);
 
         case Operators.Is:
-          return string.Format("(({0}) is {1})", _lhs.MemberSpecifier, CodeGenerator.TypeName(_rhs.Type));
+          return string.Format("(({0}) is {1})", _lhs.MemberSpecifier, CodeGenerator.CodeGenerator.TypeName(_rhs.Type));
 
         case Operators.As:
-          return string.Format("(({0}) as {1})", _lhs.MemberSpecifier, CodeGenerator.TypeName(_rhs.Type));
+          return string.Format("(({0}) as {1})", _lhs.MemberSpecifier, CodeGenerator.CodeGenerator.TypeName(_rhs.Type));
 
         case Operators.Or:
           return string.Format("(({0}) || ({1}))", _lhs.MemberSpecifier, _rhs.MemberSpecifier);

@@ -1,4 +1,5 @@
 using System;
+using IxmeRa.Stdlib.GDI;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;

@@ -230,8 +230,8 @@ namespace IxmeRa.Stdlib
 		}
 		public static RectangleF RoundSizeToEven(this RectangleF rc)
 		{
-			float xn = (float)Maths.RoundUp((double)rc.Width, 2);
-			float yn = (float)Maths.RoundUp((double)rc.Height, 2);
+			float xn = (float)Numerical.Maths.RoundUp((double)rc.Width, 2);
+			float yn = (float)Numerical.Maths.RoundUp((double)rc.Height, 2);
 			// Any growth in size is taken off X and Y, so the right and bottom edges stay where
 			// they were.
 			return new RectangleF(rc.X - (xn - rc.Width), rc.Y - (yn - rc.Height), xn, yn);

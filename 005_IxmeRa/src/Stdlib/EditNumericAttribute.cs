@@ -1,6 +1,5 @@
 using System;
 using SWF=System.Windows.Forms;
-using ATR=IxmeRa.Stdlib.Controls;
 
 namespace IxmeRa.Stdlib {
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct)]

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using IxmeRa.Stdlib.Controls;
 using IxmeRa.Stdlib.Testing;
 using IxmeRa.Stdlib;
 

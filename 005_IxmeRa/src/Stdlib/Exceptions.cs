@@ -210,6 +210,11 @@ namespace IxmeRa.Stdlib
             return (string)(e.Data[keyPreservedStackTrace] ?? new StackTrace(e, true).StackTraceWithOffsets());
         }
 
+        public static string GetStackTraceWithOffsets(Exception e)
+        {
+            return GetExceptionStackTraceWithOffsets(e);
+        }
+
         public static string StackTraceWithOffsets(this StackTrace st)
         {
             var s = "";

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.Stdlib.Testing;
-using CodeGenerator;
+using IxmeRa.Stdlib.CodeGenerator;
 
 namespace IxmeRa.Stdlib
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Collections;
+using IxmeRa.Stdlib.GDI;
 
 namespace IxmeRa.Stdlib
 {

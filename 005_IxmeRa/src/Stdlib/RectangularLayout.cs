@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Collections;
+using IxmeRa.Stdlib.Geomerty;
 
 namespace IxmeRa.Stdlib
 {

@@ -208,7 +208,7 @@ namespace IxmeRa.Stdlib
         {
             return v == null ? default(T) : (T)ConvertToType(v, typeof(T));
         }
-        public static object ConvertToType(object v, Type t)
+        public static object ConvertToType(this object v, Type t)
         {
             if (t == typeof(bool))
             {

@@ -1,4 +1,5 @@
 using System;
+using IxmeRa.Stdlib.Debugging;
 using System.Diagnostics;
 
 namespace IxmeRa.Stdlib

@@ -2,7 +2,6 @@ using SWF=System.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using IxmeRa.Stdlib.Controls;
 using IxmeRa.Stdlib.Testing;
 using IxmeRa.Stdlib;
 

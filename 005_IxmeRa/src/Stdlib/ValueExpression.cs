@@ -99,13 +99,13 @@ namespace IxmeRa.Stdlib
     protected override string GetMemberSpecifierInternal()
     {
       // This prints the literal when there is one, otherwise the name, otherwise "null".
-      return _value != null ? CodeGenerator.SimpleValue(_value) : Name ?? "null";
+      return _value != null ? CodeGenerator.CodeGenerator.SimpleValue(_value) : Name ?? "null";
     }
 
     [CodeGenerator.Parameter(index: 1)]
     protected object ValueOrMember
     {
-      get { return new CodeGenerator.Literal(Name ?? CodeGenerator.SimpleValue(_value ?? _type)); }
+      get { return new CodeGenerator.Literal(Name ?? CodeGenerator.CodeGenerator.SimpleValue(_value ?? _type)); }
     }
 
     protected override void EnableChangeNotifications()

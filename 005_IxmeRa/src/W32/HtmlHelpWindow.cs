@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.Stdlib.W32;
 using System.Windows.Forms;
 
 namespace W32

@@ -1,6 +1,6 @@
 using System;
 
-namespace IxmeRa.StdLib.ColorSpace
+namespace IxmeRa.Stdlib.GDI
 {
 	/// <summary>
 	/// Base class of the color spaces. Holds the reference white point and angle helpers.

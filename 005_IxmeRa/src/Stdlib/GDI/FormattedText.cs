@@ -53,6 +53,11 @@ namespace IxmeRa.Stdlib.GDI
 			return strStripped;
 		}
 
+		public static string ParseString(string str, out bool fContainsCommands)
+		{
+			return StripFormatting(str, out fContainsCommands);
+		}
+
 		public static IEnumerable<Substring> Parse(string str)
 		{
 			// Each opening tag saves the enclosing style, and its closing tag restores it, so tags

@@ -1,3 +1,5 @@
+using IxmeRa.Stdlib.Testing;
+
 namespace IxmeRa.Stdlib.Geometry
 {
 	/// <summary>

@@ -256,4 +256,48 @@ namespace IxmeRa.Stdlib.Maths
 
         #endregion
     }
+
+    /// <summary>
+    /// Converts only from double or DoubleOrPercent. Converting to double or int yields the stored
+    /// Value, so a percentage gives its fraction. The int cast truncates.
+    /// </summary>
+    class DoubleOrPercentTYpeConverter : System.ComponentModel.TypeConverter
+    {
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof (double) || sourceType == typeof (DoubleOrPercent) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            if (value is DoubleOrPercent)
+                return (DoubleOrPercent) value;
+            if (value is double)
+                return new DoubleOrPercent((double) value, false);
+            
+            return base.ConvertFrom(context, culture, value);
+        }
+
+        public override bool CanConvertTo(System.ComponentModel.ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof (double) || destinationType == typeof (int) || destinationType == typeof (DoubleOrPercent) ||
+                   base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(System.ComponentModel.ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            if (value is DoubleOrPercent && destinationType == typeof (DoubleOrPercent))
+                return (DoubleOrPercent) value;
+            if (destinationType == typeof (double))
+            {
+                // Throws InvalidCastException when value is not a DoubleOrPercent.
+                DoubleOrPercent dop = (DoubleOrPercent) value;
+                return dop.Value;
+            }
+            if (destinationType == typeof (int))
+                return (int) ((DoubleOrPercent) value).Value;
+            
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
 }

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Persistence;
+using IxmeRa.Stdlib.Persistence;
+using IxmeRa.Stdlib.Testing;
 
 namespace IxmeRa.Stdlib.Numerical
 {

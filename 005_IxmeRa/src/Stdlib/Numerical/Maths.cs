@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using IxmeRa.Stdlib.Collections;
+using IxmeRa.Stdlib.Testing;
 
 
 namespace IxmeRa.Stdlib.Numerical
@@ -568,7 +569,7 @@ namespace IxmeRa.Stdlib.Numerical
         public static void Ordered(ref double d1, ref double d2)
         {
             // Where the ordering test passes, the pair is left with the smaller value in d1.
-            if (!IEEE754.Unordered(d1, d1)) Ordered<double>(ref d1, ref d2);
+            if (!IEEE754.Unordered(d1, d2)) Ordered<double>(ref d1, ref d2);
         }
         #endregion
 

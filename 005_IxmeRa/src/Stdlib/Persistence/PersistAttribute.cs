@@ -41,4 +41,22 @@ namespace IxmeRa.Stdlib.Persistence
             Member = member;
         }
     }
+
+    /// <summary>
+    /// persisted member is obsolete, and cannot be loaded if version >= VersionObsoleteAfter
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false, Inherited = true )]
+    public class PersistObsoleteAttribute : Attribute
+    {
+        readonly int versionObsoleteAfter = -1;
+        public PersistObsoleteAttribute( int v )
+        {
+            this.versionObsoleteAfter = v;
+        }
+        /// <summary>
+        /// -1 means never obsolete and maps to int.MaxValue, so callers can compare with a plain
+        /// &gt;= and no special case. Passing -1 to the constructor gives the same result.
+        /// </summary>
+        public int VersionObsoleteFrom { get { return versionObsoleteAfter == -1 ? int.MaxValue : versionObsoleteAfter; } }
+    }
 }

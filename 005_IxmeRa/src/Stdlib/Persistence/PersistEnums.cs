@@ -24,6 +24,10 @@ namespace IxmeRa.Stdlib.Persistence
 	{
 		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/Last/field' />
 		Last = 0, 
+		/// <summary>
+		/// Another name for Last: members above it are stored as soon as they are restored.
+		/// </summary>
+		Low = Last,
 		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/None/field' />
 		None = 1, 
 		/// <include file='../IxmeRa-CodeDoc.xml' path='doc/PersistPriority/High/field' />

@@ -973,7 +973,7 @@ namespace IxmeRa.Stdlib.Persistence
 
                     if (PersistentStorage.IsRestoring)
                     {
-                        foreach (var pa in Reflection.GetAttributes<PersistObsoleteMemberAttribute>(t))
+                        foreach (PersistObsoleteMemberAttribute pa in Reflection.GetAttributes<PersistObsoleteMemberAttribute>(t))
                         {
                             if (PersistentStorage.PersistentVersion < pa.Version)
                                 AddMember(new MemberValue(this, pa));

@@ -202,6 +202,79 @@ namespace IxmeRa.Stdlib.Testing {
         public static void Assert(bool f, string strMessage) { if (!f) { RaiseException(new InvalidOperationException(strMessage)); } }
         public static void Fail(string message) { RaiseException(new InvalidOperationException(message)); }
         public static void Fail(string message, System.Exception inner) { RaiseException(new InvalidOperationException(message, inner)); }
+        /// <summary>
+        /// Static, so the context is one dictionary shared by every caller in the process.
+        /// WithContext copies whatever is in it at the moment of the call.
+        /// </summary>
+        static readonly Dictionary<string, object> _context = new Dictionary<string, object>();
+
+        public static Exception WithContext(Exception e)
+        {
+            foreach(var p in _context)
+            {
+                // Data.Add throws if the exception already has an entry with the same key.
+                e.Data.Add(p.Key, p.Value);
+            }
+            return e;
+        }
+        public static Disposable PushContext(object[] values)
+        {
+            var disposables = new List<Disposable>();
+            // A null array pushes nothing and still returns a disposable.
+            if(values != null)
+            {                
+                foreach (var v in values)
+                {
+                    disposables.Add(PushContext(null, v));
+                }
+            }
+            // The inner pushes are disposed in the order they were made, and all of them run on
+            // one Dispose call.
+            return new Disposable(() =>
+            {
+                foreach (var d in disposables)
+                {
+                    d.Dispose();
+                }
+            });
+        }
+        static int _anonymousContext;
+        public static Disposable PushContext(string _name, object value)
+        {
+            // An unnamed value gets a numbered key. On a fresh state two nested unnamed pushes get
+            // "Context1" then "Context2". Disposing lowers the counter, so the next unnamed push
+            // reuses the freed number.
+            var name = _name ?? ("Context" + (++_anonymousContext));
+
+            // Remembers whether the key was already present so that disposal can restore the
+            // shadowed value instead of deleting the outer entry.
+            bool exists = _context.ContainsKey(name);
+            Object previousValue = null;
+            if (exists)
+            {
+                previousValue = _context[name];
+                _context[name] = value;
+            }
+            else
+            {
+                _context.Add(name, value);
+
+            }
+            // Disposing undoes exactly this push. Pushes should be disposed in reverse order so
+            // that each restore sees the state it replaced.
+            return new Disposable(() =>
+            {
+                if (exists)
+                {
+                    _context[name] = previousValue;
+                }
+                else
+                {
+                    _context.Remove(name);
+                }
+                if (_name == null) _anonymousContext--;
+            });
+        }
     }
 
     /// <summary>

@@ -21,6 +21,15 @@ namespace IxmeRa.Stdlib.UI
             return null;
         }
 
+        public static string GetResourceString(this Assembly a, string str)
+        {
+            var resman = GetResourcesForAssembly(a);
+            if (resman != null)
+                return resman.GetString(str);
+
+            return null;
+        }
+
         #endregion
 
         #region Image management

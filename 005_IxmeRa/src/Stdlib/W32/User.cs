@@ -1,0 +1,103 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace IxmeRa.Stdlib.W32
+{
+	/// <summary>
+	/// user32 functions and constants used by the windows, clipboard and help code.
+	/// </summary>
+	public static class User
+	{
+		public const int WM_CLOSE = 0x0010;
+		public const int WM_PAINT = 0x000F;
+		public const int WM_SETICON = 0x0080;
+		public const int WM_NOTIFY = 0x004E;
+		public const int WM_MOUSEACTIVATE = 0x0021;
+		public const int WM_SYSCOMMAND = 0x0112;
+		public const int WM_LBUTTONDOWN = 0x0201;
+		public const int WM_LBUTTONUP = 0x0202;
+		public const int WM_RBUTTONDOWN = 0x0204;
+		public const int WM_RBUTTONUP = 0x0205;
+		public const int WM_MBUTTONDOWN = 0x0207;
+		public const int WM_MBUTTONUP = 0x0208;
+
+		public const int MK_LBUTTON = 0x0001;
+		public const int MK_RBUTTON = 0x0002;
+		public const int MK_MBUTTON = 0x0010;
+
+		public const int SC_CLOSE = 0xF060;
+		public const int ICON_SMALL = 0;
+
+		public const int SW_SHOW = 5;
+		public const int SW_MINIMIZE = 6;
+		public const int SW_RESTORE = 9;
+
+		public const uint SWP_NOSIZE = 0x0001;
+		public const uint SWP_NOMOVE = 0x0002;
+
+		public const uint RDW_INVALIDATE = (uint)RDW.INVALIDATE;
+		public const uint RDW_ERASE = (uint)RDW.ERASE;
+		public const uint RDW_UPDATENOW = (uint)RDW.UPDATENOW;
+
+		[DllImport("user32", CharSet = CharSet.Auto)]
+		public static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+
+		[DllImport("user32", CharSet = CharSet.Auto)]
+		public static extern bool PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+
+		[DllImport("user32", CharSet = CharSet.Auto)]
+		public static extern int PeekMessage(ref MSG msg, IntPtr hWnd, int wMsgFilterMin, int wMsgFilterMax, int wRemoveMsg);
+
+		[DllImport("user32")]
+		public static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprcUpdate, IntPtr hrgnUpdate, RDW flags);
+
+		[DllImport("user32")]
+		public static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprcUpdate, IntPtr hrgnUpdate, uint flags);
+
+		[DllImport("user32")]
+		public static extern bool GetWindowRect(IntPtr hWnd, ref RECT rect);
+
+		[DllImport("user32")]
+		public static extern bool PrintWindow(IntPtr hWnd, IntPtr hdcBlt, int nFlags);
+
+		[DllImport("user32")]
+		public static extern bool IsWindow(IntPtr hWnd);
+
+		[DllImport("user32")]
+		public static extern int IsWindowVisible(IntPtr hWnd);
+
+		[DllImport("user32")]
+		public static extern IntPtr GetParent(IntPtr hWnd);
+
+		[DllImport("user32", CharSet = CharSet.Auto)]
+		public static extern int GetClassName(IntPtr hWnd, StringBuilder className, int maxCount);
+
+		[DllImport("user32")]
+		public static extern int GetWindowThreadProcessId(IntPtr hWnd, ref int processId);
+
+		[DllImport("user32")]
+		public static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+
+		[DllImport("user32")]
+		public static extern bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint flags);
+
+		[DllImport("user32")]
+		public static extern IntPtr SetActiveWindow(IntPtr hWnd);
+
+		[DllImport("user32")]
+		public static extern bool OpenClipboard(IntPtr hWndNewOwner);
+
+		[DllImport("user32")]
+		public static extern bool CloseClipboard();
+
+		[DllImport("user32")]
+		public static extern int CountClipboardFormats();
+
+		[DllImport("user32")]
+		public static extern bool IsClipboardFormatAvailable(int format);
+
+		[DllImport("user32")]
+		public static extern IntPtr GetClipboardData(int format);
+	}
+}
