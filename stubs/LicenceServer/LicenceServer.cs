@@ -3,7 +3,10 @@
 // answers the service's operations as a server that is up, and grants no licence: activation,
 // deactivation and every other call it does not know get a SOAP fault saying they are refused.
 //
-// Start:  mono bin/Release/LicenceServer.exe [--port 18731] [--reports DIR]
+// It also stands in for the update server, which can't be had either: given a folder (--files),
+// it serves that folder's files to GET requests, so an update is downloaded for real.
+//
+// Start:  mono bin/Release/LicenceServer.exe [--port 18731] [--reports DIR] [--files DIR]
 //         (stop it with Ctrl+C or kill); tests start it in-process: new LicenceServer(port).Start().
 // Protocol: SOAP 1.1 over HTTP POST to http://127.0.0.1:<port>/services.asmx, document/literal,
 // namespace http://services.example/_admin/services.asmx; the operation is the element in
@@ -15,7 +18,7 @@
 //   UploadCombinedx86x64MSIBuilds -> false (no build is taken)
 //   SubmitSupportReport           -> accepted; saved to --reports DIR when given
 //   anything else (activation, deactivation, ...) -> fault "... refused ..."
-// Other requests (GET) get 404.
+// GET /<name> answers with the file <name> of the --files folder; other requests get 404.
 using System;
 using System.Globalization;
 using System.IO;
@@ -34,12 +37,14 @@ namespace LicenceServer
 
 		private readonly HttpListener listener = new HttpListener();
 		private readonly string reportsFolder;
+		private readonly string filesFolder;
 		private Thread thread;
 
-		public LicenceServer(int port, string reportsFolder = null)
+		public LicenceServer(int port, string reportsFolder = null, string filesFolder = null)
 		{
 			Port = port;
 			this.reportsFolder = reportsFolder;
+			this.filesFolder = filesFolder;
 			listener.Prefixes.Add(string.Format(CultureInfo.InvariantCulture, "http://127.0.0.1:{0}/", port));
 		}
 
@@ -92,6 +97,8 @@ namespace LicenceServer
 		{
 			try
 			{
+				if (context.Request.HttpMethod == "GET" && ServeFile(context))
+					return;
 				if (context.Request.HttpMethod != "POST")
 				{
 					Send(context.Response, 404, "text/plain", "Not found");
@@ -156,6 +163,26 @@ namespace LicenceServer
 				{
 				}
 			}
+		}
+
+		/// <summary>Sends the file of the files folder the request names; false when there is none.</summary>
+		private bool ServeFile(HttpListenerContext context)
+		{
+			if (string.IsNullOrEmpty(filesFolder))
+				return false;
+			string folder = Path.GetFullPath(filesFolder);
+			string path = Path.GetFullPath(Path.Combine(folder, Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/')));
+			// Only files inside the folder are served.
+			if (!path.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !File.Exists(path))
+				return false;
+			byte[] bytes = File.ReadAllBytes(path);
+			Console.WriteLine("{0:HH:mm:ss} GET {1}, {2} bytes", DateTime.Now, context.Request.Url.AbsolutePath, bytes.Length);
+			context.Response.StatusCode = 200;
+			context.Response.ContentType = "application/octet-stream";
+			context.Response.ContentLength64 = bytes.Length;
+			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+			context.Response.Close();
+			return true;
 		}
 
 		private static string Parameter(XmlElement operation, string name)
@@ -229,21 +256,26 @@ namespace LicenceServer
 		{
 			int port = DefaultPort;
 			string reports = null;
+			string files = null;
 			for (int i = 0; i < args.Length; i += 2)
 			{
 				if (i + 1 < args.Length && args[i] == "--port")
 					port = int.Parse(args[i + 1], CultureInfo.InvariantCulture);
 				else if (i + 1 < args.Length && args[i] == "--reports")
 					reports = args[i + 1];
+				else if (i + 1 < args.Length && args[i] == "--files")
+					files = args[i + 1];
 				else
 				{
-					Console.Error.WriteLine("usage: LicenceServer.exe [--port N] [--reports DIR]");
+					Console.Error.WriteLine("usage: LicenceServer.exe [--port N] [--reports DIR] [--files DIR]");
 					return 2;
 				}
 			}
-			var server = new LicenceServer(port, reports);
+			var server = new LicenceServer(port, reports, files);
 			server.Start();
 			Console.WriteLine("Licence server stand-in at {0}; it refuses every licence. Stop with Ctrl+C.", server.Url);
+			if (files != null)
+				Console.WriteLine("Update files of {0} at http://127.0.0.1:{1}/<name>.", Path.GetFullPath(files), port);
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
 		}
