@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using Excel = Microsoft.Office.Interop.Excel;
 
 
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
     /// <summary>
     /// Dispatch-only event interface for Excel worksheets; the GUID and every DispId must match

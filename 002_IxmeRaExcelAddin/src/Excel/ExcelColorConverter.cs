@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Drawing;
 
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
   /// <summary>
   /// Utility class for converting to and from Excel RGB colour format.

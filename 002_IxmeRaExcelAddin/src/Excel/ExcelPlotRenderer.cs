@@ -31,7 +31,7 @@ using XlTickMark = Microsoft.Office.Interop.Excel.XlTickMark;
 
 #endregion
 
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
     [EnableTypeLookup]
     public abstract class ExcelPlotRenderer

@@ -5,11 +5,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Diagnostics;
 using System.Text;
-using IxmeRa.ExcelAddin.Common;
 using IxmeRa.Stdlib.Persistence;
 using IxmeRa.Stdlib.Testing;
-using Application = IxmeRa.ExcelAddin.Common.Application;
-using IxmeRa.ExcelAddin.Excel.ExcelWrapper;
 
 #endregion
 

@@ -1,4 +1,4 @@
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
     /// <summary>
     /// Contract for reports that reserve worksheet space for a given number of data rows.

@@ -5,7 +5,7 @@ using IxmeRa.Charts;
 using IxmeRa.XML;
 using IxmeRa.Stdlib;
 
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
     /// <summary>
     /// Line styles used when drawing on a device context [Windows.Forms version]

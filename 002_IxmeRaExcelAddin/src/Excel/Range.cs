@@ -11,7 +11,6 @@ using IxmeRa.Stdlib.Testing;
 using IxmeRa.Stdlib.UI;
 using System.Drawing;
 using IxmeRa.Stdlib.Debugging;
-using IxmeRa.Stdlib.Serialisation;
 using IxmeRa.Stdlib.W32;
 
 namespace IxmeRa.ExcelAddin.Excel
@@ -191,6 +190,18 @@ namespace IxmeRa.ExcelAddin.Excel
         public static Range Selection
         {
             get { return new Range(Application.Instance.Selection as Microsoft.Office.Interop.Excel.Range); }
+        }
+
+        /// <summary>
+        /// return the address A1 representation of the range
+        /// </summary>
+        public string AddressA1
+        {
+            get
+            {
+                using (LCID.Set())
+                    return _range.Address[false, false, XlReferenceStyle.xlA1, System.Reflection.Missing.Value, System.Reflection.Missing.Value];
+            }
         }
 
         public override string ToString()
@@ -1230,7 +1241,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     // afterwards, with events disabled throughout.
                     var before = Application.Instance.SelectionRange;
                     var window = Application.Instance.ActiveWindow;
-                    var scroll = Point.Empty;
+                    var scroll = System.Drawing.Point.Empty;
                     if (!window.IsNull)
                         scroll = window.ScrollOffset;
                     Microsoft.Office.Interop.Excel.Range rgSpecialCells;

@@ -48,7 +48,7 @@ namespace IxmeRa.ExcelAddin.Excel
 
 		public System.Drawing.Point ScrollOffset
 		{
-			get { using (LCID.Set()) return new Point(_window.ScrollColumn, _window.ScrollRow); }
+			get { using (LCID.Set()) return new System.Drawing.Point(_window.ScrollColumn, _window.ScrollRow); }
 			set { SetScrollOffset(value); }
 		}
 		public void SetScrollOffset(System.Drawing.Point value)

@@ -9,9 +9,10 @@ using System.Windows.Forms;
 
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
+using IxmeRa.Stdlib.Testing;
 using IxmeRa.ExcelAddin;
 
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
     using Excel = Microsoft.Office.Interop.Excel;
     using Office = Microsoft.Office.Core;
@@ -118,8 +119,9 @@ namespace IxmeRa.Excel
         /// sheet in the active workbook.
         /// </summary>
         /// <param name="strRef">A reference, which generally includes the worksheet</param>
+        /// <param name="activate">Whether the worksheet found is activated</param>
         /// <returns>a WorkbookAndSheet data structure</returns>
-        public static Worksheet ParseReference(string strRef)
+        public static Worksheet ParseReference(string strRef, bool activate)
         {
             using (LCID.Set())
             {
@@ -184,6 +186,8 @@ namespace IxmeRa.Excel
                     worksheet = Application.Instance.ActiveWorksheet;
                 }
 
+                if (activate && !worksheet.IsNull)
+                    worksheet.Activate();
                 return worksheet;
             }
         }
@@ -192,6 +196,34 @@ namespace IxmeRa.Excel
         /// Returns true if this sheet is null or not-valid
         /// </summary>
         public bool IsNull { get { return _worksheet == null; } }
+
+        /// <summary>
+        /// Called with the worksheet whose cells changed; set by the add-in.
+        /// </summary>
+        public static Action<Worksheet> WatchTriggerCallback;
+
+        /// <summary>
+        /// The watch trigger registered with the loader: hands the changed worksheet on to
+        /// WatchTriggerCallback, unless the add-in has disabled events.
+        /// </summary>
+        public static void WatchTrigger(Excel.Worksheet worksheet)
+        {
+            if (Application.DisableEventsCount == 0 && WatchTriggerCallback != null)
+                Exceptions.GuardUnexpectedExceptions(() => WatchTriggerCallback(new Worksheet(worksheet)));
+        }
+
+        /// <summary>
+        /// Whether the worksheet is visible, hidden, or very hidden.
+        /// </summary>
+        public Excel.XlSheetVisibility Visibility { get { using (LCID.Set()) { return _worksheet.Visible; } } }
+
+        /// <summary>
+        /// The worksheet qualified by its workbook, "[Book1]Sheet1"; "None" for a null worksheet.
+        /// </summary>
+        public string FullName()
+        {
+            return IsNull ? "None" : string.Format("[{0}]{1}", Workbook.Name, Name);
+        }
 
         /// <summary>
         /// Provides a **safer** method to test if a COM wrapper is pointing at a valid live object.
@@ -391,7 +423,7 @@ namespace IxmeRa.Excel
             // Activate() does not raise the add-in's sheet-activate handling by itself. Only with
             // the flag set is Application.OnSheetActivate called, and that happens after Excel has
             // activated the sheet.
-            if(fForceFireSheetActivate) Application.OnSheetActivate(_worksheet);
+            if(fForceFireSheetActivate) ((Excel.AppEvents)Application.Instance).SheetActivate(_worksheet);
         }
 
         /// <summary>
@@ -591,7 +623,7 @@ namespace IxmeRa.Excel
         /// <param name="width">Width of chart.</param>
         /// <param name="height">Height of chart.</param>
         /// <returns></returns>
-        public Chart AddChart(Excel.XlChartType type, float left, float top, float width, float height)
+        public Chart AddChart(Excel.XlChartType type, double left, double top, double width, double height)
         {
             using(LCID.Set())
             {
@@ -737,11 +769,11 @@ namespace IxmeRa.Excel
         /// resize it. The tooltip becomes the shape name, its outline is hidden and its margins are
         /// zeroed so the text sits flush.
         /// </summary>
-        internal static TextBox AddTextbox(Excel.Shapes shapes, string text, bool autoSize, string tooltip, bool transparent, Excel.XlPlacement placement = Excel.XlPlacement.xlMove)
+        internal static TextBox AddTextbox(Excel.Shapes shapes, string text, bool autoSize, string tooltip, bool transparent, Excel.XlPlacement placement = Excel.XlPlacement.xlMove, Office.MsoTextOrientation orientation = Office.MsoTextOrientation.msoTextOrientationHorizontal)
         {
             using (LCID.Set())
             {
-                Excel.Shape textbox = shapes.AddTextbox(Office.MsoTextOrientation.msoTextOrientationHorizontal, 0, 0, 10, 10);
+                Excel.Shape textbox = shapes.AddTextbox(orientation, 0, 0, 10, 10);
                 textbox.Line.Visible = Office.MsoTriState.msoFalse;
                 if (transparent)
                     textbox.Fill.Transparency = 1.0f;
@@ -797,87 +829,6 @@ namespace IxmeRa.Excel
 
         public void SetRotation(float value) { using (LCID.Set()) { _shape.Rotation = (float)value; } }
 
-        #endregion
-    }
-
-    /// <summary>
-    /// An IxmeRa wrapper class for Excel.TextBox
-    /// </summary>
-    public class TextBox
-    {
-        #region Fields
-        readonly Excel.TextBox _textbox;
-
-        public TextBox(Excel.TextBox textbox) { _textbox = textbox; }
-
-        /// <summary>
-        /// Excel returns the font colour as a double boxed in an object. It is unboxed to double
-        /// and then cast to int before being converted to a Color.
-        /// </summary>
-        public Color TextColor { get { using (LCID.Set()) { return ExcelColorConverter.FromExcelRGB((int)(double)_textbox.Font.Color); } } set { using (LCID.Set()) { _textbox.Font.Color = ExcelColorConverter.ToExcelRGB(value); } } }
-        
-        #endregion
-
-        #region Helper Functions
-
-        public Excel.TextBox COMObject { get { return _textbox; } }
-
-        public float Left { get { using (LCID.Set()) { return (float)_textbox.Left; } } set { using (LCID.Set()) { _textbox.Left = value; } } }
-        public float Top { get { using (LCID.Set()) { return (float)_textbox.Top; } } set { using (LCID.Set()) { _textbox.Top = value; } } }
-        public PointF Location { get { using (LCID.Set()) { return new PointF((float)_textbox.Left, (float)_textbox.Top); } }  set { using (LCID.Set()) { _textbox.Left = value.X; _textbox.Top = value.Y; } } }
-        public float Width { get { using (LCID.Set()) { return (float)_textbox.Width; } } set { using (LCID.Set()) { _textbox.Width = value; } } }
-        public float Height { get { using (LCID.Set()) { return (float)_textbox.Height; } } set { using (LCID.Set()) { _textbox.Height = value; } } }
-        public void Delete() { using (LCID.Set()) { _textbox.Delete(); } }
-        #endregion
-    }
-
-    /// <summary>
-    /// Custom properties are useful to track data such as a ReportId, in-case they change the name of the sheet to
-    /// a name we cannot track (its names are not unique).
-    /// </summary>
-    [DebuggerDisplay("CustomProperty {Name}={Value}")]
-    public struct CustomProperty
-    {
-        #region Static Interface
-
-        /// <summary>
-        /// Provides access to a null singleton instance.
-        /// </summary>
-        public static readonly CustomProperty Null = new CustomProperty();
-
-        #endregion
-
-        #region Fields
-        readonly Excel.CustomProperty _property;
-        #endregion
-
-        #region Constructors
-
-        public CustomProperty(Excel.CustomProperty property)
-        {
-            _property = property;
-        }
-
-        #endregion
-
-        #region Helper Functions
-        public bool IsNull { get { return _property == null; } }
-
-        public string Name
-        {
-            get { using (LCID.Set()) { return _property.Name; } }
-        }
-        public string Value
-        {
-            // A value that is not a string reads as null.
-            get { using (LCID.Set()) { return _property.Value as string; } }
-            set { using (LCID.Set()) { _property.Value = value; } }
-        }
-
-        /// <summary>
-        /// Deletes this instance.
-        /// </summary>
-        public void Delete() { using (LCID.Set()) { _property.Delete(); } }
         #endregion
     }
 }

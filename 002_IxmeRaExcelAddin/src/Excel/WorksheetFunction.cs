@@ -3,14 +3,14 @@ using System.Linq;
 using System.Reflection;
 using IxmeRa.Stdlib;
 
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
 	/// <summary>
 	/// Provides access to Excel's WorksheetFunction object, but includes language safe calls to use the functions.
 	/// </summary>
 	public struct WorksheetFunction
 	{
-		private readonly Microsoft.Office.Interop.Excel.WorksheetFunction _function;
+		internal readonly Microsoft.Office.Interop.Excel.WorksheetFunction _function;
 
 		/// <summary>
 		/// CTOR

@@ -16,7 +16,7 @@ using IxmeRa.Stdlib.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 
 
-namespace IxmeRa.Excel.UI
+namespace IxmeRa.ExcelAddin.UI
 {
 /// <summary>
 /// Task pane that edits one analysis and writes it to a worksheet report; it listens to the

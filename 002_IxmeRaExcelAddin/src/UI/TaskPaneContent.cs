@@ -1,4 +1,4 @@
-namespace IxmeRa.Excel.UI
+namespace IxmeRa.ExcelAddin.UI
 {
   using System;
   using System.Windows.Forms;

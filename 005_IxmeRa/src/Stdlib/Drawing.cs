@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Text;
 using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Geomerty;
 using IxmeRa.Stdlib.Numerical;
 
 namespace IxmeRa.Stdlib
@@ -412,6 +413,11 @@ namespace IxmeRa.Stdlib
 		{
 			// Can give negative sizes when the padding exceeds the rectangle.
 			return new Rectangle(rc.Left + padding.Left, rc.Top + padding.Top, rc.Width - padding.Left - padding.Right, rc.Height - padding.Top - padding.Bottom);
+		}
+		public static RectangleD RoundSizeToNearestInt(RectangleD rc)
+		{
+			// Only the size is rounded; the position is kept.
+			return new RectangleD(rc.Left, rc.Top, Math.Round(rc.Width), Math.Round(rc.Height));
 		}
 	}
 }

@@ -373,6 +373,37 @@ namespace IxmeRa.Stdlib
             return e;
         }
 
+        /// <summary>
+        /// Runs vm; an exception it throws is rethrown with the context values added to it.
+        /// </summary>
+        public static void AddContext(voidmethod vm, params object[] context)
+        {
+            try
+            {
+                vm();
+            }
+            catch (Exception e)
+            {
+                foreach (var value in context)
+                    e.AddContext(null, value);
+                throw e.PreserveStackTrace();
+            }
+        }
+
+        public static T AddContext<T>(methodWithReturn<T> vm, params object[] context)
+        {
+            try
+            {
+                return vm();
+            }
+            catch (Exception e)
+            {
+                foreach (var value in context)
+                    e.AddContext(null, value);
+                throw e.PreserveStackTrace();
+            }
+        }
+
         // Report unexpected exceptions that surface at top level - gives us a final backstop to log the exception somewhere
         public static void GuardUnexpectedExceptions(voidmethod vm, AddContextHandler addContextHandler = null, bool includeChecks = true)
         {

@@ -45,8 +45,11 @@ namespace Microsoft.Office.Interop.Excel
 
 	public interface TextBox
 	{
+		string Name { get; }
 		string Text { get; set; }
 		object AutoSize { get; set; }
+		object HorizontalAlignment { get; set; }
+		object VerticalAlignment { get; set; }
 		double Left { get; set; }
 		double Top { get; set; }
 		double Width { get; set; }
@@ -259,6 +262,8 @@ namespace Microsoft.Office.Interop.Excel
 			Height = (float)(lines.Length * 15 + TextFrame.MarginTop + TextFrame.MarginBottom);
 		}
 
+		object TextBox.HorizontalAlignment { get { return Get<object>(null, "HorizontalAlignment"); } set { Set(value, "HorizontalAlignment"); } }
+		object TextBox.VerticalAlignment { get { return Get<object>(null, "VerticalAlignment"); } set { Set(value, "VerticalAlignment"); } }
 		double TextBox.Left { get { return Left; } set { Left = (float)value; } }
 		double TextBox.Top { get { return Top; } set { Top = (float)value; } }
 		double TextBox.Width { get { return Width; } set { Width = (float)value; } }

@@ -21,7 +21,7 @@ namespace Microsoft.Office.Interop.Excel
 			object Editable = null, object Notify = null, object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null);
 	}
 
-	public interface Workbook
+	public interface _Workbook
 	{
 		string Name { get; }
 		string FullName { get; }
@@ -45,6 +45,10 @@ namespace Microsoft.Office.Interop.Excel
 			object ConflictResolution = null, object AddToMru = null, object TextCodepage = null, object TextVisualLayout = null, object Local = null);
 		void SaveCopyAs(object Filename = null);
 		void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null);
+	}
+
+	public interface Workbook : _Workbook
+	{
 	}
 
 	/// <summary>The sheets of a workbook (all of them are worksheets in the stand-in).</summary>

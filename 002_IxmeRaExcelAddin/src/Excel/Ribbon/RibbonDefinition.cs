@@ -215,7 +215,8 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon
             {
                 largeWithText,
                 smallWithText,
-                small
+                small,
+                smallWithoutText
             }
 
             public enum Layouts
@@ -535,7 +536,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon
 
             public class RibbonGalleryItems : RibbonItems
             {
-                public enum GalleryItemStyles { image, imageWithText };
+                public enum GalleryItemStyles { image, imageWithText, noText };
 
                 [XmlAttribute("columns"), Include] public int Columns;
                 [XmlAttribute("rows"), Include] public int Rows;

@@ -16,6 +16,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon
 	using System.Text;
 	using System.Xml;
 	using Stdlib.Collections;
+	using Stdlib.Testing;
 
 	public class RibbonSet
 	{
