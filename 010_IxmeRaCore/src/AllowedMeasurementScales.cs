@@ -8,6 +8,10 @@ namespace IxmeRa.Core
     [EnableTypeLookup]
     public enum AllowedMeasurementScales
     {
-        Any, Absolute, Categorical, Quantitative, None
+        Any, Absolute, Categorical, Quantitative, None,
+        /// <summary>
+        /// Choices offered by the scale buttons of the variable selector.
+        /// </summary>
+        All, Continuous, CategoricalAndRatio, Ratio
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using IxmeRa.Stdlib.StatisticsTesting;
 using IxmeRa.Stdlib;
 using System.Diagnostics;
 using IxmeRa.Stdlib.Testing;

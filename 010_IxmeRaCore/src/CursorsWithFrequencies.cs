@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IxmeRa.Stdlib.Debug;
 using IxmeRa.Stdlib.Testing;
 
 namespace IxmeRa.Core

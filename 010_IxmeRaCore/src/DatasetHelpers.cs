@@ -42,7 +42,7 @@ namespace IxmeRa.Core
         {
             TemporaryDataset ds = new TemporaryDataset("");
             // Ordinal codings are written through the Coding view of the values.
-            Variable v = ds.Add(new Variable { Values = new Values<double>(ds.Hierarchy) { Scale = MeasurementScale.Ordinal, Quantity = new Quantity { Name = "X" } } });
+            Variable v = ds.Add(new Variable { Values = new Values<Coding>(ds.Hierarchy) { Scale = MeasurementScale.Ordinal, Quantity = new Quantity { Name = "X" } } });
             ds.N = values.Length;
             for (int i = 0; i < values.Length; i++)
                 ((IValues<Coding>)v.Values)[(CursorIndex)i] = values[i];

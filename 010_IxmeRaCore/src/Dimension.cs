@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Linq;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
-using IxmeRa.Stdlib.Debug;
 
 namespace IxmeRa.Core
 {

@@ -5,6 +5,10 @@ namespace IxmeRa.Core
         /// <summary>
         /// These values distinguish growth from shrinkage when a dimension's levels change.
         /// </summary>
-        AddedLevels, RemovedLevels
+        AddedLevels, RemovedLevels,
+        /// <summary>
+        /// A resized index dimension reports growth and shrinkage under these names.
+        /// </summary>
+        Expand = AddedLevels, Truncate = RemovedLevels
     }
 }

@@ -16,10 +16,18 @@ namespace IxmeRa.Core
         /// The values are in increasing order of information, so Ratio &gt; Interval. Comparisons
         /// on the numeric order depend on this.
         /// </summary>
-        None = 0, Nominal = 1, Ordinal = 2, Interval = 3, Ratio = 4, Absolute = 5
+        None = 0, Nominal = 1, Ordinal = 2, Interval = 3, Ratio = 4, Absolute = 5,
+        /// <summary>
+        /// Not applicable. It sorts below None, so no scale test counts it as ordinal or above.
+        /// </summary>
+        NA = -1,
+        /// <summary>
+        /// Counts: the absolute scale, shown with the count icon.
+        /// </summary>
+        Count = Absolute
     }
     
-    public interface IValues
+    public partial interface IValues
     {
         EventHandlers<IValuesEvents> Events { get; }
 

@@ -7,7 +7,7 @@ using IxmeRa.Stdlib.Testing;
 
 namespace IxmeRa.Core
 {
-	public abstract class IValues<T>: IValues, IEnumerable<T>
+	public abstract partial class IValues<T>: IValues, IEnumerable<T>
 	{
 		private EventHandlers<IValuesEvents> _events
 				= new EventHandlers<IValuesEvents>();

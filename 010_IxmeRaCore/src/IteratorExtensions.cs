@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
 using System.Collections;
-using IxmeRa.Stdlib.Text;
 
 namespace IxmeRa.Core
 {

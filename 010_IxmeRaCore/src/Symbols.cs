@@ -13,6 +13,11 @@ namespace IxmeRa.Core
         /// First and Last bound the drawable symbols for iteration. None, at -1, lies outside that
         /// range.
         /// </summary>
-        Last = Diamond
+        Last = Diamond,
+        /// <summary>
+        /// Line symbols drawn by the symbol selector. Undefined means no symbol chosen, so a
+        /// style keeps the symbol it has.
+        /// </summary>
+        Pix = 12, HorizontalLines = 13, VerticalLines = 14, Undefined = -2
     }
 }

@@ -3,7 +3,8 @@ using System;
 using IxmeRa.Core.Optimizer;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Maths;
-using IxmeRa.Stdlib.Maths.FindRoot;
+using static IxmeRa.Stdlib.Maths.FindRoot;
+using Maths = IxmeRa.Stdlib.Maths;
 using IxmeRa.Stdlib.Persistence;
 
 namespace IxmeRa.Core {

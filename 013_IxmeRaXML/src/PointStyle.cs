@@ -1,7 +1,7 @@
 using IxmeRa.Stdlib;
 using System;
 using System.Drawing;
-using IxmeRa.StdLib.ColorSpace;
+using IxmeRa.Stdlib.GDI;
 using System.Xml.Serialization;
 using IxmeRa.Stdlib.CodeGenerator;
 using IxmeRa.Stdlib.Collections;

@@ -4,7 +4,10 @@ using System.Xml;
 using System.IO;
 
 using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Testing;
 using IxmeRa.XML.UI;
+using IxmeRa.UI.Windows.XML;
+using IxmeRa.ExcelAddin.Excel.Ribbon;
 
 namespace IxmeRa.XML
 {
@@ -125,7 +128,7 @@ namespace IxmeRa.XML
             // For example, a type named Anova with suffix UI looks for the resource AnovaUIXML in
             // its own assembly.
             string resourceName = type.Name + suffix + "XML";
-            string s = Stdlib.Resources.GetResourceString(assembly, resourceName);
+            string s = Stdlib.UI.Resources.GetResourceString(assembly, resourceName);
             // A missing resource is reported by the assertion, naming the resource and assembly.
             Verify.Assert(s != null, string.Format("Cannot locate analysis resources for {0} in assembly {1}", resourceName, assembly.FullName));
             return s;

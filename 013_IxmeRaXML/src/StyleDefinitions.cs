@@ -1,9 +1,10 @@
 using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Testing;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Drawing;
-using IxmeRa.StdLib.ColorSpace;
+using IxmeRa.Stdlib.GDI;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.Stdlib.CodeGenerator;
 

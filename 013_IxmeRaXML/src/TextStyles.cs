@@ -1,4 +1,3 @@
-using IxmeRa.Charts;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.XML

@@ -365,7 +365,7 @@ namespace IxmeRa.Stdlib {
 			}
 			return str;
 		}
-		public static bool CheckNumber(string strNewText, int MaxDigits, int MaxDigitsAfterDP) {
+		public static bool CheckNumber(this string strNewText, int MaxDigits, int MaxDigitsAfterDP) {
 			double val;
 			if (double.TryParse(strNewText, out val)) {
 				string[] strParts = (strNewText.Split(new string[] { System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator }

@@ -68,7 +68,7 @@ namespace IxmeRa.Stdlib
       return base.Equals(other) && (Argument == ((MethodExpression)other).Argument);
     }
 
-    public object Invoke(object[] p)
+    public object Invoke(params object[] p)
     {
       Verify.Assert(Member is MethodInfo);
       try

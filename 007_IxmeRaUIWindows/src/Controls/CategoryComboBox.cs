@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using IxmeRa.Stdlib.Extensions;
 using IxmeRa.Core;
 using System.Xml.Serialization;
 using IxmeRa.Stdlib.Collections;
-using IxmeRa.Stdlib.Runtime;
 using IxmeRa.Stdlib.Testing;
 namespace IxmeRa.UI.Windows.Controls
 {

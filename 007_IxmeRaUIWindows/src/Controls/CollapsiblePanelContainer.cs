@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Elegant.Ui;
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Extensions;
 namespace IxmeRa.UI.Windows.Controls
 {
 	[DesignerCategory("Code")]

@@ -1,4 +1,3 @@
-using IxmeRa.Stdlib.Extensions;
 using System.Drawing;
 
 namespace IxmeRa.UI.Windows.Controls

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using IxmeRa.Stdlib;
 using IxmeRa.Core;
-using IxmeRa.Core.Serialization.Formula;
-using IxmeRa.UI.Windows.Drawing;
 using IxmeRa.UI.Windows.Controls.Grids.Columns;
 
 namespace IxmeRa.UI.Windows.Controls

@@ -1,4 +1,3 @@
-using IxmeRa.Stdlib.Extensions;
 using IxmeRa.Stdlib.GDI;
 using IxmeRa.Stdlib.Maths;
 using System;

@@ -1,4 +1,4 @@
-using IxmeRa.Stdlib.Extensions;
+using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.GDI;
 using IxmeRa.Stdlib.CodeGenerator;
 using System.ComponentModel;
@@ -52,7 +52,7 @@ namespace IxmeRa.UI.Windows.Controls
 				}
 				if (ShowSelection)
 				{
-					ControlPaint.DrawFocusRectangle(e.Graphics, BlockWithFocusRectangle(SelectedIndex));
+					System.Windows.Forms.ControlPaint.DrawFocusRectangle(e.Graphics, BlockWithFocusRectangle(SelectedIndex));
 				}
 			}
 		}

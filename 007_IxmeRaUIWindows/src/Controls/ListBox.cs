@@ -142,7 +142,7 @@ namespace IxmeRa.UI.Windows.Controls
 				var variables = (Variables)Reflection.Get(item, this.VariablesMember);
 				if (variables != null)
 				{
-					VariableControlHelpers.PaintAdornments(g, variables, itemControl.ClientRectangle, nameAdornments: true, valueAdornments: true);
+					VariableControlHelpers.PaintAdornments(g, variables, itemControl.ClientRectangle, showAllVariableScales: true, includeTransformDescription: true);
 				}
 			}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -149,7 +150,10 @@ namespace IxmeRa.UI.Windows.Controls
 			base.OnValidating(e);
 			// Immediate children are validated by name through Reflection.Get. A child's failure
 			// cancels this panel, and an earlier cancel is kept.
-			e.Cancel = e.Cancel || (bool)Reflection.Get(this, "PerformContainerValidation", ValidationConstraints.ImmediateChildren);
+			// Mono's Control has no PerformContainerValidation (Get gives null): the immediate
+			// children are validated one by one instead.
+			object failed = Reflection.Get(this, "PerformContainerValidation", ValidationConstraints.ImmediateChildren);
+			e.Cancel = e.Cancel || (failed != null ? (bool)failed : !Controls.Cast<Control>().All(c => !c.CausesValidation || c.Validate()));
 		}
 	}
 

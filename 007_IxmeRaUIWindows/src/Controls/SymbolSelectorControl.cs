@@ -181,7 +181,7 @@ namespace IxmeRa.UI.Windows.Controls
     {
       // Each symbol is drawn in an 8x8 box. The shrink amount is half the width beyond 8, so for a
       // 20-pixel cell it is -(20-8)/2 = -6.
-      PaintSymbol (i, g, pen, new Rectangle (IxmeRa.Stdlib.GDI.Drawing.InflateBy (rc, -(rc.Width - 8) / 2).Location, new Size (8, 8)));
+      PaintSymbol (i, g, pen, new Rectangle (IxmeRa.Stdlib.Drawing.InflateBy (rc, -(rc.Width - 8) / 2).Location, new Size (8, 8)));
     }
 
     protected override bool CanSelect (int i)

@@ -3,14 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Extensions;
 using IxmeRa.Stdlib.GDI;
 using IxmeRa.Core;
-using IxmeRa.Core.Serialization.Formula;
-using IxmeRa.UI.Windows.Drawing;
-using IxmeRa.UI.Windows.Content;
-using IxmeRa.Stdlib.Services;
-using IxmeRa.UI.Core;
 using IxmeRa.UI.Windows.Controls.Grids.Columns;
 
 namespace IxmeRa.UI.Windows.Controls

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Elegant.Ui;
 using IxmeRa.Core;
-using IxmeRa.Logic.Helpers;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
-using IxmeRa.Stdlib.Diagnostics;
 using IxmeRa.Stdlib.GDI;
 using IxmeRa.Stdlib.UI;
 
@@ -329,7 +327,7 @@ namespace IxmeRa.UI.Windows.Controls
                 { 
                     Object item = Items[e.ItemIndex];
                     // Group rows are adorned from all list variables under their quantity.
-                    VariableControlHelpers.PaintAdornments(e.Graphics, item is Variable ? (Variables) (Variable) item : SelectionList.Variables.WithCommonQuantity((Quantity) item), e.Bounds,
+                    VariableControlHelpers.PaintAdornments(e.Graphics, item is Variable ? (Variables) (Variable) item : new Variables { SelectionList.Variables.WithCommonQuantity((Quantity) item) }, e.Bounds,
                       /* showAllVariableScales */ false,
                       /* includeTransformDescription */ AllowTransform);
                }
@@ -514,7 +512,7 @@ namespace IxmeRa.UI.Windows.Controls
         /// Yields the row's own variable, then variables from the following rows until one is no
         /// deeper than this row or the list ends.
         /// </summary>
-        internal static System.Collections.Generic.IEnumerable<Variable> GetNestedVariables(System.Collections.IList /* Variable|Quantity */ list, int itemIndex)
+        internal static System.Collections.Generic.IEnumerable<Variable> GetNestedVariables(this System.Collections.IList /* Variable|Quantity */ list, int itemIndex)
         {            
             // return the item itself i.e. the variable selected by the user
           

@@ -9,6 +9,7 @@ using SystemRectangle = System.Drawing.Rectangle;
 using Control = System.Windows.Forms.Control;
 using FlatStyle = Elegant.Ui.FlatStyle;
 using IxmeRa.UI.Windows.Properties;
+using Resources = IxmeRa.UI.Windows.Properties.Resources;
 using IxmeRa.Stdlib.UI;
 
 namespace IxmeRa.UI.Windows.Controls

@@ -12,6 +12,7 @@ using IxmeRa.UI.Windows.Controls;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.XML.Elements;
 using IxmeRa.UI.Windows.Properties;
+using Resources = IxmeRa.UI.Windows.Properties.Resources;
 
 namespace IxmeRa.UI.Windows.Elements
 {

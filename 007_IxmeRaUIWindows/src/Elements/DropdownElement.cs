@@ -269,8 +269,8 @@ namespace IxmeRa.UI.Windows.Elements
                 {
                     var enumValue = item.GetEnumValue(_valueExpression.Type);
                     bool matches = (enumValue != null && enumValue.Equals(v));
-                    bool visible = _valueExpression == null || _valueExpression.EvaluateBool(item.VisibleBinding);
-                    bool enabled = _valueExpression == null || _valueExpression.EvaluateBool(item.EnabledBinding);
+                    bool visible = _valueExpression == null || _valueExpression.EvaluateBool(item.VisibleBinding, true);
+                    bool enabled = _valueExpression == null || _valueExpression.EvaluateBool(item.EnabledBinding, true);
                     // A hidden item that holds the current value is not added to the list; it is
                     // only displayed as the selection through ShowAsSelectedItem.
                     if (visible || matches)

@@ -16,6 +16,7 @@ using IxmeRa.UI.Windows.Controls.Grids;
 using IxmeRa.UI.Windows.Controls.Grids.Columns;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.Properties;
+using Resources = IxmeRa.UI.Windows.Properties.Resources;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;
 

@@ -4,7 +4,9 @@ using System.Windows.Forms;
 using IxmeRa.UI.Windows.Controls;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.Properties;
+using Resources = IxmeRa.UI.Windows.Properties.Resources;
 using IxmeRa.UI.Windows.XML.Elements;
+using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.UI;
 using IxmeRa.Stdlib.GDI;
 

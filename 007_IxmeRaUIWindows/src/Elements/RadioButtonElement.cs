@@ -1,6 +1,5 @@
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.CodeGenerator;
-using IxmeRa.Stdlib.Extensions;
 using IxmeRa.Stdlib.UI;
 using IxmeRa.UI.Windows.Controls;
 using IxmeRa.UI.Windows.XML.Elements;

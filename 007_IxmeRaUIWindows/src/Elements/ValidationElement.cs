@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxmeRa.Core;
 using IxmeRa.UI.Windows.Controls;
-using IxmeRa.UI.Windows.Interfaces;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.XML.Elements;
 using Elegant.Ui;
@@ -44,7 +43,7 @@ namespace IxmeRa.UI.Windows.Elements
 			_context = expression;
 			// An empty Condition leaves _condition null, which makes the message permanently
 			// visible and Validate always pass.
-			_condition = String.IsNullOrEmpty(Definition.Condition) ? null : expression.Parse(Definition.Condition, null);
+			_condition = String.IsNullOrEmpty(Definition.Condition) ? null : expression.Parse(Definition.Condition, (System.Type)null);
 			}
 
 		protected internal override void CreateControls()

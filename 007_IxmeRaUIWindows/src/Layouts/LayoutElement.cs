@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IxmeRa.Packaging.Schema;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.CodeGenerator;
 using IxmeRa.Stdlib.Collections;

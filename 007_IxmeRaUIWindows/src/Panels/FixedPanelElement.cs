@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using IxmeRa.Packaging.Schema;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.CodeGenerator;
-using IxmeRa.Stdlib.Logging;
 using IxmeRa.UI.Windows.Controls;
 using IxmeRa.UI.Windows.XML.Elements;
 

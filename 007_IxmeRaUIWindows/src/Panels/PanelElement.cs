@@ -1,5 +1,4 @@
 using System.Drawing;
-using IxmeRa.Packaging.Schema;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.XML.Elements;

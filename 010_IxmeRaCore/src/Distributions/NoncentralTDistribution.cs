@@ -1,5 +1,5 @@
 using IxmeRa.Stdlib.Maths;
-using IxmeRa.Stdlib.Maths.FindRoot;
+using static IxmeRa.Stdlib.Maths.FindRoot;
 using IxmeRa.Stdlib.Testing;
 
 namespace IxmeRa.Core.Distributions

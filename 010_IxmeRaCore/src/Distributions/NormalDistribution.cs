@@ -72,7 +72,7 @@ namespace IxmeRa.Core.Distributions
             if (double.IsNegativeInfinity(x))
                 return 0.0;
 
-            return Maths.Special.NormalCDF(x, this.Mean, this.SD);
+            return Maths.Special.NormalCDF(x, this.Mean, this.SD, false);
         }
         public override double CCDF(double x)
         {
@@ -104,7 +104,7 @@ namespace IxmeRa.Core.Distributions
             if (p == 1.0)
                 return double.PositiveInfinity;
 
-            return Maths.Special.NormalICDF(p, this.Mean, this.SD);
+            return Maths.Special.NormalICDF(p, this.Mean, this.SD, false);
         }
 
         public override double InverseCCDF(double q)

@@ -114,6 +114,37 @@ namespace IxmeRa.Core.Distributions
         {
             return 1 - CDF(x);
         }
+
+        /// <summary>
+        /// Returns the smallest number of runs k whose CDF(k) reaches p.
+        /// </summary>
+        /// <param name="p">The probability.</param>
+        /// <returns></returns>
+        public override double InverseCDF(double p)
+        {
+            if (Double.IsNaN(p) || p < 0 || p > 1) return Double.NaN;
+            // A small slack on the running sum, so p landing on a step returns that step despite
+            // rounding.
+            double total = 0;
+            for (long k = (long)Support.a; k < Support.b; k++)
+            {
+                total += PMF(k);
+                if (total >= p - 1E-12)
+                    return k;
+            }
+            return Support.b;
+        }
+
+        /// <summary>
+        /// Returns the smallest number of runs k whose CCDF(k) is at most q.
+        /// </summary>
+        /// <param name="q">The probability.</param>
+        /// <returns></returns>
+        public override double InverseCCDF(double q)
+        {
+            if (Double.IsNaN(q) || q < 0 || q > 1) return Double.NaN;
+            return InverseCDF(1 - q);
+        }
     }
 
 }

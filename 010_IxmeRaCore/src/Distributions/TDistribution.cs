@@ -1,6 +1,5 @@
 using System;
 using IxmeRa.Stdlib.Maths;
-using IxmeRa.Stdlib.Maths.Functions;
 using IxmeRa.Stdlib.Testing;
 using M = IxmeRa.Stdlib.Maths.Maths;
 

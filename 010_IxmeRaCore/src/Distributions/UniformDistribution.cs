@@ -46,5 +46,41 @@ namespace IxmeRa.Core.Distributions
             }
             
         }
+
+        /// <summary>
+        /// The distribution has no parameters: it is the standard uniform distribution on [0, 1].
+        /// </summary>
+        public Interval Support { get { return new Interval(0.0, 1.0); } }
+
+        public override double PDF(double x)
+        {
+            if (double.IsNaN(x)) return double.NaN;
+            return Support.Includes(x) ? 1.0 : 0.0;
+        }
+
+        public override double CDF(double x)
+        {
+            if (double.IsNaN(x)) return double.NaN;
+            return x <= 0.0 ? 0.0 : x >= 1.0 ? 1.0 : x;
+        }
+
+        public override double CCDF(double x)
+        {
+            if (double.IsNaN(x)) return double.NaN;
+            return 1.0 - CDF(x);
+        }
+
+        public override double InverseCDF(double p)
+        {
+            // Out-of-range or NaN probabilities return NaN rather than throwing.
+            if (double.IsNaN(p) || p < 0.0 || p > 1.0) return double.NaN;
+            return p;
+        }
+
+        public override double InverseCCDF(double q)
+        {
+            if (double.IsNaN(q) || q < 0.0 || q > 1.0) return double.NaN;
+            return 1.0 - q;
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.Stdlib.Maths;
 using IxmeRa.Stdlib.Testing;
-using IxmeRa.Stdlib.Utility;
 using M = IxmeRa.Stdlib.Maths.Maths;
 
 namespace IxmeRa.Core.Distributions

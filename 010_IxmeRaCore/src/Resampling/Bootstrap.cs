@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using IxmeRa.Core.Distributions;
 using IxmeRa.Core.Statistics;
 using IxmeRa.Core.Statistics.Inference;

@@ -1,5 +1,6 @@
 using IxmeRa.Core.Distributions;
 using IxmeRa.Stdlib.Maths;
+using Maths = IxmeRa.Stdlib.Maths;
 using System;
 using IxmeRa.Stdlib.Testing;
 using System.Collections.Generic;

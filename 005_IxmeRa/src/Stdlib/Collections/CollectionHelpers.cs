@@ -169,6 +169,14 @@ namespace IxmeRa.Stdlib.Collections
         }
 
         /// <summary>
+        /// As IndexOf, for an untyped collection whose items are all of type T.
+        /// </summary>
+        public static int IndexOf<T>(this IEnumerable ie, Func<T, bool> match)
+        {
+            return IndexOf(ChangeIteratorType<T>(ie), match);
+        }
+
+        /// <summary>
         /// The first item; an empty sequence throws.
         /// </summary>
         public static T First<T>(this IEnumerable<T> ie)

@@ -386,7 +386,7 @@ namespace IxmeRa.Stdlib.Maths
         /// </summary>
         /// <param name="d"></param>
         /// <returns></returns>
-        public static int DetermineDPs(double d)
+        public static int DetermineDPs(this double d)
         {
             const double decimalMax = 9;
             if (!IsNaN(d))
@@ -549,7 +549,7 @@ namespace IxmeRa.Stdlib.Maths
             else
                 return Math.Max(a, b);
         }
-        public static double Bound(double x, double a, double b)
+        public static double Bound(this double x, double a, double b)
         {
             // double.CompareTo orders NaN below every number, so without this check a NaN would be
             // clamped to a.
@@ -567,7 +567,7 @@ namespace IxmeRa.Stdlib.Maths
         /// <param name="low"></param>
         /// <param name="high"></param>
         /// <returns></returns>
-        public static T Bound<T>(T value, T low, T high) where T : IComparable<T>
+        public static T Bound<T>(this T value, T low, T high) where T : IComparable<T>
         {
             int rMin = value.CompareTo(low);
             int rMax = value.CompareTo(high);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -36,6 +37,67 @@ namespace IxmeRa.Stdlib.UI
                     }
                     return _dpi.Value;
                 }
+            }
+        }
+
+        /// <summary>
+        /// True while the code runs inside a forms designer rather than in the program.
+        /// </summary>
+        public static bool DesignMode
+        {
+            get { return LicenseManager.UsageMode == LicenseUsageMode.Designtime; }
+        }
+
+        /// <summary>
+        /// Pixels at 96 DPI scaled to the screen's DPI: 21 becomes 21 at 96 DPI and 32 at 144 DPI.
+        /// </summary>
+        public static int ScaleFrom96DPI(int pixels)
+        {
+            return (int)Math.Round(pixels * DPI.Width / 96f);
+        }
+
+        /// <summary>
+        /// A size at 96 DPI scaled to the screen's DPI, each side by its own axis.
+        /// </summary>
+        public static Size ScaleFrom96DPI(Size size)
+        {
+            return new Size((int)Math.Round(size.Width * DPI.Width / 96f), (int)Math.Round(size.Height * DPI.Height / 96f));
+        }
+
+        /// <summary>
+        /// Pixels at the screen's DPI scaled back to 96 DPI; the inverse of ScaleFrom96DPI.
+        /// </summary>
+        public static int ScaleTo96DPI(int pixels)
+        {
+            return (int)Math.Round(pixels * 96f / DPI.Width);
+        }
+
+        /// <summary>
+        /// A context menu that knows which control it is shown over while it is open.
+        /// </summary>
+        public class ContextMenu : ContextMenuStrip
+        {
+            static ContextMenu _shown;
+
+            /// <summary>
+            /// True while a ContextMenu is open over control.
+            /// </summary>
+            public static bool ShownOver(Control control)
+            {
+                return _shown != null && _shown.SourceControl == control;
+            }
+
+            protected override void OnOpened(EventArgs e)
+            {
+                _shown = this;
+                base.OnOpened(e);
+            }
+
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+            {
+                if (_shown == this)
+                    _shown = null;
+                base.OnClosed(e);
             }
         }
 

@@ -1,6 +1,9 @@
 using System;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Windows.Forms;
 
 namespace IxmeRa.Stdlib.W32
 {
@@ -40,8 +43,34 @@ namespace IxmeRa.Stdlib.W32
 		public const uint RDW_ERASE = (uint)RDW.ERASE;
 		public const uint RDW_UPDATENOW = (uint)RDW.UPDATENOW;
 
-		[DllImport("user32", CharSet = CharSet.Auto)]
-		public static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+		[DllImport("user32", CharSet = CharSet.Auto, EntryPoint = "SendMessage")]
+		static extern IntPtr SendMessageW32(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+
+		static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		/// <summary>
+		/// Sends msg to the window and returns its result. Outside Windows there is no user32 and
+		/// Mono runs the windows itself, so the message goes straight to the window procedure of
+		/// the WinForms control that owns hWnd; a handle that no control owns gets 0.
+		/// </summary>
+		public static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+				return SendMessageW32(hWnd, msg, wParam, lParam);
+			Control control = Control.FromHandle(hWnd);
+			if (control == null)
+				return IntPtr.Zero;
+			object[] args = { Message.Create(hWnd, msg, wParam, lParam) };
+			try
+			{
+				wndProc.Invoke(control, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			}
+			return ((Message)args[0]).Result;
+		}
 
 		[DllImport("user32", CharSet = CharSet.Auto)]
 		public static extern bool PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);

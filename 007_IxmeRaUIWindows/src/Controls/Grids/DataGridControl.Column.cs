@@ -5,7 +5,6 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 	using System.Drawing;
 	using IxmeRa.Stdlib;
 	using IxmeRa.Stdlib.GDI;
-	using IxmeRa.Stdlib.Diagnostics;
 	public partial class DataGridControl : GridControl
 	{
 		/// <summary>

@@ -8,10 +8,8 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 	using IxmeRa.Stdlib;
 	using IxmeRa.Stdlib.Collections;
 	using IxmeRa.Stdlib.GDI;
-	using IxmeRa.Stdlib.GDI.Printing;
 	using IxmeRa.Stdlib.UI;
 	using System.Collections.Generic;
-	using IxmeRa.Stdlib.Diagnostics;
 
 	[ComplexBindingProperties ( "DataSource", "DataSourceMember" )]
 	public partial class DataGridControl : GridControl

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.CodeGenerator;
-using IxmeRa.Stdlib.Data;
 using System.ComponentModel;
 
 namespace IxmeRa.UI.Windows.XML.Elements

@@ -5,6 +5,10 @@ namespace IxmeRa.Core.Statistics.Inference
         /// <summary>
         /// Both means two-sided limits. Upper and Lower give one-sided limits.
         /// </summary>
-        Both, Upper, Lower
+        Both, Upper, Lower,
+        /// <summary>
+        /// Two-sided: the same limits as Both.
+        /// </summary>
+        Two = Both
     }
 }

@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Controls;
 using IxmeRa.Stdlib.Maths;
 using IxmeRa.Stdlib.Persistence;
 using IxmeRa.Stdlib.Testing;

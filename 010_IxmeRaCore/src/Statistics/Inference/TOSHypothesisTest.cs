@@ -1,4 +1,3 @@
-using IxmeRa.Stdlib.Controls;
 using IxmeRa.Stdlib.Maths;
 using IxmeRa.Stdlib.Testing;
 

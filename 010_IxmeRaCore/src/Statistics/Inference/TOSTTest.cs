@@ -1,7 +1,6 @@
 using IxmeRa.Stdlib.Maths;
 using IxmeRa.Core.Distributions;
 using System.Diagnostics;
-using IxmeRa.Stdlib.Controls;
 using IxmeRa.Stdlib.Testing;
 
 namespace IxmeRa.Core.Statistics.Inference

@@ -1,12 +1,14 @@
 using System;
-using GridControl;
-using DataGridControl;
+using static IxmeRa.UI.Windows.Controls.Grids.GridControl;
+using static IxmeRa.UI.Windows.Controls.Grids.DataGridControl;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.ComponentModel;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.Controls.Grids;
 using Elegant.Ui;
+using Control = System.Windows.Forms.Control;
+using GDI = IxmeRa.Stdlib.GDI;
 using Keys = System.Windows.Forms.Keys;
 using Rectangle = System.Drawing.Rectangle;
 

@@ -1,9 +1,10 @@
 using System;
 using System.Windows.Forms;
 using IxmeRa.Stdlib;
-using DataGridControl;
+using static IxmeRa.UI.Windows.Controls.Grids.DataGridControl;
 using Elegant.Ui;
-using GridControl;
+using Control = System.Windows.Forms.Control;
+using static IxmeRa.UI.Windows.Controls.Grids.GridControl;
 
 namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 {

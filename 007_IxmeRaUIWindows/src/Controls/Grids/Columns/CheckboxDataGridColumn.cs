@@ -1,4 +1,10 @@
-namespace IxmeRa.Stdlib.Controls.Grids.Columns
+using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Debugging;
+using IxmeRa.Stdlib.GDI;
+using IxmeRa.Stdlib.Maths;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.Stdlib.UI;
+namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 {
 	using System;
     using System.ComponentModel;
@@ -41,7 +47,7 @@ namespace IxmeRa.Stdlib.Controls.Grids.Columns
 		{
 		}
 
-        public bool ShowHeaderCheckedbox
+        public bool ShowHeaderCheckbox
         {
             get;
             set;
@@ -188,15 +194,15 @@ namespace IxmeRa.Stdlib.Controls.Grids.Columns
 			return (bool) tc.ConvertTo(o, typeof(bool));
 		}
 
-		protected internal override void PaintHeader(DataGridControl.Column col, 
-			System.Drawing.Graphics g, HeaderState hs)
+		protected internal override void PaintHeader(System.Drawing.Graphics g, HeaderState hs)
 		{
+			DataGridControl.Column col = this;
 			System.Drawing.Rectangle rcHeader =  col.HeaderDisplayRectangle;
 
-			IxmeRa.Stdlib.Paint.PaintHeader(g, rcHeader, hs);
+			IxmeRa.Stdlib.GDI.Paint.PaintHeader(g, rcHeader, hs);
 			// The text is centred in the width left after the check box margin, and the box is
 			// drawn just to the left of the text.
-			int leftMargin = ShowHeaderCheckedbox ? wCheckbox : 0;
+			int leftMargin = ShowHeaderCheckbox ? wCheckbox : 0;
 
 			System.Drawing.Size ts = 
 				System.Windows.Forms.TextRenderer.MeasureText(g, col.Name, Font);
@@ -307,7 +313,7 @@ namespace IxmeRa.Stdlib.Controls.Grids.Columns
 		
 		protected internal override void OnHeaderClick(GridControl.GridEventArgs e)
 		{
-			if (ShowHeaderCheckedbox)
+			if (ShowHeaderCheckbox)
 			{
 				OnHeaderClicked(OnIsHeaderChecked()); 
 			}

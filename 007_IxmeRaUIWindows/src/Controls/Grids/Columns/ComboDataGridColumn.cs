@@ -4,7 +4,13 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace IxmeRa.Stdlib.Controls.Grids.Columns
+using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Debugging;
+using IxmeRa.Stdlib.GDI;
+using IxmeRa.Stdlib.Maths;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.Stdlib.UI;
+namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 {
 	/// <summary>
 	/// Grid column whose cell edits through a dropdown of choices or, when no choices are offered

@@ -5,7 +5,13 @@ using System.Collections.Generic;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.Stdlib.Numerical;
 
-namespace IxmeRa.Stdlib.Controls.Grids {
+using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Debugging;
+using IxmeRa.Stdlib.GDI;
+using IxmeRa.Stdlib.Maths;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.Stdlib.UI;
+namespace IxmeRa.UI.Windows.Controls.Grids {
     public partial class GridControl
     {
         /// <summary>
@@ -1083,9 +1089,9 @@ namespace IxmeRa.Stdlib.Controls.Grids {
                 public Cell.Range Normalise()
                 {
                     if (Left > Right)
-                        Numerical.Maths.Swap(ref _from.Column, ref _to.Column);
+                        Stdlib.Numerical.Maths.Swap(ref _from.Column, ref _to.Column);
                     if (Top > Bottom)
-                        Numerical.Maths.Swap(ref _from.Row, ref _to.Row);
+                        Stdlib.Numerical.Maths.Swap(ref _from.Row, ref _to.Row);
                     return this;
                 }
 
@@ -1377,7 +1383,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
                         // A null font means the font passed in by the caller, so formats can share
                         // the grid font.
                         if (s != null)
-                            IxmeRa.Stdlib.Paint.DrawString(g, s, font == null ? fontDefault : font, b, IxmeRa.Stdlib.Paint.Inflate(rcCell, -1), sf, o == Orientation.Vertical);
+                            IxmeRa.Stdlib.GDI.Paint.DrawString(g, s, font == null ? fontDefault : font, b, IxmeRa.Stdlib.GDI.Paint.Inflate(rcCell, -1), sf, o == Orientation.Vertical);
                     }
                 }
 

@@ -1,4 +1,10 @@
-namespace IxmeRa.Stdlib.Controls.Grids.Columns
+using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Debugging;
+using IxmeRa.Stdlib.GDI;
+using IxmeRa.Stdlib.Maths;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.Stdlib.UI;
+namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 {
 	using System;
     using System.Collections.Generic;

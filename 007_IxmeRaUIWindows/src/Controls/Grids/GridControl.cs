@@ -9,12 +9,19 @@ using System.Windows.Forms;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Numerical;
 using System.Collections.Generic;
-using IxmeRa.Stdlib.Controls.Properties;
+using IxmeRa.UI.Windows.Properties;
 using IxmeRa.Stdlib.Collections;
 using Control = System.Windows.Forms.Control;
 using Orientation = System.Windows.Forms.Orientation;
 
-namespace IxmeRa.Stdlib.Controls.Grids {
+using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Debugging;
+using IxmeRa.Stdlib.GDI;
+using IxmeRa.Stdlib.Maths;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.Stdlib.UI;
+using Resources = IxmeRa.UI.Windows.Properties.Resources;
+namespace IxmeRa.UI.Windows.Controls.Grids {
     /// <summary>
     ///    Base class for a scrollable, editable grid of cells with row and column headers.
     /// </summary>
@@ -45,6 +52,15 @@ namespace IxmeRa.Stdlib.Controls.Grids {
         private Point ptScrollPosition = new Point(0, 0);
         protected bool fAllowActiveCellInHeaders = true;
         protected bool fAllowSelection = true;
+        /// <summary>
+        /// Whether the border round the selected range is drawn, and whether dragging with the left
+        /// button extends the selection.
+        /// </summary>
+        protected bool showSelectionRange = true, _allowDragExtendSelection = true;
+        /// <summary>
+        /// When set, a press that only gives the unfocused grid focus does not also click its cell.
+        /// </summary>
+        public bool FirstMouseDownTakesFocus = true;
         protected HorizontalScrollBar hscrollbar = new HorizontalScrollBar() { Cursor = Cursors.Default };
         protected VerticalScrollBar vscrollbar = new VerticalScrollBar() { Cursor = Cursors.Default };
         public bool AutohideUnused;
@@ -130,7 +146,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
         {
             get
             {
-                return UI.DesignMode;
+                return Stdlib.UI.UI.DesignMode;
             }
         }
 
@@ -1055,7 +1071,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
 
         public void SetActiveCell(Cell.Range rg, bool fUserInitiated)
         {
-            SetActiveCell(rg, true, true, true, fUserInitiated);
+            SetActiveCell(rg, SelectionType.Select, true, true, fUserInitiated);
         }
 
         /// <summary>
@@ -1103,7 +1119,19 @@ namespace IxmeRa.Stdlib.Controls.Grids {
         /// </returns>
         public bool SetActiveCell(Cell.Range cr, bool fClearSelection, bool fCommitSelection, bool fScrollIntoView)
         {
-            return SetActiveCell(cr, fClearSelection, fCommitSelection, fScrollIntoView, true);
+            return SetActiveCell(cr, fClearSelection ? SelectionType.Select : SelectionType.ExtendSelection, fCommitSelection, fScrollIntoView, true);
+        }
+
+        /// <summary>
+        /// How setting the active cell changes the selection: Select collapses it to the cell,
+        /// ToggleSelect adds or removes the cell's item, ExtendSelection keeps the
+        /// anchor so the selection runs from it to the cell (Shift).
+        /// </summary>
+        public enum SelectionType
+        {
+            Select,
+            ToggleSelect,
+            ExtendSelection
         }
 
         /// <summary>
@@ -1112,7 +1140,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
         /// save. Old and new areas are invalidated before and after the move so the old highlight
         /// is cleared.
         /// </summary>
-        public virtual bool SetActiveCell(Cell.Range cr, bool fClearSelection, bool fCommitSelection, bool fScrollIntoView, bool fUserInitiated)
+        public virtual bool SetActiveCell(Cell.Range cr, SelectionType st, bool fCommitSelection, bool fScrollIntoView, bool fUserInitiated)
         {
             if (cr.Within(AllowableSelectionRange) && IsVisible(cr) && CanActivate(cr))
             {
@@ -1134,7 +1162,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
 
                     // With selection turned off the anchor always follows the active cell, so
                     // there is never more than one cell selected.
-                    if (fClearSelection || !fAllowSelection)
+                    if (st != SelectionType.ExtendSelection || !fAllowSelection)
                         SetSelectionAnchor(crActive, false);
 
                     if (fCommitSelection)
@@ -1330,7 +1358,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
                     
                     // Sends WM_SETFOCUS straight to the editor so its GotFocus handlers run, such
                     // as setting the starting text or opening the drop-down.
-                    W32.User.SendMessage(ctrlEditCell.Handle, 0x0007, IntPtr.Zero, IntPtr.Zero);
+                    Stdlib.W32.User.SendMessage(ctrlEditCell.Handle, 0x0007, IntPtr.Zero, IntPtr.Zero);
                 }
             }
         }
@@ -1648,7 +1676,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
         /// given that result, then horizontal again given vertical. The -1 drops the last border
         /// pixel.
         /// </summary>
-        private void DetermineScrollbars(Size rc, out bool h, out bool v)
+        protected virtual void DetermineScrollbars(Size rc, out bool h, out bool v)
         {
             Rectangle r = GetRectangle(AllCellsWithHeaders);
             int wTotal = r.Width - 1, hTotal = r.Height - 1;
@@ -1734,7 +1762,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
         protected static Cursor cursorMove = new Cursor(new MemoryStream(Resources.PointerMove));
         public static Brush brBackground = Brushes.White;
         private static readonly Glyph backgroundGlyph = SkinManager.GetGlyph("Panel.Normal.Background");
-        public static Brush brReadOnlyCellBackground = IxmeRa.Stdlib.Paint.CreateBrush(Color.FromArgb(240, 240, 240));
+        public static Brush brReadOnlyCellBackground = IxmeRa.Stdlib.GDI.Paint.CreateBrush(Color.FromArgb(240, 240, 240));
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
@@ -1793,12 +1821,12 @@ namespace IxmeRa.Stdlib.Controls.Grids {
             PaintCells(g, cr, rcHeader);
         }
 
-        protected static Brush brushSelection = IxmeRa.Stdlib.Paint.CreateBrush(Color.FromArgb(150, 186, 209), 0.3);
+        protected static Brush brushSelection = IxmeRa.Stdlib.GDI.Paint.CreateBrush(Color.FromArgb(150, 186, 209), 0.3);
         protected static Pen penSelectionBorder = new Pen(Color.FromArgb(16, 16, 16), 2);
 
         protected virtual void PaintActiveSelection(Graphics g)
         {
-            if (SelectionRange.IsValid && Focused)
+            if (showSelectionRange && SelectionRange.IsValid && Focused)
             {
                 Rectangle rc = GetRectangle(SelectionRange);
 
@@ -2296,7 +2324,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
 
                     // dragging with the left button extends the selection to the cell under the mouse
                     case MouseButtons.Left:
-                        if (e.HasCaptured)
+                        if (e.HasCaptured && _allowDragExtendSelection)
                         {
                             // Dragging past the edge of the cells uses the last cell, so the
                             // selection can still reach the edge of the grid.
@@ -2393,7 +2421,6 @@ namespace IxmeRa.Stdlib.Controls.Grids {
 
                         if (ModifierKeys == Keys.Shift)
                             SetActiveCell(e.OverCell, false, true, true);
-
                         else
                         {
                             if (SetActiveCell(e.OverCell, true, true, true))
@@ -2432,7 +2459,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
                     break;
 
                 case MouseButtons.Right:
-                    UI.ContextMenu ctxMenu = GetContextMenu(e);
+                    Stdlib.UI.UI.ContextMenu ctxMenu = GetContextMenu(e);
                     if (ctxMenu != null) ctxMenu.Show(this, e.Location);
                     else if (e.IsOverCell)
                     {
@@ -2444,7 +2471,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
                             Update();
                             EditCell(null, Cell.StartEditWith.ContextMenuMouseClick, default(Point), Keys.None);
                             if (EditControl != null)
-                                UI.SendMouseClick(EditControl, e.LocationWithinCell, MouseButtons.Right); // show the editor's own context menu
+                                Stdlib.UI.UI.SendMouseClick(EditControl, e.LocationWithinCell, MouseButtons.Right); // show the editor's own context menu
                         }
                     }
 
@@ -2499,7 +2526,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
             // also start an edit.
             if (!ContainsFocus)
             {
-                fFocusTakenInMouseDown = true;
+                fFocusTakenInMouseDown = FirstMouseDownTakesFocus;
                 Focus();
             }
 
@@ -2557,7 +2584,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
             {
                 // Counts as focused while the editor or the grid's own context menu has focus, so
                 // the selection stays drawn.
-                return ContainsFocus || (ctrlEditCell != null && ctrlEditCell.Focused) || UI.ContextMenu.ShownOver(this);
+                return ContainsFocus || (ctrlEditCell != null && ctrlEditCell.Focused) || Stdlib.UI.UI.ContextMenu.ShownOver(this);
             }
         }
 
@@ -2614,7 +2641,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
             OnLostFocus(EventArgs.Empty);
         }
 
-        protected virtual UI.ContextMenu GetContextMenu(GridEventArgs e)
+        protected virtual Stdlib.UI.UI.ContextMenu GetContextMenu(GridEventArgs e)
         {
             return null;
         }
@@ -3148,7 +3175,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
                 int tx1 = area == Cell.Range.Areas.Cells || area == Cell.Range.Areas.ColumnHeaders ? BorderExtent : 0;
                 int ty1 = area == Cell.Range.Areas.Cells || area == Cell.Range.Areas.RowHeaders ? BorderExtent : 0;
 
-                Rectangle rcInvalidated = IxmeRa.Stdlib.Paint.Intersect(rcPaint, rcGrid.InflateBy(0, 0, tx1, ty1));
+                Rectangle rcInvalidated = IxmeRa.Stdlib.GDI.Paint.Intersect(rcPaint, rcGrid.InflateBy(0, 0, tx1, ty1));
                 if (rcInvalidated.Height > 0 && rcInvalidated.Width > 0)
                 {
                     var state = g.Save();
@@ -3193,19 +3220,19 @@ namespace IxmeRa.Stdlib.Controls.Grids {
             public Rectangle ClientToGridRectangle(Rectangle rcClient)
             {
                 Size szAdj = this.OffsetForArea;
-                return IxmeRa.Stdlib.Paint.Offset(rcClient, szAdj.Width, szAdj.Height);
+                return IxmeRa.Stdlib.GDI.Paint.Offset(rcClient, szAdj.Width, szAdj.Height);
             }
 
             public Rectangle GridToClientRectangle(Rectangle rcVirtual)
             {
                 Size szAdj = this.OffsetForArea;
-                return IxmeRa.Stdlib.Paint.Offset(rcVirtual, -szAdj.Width + this.X, -szAdj.Height + this.Y);
+                return IxmeRa.Stdlib.GDI.Paint.Offset(rcVirtual, -szAdj.Width + this.X, -szAdj.Height + this.Y);
             }
 
             public Rectangle GridToClippedClientRectangle(Rectangle rcVirtual)
             {
                 // The panel bounds are grown one pixel so the closing border line is included.
-                return IxmeRa.Stdlib.Paint.Intersect(rcBounds.InflateBy(0, 0, 1, 1), GridToClientRectangle(rcVirtual));
+                return IxmeRa.Stdlib.GDI.Paint.Intersect(rcBounds.InflateBy(0, 0, 1, 1), GridToClientRectangle(rcVirtual));
             }
 
             internal Size OffsetForArea
@@ -3798,7 +3825,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
             /// Draws the cell text and, on the focused active cell with a combo box editor, the
             /// drop-down arrow at the right. Returns the rectangle left for the text.
             /// </summary>
-            protected Rectangle PaintCell(Graphics g, Cell.Range cr, Rectangle rcCell, Rectangle rcVisible, string strText, Color colText, HorizontalAlignment h)
+            protected Rectangle PaintCell(Graphics g, Cell.Range cr, Rectangle rcCell, Rectangle rcVisible, string strText, Color colText, HorizontalAlignment h, Font font = null)
             {
                 Rectangle rcSource = new Rectangle(rcCell.Left + 1, rcCell.Top + 1, rcCell.Width - 1, rcCell.Height - 1);
                 if (Grid.Focused && Grid.HasActiveCell && Grid.ActiveCell == cr && IsCellEditorComboBox(cr))
@@ -3811,7 +3838,7 @@ namespace IxmeRa.Stdlib.Controls.Grids {
                     rcSource.Width -= cWidth - 1;
                 }
 
-                TextRenderer.DrawText(g, strText, Grid.Font, rcSource.InflateBy(1, 0, 1, 0), colText, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.PreserveGraphicsClipping | TextFormatFlags.PreserveGraphicsTranslateTransform | (h == HorizontalAlignment.Left ? TextFormatFlags.Left : TextFormatFlags.Right));
+                TextRenderer.DrawText(g, strText, font ?? Grid.Font, rcSource.InflateBy(1, 0, 1, 0), colText, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.PreserveGraphicsClipping | TextFormatFlags.PreserveGraphicsTranslateTransform | (h == HorizontalAlignment.Left ? TextFormatFlags.Left : TextFormatFlags.Right));
                 return rcSource;
             }
         }
