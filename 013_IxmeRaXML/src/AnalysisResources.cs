@@ -6,6 +6,7 @@ using IxmeRa;
 using System.Xml.Serialization;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Testing;
+using IxmeRa.Analyses;
 
 namespace IxmeRa.XML {
 

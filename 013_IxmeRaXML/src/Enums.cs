@@ -8,34 +8,11 @@ using XML = IxmeRa.XML;
 
 namespace IxmeRa.XML
 {
-  public enum AxisVisibleState
-  {
-    /// <summary>
-    /// The @ prefix lets C# keywords serve as member names, so the XML text "false" and "true" map
-    /// directly to these members.
-    /// </summary>
-    @false,
-    @true,
-    titleOnly,
-    noTitle,
-    showOthers,
-    unspecified
-  }
-
   public enum ChartAxes
   {
     none,
     edges,
     all
-  }
-
-  public enum ChartMergeAxisTypes
-  {
-    @global,
-    chart,
-    line,
-    cell,
-    none
   }
 
   public enum ChartRelativePositions

@@ -5,6 +5,7 @@ using System.IO;
 
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Testing;
+using IxmeRa.Analyses;
 using IxmeRa.XML.UI;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.ExcelAddin.Excel.Ribbon;

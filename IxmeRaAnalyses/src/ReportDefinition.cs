@@ -6,15 +6,16 @@ using IxmeRa;
 using System.Xml.Serialization;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Testing;
+using IxmeRa.XML;
 
-namespace IxmeRa.XML {
+namespace IxmeRa.Analyses {
 
     #region Report classes
     /// <summary>
     /// Root of a report layout; build it through XML below and then call InitialiseBlockDepths.
     /// </summary>
     [XmlRoot(ElementName = "report")]
-    public class ReportDefinition {
+    public class ReportDefinition : XMLDefinitionWithModified {
 	
 	[XmlAttribute("title")]
 	public string Title;
@@ -23,14 +24,14 @@ namespace IxmeRa.XML {
 	public string Tab;
 
 	[XmlElement("section")]
-	public readonly List<Section> Sections = new List<Section>();
+	public Section[] Sections = new Section[0];
 
 	/// <summary>
 	/// Top-level sections start at depth 1; nested depths follow from which sections carry labels.
 	/// </summary>
 	public void InitialiseBlockDepths() {
 	    foreach (Section s in Sections)
-		s.SetBlockDepth(1);
+		if (s != null) s.SetBlockDepth(1);
 	}
 
 	public abstract class Block {
@@ -67,7 +68,7 @@ namespace IxmeRa.XML {
 	     XmlElement("table", typeof(Table)),
 	     XmlElement("section", typeof(Section)),
 	     XmlElement("crosstab", typeof(Crosstab))]
-	    public readonly List<Block> All = new List<Block>();
+	    public Block[] All = new Block[0];
 
 	    /// <summary>
 	    /// Only Section children recurse; charts, tables and crosstabs carry no depth.
@@ -99,9 +100,35 @@ namespace IxmeRa.XML {
 
 	public class Chart : Block {
 	    
-	    public enum ShowAxes { Default, None, OnEdges, OnLeftEdge }
-	    public enum ShowLegend { @false, @true, Global }
-	    public enum ChartCellFlowLayoutDirection { across, down }
+	    // The builders in 003 name these values in several ways; each value carries every name used.
+	    public enum ShowAxes { Default, None, OnEdges, OnLeftEdge,
+		Whole = Default, Outer = OnEdges, BottomLeft = OnEdges, Left_Bottom = OnEdges, Left = OnLeftEdge, TopLeft, X }
+	    public enum ShowLegend { @false, @true, Global,
+		Never = @false, Hide = @false, HideAll = @false, NoShowLegend = @false, Show = @true, Always = @true,
+		ExcludePlotsWithoutLegend = Global, Auto, Automatic = Auto, IfMultiplePlots = Auto, Estimated = Auto,
+		Right, Left, Bottom, DockBottom = Bottom, TopLeft, TopRight, AboveRight = TopRight }
+	    public enum ChartCellFlowLayoutDirection { across, down,
+		Horizontal = across, LeftToRight = across, Vertical = down, Down = down, Column = down, NE }
+	    public enum LegendLocation { Default, Bottom }
+
+	    [XmlAttribute("xLabel")]
+	    public string XLabel;
+	    [XmlAttribute("yLabel")]
+	    public string YLabel;
+
+	    [XmlElement("note", typeof(Footnote))]
+	    public Footnote[] Notes;
+
+	    /// <summary>
+	    /// False puts the next block directly against this chart.
+	    /// </summary>
+	    [XmlAttribute("gapAfter")]
+	    public bool GapAfter = true;
+
+	    public class Footnote {
+		[XmlAttribute("value")]
+		public string Text;
+	    }
 
 	    //Typical charts would use one of the layout 
 	    //cells below as their root. The <plot>s must
@@ -159,17 +186,26 @@ namespace IxmeRa.XML {
 		/// float.MaxValue marks a width that was not given in the XML.
 		/// </summary>
 		[XmlAttribute("width")]
-		public float Width = float.MaxValue; 
+		public double Width = float.MaxValue; 
 
 		[XmlAttribute("height")]
-		public float Height = float.MaxValue;
+		public double Height = float.MaxValue;
+
+		[XmlAttribute("minWidth")]
+		public double MinWidth;
+		[XmlAttribute("maxWidth")]
+		public double MaxWidth = float.MaxValue;
+		[XmlAttribute("minHeight")]
+		public double MinHeight;
+		[XmlAttribute("maxHeight")]
+		public double MaxHeight = float.MaxValue;
 
 		[XmlAttribute("omitIfEmpty")]
 		public bool OmitIfEmpty = true;
 		    
 		[XmlElement("plot", typeof(ChartCellPlot))]
-		public readonly List<ChartCellPlot> Plots
-		    = new List<ChartCellPlot>();
+		public ChartCellPlot[] Plots
+		    = new ChartCellPlot[0];
 
 		public class ChartCellPlot {
 		    [XmlAttribute("showLegend")]
@@ -201,6 +237,14 @@ namespace IxmeRa.XML {
 		    public Axis XAxis = new Axis();
 		    [XmlElement("yAxis", typeof(Axis))]
 		    public Axis YAxis = new Axis();
+		    [XmlElement("yAxisRight", typeof(Axis))]
+		    public Axis YAxisRight = new Axis();
+
+		    /// <summary>
+		    /// Height of the plot's value scale in points; 0 lets the cell decide.
+		    /// </summary>
+		    [XmlAttribute("scaleHeight")]
+		    public double ScaleHeight;
 
 		    [XmlAttribute("alignMargins")]
 		    public bool AlignMargins = true;
@@ -229,6 +273,9 @@ namespace IxmeRa.XML {
 		//diagonally - EXPERIMENTAL
 		[XmlAttribute("diagonal")]
 		public string Diagonal;
+
+		[XmlAttribute("legendLocation")]
+		public LegendLocation LegendLocation;
 
 		[XmlElement("cell", typeof(ChartCell)),
 		 XmlElement("cellWithEdges", typeof(ChartCellWithEdgesLayout)),
@@ -267,7 +314,7 @@ namespace IxmeRa.XML {
 		 XmlElement("cellList", typeof(ChartCellListLayout)),
 		 XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
 		 XmlElement("cellGrid", typeof(ChartCellGridLayout))]
-		public readonly List<ChartCell> Cells = new List<ChartCell>();
+		public ChartCell[] Cells = new ChartCell[0];
 
 	    }
 
@@ -281,7 +328,7 @@ namespace IxmeRa.XML {
 		 XmlElement("cellList", typeof(ChartCellListLayout)),
 		 XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
 		 XmlElement("cellGrid", typeof(ChartCellGridLayout))]
-		public readonly List<ChartCell> Cells = new List<ChartCell>();
+		public ChartCell[] Cells = new ChartCell[0];
 	    }
 
 	    public class ChartCellWithEdgesLayout : ChartCell {
@@ -302,7 +349,7 @@ namespace IxmeRa.XML {
 		     XmlElement("cellList", typeof(ChartCellListLayout)),
 		     XmlElement("cellFlow", typeof(ChartCellFlowLayout)),
 		     XmlElement("cellGrid", typeof(ChartCellGridLayout))]
-		    public readonly List<ChartCell> Cells = new List<ChartCell>();
+		    public ChartCell[] Cells = new ChartCell[0];
 		}
 
 		[XmlElement("right", typeof(ChartCellList))]
@@ -322,21 +369,24 @@ namespace IxmeRa.XML {
 
 	public class Table : Block {
 
-	    public enum Orientations { horizontal, vertical }
+	    public enum Orientations { horizontal, vertical,
+		Horizontal = horizontal, Landscape = horizontal, FixedRowAsColumn = horizontal, Vertical = vertical, Rows = vertical }
 
 	    /// <summary>
-	    /// Readonly and built in the constructor; the serialiser fills it through Add, which sets
-	    /// each row's back reference.
+	    /// Built in the constructor; the serialiser fills it through Add, and an assigned array goes in
+	    /// through Add too, which sets each row's back reference.
 	    /// </summary>
 	    [XmlElement("row")]
-	    public readonly TableElementCollection<Row> Rows;
+	    public TableElementCollection<Row> Rows { get { return _rows; } set { _rows = new TableElementCollection<Row>(this, value); } }
+	    private TableElementCollection<Row> _rows;
 
 	    /// <summary>
 	    /// A "columnDatabar" element yields a ColumnDatabar, which starts with a span of 2.
 	    /// </summary>
 	    [XmlElement("column", typeof(Column)),
 	     XmlElement("columnDatabar", typeof(ColumnDatabar))]
-	    public readonly TableElementCollection<Column> Columns;
+	    public TableElementCollection<Column> Columns { get { return _columns; } set { _columns = new TableElementCollection<Column>(this, value); } }
+	    private TableElementCollection<Column> _columns;
 
 	    [XmlAttribute("orientation")]
 	    public Orientations Orientation;
@@ -357,6 +407,18 @@ namespace IxmeRa.XML {
 		    this.Table = _td;
 		}
 
+		/// <summary>
+		/// Takes the elements of another collection (the builders assign arrays) into this table.
+		/// </summary>
+		public TableElementCollection(Table _td, IEnumerable<T> elements) : this(_td) {
+		    foreach (T t in elements)
+			Add(t);
+		}
+
+		public static implicit operator TableElementCollection<T>(T[] elements) {
+		    return new TableElementCollection<T>(null, elements);
+		}
+
 		public int Count {
 		    get { return al.Count; }
 		}
@@ -370,7 +432,7 @@ namespace IxmeRa.XML {
 		/// </summary>
 		public void Add(T t) {
 		    al.Add(t);
-		    t.Table = Table;
+		    if (t != null) t.Table = Table;
 		}
 
 		IEnumerator<T> IEnumerable<T>.GetEnumerator() {
@@ -396,6 +458,18 @@ namespace IxmeRa.XML {
 		public string Visible;
 		[XmlAttribute("selectorIndex")]
 		public int SelectorIndex = -1;
+		/// <summary>
+		/// Shown against the value cell itself rather than below the table.
+		/// </summary>
+		[XmlAttribute("attached")]
+		public bool Attached;
+		[XmlAttribute("symbol")]
+		public string Symbol;
+		/// <summary>
+		/// A path from the row's object numbering the note; rows giving the same number share one note.
+		/// </summary>
+		[XmlAttribute("index")]
+		public string Index;
 	    }
 
 	    public class Row : TableElement {
@@ -423,7 +497,7 @@ namespace IxmeRa.XML {
 
 		public enum Alignments { @default, left, right, centre };
 
-		public enum ColumnStyles { @default, label };
+		public enum ColumnStyles { @default, label, Rows = label };
 
 		[XmlAttribute("label")]
 		public string Label;
@@ -435,6 +509,20 @@ namespace IxmeRa.XML {
 		public string Visible;
 		[XmlAttribute("format")]
 		public string Format;
+		/// <summary>
+		/// A path from the row's object giving the format that Format is relative to, cell by cell.
+		/// </summary>
+		[XmlAttribute("cellFormat")]
+		public string CellFormat;
+		[XmlAttribute("prefix")]
+		public string Prefix;
+		/// <summary>
+		/// Adjacent cells of equal value are merged into one.
+		/// </summary>
+		[XmlAttribute("merge")]
+		public bool Merge;
+		[XmlAttribute("dropColumnIfEmpty")]
+		public bool DropColumnIfEmpty = true;
 		[XmlAttribute("divider")]
 		public bool HasDivider;
 		[XmlAttribute("align")]
@@ -465,8 +553,8 @@ namespace IxmeRa.XML {
 	    }
 
 	    public Table() {
-		Rows = new TableElementCollection<Row>(this);
-		Columns = new TableElementCollection<Column>(this);
+		_rows = new TableElementCollection<Row>(this);
+		_columns = new TableElementCollection<Column>(this);
 	    }
 
 	    /// <summary>
@@ -504,8 +592,20 @@ namespace IxmeRa.XML {
 	    public string Format;
 
 	    [XmlElement("cell", typeof(CrosstabCell))]
-	    public readonly List<CrosstabCell> Cells
-		= new List<CrosstabCell>();
+	    public CrosstabCell[] Cells
+		= new CrosstabCell[0];
+
+	    /// <summary>
+	    /// A condition: when it holds, cells are shaded by their FillStyle.
+	    /// </summary>
+	    [XmlAttribute("applyFillStyle")]
+	    public string ApplyFillStyle;
+
+	    /// <summary>
+	    /// The cell labels are shown on the first row only.
+	    /// </summary>
+	    [XmlAttribute("labelsOnFirstOnly")]
+	    public bool LabelsOnFirstOnly;
 
 	    /// <summary>
 	    /// Rows and Columns are never null even when the XML omits those elements.
@@ -536,8 +636,8 @@ namespace IxmeRa.XML {
 		}
 
 		[XmlElement("fixedLevel")]
-		public readonly List<FixedLevel> FixedLevels 
-		    = new List<FixedLevel>();
+		public FixedLevel[] FixedLevels 
+		    = new FixedLevel[0];
 
 		public class FixedLevel : CrosstabElement {
 		    [XmlAttribute("label")]
@@ -555,6 +655,12 @@ namespace IxmeRa.XML {
 		public string Format;
 		[XmlAttribute("visible")]
 		public string Visible;
+		/// <summary>
+		/// A path giving the fill (heat map) style of the cell's value, used when the crosstab's
+		/// ApplyFillStyle holds.
+		/// </summary>
+		[XmlAttribute("fillStyle")]
+		public string FillStyle;
 		/// <summary>
 		/// Both flags default to true, so a cell shows on totals unless the XML turns it off.
 		/// </summary>
@@ -577,4 +683,53 @@ namespace IxmeRa.XML {
 
 
     #endregion
+
+  public enum AxisVisibleState
+  {
+    /// <summary>
+    /// The @ prefix lets C# keywords serve as member names, so the XML text "false" and "true" map
+    /// directly to these members.
+    /// </summary>
+    @false,
+    @true,
+    titleOnly,
+    noTitle,
+    showOthers,
+    unspecified,
+
+    // The names 003's builders and 002's renderers use: each value carries every name used.
+    Hidden = @false, Hide = @false, Never = @false, No = @false, None = @false, Disabled = @false,
+    Show = @true, Visible = @true,
+    Unlabelled = noTitle,
+    /// <summary>
+    /// The axis shown is the one another plot on the container's edge has.
+    /// </summary>
+    SharedEdge = showOthers,
+    Default = unspecified,
+    PrimaryLabelled, HideAxisLine, Outside
+  }
+
+  public enum ChartMergeAxisTypes
+  {
+    @global,
+    chart,
+    line,
+    cell,
+    none,
+
+    // The names 003's builders use: each value carries every name used. The axis names are bits, as
+    // the builders combine them (X | Y).
+    All = @global, Merged = @global, Shared = @global, Always = @global,
+    Rows = line,
+    Columns = 0x08, OnlyColumn = Columns, Below = Columns,
+    X = 0x10, XAxis = X,
+    Y = 0x20, YAxis = Y, YLeft = Y,
+    YRight = 0x40, YAxisRight = YRight,
+    YAxisLeftYAxisRight = Y | YRight,
+    Range = 0x80, ScalingAndRange = Range,
+    RangeVertical = 0x100,
+    Add = 0x200,
+    Subtract = 0x400
+  }
+
 }
