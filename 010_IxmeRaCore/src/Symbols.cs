@@ -15,6 +15,11 @@ namespace IxmeRa.Core
         /// </summary>
         Last = Diamond,
         /// <summary>
+        /// The outline-only symbols as the add-in's chart styles name them: second names for Cross,
+        /// Dot, HLine (a dash), Plus and Star.
+        /// </summary>
+        UnfilledCross = Cross, UnfilledDot = Dot, UnfilledRectangle = HLine, UnfilledSquare = Plus, UnfilledStar = Star,
+        /// <summary>
         /// Line symbols drawn by the symbol selector. Undefined means no symbol chosen, so a
         /// style keeps the symbol it has.
         /// </summary>

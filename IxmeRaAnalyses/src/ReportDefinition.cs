@@ -6,7 +6,7 @@ using IxmeRa;
 using System.Xml.Serialization;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Testing;
-using IxmeRa.XML;
+using Orientation = IxmeRa.Statistics.Orientation;
 
 namespace IxmeRa.Analyses {
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using IxmeRa.Stdlib;
-using Orientation = IxmeRa.XML.Orientation;
+using Orientation = IxmeRa.Statistics.Orientation;
 
 namespace IxmeRa.Analyses
 {

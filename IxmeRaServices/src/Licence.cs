@@ -54,7 +54,31 @@ namespace IxmeRa.Services
         /// <summary>The site (LicenceManager.SiteId) the licence was activated for.</summary>
         public Guid SiteId;
 
+        /// <summary>SiteId, by the name the add-in's links use.</summary>
+        public Guid LicenceSiteOid { get { return SiteId; } }
+
         public Features LicencedFeatures = Features.None;
+
+        /// <summary>
+        /// The editions in the order of LicenceManager.Editions; None where the features are no edition.
+        /// </summary>
+        public enum Editions
+        {
+            None,
+            Standard,
+            Quality,
+            Medical,
+            MethodEvaluation,
+            Ultimate,
+        }
+
+        /// <summary>
+        /// The edition the licence gives, whether or not it has expired; None without a licence.
+        /// </summary>
+        public Editions Edition
+        {
+            get { return (Editions)(Array.IndexOf(LicenceManager.Editions, LicencedFeatures) + 1); }
+        }
 
         /// <summary>A floating licence: a seat is acquired from the licence server while it is used.</summary>
         public bool IsNetworkLicence;
@@ -82,6 +106,24 @@ namespace IxmeRa.Services
         public bool HasActiveLicense
         {
             get { return HasLicence && !HasExpired(); }
+        }
+
+        /// <summary>
+        /// True when a free trial may be offered: no licence is in force and none was purchased
+        /// here (a free trial that has ended may be followed by another). The licence server
+        /// decides whether it starts one.
+        /// </summary>
+        public bool IsFreeTrialAvailable
+        {
+            get { return !HasActiveLicense && (State == _States.None || State == _States.FreeTrial); }
+        }
+
+        /// <summary>
+        /// True while no licence, free trial or purchased, has been activated here.
+        /// </summary>
+        public bool IsFirstFreeTrial
+        {
+            get { return State == _States.None; }
         }
 
         public bool IsTimeLimited

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using System.Xml.Serialization;
 using IxmeRa.Stdlib;
 
@@ -19,8 +17,6 @@ namespace IxmeRa.Services
         /// <summary>The name of the file in the install folder.</summary>
         public const string FileName = "licence.config";
 
-        static readonly byte[] Entropy = Encoding.UTF8.GetBytes(FileName);
-
         [XmlElement("EncryptedProductKey")]
         public string EncryptedProductKey;
 
@@ -36,7 +32,7 @@ namespace IxmeRa.Services
                     return null;
                 try
                 {
-                    return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(EncryptedProductKey), Entropy, DataProtectionScope.LocalMachine));
+                    return Encryption.Decrypt(EncryptedProductKey, FileName);
                 }
                 catch (Exception e)
                 {
@@ -47,7 +43,7 @@ namespace IxmeRa.Services
             set
             {
                 EncryptedProductKey = value == null ? null
-                                      : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), Entropy, DataProtectionScope.LocalMachine));
+                                      : Encryption.Encrypt(value, FileName);
             }
         }
 

@@ -445,6 +445,15 @@ namespace IxmeRa.Services
         #region Descriptions
 
         /// <summary>
+        /// The licence state for a support report: the loaded licence (without its product key),
+        /// the site and the outcome of the last Acquire.
+        /// </summary>
+        public static string DumpLicences()
+        {
+            return string.Format("{0}\nSite {1}\nAcquired: {2}{3}\n", Active, SiteId, AcquiredState, LastErrorMessage == null ? "" : ", " + LastErrorMessage);
+        }
+
+        /// <summary>
         /// The name of the edition that gives exactly these features.
         /// </summary>
         public static string DescribeProduct(Licence.Features features)

@@ -1,6 +1,7 @@
 namespace IxmeRa.ExcelAddin.Excel
 {
-  using IxmeRa.Analyses.Report.Chart;
+  using static IxmeRa.Analyses.Report.Chart;
+  using API = IxmeRa.ExcelAddin.Excel;
   using IxmeRa.Statistics.Plots;
   using IxmeRa.Stdlib.Maths;
   using Microsoft.Office.Interop.Excel;

@@ -1,8 +1,8 @@
 namespace IxmeRa.ExcelAddin.Excel
 {
   using IxmeRa.Analyses;
-  using IxmeRa.Analyses.Report.Chart;
-  using IxmeRa.ExcelAddin.API;
+  using static IxmeRa.Analyses.Report.Chart;
+  using API = IxmeRa.ExcelAddin.Excel;
   using IxmeRa.Statistics;
   using IxmeRa.Stdlib.Collections;
   using IxmeRa.Stdlib.Geomerty;
@@ -72,7 +72,7 @@ namespace IxmeRa.ExcelAddin.Excel
           // labels.
           if (!string.IsNullOrEmpty(this.XLabel))
           {
-              TextFrame textbox = this.Chart.AddTextbox(
+              TextBox textbox = this.Chart.AddTextbox(
                           this.XLabel, 
                           false, 
                           null, 
@@ -84,7 +84,7 @@ namespace IxmeRa.ExcelAddin.Excel
           }
           if (!string.IsNullOrEmpty(this.YLabel))
           {
-              TextFrame textbox = this.Chart.AddTextbox(
+              TextBox textbox = this.Chart.AddTextbox(
                           this.YLabel, 
                           false, 
                           null, 

@@ -5,16 +5,18 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using IxmeRa.Charts;
-using IxmeRa.Common;
-using IxmeRa.Common.Report.Chart;
+using IxmeRa.Statistics.Plots;
+using Charts = IxmeRa.Statistics.Plots;
+using IxmeRa.Services.Logging;
+using static IxmeRa.Analyses.Report.Chart;
 using IxmeRa.Core;
 using IxmeRa.ExcelAddin;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
-using IxmeRa.Stdlib.Geometry;
+using IxmeRa.Stdlib.Geomerty;
 using IxmeRa.Stdlib.Numerical;
-using IxmeRa.XML;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.Statistics;
 using Microsoft.Office.Interop.Excel;
 using XlAxisCrosses = Microsoft.Office.Interop.Excel.XlAxisCrosses;
 using XlAxisGroup = Microsoft.Office.Interop.Excel.XlAxisGroup;
@@ -41,16 +43,16 @@ namespace IxmeRa.ExcelAddin.Excel
         private const float PlotareaLegendGap = 2f;
         private Microsoft.Office.Interop.Excel.XlAxisCrosses _xaxisCrossesAt = Microsoft.Office.Interop.Excel.XlAxisCrosses.xlAxisCrossesMinimum;
         private Microsoft.Office.Interop.Excel.XlAxisCrosses _yaxisCrossesAt = Microsoft.Office.Interop.Excel.XlAxisCrosses.xlAxisCrossesMinimum;
-        private IxmeRa.XML.Orientation _orientation;
+        private IxmeRa.Statistics.Orientation _orientation;
         private bool _showLegend = true;
         private XYSeries dummyXY;
         private bool _isPieChart;
 
-        protected const string legendIndent = "     ";
+        protected readonly string legendIndent = "     ";
         internal const float PlotareaMargin = 3f;
-        protected internal RectangleF _expectedBounds;
+        protected internal RectangleD _expectedBounds;
         public readonly Chart Chart;
-        public readonly IxmeRa.Charts.Plot Plot;
+        public readonly IxmeRa.Statistics.Plots.Plot Plot;
         private const int pointsAdjustAxisLabel = 3;
         private const int distancePointToLabel = 3;
 
@@ -60,7 +62,7 @@ namespace IxmeRa.ExcelAddin.Excel
         private readonly List<AreaSeries> _areaSeriesLegends = new List<AreaSeries>();
         #endregion
 
-        protected ExcelPlotRenderer(Chart chart, IxmeRa.Charts.Plot plot)
+        protected ExcelPlotRenderer(Chart chart, IxmeRa.Statistics.Plots.Plot plot)
         {
             Chart = chart;
             Plot = plot;
@@ -107,42 +109,42 @@ namespace IxmeRa.ExcelAddin.Excel
 
         public abstract void Render();
 
-        public IxmeRa.XML.Orientation Orientation
+        public IxmeRa.Statistics.Orientation Orientation
         {
             get { return _orientation; }
             set { _orientation = value; }
         }
 
-        protected IxmeRa.Charts.Plot.LabelPositions AdjustForOrientation(IxmeRa.Charts.Plot.LabelPositions lp)
+        protected IxmeRa.Statistics.Plots.Plot.LabelPositions AdjustForOrientation(IxmeRa.Statistics.Plots.Plot.LabelPositions lp)
         {
-            if (Orientation == IxmeRa.XML.Orientation.Vertical)
+            if (Orientation == IxmeRa.Statistics.Orientation.Vertical)
             {
                 switch (lp)
                 {
-                    case IxmeRa.Charts.Plot.LabelPositions.Above:
-                        return IxmeRa.Charts.Plot.LabelPositions.Right;
-                    case IxmeRa.Charts.Plot.LabelPositions.Below:
-                        return IxmeRa.Charts.Plot.LabelPositions.Left;
-                    case IxmeRa.Charts.Plot.LabelPositions.Right:
-                        return IxmeRa.Charts.Plot.LabelPositions.Below;
-                    case IxmeRa.Charts.Plot.LabelPositions.Left:
-                        return IxmeRa.Charts.Plot.LabelPositions.Above;
-                    case IxmeRa.Charts.Plot.LabelPositions.LeftBottomOnAxis:
-                        return IxmeRa.Charts.Plot.LabelPositions.RightBottomOnAxis;
-                    case IxmeRa.Charts.Plot.LabelPositions.RightBottomOnAxis:
-                        return IxmeRa.Charts.Plot.LabelPositions.RightTopOnAxis;
-                    case IxmeRa.Charts.Plot.LabelPositions.LeftTopOnAxis:
-                        return IxmeRa.Charts.Plot.LabelPositions.LeftBottomOnAxis;
-                    case IxmeRa.Charts.Plot.LabelPositions.RightTopOnAxis:
-                        return IxmeRa.Charts.Plot.LabelPositions.LeftTopOnAxis;
-                    case IxmeRa.Charts.Plot.LabelPositions.Bottom:
-                        return IxmeRa.Charts.Plot.LabelPositions.OutsideLeft;
-                    case IxmeRa.Charts.Plot.LabelPositions.OutsideRight:
-                        return IxmeRa.Charts.Plot.LabelPositions.Bottom;
-                    case IxmeRa.Charts.Plot.LabelPositions.Top:
-                        return IxmeRa.Charts.Plot.LabelPositions.OutsideRight;
-                    case IxmeRa.Charts.Plot.LabelPositions.OutsideLeft:
-                        return IxmeRa.Charts.Plot.LabelPositions.Top;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Above:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.Right;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Below:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.Left;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Right:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.Below;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Left:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.Above;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.LeftBottomOnAxis:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.RightBottomOnAxis;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.RightBottomOnAxis:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.RightTopOnAxis;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.LeftTopOnAxis:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.LeftBottomOnAxis;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.RightTopOnAxis:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.LeftTopOnAxis;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Bottom:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.OutsideLeft;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.OutsideRight:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.Bottom;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Top:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.OutsideRight;
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.OutsideLeft:
+                        return IxmeRa.Statistics.Plots.Plot.LabelPositions.Top;
                 }
             }
             return lp;
@@ -170,7 +172,7 @@ namespace IxmeRa.ExcelAddin.Excel
             }
         }
 
-        public void Output(IReportAllocateData data, CellPlot cellplot, bool rightToLeft = false)
+        public void Output(IReportAllocateData data, CellPlot cellplot, bool rightToLeft = false, RectangleD? expectedBounds = null)
         {
             using (Application.DisableScreenUpdate(true))
             {
@@ -178,8 +180,8 @@ namespace IxmeRa.ExcelAddin.Excel
                 {
                     // Bounds are captured once, before any layout, so the points-to-axis-units
                     // conversions stay stable even if the chart is resized later in this call.
-                    if (_expectedBounds.IsEmpty)
-                        _expectedBounds = Chart.Bounds;
+                    if (_expectedBounds.Width <= 0 || _expectedBounds.Height <= 0)
+                        _expectedBounds = expectedBounds ?? Chart.Bounds;
 
                     Chart.HasXAxis = Chart.HasYAxis = Chart.HasXSecondaryAxis = Chart.HasYSecondaryAxis = true;
                     Chart.PlotVisibleOnly = false;
@@ -218,7 +220,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     {
                         Chart.XSecondaryAxis.CrossesAt = yaxisCrossesAt;
                         if (rightToLeft)
-                            ((Orientation == Orientation.Horizontal ? Chart.XSecondaryAxis : Chart.YSecondaryAxis).ReversePlotOrder = false);
+                            (Orientation == Orientation.Horizontal ? Chart.XSecondaryAxis : Chart.YSecondaryAxis).ReversePlotOrder = false;
                     }
                     else Chart.HasXSecondaryAxis = false;
                     if (ysec) Chart.YSecondaryAxis.CrossesAt = xaxisCrossesAt;
@@ -258,7 +260,7 @@ namespace IxmeRa.ExcelAddin.Excel
         {
             get
             {
-                if (Orientation == IxmeRa.XML.Orientation.Vertical)
+                if (Orientation == IxmeRa.Statistics.Orientation.Vertical)
                 {
                     return _yaxisCrossesAt;
                 }
@@ -266,11 +268,26 @@ namespace IxmeRa.ExcelAddin.Excel
             }
         }
 
+        public enum AxisCrossesAt
+        {
+            Min,
+            Max
+        }
+
+        /// <summary>
+        /// Where the X axis crosses the Y axis: at the Y scale's minimum or its maximum.
+        /// </summary>
+        protected AxisCrossesAt YAxisCrossesAt
+        {
+            get { return _yaxisCrossesAt == XlAxisCrosses.xlAxisCrossesMaximum ? AxisCrossesAt.Max : AxisCrossesAt.Min; }
+            set { _yaxisCrossesAt = value == AxisCrossesAt.Max ? XlAxisCrosses.xlAxisCrossesMaximum : XlAxisCrosses.xlAxisCrossesMinimum; }
+        }
+
         private XlAxisCrosses yaxisCrossesAt
         {
             get
             {
-                if (Orientation == IxmeRa.XML.Orientation.Vertical)
+                if (Orientation == IxmeRa.Statistics.Orientation.Vertical)
                 {
                     return _xaxisCrossesAt;
                 }
@@ -303,6 +320,14 @@ namespace IxmeRa.ExcelAddin.Excel
             }
         }
 
+        /// <summary>
+        /// Called once every plot of the chart has been output (a merged legend reads the others'
+        /// series).
+        /// </summary>
+        protected internal virtual void PostOutput(IReportAllocateData data)
+        {
+        }
+
         public abstract void RenderAxes(CellPlot cellPlot);
 
         public void FinalFormat()
@@ -315,12 +340,12 @@ namespace IxmeRa.ExcelAddin.Excel
                 AdjustVisibleTickMarks(Chart.YSecondaryAxis, Orientation == Orientation.Vertical);
             if (_isPieChart)
             {
-                float pw = Chart.Width - PlotareaPadding.Left - PlotareaPadding.Right,
+                double pw = Chart.Width - PlotareaPadding.Left - PlotareaPadding.Right,
                       ph = Chart.Height - PlotareaPadding.Top - PlotareaPadding.Bottom;
-                float min = Math.Min(pw, ph);
+                double min = Math.Min(pw, ph);
                 // Pie plot areas are made square and centred within the padded space, e.g. 300 by
                 // 200 gives a 200 by 200 area shifted 50 right.
-                Chart.PlotArea = new RectangleF((pw - min) / 2f + PlotareaPadding.Left,
+                Chart.PlotArea = new RectangleD((pw - min) / 2f + PlotareaPadding.Left,
                                                 (ph - min) / 2f + PlotareaPadding.Top,
                                                 min, min);
 
@@ -340,7 +365,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     tbSample.Delete();
                     return;
                 }
-                tbSample.Location = new PointF(x, (float)Math.Round(Chart.PlotArea.Bottom - tbSample.Height) - 1f);
+                tbSample.Location = new PointD(x, (float)Math.Round(Chart.PlotArea.Bottom - tbSample.Height) - 1f);
 
             }
         }
@@ -436,7 +461,7 @@ namespace IxmeRa.ExcelAddin.Excel
         {
             if (_isPieChart)
             {
-                PlotareaPadding = new PaddingF(AdditionalPlotareaPadding.Left,
+                PlotareaPadding = new PaddingD(AdditionalPlotareaPadding.Left,
                                                 AdditionalPlotareaPadding.Top,
                                                 (Chart.HasLegend ? (float) Chart.Legend.Width + PlotareaLegendGap : 0f)
                                                 + AdditionalPlotareaPadding.Right,
@@ -466,7 +491,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     MeasureAxis(xsAxis, ref lAxisLine, ref rAxisLine, MeasureYAxis(ysAxis));
 
                 // add the margin + gap between plotarea and scales + additional margin + additional gap for scales
-                PlotareaPadding = new PaddingF(
+                PlotareaPadding = new PaddingD(
                     PlotareaMargin + lAxisLine + AdditionalPlotareaPadding.Left,
                     PlotareaMargin + AdditionalPlotareaPadding.Top + tAxisLine,
                     (Chart.HasLegend ? (float) Chart.Legend.Width + PlotareaLegendGap : 0f) + rAxisLine + PlotareaMargin +
@@ -475,19 +500,23 @@ namespace IxmeRa.ExcelAddin.Excel
 
                 // Asking for a huge plot area makes Excel clamp it to the largest it allows; the
                 // clamped bounds then give the minimum padding Excel itself needs.
-                Chart.PlotArea = new RectangleF(0, 0, 100000000, 100000000);
+                Chart.PlotArea = new RectangleD(0, 0, 100000000, 100000000);
 
-                RectangleF bounds = Chart.PlotArea;
-                PlotareaPadding = new PaddingF(Math.Max(PlotareaPadding.Left, bounds.Left),
+                RectangleD bounds = Chart.PlotArea;
+                PlotareaPadding = new PaddingD(Math.Max(PlotareaPadding.Left, bounds.Left),
                                                 Math.Max(PlotareaPadding.Top, bounds.Top),
                                                 Math.Max(PlotareaPadding.Right, Chart.Width - bounds.Right), Math.Max(PlotareaPadding.Bottom, Chart.Height - bounds.Bottom));
                 
             }
+            // A renderer's own minimum (room for labels it places outside the scales) wins over
+            // smaller padding on each side.
+            PlotareaPadding = PlotareaPadding.Merge(MinimumPlotareaPadding);
+
             // When running as an add-in the final layout is not applied here; otherwise the plot
             // area is set from the padding and formatted immediately.
             if (!Application.RunningAddin)
             {
-                Chart.PlotArea = new RectangleF(PlotareaPadding.Left, PlotareaPadding.Top,
+                Chart.PlotArea = new RectangleD(PlotareaPadding.Left, PlotareaPadding.Top,
                                                 Chart.Width - PlotareaPadding.Left - PlotareaPadding.Right,
                                                 Chart.Height - PlotareaPadding.Top - PlotareaPadding.Bottom);
 
@@ -508,7 +537,7 @@ namespace IxmeRa.ExcelAddin.Excel
         {
             return (
                        (float) Math.Max(axis.TickLabelPosition == XlTickLabelPosition.xlTickLabelPositionNone ? 0f : 14f, axis.Height)
-                     + axis.EstimateAxisTitleHeight()
+                     + (float) axis.EstimateAxisTitleHeight()
                    );
         }
 
@@ -516,12 +545,28 @@ namespace IxmeRa.ExcelAddin.Excel
         {
             return (
                        (float) Math.Max(axis.TickLabelPosition == XlTickLabelPosition.xlTickLabelPositionNone ? 0f : 14f, axis.Width)
-                     + axis.EstimateAxisTitleHeight()
+                     + (float) axis.EstimateAxisTitleHeight()
                    );
         }
 
-        public PaddingF PlotareaPadding { get; private set; }
-        public PaddingF AdditionalPlotareaPadding { get; protected set; }
+        public PaddingD PlotareaPadding { get; private set; }
+        public PaddingD AdditionalPlotareaPadding { get; protected set; }
+        public PaddingD MinimumPlotareaPadding { get; protected set; }
+
+        /// <summary>
+        /// The size in points that the text takes in the style's font (a line for each '\n').
+        /// </summary>
+        protected SizeF Measure(TextStyle style, string text)
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(bitmap))
+            using (var font = new System.Drawing.Font(string.IsNullOrEmpty(style.Name) ? FontFamily.GenericSansSerif.Name : style.Name,
+                                       style.Size > 0 ? style.Size : 10f, (FontStyle) (int) style.Style, GraphicsUnit.Point))
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                return g.MeasureString(text ?? "", font);
+            }
+        }
 
         private static void FormatAxis(Chart.Axis axis, bool fHideLabelsButReserveSpace, bool showGridlines)
         {
@@ -541,12 +586,16 @@ namespace IxmeRa.ExcelAddin.Excel
             }
         }
 
-        protected void SetAxis(Chart.Axis axis, IxmeRa.Charts.Axis a, XlAxisCrosses crosses = XlAxisCrosses.xlAxisCrossesAutomatic)
+        protected void SetAxis(Chart.Axis axis, IxmeRa.Statistics.Plots.Axis a, XlAxisCrosses crosses = XlAxisCrosses.xlAxisCrossesAutomatic, bool setScale = true)
         {
-            SetAxis(axis, a, a.Show, crosses);
+            SetAxis(axis, a, a.Show, crosses, setScale);
         }
 
-        protected void SetAxis(Chart.Axis axis, IxmeRa.Charts.Axis a, IxmeRa.Charts.Axis.ShowFlags showFlags, XlAxisCrosses crosses = XlAxisCrosses.xlAxisCrossesAutomatic)
+        /// <summary>
+        /// setScale false leaves the scale (minimum, maximum, units) to Excel, as for a category
+        /// axis, which has none.
+        /// </summary>
+        protected void SetAxis(Chart.Axis axis, IxmeRa.Statistics.Plots.Axis a, IxmeRa.Statistics.Plots.Axis.ShowFlags showFlags, XlAxisCrosses crosses = XlAxisCrosses.xlAxisCrossesAutomatic, bool setScale = true)
         {
             SetAxisTitle(axis, a);
 
@@ -554,7 +603,7 @@ namespace IxmeRa.ExcelAddin.Excel
             axis.ShowLine = ((showFlags & Charts.Axis.ShowFlags.Line) != 0);
 
             string format;
-            Format aef = a.Format.ConvertToKnownFormat(true);
+            Format aef = a.Format;
             if (aef.IsPercent())
                 format = IsPercentWith0DP(a.Scale.Min) && IsPercentWith0DP(a.Scale.Max) &&
                          (Maths.IsNaN(a.Scale.Units) || IsPercentWith0DP(a.Scale.Units)) ? "0%" : "0.0####%";
@@ -568,9 +617,9 @@ namespace IxmeRa.ExcelAddin.Excel
 
             axis.TickLabelsNumberFormat = format;
 
-            if (!Maths.IsNaN(a.Scale.Min)) axis.Minimum = a.Scale.Min;
-            if (!Maths.IsNaN(a.Scale.Max)) axis.Maximum = a.Scale.Max;
-            if (!Maths.IsNaN(a.Scale.Units) && a.Scale.Units > 0)
+            if (setScale && !Maths.IsNaN(a.Scale.Min)) axis.Minimum = a.Scale.Min;
+            if (setScale && !Maths.IsNaN(a.Scale.Max)) axis.Maximum = a.Scale.Max;
+            if (setScale && !Maths.IsNaN(a.Scale.Units) && a.Scale.Units > 0)
                 axis.Units = axis.MinorUnits = a.Scale.Units;
 
             if (crosses != XlAxisCrosses.xlAxisCrossesAutomatic)
@@ -592,7 +641,7 @@ namespace IxmeRa.ExcelAddin.Excel
             axis.HasTitle = ((showFlags & Charts.Axis.ShowFlags.Title) != 0 && axis.HasTitle);
         }
 
-        protected void SetAxisTitle(Chart.Axis axis, IxmeRa.Charts.Axis a)
+        protected void SetAxisTitle(Chart.Axis axis, IxmeRa.Statistics.Plots.Axis a)
         {
             if (axis.HasTitle = !string.IsNullOrEmpty(a.Title))
             {
@@ -609,7 +658,11 @@ namespace IxmeRa.ExcelAddin.Excel
             return (d*100.0)%1 <= 0.00001;
         }
 
-        protected void OutputAxisLabels(IxmeRa.Charts.Axis a, bool fVerticalAxis)
+        /// <summary>
+        /// The labels are those of the category axis of a stacked bar series on the secondary
+        /// axes; showTickMarks false leaves that axis without tick marks between them.
+        /// </summary>
+        protected void OutputAxisLabels(IxmeRa.Statistics.Plots.Axis a, bool fVerticalAxis, bool showTickMarks)
         {
             double units = a.Scale.Units;
             Verify.Assert(!Maths.IsNaN(units));
@@ -621,7 +674,7 @@ namespace IxmeRa.ExcelAddin.Excel
                                  Type = fVerticalAxis ? XlChartType.xlBarStacked : XlChartType.xlColumnStacked
                              });
 
-            foreach (IxmeRa.Charts.Axis.TickMark tm in a.TickMarks)
+            foreach (IxmeRa.Statistics.Plots.Axis.TickMark tm in a.TickMarks)
             {
                 // A tick at or beyond the scale maximum would start a bar outside the axis, so it
                 // is skipped.
@@ -634,49 +687,63 @@ namespace IxmeRa.ExcelAddin.Excel
                 Chart.HasXSecondaryAxis = true;
                 XSecondaryAxis.TickLabelsOrientation = XlTickLabelOrientation.xlTickLabelOrientationUpward;
             }
+            if (!showTickMarks)
+            {
+                Chart.HasXSecondaryAxis = true;
+                XSecondaryAxis.MajorTickMark = XlTickMark.xlTickMarkNone;
+            }
         }
 
 
-        protected void OutputXCustomAxis(IxmeRa.Charts.Axis a)
+        /// <summary>
+        /// rotateLabels turns the labels upward; topAxis draws the axis along the top instead
+        /// (OutputXCustomAxisTop).
+        /// </summary>
+        protected void OutputXCustomAxis(IxmeRa.Statistics.Plots.Axis a, bool rotateLabels = false, bool topAxis = false)
         {
+            if (topAxis)
+            {
+                OutputXCustomAxisTop(a);
+                return;
+            }
             OutputCustomAxis(a, true, Plot.YAxis.Scale.Min, YFromPoints(3),
-                             XFromPoints(0.5f), Orientation == Orientation.Vertical ? IxmeRa.Charts.Plot.LabelPositions.Left : IxmeRa.Charts.Plot.LabelPositions.Below,
-                             Orientation == Orientation.Vertical ? XlOrientation.xlUpward : XlOrientation.xlHorizontal);
+                             XFromPoints(0.5f), Orientation == Orientation.Vertical ? IxmeRa.Statistics.Plots.Plot.LabelPositions.Left : IxmeRa.Statistics.Plots.Plot.LabelPositions.Below,
+                             Orientation == Orientation.Vertical || rotateLabels ? XlOrientation.xlUpward : XlOrientation.xlHorizontal);
             _makeXLabelWhite = true;
         }
 
-        protected void OutputXCustomAxisTop(IxmeRa.Charts.Axis a)
+        protected void OutputXCustomAxisTop(IxmeRa.Statistics.Plots.Axis a)
         {
             OutputCustomAxis(a, true, Plot.YAxis.Scale.Max, -YFromPoints(3),
-                             XFromPoints(0.5f), Orientation == Orientation.Vertical ? IxmeRa.Charts.Plot.LabelPositions.Right : IxmeRa.Charts.Plot.LabelPositions.Above,
+                             XFromPoints(0.5f), Orientation == Orientation.Vertical ? IxmeRa.Statistics.Plots.Plot.LabelPositions.Right : IxmeRa.Statistics.Plots.Plot.LabelPositions.Above,
                              Orientation == Orientation.Vertical ? XlOrientation.xlUpward : XlOrientation.xlHorizontal);
             _makeXLabelWhite = true;
             _xaxisCrossesAt = XlAxisCrosses.xlAxisCrossesMaximum;
         }
 
-        protected void OutputYCustomAxis(IxmeRa.Charts.Axis a)
+        protected void OutputYCustomAxis(IxmeRa.Statistics.Plots.Axis a)
         {
             OutputYCustomAxis(a, !(Orientation == Orientation.Vertical));
         }
 
-        protected void OutputYCustomAxis(IxmeRa.Charts.Axis a, bool labelVertical)
+        protected void OutputYCustomAxis(IxmeRa.Statistics.Plots.Axis a, bool labelVertical)
         {
             OutputCustomAxis(a, false, Plot.XAxis.Scale.Min, XFromPoints(3),
-                             YFromPoints(0.5f), Orientation != Orientation.Vertical ? IxmeRa.Charts.Plot.LabelPositions.Left : IxmeRa.Charts.Plot.LabelPositions.Below,
+                             YFromPoints(0.5f), Orientation != Orientation.Vertical ? IxmeRa.Statistics.Plots.Plot.LabelPositions.Left : IxmeRa.Statistics.Plots.Plot.LabelPositions.Below,
                              labelVertical ? XlOrientation.xlUpward : XlOrientation.xlHorizontal);
             _makeYLabelWhite = true;
         }
 
-        protected void OutputYCustomAxisTop(IxmeRa.Charts.Axis a)
+        protected void OutputYCustomAxisTop(IxmeRa.Statistics.Plots.Axis a)
         {
             OutputCustomAxis(a, false, Plot.XAxis.Scale.Max, -XFromPoints(3),
-                             YFromPoints(0.5f), Orientation != Orientation.Vertical ? IxmeRa.Charts.Plot.LabelPositions.Right : IxmeRa.Charts.Plot.LabelPositions.Above,
+                             YFromPoints(0.5f), Orientation != Orientation.Vertical ? IxmeRa.Statistics.Plots.Plot.LabelPositions.Right : IxmeRa.Statistics.Plots.Plot.LabelPositions.Above,
                              Orientation == Orientation.Horizontal ? XlOrientation.xlUpward : XlOrientation.xlHorizontal);
             _makeYLabelWhite = true;
             _yaxisCrossesAt = XlAxisCrosses.xlAxisCrossesMaximum;
         }
 
-        protected void OutputCustomAxis(IxmeRa.Charts.Axis a, bool horizontal, double coord, double szTickMarkLabel, double szTickMark, IxmeRa.Charts.Plot.LabelPositions xlDataLabelPosition, XlOrientation dataLabelOrientation)
+        protected void OutputCustomAxis(IxmeRa.Statistics.Plots.Axis a, bool horizontal, double coord, double szTickMarkLabel, double szTickMark, IxmeRa.Statistics.Plots.Plot.LabelPositions xlDataLabelPosition, XlOrientation dataLabelOrientation)
         {
             XYSeries xyAxis = Add(new XYSeries("_axisLine", false)
             {
@@ -704,7 +771,7 @@ namespace IxmeRa.ExcelAddin.Excel
             // custom ticks and labels are drawn as series points instead.
             a.Scale.Units = a.Scale.Range;
 
-            foreach (IxmeRa.Charts.Axis.TickMark tickMark in a.TickMarks)
+            foreach (IxmeRa.Statistics.Plots.Axis.TickMark tickMark in a.TickMarks)
             {
                 // Ticks on the minimum, and those within one tick-mark size of the maximum, are
                 // not drawn, so they do not sit on the plot edge.
@@ -727,8 +794,8 @@ namespace IxmeRa.ExcelAddin.Excel
             {
                 // the aim is to centre the labels between the ticks
                 // while only iterating through all of the data once
-                IxmeRa.Charts.Axis.TickMark prev = null;
-                foreach (IxmeRa.Charts.Axis.TickMark tickMark in a.TickMarks)
+                IxmeRa.Statistics.Plots.Axis.TickMark prev = null;
+                foreach (IxmeRa.Statistics.Plots.Axis.TickMark tickMark in a.TickMarks)
                 {
                     if (prev == null)
                     {
@@ -768,13 +835,13 @@ namespace IxmeRa.ExcelAddin.Excel
 
         #endregion
 
-        public void SetPlotArea(RectangleF plotArea)
+        public void SetPlotArea(RectangleD plotArea)
         {
             if (_isPieChart)
             {
-                float min = Math.Min(plotArea.Width, plotArea.Height);
-                plotArea.X += (plotArea.Width - min) / 2;
-                plotArea.Y += (plotArea.Height - min) / 2;
+                double min = Math.Min(plotArea.Width, plotArea.Height);
+                plotArea.Left += (plotArea.Width - min) / 2;
+                plotArea.Top += (plotArea.Height - min) / 2;
                 plotArea.Width = plotArea.Height = min;
             }
             Chart.PlotArea = plotArea;
@@ -784,7 +851,7 @@ namespace IxmeRa.ExcelAddin.Excel
 
         protected internal double heightLegend;
         protected internal double widthLegend;
-        private void FormatLegend()
+        protected void FormatLegend(XlLegendPosition position = XlLegendPosition.xlLegendPositionRight)
         {
             Chart.HasLegend = false;
             if (ShowLegend)
@@ -794,7 +861,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 StyleRenderers.ApplyStyle(l, PlotStyle.Current.Legend);
 
                 l.IncludeInLayout = false;
-                l.Position = XlLegendPosition.xlLegendPositionRight;
+                l.Position = position;
                 l.Left = 0.0;
                 l.Top = 0.0;
 
@@ -870,7 +937,7 @@ namespace IxmeRa.ExcelAddin.Excel
             RepositionLegend();
         }
 
-        private void RepositionLegend()
+        protected virtual void RepositionLegend()
         {
             if (Chart.HasLegend)
             {
@@ -918,6 +985,16 @@ namespace IxmeRa.ExcelAddin.Excel
             return signature;
         }
 
+        /// <summary>
+        /// Adds legend copies of series drawn on other charts, in their legend order (series of
+        /// equal order keep theirs); copies that match merge, as Add merges them.
+        /// </summary>
+        public void AddSorted(List<Series> series)
+        {
+            foreach (Series s in System.Linq.Enumerable.OrderBy(series, x => x.Order))
+                Add(s.CloneForLegend());
+        }
+
         public void AddLegend(string label, LineStyle lineStyle, int order = Int32.MaxValue)
         {
             AddLegend(label, lineStyle, PointStyle.None, order);
@@ -957,7 +1034,7 @@ namespace IxmeRa.ExcelAddin.Excel
         {
             if (Plot != null)
             {
-                foreach (IxmeRa.Charts.Plot.LegendEntry legend in Plot.Legends)
+                foreach (IxmeRa.Statistics.Plots.Plot.LegendEntry legend in Plot.Legends)
                 {
                     if (legend.FillStyle != null)
                         AddLegend(legend.Label, legend.FillStyle, Int32.MaxValue);
@@ -978,20 +1055,27 @@ namespace IxmeRa.ExcelAddin.Excel
                 yield return i;
         }
 
+        /// <summary>
+        /// One series per level of the styles dimension, varying the point style (varyPoint; a
+        /// level's entry in pointStyles, when given, is used as it is) and the line colour
+        /// (varyLine) by level.
+        /// </summary>
         protected XYSeries[] CreateStyleSeries(PointStyle basePointStyle, LineStyle baseLineStyle,
-                                               Dimension dimension, bool showDataLabels,
-                                               string label, XYSeries seriesDefault)
+                                               Dimension dimension, bool showDataLabels, bool showInLegend,
+                                               bool varyPoint, bool varyLine,
+                                               string label, XYSeries seriesDefault, IList<PointStyle> pointStyles = null)
         {
             XYSeries[] xYSeries = null;
             if (dimension != null)
             {
-                AddLegend(label, PointStyle.None, 0);
+                if (showInLegend) AddLegend(label, PointStyle.None, 0);
 
                 xYSeries = new XYSeries[dimension.Count];
                 for (int i = 0; i < dimension.Count; i++)
                 {
-                    PointStyle ps = GetPointStyle(dimension, i, basePointStyle);
-                    LineStyle ls = GetLineStyle(dimension, i, baseLineStyle);
+                    PointStyle ps = pointStyles != null && i < pointStyles.Count && pointStyles[i] != null ? pointStyles[i]
+                                    : varyPoint ? GetPointStyle(dimension, i, basePointStyle) : null;
+                    LineStyle ls = varyLine ? GetLineStyle(dimension, i, baseLineStyle) : null;
 
                     // A level that gets no distinct style reuses the supplied default series
                     // instead of creating a new one.
@@ -1000,27 +1084,29 @@ namespace IxmeRa.ExcelAddin.Excel
                         seriesDefault
                         :
                         CreateXYSeries(ps ?? basePointStyle, ls ?? baseLineStyle,
-                                       "    " + dimension.GetLevel(i), showDataLabels, i + 1);
+                                       "    " + dimension.GetLevel(i), showDataLabels, showInLegend, true, i + 1);
                 }
                 // An empty-label entry ordered after all levels separates the group in the legend;
                 // a single space keeps ShowInLegend true, since it requires a non-empty name.
-                AddLegend(" ", PointStyle.None, dimension.Count + 2);
+                if (showInLegend) AddLegend(" ", PointStyle.None, dimension.Count + 2);
             }
 
             return xYSeries;
         }
 
         protected XYSeries CreateXYSeries(PointStyle basePointStyle, LineStyle baseLineStyle, string label,
-                                          bool showDataLabels, int order=Int32.MaxValue)
+                                          bool showDataLabels, bool showInLegend = true, bool removeIfUnused = true, int order=Int32.MaxValue,
+                                          Charts.Plot.LabelPositions datalabelPosition = Charts.Plot.LabelPositions.Above)
         {
             XYSeries yp = Add(new XYSeries(label, false)
                                 {
                                     Order = order,
-                                    RemoveIfUnused = true,
+                                    ShowInLegend = showInLegend,
+                                    RemoveIfUnused = removeIfUnused,
                                     PointStyle = basePointStyle,
                                     LineStyle = baseLineStyle,
                                     ShowDataLabels = showDataLabels,
-                                    DataLabelPosition = Charts.Plot.LabelPositions.Above,
+                                    DataLabelPosition = datalabelPosition,
                                     DataLabelStyle = PlotStyle.Current.Labels.For(basePointStyle.Color)
                                 });
             return yp;
@@ -1160,8 +1246,8 @@ namespace IxmeRa.ExcelAddin.Excel
                                     });
 
             bool firstPoint = true;
-            Point<double> prev = new Point<double>();
-            foreach (Point<double> point in rl.IterateLine(Plot))
+            PointD prev = new PointD();
+            foreach (PointD point in rl.IterateLine(Plot))
             {
                 // The first point carries no line, so the reference line does not connect to
                 // whatever the merged series drew before.
@@ -1220,7 +1306,7 @@ namespace IxmeRa.ExcelAddin.Excel
 
         public abstract class Series
         {
-            protected internal IxmeRa.Excel.Series _series;
+            protected internal IxmeRa.ExcelAddin.Excel.Series _series;
         
             private XlOrientation _dataLabelOrientation = XlOrientation.xlHorizontal;
             protected internal bool IsDummy;
@@ -1275,23 +1361,25 @@ namespace IxmeRa.ExcelAddin.Excel
             #region Data Labels
 
 
-            public IxmeRa.Charts.Plot.LabelPositions DataLabelPosition { get; set; }
+            public IxmeRa.Statistics.Plots.Plot.LabelPositions DataLabelPosition { get; set; }
 
-            protected XlDataLabelPosition ToExcelLabelPosition(IxmeRa.Charts.Plot.LabelPositions lp)
+            protected XlDataLabelPosition ToExcelLabelPosition(IxmeRa.Statistics.Plots.Plot.LabelPositions lp)
             {
                 switch (lp)
                 {
-                    case IxmeRa.Charts.Plot.LabelPositions.Above:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Default:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Above:
                         return XlDataLabelPosition.xlLabelPositionAbove;
-                    case IxmeRa.Charts.Plot.LabelPositions.Below:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Below:
                         return XlDataLabelPosition.xlLabelPositionBelow;
-                    case IxmeRa.Charts.Plot.LabelPositions.Center:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Center:
                         return XlDataLabelPosition.xlLabelPositionCenter;
-                    case IxmeRa.Charts.Plot.LabelPositions.Left:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Left:
                         return XlDataLabelPosition.xlLabelPositionLeft;
-                    case IxmeRa.Charts.Plot.LabelPositions.Right:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.Right:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.TopRight:
                         return XlDataLabelPosition.xlLabelPositionRight;
-                    case IxmeRa.Charts.Plot.LabelPositions.OutsideEnd:
+                    case IxmeRa.Statistics.Plots.Plot.LabelPositions.OutsideEnd:
                         return XlDataLabelPosition.xlLabelPositionOutsideEnd;
 
                     default: throw new NotSupportedException("Unsupported LabelPosition");
@@ -1330,7 +1418,7 @@ namespace IxmeRa.ExcelAddin.Excel
 
             protected void ApplyPointStyles(int Count, Get<LineStyle> lineStyle, Get<PointStyle> pointStyle, Get<int> pointSize,
                                             Get<FillStyle> fillStyle, Get<string> label, LineStyle lineStyleDefault,
-                                            PointStyle pointStyleDefault, FillStyle fillStyleDefault, IxmeRa.Excel.Series series)
+                                            PointStyle pointStyleDefault, FillStyle fillStyleDefault, IxmeRa.ExcelAddin.Excel.Series series)
             {
 
                 bool fixExcelBug = pointStyleDefault != null && (Application.Instance.MajorVersion == 12 && (Application.Instance.ServicePack == Application.ServicePacks.SP1 || Application.Instance.ServicePack == Application.ServicePacks.SP2));
@@ -1404,6 +1492,10 @@ namespace IxmeRa.ExcelAddin.Excel
             private readonly List<XYPoint> al = new List<XYPoint>();
             private bool _secondary;
 
+            public XYSeries() : this("")
+            {
+            }
+
             public XYSeries(string name, bool secondary = false) : base(name)
             {
                 _secondary = secondary;
@@ -1419,6 +1511,11 @@ namespace IxmeRa.ExcelAddin.Excel
             public PointStyle PointStyle { get; set; }
 
             public int FixedPointSize { get; set; }
+
+            /// <summary>
+            /// The angle of the data labels in degrees (0: DataLabelOrientation applies).
+            /// </summary>
+            public double DataLabelAngle { get; set; }
 
             public override bool IsInLegendFirstGroup
             {
@@ -1490,7 +1587,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 return DrawLine(x1, y1, x2, y2, null);
             }
 
-            public XYPoint DrawLine(Point<double> pt1, Point<double> pt2)
+            public XYPoint DrawLine(PointD pt1, PointD pt2)
             {
                 return DrawLine(pt1.X, pt1.Y, pt2.X, pt2.Y, null);
             }
@@ -1520,7 +1617,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 return pt;
             }
 
-            public XYPoint MoveTo(Point<double> pt)
+            public XYPoint MoveTo(PointD pt)
             {
                 return MoveTo(pt.X, pt.Y);
             }
@@ -1609,33 +1706,33 @@ namespace IxmeRa.ExcelAddin.Excel
                            };
             }
 
-            public class Path : IEnumerable<Point<double>>
+            public class Path : IEnumerable<PointD>
             {
-                private readonly List<Point<double>> points;
+                private readonly List<PointD> points;
 
                 public Path()
                 {
-                    points = new List<Point<double>>();
+                    points = new List<PointD>();
                 }
 
-                public Path(params Point<double>[] ap)
+                public Path(params PointD[] ap)
                 {
-                    points = new List<Point<double>>(ap);
+                    points = new List<PointD>(ap);
                 }
 
-                public Path(IEnumerable<Point<double>> ap)
+                public Path(IEnumerable<PointD> ap)
                 {
-                    points = new List<Point<double>>(ap);
+                    points = new List<PointD>(ap);
                 }
 
-                public void Add(Point<double> c)
+                public void Add(PointD c)
                 {
                     points.Add(c);
                 }
 
                 public void Add(double x, double y)
                 {
-                    points.Add(new Point<double>((float) x, (float) y));
+                    points.Add(new PointD(x, y));
                 }
 
                 public void Add(Path path)
@@ -1644,7 +1741,7 @@ namespace IxmeRa.ExcelAddin.Excel
                         points.Add(pt);
                 }
 
-                public void AddBandToPath(Point<double> c1, Point<double> c2)
+                public void AddBandToPath(PointD c1, PointD c2)
                 {
                     // Both points go into the middle, ending the upper half and starting the lower
                     // half.
@@ -1653,7 +1750,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     points.Insert(mid+1, c2);
                 }
 
-                public struct PartPath : IEnumerable<Point<double>>
+                public struct PartPath : IEnumerable<PointD>
                 {
                     private readonly Path path;
                     private readonly int iFrom;
@@ -1666,7 +1763,7 @@ namespace IxmeRa.ExcelAddin.Excel
                         c = _c;
                     }
 
-                    public IEnumerator<Point<double>> GetEnumerator()
+                    public IEnumerator<PointD> GetEnumerator()
                     {
                         for (int i = 0; i < c; i++)
                             yield return path.points[i + iFrom];
@@ -1693,7 +1790,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     get { return points.Count; }
                 }
 
-                public Point<double> this[int i]
+                public PointD this[int i]
                 {
                     set { points[i] = value; }
                     get { return points[i]; }
@@ -1709,7 +1806,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     get { return points.Count == 0; }
                 }
 
-                IEnumerator<Point<double>> IEnumerable<Point<double>>.GetEnumerator()
+                IEnumerator<PointD> IEnumerable<PointD>.GetEnumerator()
                 {
                     return points.GetEnumerator();
                 }
@@ -1733,15 +1830,26 @@ namespace IxmeRa.ExcelAddin.Excel
 
                 public string Label { get; set; }
 
-                public Point<double> Point
+                public PointD Point
                 {
-                    get { return new Point<double>(X, Y); }
+                    get { return new PointD(X, Y); }
                     set { X = value.X; Y = value.Y; }
                 }
 
                 public LineStyle LineStyle { get; set; }
                 public PointStyle PointStyle { get; set; }
                 public int FixedPointSize { get; set; }
+
+                /// <summary>
+                /// Where this point's label goes (Default: where the series puts its labels).
+                /// </summary>
+                public IxmeRa.Statistics.Plots.Plot.LabelPositions LabelPosition { get; set; }
+
+                /// <summary>
+                /// Arrowheads on the segment drawn to this point.
+                /// </summary>
+                public LineEndStyles LineEndStyle { get; set; }
+                public LineEndStyles LineBeginStyle { get; set; }
 
                 public bool HasCustomStyling
                 {
@@ -1859,6 +1967,24 @@ namespace IxmeRa.ExcelAddin.Excel
                     ApplyPointStyles(pl.Count, i => pl[i].LineStyle, i => pl[i].PointStyle, i => pl[i].FixedPointSize, null, 
                         i => (i < ignoreLabelsUpto) ? null : pl[i].Label,
                                                     LineStyle, PointStyle, null, _series);
+
+                    using (LCID.Set())
+                    {
+                        // Excel takes label angles from -90 to 90 degrees; an angle beyond turns
+                        // half round, giving the same line of text.
+                        if (ShowDataLabels && DataLabelAngle != 0)
+                            _series.DataLabels().Orientation = (int) Math.Round(DataLabelAngle > 90 ? DataLabelAngle - 180 : DataLabelAngle < -90 ? DataLabelAngle + 180 : DataLabelAngle);
+
+                        for (int i = 0; i < pl.Count; i++)
+                        {
+                            if (ShowDataLabels && pl[i].LabelPosition != Charts.Plot.LabelPositions.Default && !RequiresAdditionalPoint(pl[i].LabelPosition))
+                                _series.Point(i + 1).DataLabel.Position = ToExcelLabelPosition(pl[i].LabelPosition);
+                            if (pl[i].LineEndStyle != LineEndStyles.None)
+                                StyleRenderers.ApplyLineEndStyle(_series.Point(i + 1), pl[i].LineEndStyle);
+                            if (pl[i].LineBeginStyle != LineEndStyles.None)
+                                StyleRenderers.ApplyLineBeginStyle(_series.Point(i + 1), pl[i].LineBeginStyle);
+                        }
+                    }
                 }
             }
 
@@ -1928,10 +2054,23 @@ namespace IxmeRa.ExcelAddin.Excel
         {
             private readonly List<Bar> al = new List<Bar>();
 
-            public BarSeries(string name, double wBar, int iGap) : base(name)
+            public BarSeries() : this("")
+            {
+            }
+
+            public BarSeries(string name) : this(name, 1, 0)
+            {
+            }
+
+            /// <summary>
+            /// overlap is the Excel overlap of the bars of neighbouring series (-100 to 100); a
+            /// negative one leaves Excel's.
+            /// </summary>
+            public BarSeries(string name, double wBar, int iGap, int overlap = -1) : base(name)
             {
                 BarWidth = wBar;
                 Gap = iGap;
+                Overlap = overlap;
                 LineStyle = LineStyle.None;
                 FillStyle = FillStyle.None;
             }
@@ -1943,6 +2082,8 @@ namespace IxmeRa.ExcelAddin.Excel
             public double BarWidth { get; set; }
 
             public int Gap { get; set; }
+
+            public int Overlap { get; set; }
 
             public override bool IsInLegendFirstGroup
             {
@@ -1991,7 +2132,7 @@ namespace IxmeRa.ExcelAddin.Excel
 
             public override Series CloneForLegend()
             {
-                return new BarSeries(Name, BarWidth, Gap)
+                return new BarSeries(Name, BarWidth, Gap, Overlap)
                            {
                                Order = Order,
                                RemoveIfUnused = false,
@@ -2027,10 +2168,11 @@ namespace IxmeRa.ExcelAddin.Excel
                 if (Axis == null) Axis = r.Plot.XAxis;
                 _series.Name = Name;
                 _series.BarGap = Gap;
+                if (Overlap >= 0) _series.Overlap = Overlap;
             }
 
             public XlChartType Type { get; set; }
-            public IxmeRa.Charts.Axis Axis { get; set; }
+            public IxmeRa.Statistics.Plots.Axis Axis { get; set; }
 
             internal protected override void Output(IReportAllocateData rgData)
             {
@@ -2105,6 +2247,91 @@ namespace IxmeRa.ExcelAddin.Excel
             }
         }
 
+        /// <summary>
+        /// A line through values at named categories (an Excel line chart on the primary axes).
+        /// </summary>
+        public class LineSeries : Series
+        {
+            private readonly List<string> _x = new List<string>();
+            private readonly List<double> _y = new List<double>();
+
+            public LineSeries(string name) : base(name)
+            {
+                LineStyle = LineStyle.None;
+                PointStyle = PointStyle.None;
+            }
+
+            public LineStyle LineStyle { get; set; }
+
+            public PointStyle PointStyle { get; set; }
+
+            public override bool IsInLegendFirstGroup
+            {
+                get { return false; }
+            }
+
+            public override bool IsUsed
+            {
+                get { return _y.Count > 0; }
+            }
+
+            public int Count
+            {
+                get { return _y.Count; }
+            }
+
+            public void AddPoint(string x, double y)
+            {
+                _x.Add(x);
+                _y.Add(y);
+            }
+
+            public override bool CanCombine(Series with)
+            {
+                return base.CanCombine(with) &&
+                       LineStyle.IsSame(((LineSeries) with).LineStyle, LineStyle) &&
+                       PointStyle.IsSame(((LineSeries) with).PointStyle, PointStyle);
+            }
+
+            public override Series CloneForLegend()
+            {
+                return new LineSeries(Name)
+                           {
+                               Order = Order,
+                               RemoveIfUnused = false,
+                               IsDummy = IsDummy,
+                               LineStyle = LineStyle,
+                               PointStyle = PointStyle,
+                               ShowInLegend = ShowInLegend
+                           };
+            }
+
+            internal protected override void Initialise(ExcelPlotRenderer r)
+            {
+                base.Initialise(r);
+
+                _series = Renderer.Chart.AddSeries(XlChartType.xlLineMarkers, XlAxisGroup.xlPrimary);
+                _series.Name = Name;
+            }
+
+            internal protected override void Output(IReportAllocateData rgData)
+            {
+                // A line with no style keeps the line Excel gives it.
+                if (LineStyle != null) StyleRenderers.ApplyLine(_series, LineStyle);
+                StyleRenderers.ApplyMarker(_series, PointStyle);
+
+                if (!IsDummy && Count > 0)
+                {
+                    Range rgX = rgData.AllocateData(Count);
+                    Range rgY = rgData.AllocateData(Count);
+                    rgX.SetValues(_x.Select(x => x ?? ""));
+                    rgY.SetValues(_y);
+
+                    _series.SetValues(rgX, rgY);
+                }
+            }
+        }
+
         public class AreaSeries : Series
         {
             private readonly List<Point> al = new List<Point>();
@@ -2153,7 +2380,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 return b;
             }
 
-            public Point AddPoint(Point<double> pt)
+            public Point AddPoint(PointD pt)
             {
                 return AddPoint(pt.X, pt.Y);
             }
@@ -2326,7 +2553,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 public double Height { get; set; }
             }
 
-            private void OutputPolygonOutline(Point[] points, IReportAllocateData rgData, IxmeRa.Excel.Series _series)
+            private void OutputPolygonOutline(Point[] points, IReportAllocateData rgData, IxmeRa.ExcelAddin.Excel.Series _series)
             {
                 Range rgHeight = rgData.AllocateData(points.Length);
                 rgHeight.SetValues(points.Select(bar => bar == null ? 0 : bar.Height));

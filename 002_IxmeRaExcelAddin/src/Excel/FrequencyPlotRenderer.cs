@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using IxmeRa.Analyses.Report.Chart;
+using static IxmeRa.Analyses.Report.Chart;
 using IxmeRa.Core;
 using IxmeRa.Stdlib.Geomerty;
 using IxmeRa.Stdlib.Testing;
@@ -20,7 +20,7 @@ namespace IxmeRa.ExcelAddin.Excel {
 	public class FrequencyPlotRenderer : ExcelPlotRenderer {
 		public readonly FrequencyPlot FrequencyPlot;
 
-		public FrequencyPlotRenderer (ExcelChart chart, FrequencyPlot frequencyPlot) : base (chart, frequencyPlot) {
+		public FrequencyPlotRenderer (Chart chart, FrequencyPlot frequencyPlot) : base (chart, frequencyPlot) {
 			FrequencyPlot = frequencyPlot;
 		}
 

@@ -1,7 +1,8 @@
 using System;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.Report.Chart;
+using static IxmeRa.Analyses.Report.Chart;
 using IxmeRa.Stdlib.Collections;
+using IxmeRa.Stdlib.Geomerty;
 using IxmeRa.Stdlib.UI;
 using ExcelChart = Microsoft.Office.Interop.Excel.Chart;
 using XlAxisType = Microsoft.Office.Interop.Excel.XlAxisType;
@@ -18,7 +19,7 @@ namespace IxmeRa.ExcelAddin.Excel {
 		public readonly Histogram Histogram;
 		private XYSeries labels;
 
-		public HistogramRenderer (ExcelChart chart, Histogram histogram) : base (chart, histogram) {
+		public HistogramRenderer (Chart chart, Histogram histogram) : base (chart, histogram) {
 			Histogram = histogram;
 		}
 
@@ -103,7 +104,7 @@ namespace IxmeRa.ExcelAddin.Excel {
 
 			if (cellPlot?.ShowYAxisState == AxisVisibleState.SharedEdge) {
 				var edge = cellPlot.Orientation == Orientation.Vertical ? cellPlot.Container.YEdge : cellPlot.Container.XEdge;
-				var masterAxis = edge.Axes.First (a => a != Histogram.YAxis) ?? Histogram.YAxis;
+				var masterAxis = (Axis) (edge.Axes.Find (a => a != Histogram.YAxis) ?? Histogram.YAxis);
 				SetAxis (YAxis, masterAxis, Axis.ShowFlags.ShowLineTicksLabels | Axis.ShowFlags.ShowText, XlAxisCrosses.xlAxisCrossesAutomatic, true);
 				SetAxis (YSecondaryAxis, Histogram.YAxis, Axis.ShowFlags.None, XlAxisCrosses.xlAxisCrossesAutomatic, true);
 				YSecondaryAxis.ShowLine = false;

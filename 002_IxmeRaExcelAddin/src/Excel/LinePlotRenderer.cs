@@ -1,4 +1,4 @@
-using IxmeRa.Analyses.Report.Chart;
+using static IxmeRa.Analyses.Report.Chart;
 using ExcelChart = Microsoft.Office.Interop.Excel.Chart;
 using XlAxisType = Microsoft.Office.Interop.Excel.XlAxisType;
 using XlAxisCrosses = Microsoft.Office.Interop.Excel.XlAxisCrosses;
@@ -15,7 +15,7 @@ namespace IxmeRa.ExcelAddin.Excel {
 	public class LinePlotRenderer : ExcelPlotRenderer {
 		public readonly LinePlot LinePlot;
 
-		public LinePlotRenderer (ExcelChart chart, LinePlot linePlot) : base (chart, linePlot) {
+		public LinePlotRenderer (Chart chart, LinePlot linePlot) : base (chart, linePlot) {
 			LinePlot = linePlot;
 		}
 

@@ -1,7 +1,7 @@
 namespace IxmeRa.ExcelAddin.Excel
 {
   using IxmeRa.Analyses;
-  using IxmeRa.Analyses.Report.Chart;
+  using static IxmeRa.Analyses.Report.Chart;
   using IxmeRa.Statistics;
   using IxmeRa.Stdlib.Collections;
   using IxmeRa.Stdlib.Geomerty;

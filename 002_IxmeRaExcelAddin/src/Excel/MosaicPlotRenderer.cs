@@ -1,6 +1,6 @@
 using System.Drawing;
 
-using IxmeRa.Analyses.Report.Chart;
+using static IxmeRa.Analyses.Report.Chart;
 using IxmeRa.Statistics;
 using IxmeRa.Statistics.Plots;
 using IxmeRa.Stdlib.Collections;

@@ -208,13 +208,13 @@ namespace IxmeRa.ExcelAddin.Excel {
 
 		public static Range ApplyBorder(this Range rg, LineStyle style, XlBordersIndex border) {
 			using (LCID.Set()) {
-				Border b = rg.COMObject.Borders[border];
+				Microsoft.Office.Interop.Excel.Border b = rg.COMObject.Borders[border];
 				StyleRenderers.ApplyBorder(style, b);
 				return rg;
 			}
 		}
 
-		public static void ApplyBorder(this LineStyle style, Border b, LineFormat l = null) {
+		public static void ApplyBorder(this LineStyle style, Microsoft.Office.Interop.Excel.Border b, LineFormat l = null) {
 			// A transparent colour means "leave as is": nothing is written, not even a none line
 			// style.
 			if (style.Color != Color.Transparent) {
@@ -374,6 +374,7 @@ namespace IxmeRa.ExcelAddin.Excel {
 
 				switch (style.Symbol) {
 					case Symbols.None:
+					case Symbols.Undefined:
 						markerstyle = XlMarkerStyle.xlMarkerStyleNone;
 						break;
 					case Symbols.Circle:
@@ -503,6 +504,7 @@ namespace IxmeRa.ExcelAddin.Excel {
 
 					switch (style.Symbol) {
 						case Symbols.None:
+						case Symbols.Undefined:
 							markerstyle = XlMarkerStyle.xlMarkerStyleNone;
 							break;
 						case Symbols.Circle:

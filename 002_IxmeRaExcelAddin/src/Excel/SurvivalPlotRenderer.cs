@@ -1,6 +1,6 @@
 namespace IxmeRa.ExcelAddin.Excel
 {
-  using IxmeRa.Analyses.Report.Chart;
+  using static IxmeRa.Analyses.Report.Chart;
   using IxmeRa.Statistics;
   using IxmeRa.Statistics.Plots;
   using IxmeRa.Stdlib.Collections;

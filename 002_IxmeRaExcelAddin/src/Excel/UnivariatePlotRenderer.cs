@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
-using IxmeRa.Analyses.Report.Chart;
+using static IxmeRa.Analyses.Report.Chart;
 using IxmeRa.Core.Statistics;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Geomerty;

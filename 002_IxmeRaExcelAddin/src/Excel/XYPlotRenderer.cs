@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
-using IxmeRa.Analyses.Report.Chart;
+using static IxmeRa.Analyses.Report.Chart;
 using IxmeRa.Services.Logging;
 using IxmeRa.Statistics;
 using IxmeRa.Statistics.Plots;
-using IxmeRa.Statistics.Utils;
-using IxmeRa.Core.Action;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.Stdlib.Geomerty;
 using IxmeRa.Stdlib.Maths;

@@ -1043,10 +1043,18 @@ namespace IxmeRa.Stdlib
         }
 
         /// <summary>
-        /// Opens url in the user's browser.
+        /// Opens url in the user's browser. Under Mono, which has no browser here, the command that
+        /// would open it is printed and logged instead.
         /// </summary>
         public static void LaunchBrowser(string url)
         {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                string command = "xdg-open " + url;
+                Console.WriteLine(command);
+                OutputToLog(command);
+                return;
+            }
             Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
         }
 

@@ -179,6 +179,7 @@ namespace Microsoft.Office.Interop.Excel
 	{
 		string Text { get; set; }
 		Font Font { get; }
+		XlDataLabelPosition Position { get; set; }
 	}
 
 	public interface ChartGroup
@@ -365,7 +366,11 @@ namespace Microsoft.Office.Interop.Excel
 			var array = values as Array;
 			if (array == null)
 				return values == null ? new object[0] : new[] { values };
-			return array.Cast<object>().Select(v => v is IConvertible && !(v is string) && !(v is bool) ? (object)Convert.ToDouble(v) : v);
+			// Read one by one: Mono's Linq fails on the 1-based arrays a range gives.
+			var list = new List<object>();
+			foreach (var v in array)
+				list.Add(v is IConvertible && !(v is string) && !(v is bool) ? (object)Convert.ToDouble(v) : v);
+			return list;
 		}
 	}
 
@@ -488,7 +493,7 @@ namespace Microsoft.Office.Interop.Excel
 	{
 		public Font Font { get; } = new FontClass(new BagStore());
 		// The stand-in's formats are kept in the invariant form, which is also the local one.
-		public dynamic NumberFormat { get { return Get<object>(NumberFormats.General); } set { Set<object>(value); } }
+		public dynamic NumberFormat { get { return Get<object>(NumberFormats.General); } set { Set((object)value); } }
 		public dynamic NumberFormatLocal { get { return NumberFormat; } set { NumberFormat = value; } }
 		public XlTickLabelOrientation Orientation { get { return Get(XlTickLabelOrientation.xlTickLabelOrientationHorizontal); } set { Set(value); } }
 	}
@@ -637,6 +642,7 @@ namespace Microsoft.Office.Interop.Excel
 	{
 		public string Text { get { return Get(""); } set { Set(value); } }
 		public Font Font { get; } = new FontClass(new BagStore());
+		public XlDataLabelPosition Position { get { return Get(XlDataLabelPosition.xlLabelPositionCenter); } set { Set(value); } }
 	}
 
 	class ChartGroupClass : PropertyBag, ChartGroup

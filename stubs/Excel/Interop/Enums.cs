@@ -90,6 +90,7 @@ namespace Microsoft.Office.Interop.Excel
 		xlBarStacked,
 		xlColumnClustered,
 		xlColumnStacked,
+		xlLineMarkers,
 	}
 
 	public enum XlColorIndex

@@ -37,6 +37,7 @@ namespace Microsoft.Office.Interop.Excel
 		Chart Chart { get; }
 		object DrawingObject { get; }
 		void CopyPicture(object Appearance = null, object Format = null);
+		void Delete();
 	}
 
 	public interface ShapeRange
@@ -223,7 +224,7 @@ namespace Microsoft.Office.Interop.Excel
 			Pictures.CopyBlank(Width, Height);
 		}
 
-		internal void Delete()
+		public void Delete()
 		{
 			CheckAlive();
 			Owner.List.Remove(this);

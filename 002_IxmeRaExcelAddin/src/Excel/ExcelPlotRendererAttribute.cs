@@ -1,12 +1,13 @@
 using System;
 using System.Reflection;
 using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.Testing;
 
-namespace IxmeRa.Excel
+namespace IxmeRa.ExcelAddin.Excel
 {
     /// <summary>
-    /// Maps plot types to renderers by naming convention: a type named X is rendered by a type
-    /// named "XRenderer".
+    /// Maps plot types to renderers by naming convention: a type named X is rendered by the add-in's
+    /// type named "XRenderer" (in the namespace of ExcelPlotRenderer).
     /// </summary>
     public class ExcelPlotRendererAttribute : TypeAssociationAttribute
     {
@@ -22,7 +23,7 @@ namespace IxmeRa.Excel
             // reaches object first.
             do
             {
-                tRenderer = TypeLookup.Find(tType.Name + "Renderer");
+                tRenderer = typeof(ExcelPlotRenderer).Assembly.GetType(typeof(ExcelPlotRenderer).Namespace + "." + tType.Name + "Renderer");
                 if (tRenderer == null)
                 {
                     tType = tType.BaseType;

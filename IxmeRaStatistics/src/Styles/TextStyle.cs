@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Xml.Serialization;
 
-namespace IxmeRa.XML
+namespace IxmeRa.Statistics
 {
     /// <summary>
     /// Describes the font style

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Xml.Serialization;
 
-namespace IxmeRa.XML
+namespace IxmeRa.Statistics
 {
     /// <summary>
     /// Describes the line style
@@ -32,7 +32,8 @@ namespace IxmeRa.XML
                        {
                            Color = col,
                            Weight = Weight,
-                           Style = Style
+                           Style = Style,
+                           Transparency = Transparency
                        };
         }
 
@@ -61,6 +62,12 @@ namespace IxmeRa.XML
         [Stdlib.CodeGenerator.Include]
         [XmlAttribute("weight")]
         public LineWeights Weight = LineWeights.Thin;
+
+        /// <summary>Gets or sets the transparency: 0 opaque, 1 invisible
+        /// </summary>
+        [Stdlib.CodeGenerator.Include]
+        [XmlAttribute("transparency")]
+        public float Transparency;
 
         public LineStyle()
         {
@@ -131,7 +138,8 @@ namespace IxmeRa.XML
                    (ls1 != null && ls2 != null &&
                     ls1.Color == ls2.Color &&
                     ls1.Weight == ls2.Weight &&
-                    ls1.Style == ls2.Style);
+                    ls1.Style == ls2.Style &&
+                    ls1.Transparency == ls2.Transparency);
         }
     }
 }

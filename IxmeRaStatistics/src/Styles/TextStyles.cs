@@ -1,6 +1,6 @@
 using IxmeRa.Stdlib;
 
-namespace IxmeRa.XML
+namespace IxmeRa.Statistics
 {
     /// <summary>
     /// Styles applied to result text, such as the outcome of a hypothesis test.

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
 
-namespace IxmeRa.XML
+namespace IxmeRa.Statistics
 {
     /// <summary>
     /// Describes a definition for styles
@@ -17,6 +17,21 @@ namespace IxmeRa.XML
         /// redirects them.
         /// </summary>
         public static StyleDefinition Restoring;
+
+        /// <summary>
+        /// A row of text with its height and the space after it: the header's title rows and the
+        /// sign-off rows.
+        /// </summary>
+        public class RowTextStyle : HeaderStyle.HeaderTitleStyle
+        {
+        }
+
+        /// <summary>
+        /// A row of text with a separator line: the section rows and the written signature.
+        /// </summary>
+        public class RowTextWithSeparatorStyle : SectionStyle.TitleStyle
+        {
+        }
 
         public class HeaderStyle
         {
@@ -46,21 +61,21 @@ namespace IxmeRa.XML
             /// </summary>
             [Stdlib.CodeGenerator.Include]
             [XmlElement("title")]
-            public HeaderTitleStyle HeaderTitle = new HeaderTitleStyle();
+            public RowTextStyle HeaderTitle = new RowTextStyle();
 
             /// <summary>
             /// Gets or sets the subtitle style
             /// </summary>
             [XmlElement("subtitle")]
             [Stdlib.CodeGenerator.Include]
-            public HeaderTitleStyle SubHeaderTitle = new HeaderTitleStyle();
+            public RowTextStyle SubHeaderTitle = new RowTextStyle();
 
             /// <summary>
             /// Gets or sets the date style
             /// </summary>
             [XmlElement("date")]
             [Stdlib.CodeGenerator.Include]
-            public HeaderTitleStyle Date = new HeaderTitleStyle();
+            public RowTextStyle Date = new RowTextStyle();
 
             /// <summary>
             /// Gets or sets the version, or tail style
@@ -118,15 +133,45 @@ namespace IxmeRa.XML
 
             [XmlElement("title")]
             [Stdlib.CodeGenerator.Include]
-            public TitleStyle Title = new TitleStyle();
+            public RowTextWithSeparatorStyle Title = new RowTextWithSeparatorStyle();
 
             [XmlElement("subtitle")]
             [Stdlib.CodeGenerator.Include]
-            public TitleStyle SubTitle = new TitleStyle();
+            public RowTextWithSeparatorStyle SubTitle = new RowTextWithSeparatorStyle();
+
+            [XmlElement("group")]
+            [Stdlib.CodeGenerator.Include]
+            public RowTextWithSeparatorStyle Group = new RowTextWithSeparatorStyle();
+
+            [XmlElement("label")]
+            [Stdlib.CodeGenerator.Include]
+            public RowTextWithSeparatorStyle Label = new RowTextWithSeparatorStyle();
 
             [Stdlib.CodeGenerator.Include]
             [XmlAttribute("spaceAfter")]
             public float SpaceAfter = 30;
+        }
+
+        /// <summary>
+        /// The sign-off block: comment, signature and date rows and the written signature line.
+        /// </summary>
+        public class SignOffStyle
+        {
+            [XmlElement("comment")]
+            [Stdlib.CodeGenerator.Include]
+            public RowTextStyle Comment = new RowTextStyle();
+
+            [XmlElement("signature")]
+            [Stdlib.CodeGenerator.Include]
+            public RowTextStyle Signature = new RowTextStyle();
+
+            [XmlElement("date")]
+            [Stdlib.CodeGenerator.Include]
+            public RowTextStyle Date = new RowTextStyle();
+
+            [XmlElement("writtenSignature")]
+            [Stdlib.CodeGenerator.Include]
+            public RowTextWithSeparatorStyle WrittenSignature = new RowTextWithSeparatorStyle();
         }
 
         /// <summary>
@@ -406,6 +451,10 @@ namespace IxmeRa.XML
         [Stdlib.CodeGenerator.Include]
         public SectionStyle Section = new SectionStyle();
 
+        [XmlElement("signOff")]
+        [Stdlib.CodeGenerator.Include]
+        public SignOffStyle SignOff = new SignOffStyle();
+
         [XmlElement("table")]
         [Stdlib.CodeGenerator.Include]
         public _TableStyle Table = new _TableStyle();
@@ -427,6 +476,16 @@ namespace IxmeRa.XML
         [XmlElement("chart")]
         [Stdlib.CodeGenerator.Include]
         public PlotStyle Chart;
+
+        /// <summary>
+        /// The chart style under its other name
+        /// </summary>
+        [XmlIgnore]
+        public PlotStyle Plots
+        {
+            get { return Chart; }
+            set { Chart = value; }
+        }
 
 
         /// <summary>

@@ -2,95 +2,93 @@ using System;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Numerical;
 
-namespace IxmeRa.Excel;
+namespace IxmeRa.ExcelAddin.Excel;
 
 public static class ExcelFormatConverter
 {
     /// <summary>
-    /// Converts from a format specified in Ixmera to a format specified in Excel.
+    /// Converts from a format specified in Ixmera to a format specified in Excel. A custom (.NET)
+    /// format, and a format with no Excel counterpart here, gives the general format.
     /// </summary>
     public static string ToExcelFormat(this Format bi, double v)
     {
-        // convert legacy formats to use the user's selected format
-        bi = bi.ConvertToKnownFormat(false);
-
-        switch (bi)
+        switch (bi.SimpleFormat)
         {
-            case Format.Date:
+            case SimpleFormat.Date:
                 return "d-MMM-yyyy";
 
-            case Format.DateAndTime:
+            case SimpleFormat.DateTime:
                 return "d-MMM-yyyy hh:mm";
 
-            case Format.Decimal0:
-            case Format.Decimal1:
-            case Format.Decimal2:
-            case Format.Decimal3:
-            case Format.Decimal4:
-            case Format.Decimal5:
-            case Format.Decimal6:
-            case Format.Decimal7:
-            case Format.Decimal8:
-            case Format.Decimal9:
-                // Decimal0 to Decimal9 are consecutive enum values, so the subtraction gives the
+            case SimpleFormat.DP0:
+            case SimpleFormat.DP1:
+            case SimpleFormat.DP2:
+            case SimpleFormat.DP3:
+            case SimpleFormat.DP4:
+            case SimpleFormat.DP5:
+            case SimpleFormat.DP6:
+            case SimpleFormat.DP7:
+            case SimpleFormat.DP8:
+            case SimpleFormat.DP9:
+                // DP0 to DP9 are consecutive enum values, so the subtraction gives the
                 // number of decimal places, 0 to 9.
-                return GetDPFormat(bi - Format.Decimal0, v);
+                return GetDPFormat(bi.SimpleFormat - SimpleFormat.DP0, v);
 
-            case Format.Sf1:
+            case SimpleFormat.SF1:
                 return GetSFFormat(1, v);
 
-            case Format.Sf2:
+            case SimpleFormat.SF2:
                 return GetSFFormat(2, v);
 
-            case Format.Sf3:
+            case SimpleFormat.SF3:
                 return GetSFFormat(3, v);
 
-            case Format.Sf4:
+            case SimpleFormat.SF4:
                 return GetSFFormat(4, v);
 
-            case Format.Sf5:
+            case SimpleFormat.SF5:
                 return GetSFFormat(5, v);
 
-            case Format.Sf6:
+            case SimpleFormat.SF6:
                 return GetSFFormat(6, v);
 
-            case Format.Sf7:
+            case SimpleFormat.SF7:
                 return GetSFFormat(7, v);
 
-            case Format.Sf8:
+            case SimpleFormat.SF8:
                 return GetSFFormat(8, v);
 
-            case Format.Sf9:
+            case SimpleFormat.SF9:
                 return GetSFFormat(9, v);
 
-            case Format.Percentage0:
+            case SimpleFormat.PercentDP0:
                 return "0%";
 
-            case Format.Percentage1:
+            case SimpleFormat.PercentDP1:
                 return "0.0%";
 
-            case Format.Percentage2:
+            case SimpleFormat.PercentDP2:
                 return "0.00%";
 
-            case Format.Percentage3:
+            case SimpleFormat.PercentDP3:
                 return "0.000%";
 
-            case Format.Percentage4:
+            case SimpleFormat.PercentDP4:
                 return "0.0000%";
 
-            case Format.Percentage5:
+            case SimpleFormat.PercentDP5:
                 return "0.00000%";
 
-            case Format.Percentage6:
+            case SimpleFormat.PercentDP6:
                 return "0.000000%";
 
-            case Format.Percentage7:
+            case SimpleFormat.PercentDP7:
                 return "0.0000000%";
 
-            case Format.Percentage8:
+            case SimpleFormat.PercentDP8:
                 return "0.00000000%";
 
-            case Format.Percentage9:
+            case SimpleFormat.PercentDP9:
                 return "0.000000000%";
 
             default:

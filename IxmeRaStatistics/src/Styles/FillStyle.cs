@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Xml.Serialization;
 
-namespace IxmeRa.XML
+namespace IxmeRa.Statistics
 {
     /// <summary>
     /// Describes the fill style
@@ -29,8 +29,18 @@ namespace IxmeRa.XML
             return new FillStyle
                        {
                            Color = col,
-                           Fill = Fill
+                           Fill = Fill,
+                           Transparency = Transparency
                        };
+        }
+
+        /// <summary>
+        /// Creates a copy of the style with the specified transparency (0 opaque, 1 invisible)
+        /// </summary>
+        public FillStyle WithTransparency(float transparency)
+        {
+            if (Transparency == transparency) return this;
+            return new FillStyle { Color = Color, Fill = Fill, Transparency = transparency };
         }
 
         [XmlAttribute("color")]
@@ -54,6 +64,10 @@ namespace IxmeRa.XML
         [Stdlib.CodeGenerator.Include]
         public FillStyles Fill = FillStyles.None;
 
+        [XmlAttribute("transparency")]
+        [Stdlib.CodeGenerator.Include]
+        public float Transparency;
+
 
         /// <summary>
         /// Two nulls or the same reference count as the same; a single null never matches.
@@ -63,7 +77,8 @@ namespace IxmeRa.XML
             return ReferenceEquals(ls1, ls2) ||
                    (ls1 != null && ls2 != null &&
                     ls1.Color == ls2.Color &&
-                    ls1.Fill == ls2.Fill);
+                    ls1.Fill == ls2.Fill &&
+                    ls1.Transparency == ls2.Transparency);
         }
     }
 }

@@ -7,8 +7,9 @@ using System.Drawing;
 using IxmeRa.Stdlib.GDI;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.Stdlib.CodeGenerator;
+using IxmeRa.Core;
 
-namespace IxmeRa.XML
+namespace IxmeRa.Statistics
 {
     /// <summary>
     /// Root of a style file: a named set of complete style definitions, read through the validating
@@ -138,6 +139,10 @@ namespace IxmeRa.XML
         [Include]
         public TextStyle AxisTitleText = new TextStyle();
 
+        [XmlElement("chartLabelText")]
+        [Include]
+        public TextStyle ChartLabelText = new TextStyle();
+
         [Include]
         [XmlElement("labels")]
         public TextStyle Labels = new TextStyle();
@@ -167,6 +172,10 @@ namespace IxmeRa.XML
         public LineStyle Outline = new LineStyle();
 
         [Include]
+        [XmlElement("highlight")]
+        public FillStyle Highlight = new FillStyle();
+
+        [Include]
         [XmlElement("referenceLine")]
         public LineStyle Reference = new LineStyle();
 
@@ -183,6 +192,10 @@ namespace IxmeRa.XML
         public LineStyle ImportantReferenceBand = new LineStyle();
 
         [Include]
+        [XmlElement("pareto")]
+        public _ParetoStyle Pareto = new _ParetoStyle();
+
+        [Include]
         [XmlElement("histogram")]
         public _HistogramStyle Histogram = new _HistogramStyle();
 
@@ -191,12 +204,28 @@ namespace IxmeRa.XML
         public _FrequencyPlotStyle FrequencyPlot = new _FrequencyPlotStyle();
 
         [Include]
+        [XmlElement("agreementPlot")]
+        public _AgreementPlotStyle AgreementPlot = new _AgreementPlotStyle();
+
+        [Include]
+        [XmlElement("biPlot")]
+        public _BiPlotStyle BiPlot = new _BiPlotStyle();
+
+        [Include]
+        [XmlElement("controlChart")]
+        public _ControlChartStyle ControlChart = new _ControlChartStyle();
+
+        [Include]
         [XmlElement("normalPlot")]
         public _NormalProbabilityPlotStyle NormalPlot = new _NormalProbabilityPlotStyle();
 
         [Include]
         [XmlElement("cdfPlot")]
         public _CDFPlotStyle CDFPlot = new _CDFPlotStyle();
+
+        [Include]
+        [XmlElement("survivalPlot")]
+        public _SurvivalPlotStyle SurvivalPlot = new _SurvivalPlotStyle();
 
         /// <summary>
         /// The colour list is not part of this object. It is read from the current style definition
@@ -226,6 +255,14 @@ namespace IxmeRa.XML
         [Include]
         [XmlElement("dot")]
         public PointStyle Dot = new PointStyle();
+
+        [Include]
+        [XmlElement("outside")]
+        public PointStyle Outside = new PointStyle();
+
+        [Include]
+        [XmlElement("line")]
+        public LineStyle Line = new LineStyle();
 
         [Include]
         [XmlElement("bubble")]
@@ -260,6 +297,10 @@ namespace IxmeRa.XML
         public _UnivariateStyle Univariate = new _UnivariateStyle();
 
         [Include]
+        [XmlElement("effectPlot")]
+        public _EffectPlotStyle EffectPlot = new _EffectPlotStyle();
+
+        [Include]
         [XmlElement("xyPlot")]
         public _XYStyle XYPlot = new _XYStyle();
 
@@ -278,6 +319,14 @@ namespace IxmeRa.XML
         [Include]
         [XmlElement("referenceIntervalPlot")]
         public _ReferenceIntervalPlotStyle ReferenceIntervalPlotStyle = new _ReferenceIntervalPlotStyle();
+
+        [Include]
+        [XmlElement("decisionThresholdPlot")]
+        public _DecisionThresholdPlotStyle DecisionThresholdPlot = new _DecisionThresholdPlotStyle();
+
+        [Include]
+        [XmlElement("commonPlot")]
+        public _CommonPlotStyle CommonPlotStyle = new _CommonPlotStyle();
 
         /// <summary>
         /// Vertical space after a chart. It is 20 when the attribute is absent.
@@ -335,6 +384,28 @@ namespace IxmeRa.XML
             return (i * step) % c;
         }
 
+        /// <summary>
+        /// Fill colour for level i of a dimension. Levels of a dimension without custom styles
+        /// take the series colours (GetColour(i, Count)). Where the levels carry custom styles, a
+        /// level with a colour keeps it, and one without a style or with a transparent colour gets
+        /// fillNone, and usedDefault is set.
+        /// </summary>
+        public static Color GetFillColor(IDimension dimension, int i, Color fillNone, out bool usedDefault)
+        {
+            Coding level = dimension.GetLevel(i) as Coding;
+            usedDefault = false;
+            if (level == null || !level.Codings.HasCustomStyles)
+                return Current.GetColour(i, dimension.Count);
+            usedDefault = level.Style == null || level.Style.IsTransparent;
+            return usedDefault ? fillNone : level.Style.Color;
+        }
+
+        public static Color GetFillColor(IDimension dimension, int i, Color fillNone)
+        {
+            bool usedDefault;
+            return GetFillColor(dimension, i, fillNone, out usedDefault);
+        }
+
         public class _HistogramStyle
         {
             [Include]
@@ -348,6 +419,21 @@ namespace IxmeRa.XML
             [Include]
             [XmlElement("overlay")]
             public LineStyle Overlay = new LineStyle();
+
+            [Include]
+            [XmlElement("overlay2")]
+            public LineStyle Overlay2 = new LineStyle();
+        }
+
+        public class _ParetoStyle
+        {
+            [Include]
+            [XmlElement("fill")]
+            public FillStyle Fill = new FillStyle();
+
+            [Include]
+            [XmlElement("otherFill")]
+            public FillStyle OtherFill = new FillStyle();
         }
 
         public class _FrequencyPlotStyle
@@ -363,6 +449,33 @@ namespace IxmeRa.XML
             [Include]
             [XmlElement("cumulativeOverlay")]
             public _DotLineStyle CumulativeOverlay = new _DotLineStyle();
+        }
+
+        public class _AgreementPlotStyle
+        {
+            [Include]
+            [XmlElement("fillBox")]
+            public FillStyle FillBox = new FillStyle();
+
+            [Include]
+            [XmlElement("identity")]
+            public LineStyle Identity = new LineStyle();
+
+            [Include]
+            [XmlElement("outline")]
+            public LineStyle Outline = new LineStyle();
+
+            [Include]
+            [XmlElement("outlineBox")]
+            public LineStyle OutlineBox = new LineStyle();
+        }
+
+        public class _BiPlotStyle
+        {
+        }
+
+        public class _ControlChartStyle
+        {
         }
 
         public class _NormalProbabilityPlotStyle
@@ -391,6 +504,21 @@ namespace IxmeRa.XML
             public LineStyle CDFBand = new LineStyle();
         }
 
+        public class _SurvivalPlotStyle
+        {
+            [Include]
+            [XmlElement("survivalFn")]
+            public LineStyle SurvivalFn = new LineStyle();
+
+            [Include]
+            [XmlElement("survivalFnBand")]
+            public LineStyle SurvivalFnBand = new LineStyle();
+
+            [Include]
+            [XmlElement("censoredEvent")]
+            public PointStyle CensoredEvent = new PointStyle();
+        }
+
         public class _DotLineStyle
         {
             [Include]
@@ -400,6 +528,10 @@ namespace IxmeRa.XML
             [Include]
             [XmlElement("line")]
             public LineStyle Line = new LineStyle();
+
+            [Include]
+            [XmlElement("errorBar")]
+            public LineStyle ErrorBar = new LineStyle();
         }
 
         public class _DecisionPlotStyle
@@ -483,6 +615,10 @@ namespace IxmeRa.XML
             public LineStyle ConnectObservations = new LineStyle();
         }
 
+        public class _EffectPlotStyle
+        {
+        }
+
         public class _XYStyle
         {
             [Include]
@@ -532,6 +668,10 @@ namespace IxmeRa.XML
             [Include]
             [XmlElement("mean")]
             public _MeanStyle Mean = new _MeanStyle();
+
+            public class _PredictedStyle
+            {
+            }
         }
 
         public class _MeanMeanPlotStyle
@@ -576,6 +716,14 @@ namespace IxmeRa.XML
             public LineStyle Allowable = new LineStyle();
 
             [Include]
+            [XmlElement("hypothesized")]
+            public LineStyle Hypothesized = new LineStyle();
+
+            [Include]
+            [XmlElement("bias")]
+            public _DotLineStyle Bias = new _DotLineStyle();
+
+            [Include]
             [XmlElement("mean")]
             public _DotLineStyle Mean = new _DotLineStyle();
 
@@ -597,6 +745,26 @@ namespace IxmeRa.XML
             [Include]
             [XmlElement("total")]
             public LineStyle Total = new LineStyle();
+
+            [Include]
+            [XmlElement("target")]
+            public LineStyle Target = new LineStyle();
+
+            [Include]
+            [XmlElement("style1")]
+            public _DotLineStyle Style1 = new _DotLineStyle();
+
+            [Include]
+            [XmlElement("style2")]
+            public _DotLineStyle Style2 = new _DotLineStyle();
+
+            [Include]
+            [XmlElement("style3")]
+            public _DotLineStyle Style3 = new _DotLineStyle();
+
+            [Include]
+            [XmlElement("fit")]
+            public LineStyle Fit = new LineStyle();
         }
 
         public class _ReferenceIntervalPlotStyle
@@ -612,6 +780,24 @@ namespace IxmeRa.XML
             [Include]
             [XmlElement("transferredReferenceLimit")]
             public LineStyle TransferredReferenceLimit = new LineStyle();
+        }
+
+        public class _DecisionThresholdPlotStyle
+        {
+            [Include]
+            [XmlElement("lob")]
+            public LineStyle LoB = new LineStyle();
+
+            [Include]
+            [XmlElement("lod")]
+            public LineStyle LoD = new LineStyle();
+        }
+
+        public class _CommonPlotStyle
+        {
+            [Include]
+            [XmlElement("allowable")]
+            public LineStyle Allowable = new LineStyle();
         }
     }
 }

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using IxmeRa.Stdlib.CodeGenerator;
 using IxmeRa.Stdlib.Collections;
 
-namespace IxmeRa.XML
+namespace IxmeRa.Statistics
 {
     /// <summary>
     /// Appearance of a plotted point. The For and With methods never modify an instance. Each
@@ -109,6 +109,17 @@ namespace IxmeRa.XML
             if (ls1.Transparency != ls2.Transparency) return false;
             if (ls1.FillPoint != ls2.FillPoint) return false;
             return true;
+        }
+    }
+
+    public static class PointStyleHelpers
+    {
+        /// <summary>
+        /// The style at the given transparency; no style (null) stays none.
+        /// </summary>
+        public static PointStyle WithTransparency(PointStyle style, float transparency)
+        {
+            return style == null ? null : style.WithTransparency(transparency);
         }
     }
 }
