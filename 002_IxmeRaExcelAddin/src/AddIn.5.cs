@@ -12,16 +12,13 @@ using IxmeRa.ExcelAddin.Excel;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
 using IxmeRa.ExcelAddin.UI;
-using IxmeRa.ExcelAddin.UI.Menu;
 using IxmeRa.Services;
-using IxmeRa.Services.DataImport.FileAdapters;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.Stdlib.COM;
 using IxmeRa.Stdlib.Debugging;
 using IxmeRa.Stdlib.Persistence;
 using IxmeRa.UI.Windows;
-using IxmeRa.UI.Windows.TreeView;
 using Microsoft.Office.Core;
 using Color = System.Drawing.Color;
 using Font = System.Drawing.Font;
@@ -571,18 +568,7 @@ namespace IxmeRa.ExcelAddin
         {
             internal Worksheet ActiveWorksheetBeforeGoToDataset;
 
-            public ExcelDatasetSource DatasetSource;
-            public ExcelStudyWorksheet Study;
-            private Worksheet _associatedAnalysisWorksheet;
-            private ExcelAnalysisWorksheet _associatedAnalysis;
-            private bool _temporaryAssociationUntilSwitchSheet;
             public bool DatasetWorksheetWasActive;
-            public readonly List<ExcelAnalysisWorksheet> AnalysisWorksheets = new List<ExcelAnalysisWorksheet>();
-
-            internal TaskPane<DatasetTaskPane> TaskPaneDataset;
-            internal TaskPane<AnalysisTaskPane> TaskPaneAnalysis;
-            internal TaskPane<StudyTaskPane> TaskPaneStudy;
-            private bool _isValid = true;
 
             public State(Study study)
             {
@@ -617,11 +603,6 @@ namespace IxmeRa.ExcelAddin
                         return AnalysisWorksheets[0].Worksheet;
                     return DatasetSource.Worksheet;
                 }
-            }
-
-            public bool IsValid
-            {
-                get { return _isValid; }
             }
 
             public bool IsDatasetWorksheet(Worksheet sheet)

@@ -23,6 +23,7 @@ namespace IxmeRa.ExcelAddin
     using UI;
     using IxmeRa.UI.Windows;
     using Licence = IxmeRa.Services.Licence;
+    using Resources = IxmeRa.ExcelAddin.Properties.Resources;
 
     public partial class Addin : ApplicationBase, IExcelAddin, IIxmeRaApplication, IDTExtensibility2, IRibbonExtensibility, ICustomTaskPaneConsumer
     {
@@ -114,7 +115,7 @@ namespace IxmeRa.ExcelAddin
                 {
                     state.DatasetSource.Filter = storage.Deserialize<ExcelDatasetSource.ExcelFilter>(dataset);
                 }
-                state.AnalysisWorksheets.Add(storage.DeserializeMultiple<ExcelAnalysisWorksheet>(dataset));
+                state.AnalysisWorksheets.AddRange(storage.DeserializeMultiple<ExcelAnalysisWorksheet>(dataset));
             }
             else
             {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using IxmeRa.Analyses.Regression.Linear;
 using IxmeRa.ExcelAddin.Excel;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
@@ -16,6 +15,7 @@ using IxmeRa.Stdlib.COM;
 using IxmeRa.Stdlib.Debugging;
 using IxmeRa.Stdlib.Testing;
 using IxmeRa.Stdlib.W32;
+using W32;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.Elements;
 using Elegant.Ui;
@@ -606,7 +606,7 @@ namespace IxmeRa.ExcelAddin
 
         public void IxmeRaRibbon_OnAction(IRibbonControl control)
         {
-            Execute(() => _ribbonApplication.DespatchOnAction(control), ShouldAcquire(control), (e) =>
+            Execute(() => _ribbonApplication.DespatchOnAction(control, null), ShouldAcquire(control), (e) =>
             {
                 IxmeRa.Stdlib.Exceptions.AddContext(e, "Id", control.Id);
             });
@@ -622,7 +622,7 @@ namespace IxmeRa.ExcelAddin
 
         public void IxmeRaRibbon_OnActionWithState(IRibbonControl control, bool state)
         {
-            Execute(() => _ribbonApplication.DespatchOnAction(control), ShouldAcquire(control), (e) =>
+            Execute(() => _ribbonApplication.DespatchOnAction(control, null), ShouldAcquire(control), (e) =>
             {
                 IxmeRa.Stdlib.Exceptions.AddContext(IxmeRa.Stdlib.Exceptions.AddContext(e, "Id", control.Id), "State", state);
             });

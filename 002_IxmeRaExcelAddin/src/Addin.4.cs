@@ -3,7 +3,6 @@ using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.COM;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using IxmeRa.Stdlib.IO;
 using IxmeRa.Stdlib.Debugging;
 using IxmeRa.Stdlib.Collections;
 using IxmeRa.UI.Windows;

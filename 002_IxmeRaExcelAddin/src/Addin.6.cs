@@ -12,7 +12,7 @@ namespace IxmeRa.ExcelAddin
 	public partial class Addin : ApplicationBase, IExcelAddin
 	{
 		#region State
-		public class State : IDisposable
+		public partial class State : IDisposable
 		{
 			public ExcelDatasetSource DatasetSource;
 			public ExcelStudyWorksheet Study;
@@ -390,7 +390,7 @@ namespace IxmeRa.ExcelAddin
 				get { return TaskPaneDataset != null || TaskPaneStudy != null || TaskPaneAnalysis != null; }
 			}
 
-			bool _isValid;
+			bool _isValid = true;
 			internal TaskPane<DatasetTaskPane> TaskPaneDataset = null;
 			internal TaskPane<AnalysisTaskPane> TaskPaneAnalysis = null;
 			internal TaskPane<StudyTaskPane> TaskPaneStudy = null;
@@ -479,6 +479,16 @@ namespace IxmeRa.ExcelAddin
 			public string[] AddInProgIds;
 			public bool Disable;
 			public bool Found;
+
+			/// <summary>
+			/// The add-in (named addin) with any of the prog ids; prompt asks whether to disable it.
+			/// </summary>
+			public IncompatibleAddIn(string[] addInProgIds, string addin, string prompt)
+			{
+				AddInProgIds = addInProgIds;
+				Addin = addin;
+				Prompt = prompt;
+			}
 		}
 
 		#endregion

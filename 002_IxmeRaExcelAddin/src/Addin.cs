@@ -10,16 +10,15 @@ using Microsoft.Win32;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Testing;
 using IxmeRa.Stdlib.Collections;
-using IxmeRa.Stdlib.IO;
 using IxmeRa.Stdlib.UI;
 using IxmeRa.Stdlib.W32;
+using W32;
 using IxmeRa.Core;
-using IxmeRa.Core.Variable;
+using static IxmeRa.Core.Variable;
 using IxmeRa.Analyses;
 using IxmeRa.ExcelAddin.Excel;
 using IxmeRa.Statistics;
 using IxmeRa.UI.Windows;
-using IxmeRa.UI.Windows.Expression.Expression;
 using IxmeRa.UI.Windows.Controls;
 using IxmeRa.Services;
 using M = Microsoft.Office.Core;
@@ -28,18 +27,10 @@ using IxmeRa.Stdlib.Persistence;
 using IxmeRa.Stdlib.COM;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using System.IO;
-using IxmeRa.Stdlib.Loader;
-using IxmeRa.ExcelAddin.Excel.Ribbon.Defs.Ribbon;
-using IxmeRa.ExcelAddin.Excel.Ribbon.Defs;
-using IxmeRa.Stdlib.Globalisation;
-using IxmeRa.Services.XML;
 using XlInterop = Microsoft.Office.Interop.Excel;
 
 namespace IxmeRa.ExcelAddin
 {   
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.AutoDispatch)]
-    [System.Runtime.InteropServices.Guid("431FE42F-095C-4e4c-8C6F-9AF3B05CC95D")]		
     public partial class Addin : IxmeRa.Stdlib.ApplicationBase, IExcelAddin, IIxmeRaApplication, IxmeRa.Stdlib.COM.IDTExtensibility2, M.IRibbonExtensibility, M.ICustomTaskPaneConsumer
     {
         /// <summary>
@@ -144,7 +135,7 @@ namespace IxmeRa.ExcelAddin
             MethodInfo method = _initialisation.GetType().GetMethod("GetUI", BindingFlags.Instance | BindingFlags.Public, null, new Type[] { analysis.GetType(), typeof(Addin) }, null);
             UIContainer ui = (UIContainer)method.Invoke(_initialisation, new object[] { analysis, this });
             // Lets expressions in the UI resolve dynamic members through the analysis.
-            ui.Expression.Parent.GetDyanmicMemberValue = analysis.GetDyanmicMemberValue;
+            ((ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue;
             return ui;
         }
 
@@ -197,7 +188,7 @@ namespace IxmeRa.ExcelAddin
         {
             // The root ribbon expression is given an empty name.
             Excel.Ribbon.RibbonSet r = _initialisation.GetRibbon(null);
-            r.Expression.Name = "";
+            ((ValueExpression)r.Expression).Name = "";
             return r;
         }
 
@@ -826,15 +817,14 @@ namespace IxmeRa.ExcelAddin
         private static int tProcess, tIDUI;
         private static Thread threadUI;
 
-        private static string[] helpTutorials;
-        private static string[] helpContents;
+        private static string[] helpTutorials = EditionHelpFiles("/tutorials/{0}.html");
+        private static string[] helpContents = EditionHelpFiles("/contents/{0}");
         private M.COMAddIn _instance;
 
         #region Excel Object Model Start Sequence
         private bool noAccessToDisabledItemsRegistry;
 
-        [DllImport("IxmeRa.ExcelAddin.Loader.dll")]
-        static extern public int GetStartupTime();
+        static public int GetStartupTime() { return ExcelExtensions.GetStartupTime(); }
 
         static private int startupTime;
         #endregion

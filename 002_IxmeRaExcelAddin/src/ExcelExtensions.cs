@@ -6,6 +6,7 @@ using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.W32;
 
 #pragma warning disable 0618
@@ -36,16 +37,50 @@ namespace IxmeRa.ExcelAddin
         public static extern void SetCaptureActivate(bool enable);
 
         /// <summary>
-        /// Reports whether keyboard focus is currently inside an OLE-embedded window.
+        /// Reports whether keyboard focus is currently inside an OLE-embedded window: an object
+        /// embedded in a sheet is edited in place in its server's window, which belongs to the
+        /// server's process, not to Excel's (this one).
         /// </summary>
-        [DllImport("IxmeRa.ExcelAddin.Loader.dll", SetLastError = false, ExactSpelling = false)]
-        public static extern bool IsFocusInOLEmbeddedWindow();
+        public static bool IsFocusInOLEmbeddedWindow()
+        {
+            IntPtr focus = User.GetFocus();
+            if (focus == IntPtr.Zero)
+                return false;
+            int processId = 0;
+            User.GetWindowThreadProcessId(focus, ref processId);
+            return processId != System.Diagnostics.Process.GetCurrentProcess().Id;
+        }
 
         /// <summary>
-        /// The delay defaults to 0 ms when the argument is omitted.
+        /// Asks for the add-in's HandleCallbacks (IExcelAddin) to be called on the UI thread once ms
+        /// milliseconds have passed; the delay defaults to 0 ms (as soon as the messages waiting
+        /// have been handled) when the argument is omitted. An exception it throws goes to the
+        /// add-in's exception handling.
         /// </summary>
-        [DllImport("IxmeRa.ExcelAddin.Loader.dll", SetLastError = false, ExactSpelling = false)]
-        public static extern void RequestCallback(int ms = 0);
+        public static void RequestCallback(int ms = 0)
+        {
+            ApplicationBase.Instance.BeginInvokeUIThread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = Math.Max(1, ms) };
+                timer.Tick += (sender, e) =>
+                {
+                    timer.Dispose();
+                    IExcelAddin addin = Addin.AddinInstance;
+                    Exceptions.GuardUnexpectedExceptions(addin.HandleCallbacks, null, false);
+                };
+                timer.Start();
+            });
+        }
+
+        /// <summary>
+        /// The add-in's start-up time in milliseconds: from the start of the process (Excel's,
+        /// which loads the add-in as it starts) to the call, which the add-in makes once it is
+        /// connected.
+        /// </summary>
+        public static int GetStartupTime()
+        {
+            return (int)(DateTime.Now - System.Diagnostics.Process.GetCurrentProcess().StartTime).TotalMilliseconds;
+        }
 
         // The Excel main window while it is hooked (subclassed); none when Excel has no window.
         static NativeWindow _hookedExcelWnd;

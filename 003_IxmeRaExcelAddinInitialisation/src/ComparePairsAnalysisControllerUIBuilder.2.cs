@@ -1,5 +1,6 @@
 using IxmeRa.Analyses.ComparePairs.Tasks.Quantitative;
 using IxmeRa.Stdlib;
+using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.Elements;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.Panels;

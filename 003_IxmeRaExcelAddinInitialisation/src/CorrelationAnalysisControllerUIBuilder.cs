@@ -2,10 +2,9 @@
 
 
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.Correlation.Tasks.Quantitative.PrincipalComponentsTask;
+using static IxmeRa.Analyses.Correlation.Tasks.Quantitative.PrincipalComponentsTask;
 using IxmeRa.UI.Windows.XML.Elements;
 
-using ADef = IxmeRa.UI.Properties.Alerts;
 
 #endregion
 
@@ -66,7 +65,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // and accepts negatives, so a new observation can sit on either side of the
                 // origin.
                 _40524 = new GridDefinition.NumericGridColumnDefinition { VariableId = 40524, Title = "Names", Fixed = false, Required = false, Width = 70, MinWidth = 20, MaxLength = 255, FillWeight = 0, AllowNegative = true, Value = "Values", ReadOnly = false, Type = GridDefinition.GridColumnDefinition.Types.Numeric };
-                _40526 = new Stdlib.FormattedStringDefinition { StringOnly = ADef.UserDefinedVarsWithAx0.Key };
+                _40526 = new Stdlib.FormattedStringDefinition { StringOnly = "NewObservations" };
                 // HeightScale.Runtime together with Height 0 and an unbounded MaxHeight and
                 // MaxItems leaves the grid to size itself when shown and puts no limit on how many
                 // new observations can be entered.

@@ -1,6 +1,6 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-    using IxmeRa.Analyses.ReportDefinition;
+    using static IxmeRa.Analyses.ReportDefinition;
     using ChartCell = IxmeRa.Analyses.ReportDefinition.Chart.ChartCell;
     using ChartCellPlot = IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot;
     using ChartCellFlowLayout = IxmeRa.Analyses.ReportDefinition.Chart.ChartCellFlowLayout;

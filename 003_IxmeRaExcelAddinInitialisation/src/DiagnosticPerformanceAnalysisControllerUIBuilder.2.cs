@@ -1,20 +1,8 @@
-using IxmeRa.UI.Windows.XML.Builders;
 using IxmeRa.UI.Windows.XML.Elements;
 using System;
 using IxmeRa.Stdlib;
-using IxmeRa.UI.Windows.Validation;
-using IxmeRa.Analyses.DiagnosticPerformance.Set.RatesTask;
-using IxmeRa.Analyses.DiagnosticPerformance.ConfusionMatrix;
-using IxmeRa.Analyses.DiagnosticPerformance.ROC.AUCTask;
-using IxmeRa.Analyses.DiagnosticPerformance.ROC.DecisionTask;
-using IxmeRa.Analyses.DiagnosticPerformance.ROC.OverallTask;
-using IxmeRa.Analyses.DiagnosticPerformance.Set.AccuracyTask;
-using IxmeRa.Analyses.DiagnosticPerformance.Paired.RatesTask;
-using IxmeRa.Analyses.DiagnosticPerformance.Paired.AccuracyTask;
-using IxmeRa.Analyses.DiagnosticPerformance.TwoClass.RatesTask;
-using IxmeRa.Analyses.DiagnosticPerformance.TwoClass.AccuracyTask;
-using IxmeRa.Analyses.DiagnosticPerformance.ROC.BenchmarkTask;
-using IxmeRa.UI.Windows.Text;
+using static IxmeRa.Analyses.DiagnosticPerformance.ROC.AUCTask;
+using static IxmeRa.Analyses.DiagnosticPerformance.ROC.DecisionTask;
 
 namespace IxmeRa.ExcelAddin.Initialisation {
 	public partial class Initialisation : Addin.IInitialisation {

@@ -1,7 +1,7 @@
 using System;
 using IxmeRa.Core.Statistics.Inference;
 using IxmeRa.Analyses.Distribution.Tasks;
-using IxmeRa.Core.Statistics.Frequencies;
+using static IxmeRa.Core.Statistics.Frequencies;
 using IxmeRa.Analyses.Distribution;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -1,8 +1,6 @@
-using IxmeRa.Core.Commands;
 using IxmeRa.Services;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;
-using IxmeRa.UI.Windows.XML.ExcelAddIn;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

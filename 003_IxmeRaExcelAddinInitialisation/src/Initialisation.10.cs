@@ -1,8 +1,6 @@
-using IxmeRa.Addin;
 using IxmeRa.Analyses;
 using IxmeRa.ExcelAddin;
 using IxmeRa.Services;
-using IxmeRa.Statistics.Computations;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

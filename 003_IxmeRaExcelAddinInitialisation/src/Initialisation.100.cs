@@ -1,13 +1,8 @@
 using System;
 
-using IxmeRa.ExcelAddin.Concurrency;
-using IxmeRa.ExcelAddin.Excel.ObjectModel;
-using IxmeRa.ExcelAddin.Excel.ObjectModel.Tasks;
-using IxmeRa.ExcelAddin.Excel.ParasiteContainers;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Eventing;
 using IxmeRa.UI;
 using Microsoft.Office.Interop.Excel;
 using IxmeRa.Analyses;
@@ -15,7 +10,6 @@ using IxmeRa.Analyses.DiagnosticPerformance;
 using IxmeRa.Analyses.DiagnosticPerformance.Tasks;
 using IxmeRa.Analyses.ReferenceInterval.Tasks;
 using IxmeRa.UI.Windows;
-using IxmeRa.UI.Presentation.Dlg;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

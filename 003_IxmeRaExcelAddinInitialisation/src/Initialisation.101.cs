@@ -3,7 +3,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
   using IxmeRa.ExcelAddin.Excel;
   using IxmeRa.ExcelAddin.Excel.Ribbon;
   using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
-  using IxmeRa.ExcelAddin.Excel.Ribbon.Tabs;
   using IxmeRa.Stdlib;
   using IxmeRa.Analyses.DiagnosticPerformance;
   using System;

@@ -1,5 +1,5 @@
 using IxmeRa.Stdlib;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
 using IxmeRa.Analyses.ProcessControl;
 using IxmeRa.Analyses.Pareto.Tasks.Categorical;

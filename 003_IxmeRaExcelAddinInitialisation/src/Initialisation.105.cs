@@ -6,7 +6,7 @@ using Core = IxmeRa.Core;
 
 using IxmeRa.ExcelAddin;
 using IxmeRa.ExcelAddin.Excel;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 using IxmeRa.UI.Windows;
 using Services = IxmeRa.Services;
 

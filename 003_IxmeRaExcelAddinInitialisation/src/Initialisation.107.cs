@@ -6,8 +6,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using IxmeRa.Analyses.Pareto.Tasks;
     using IxmeRa.Analyses.Pareto.Tasks.Categorical;
     using IxmeRa.Analyses.ProcessControl;
-    using IxmeRa.Analyses.ProcessControl.Charts;
-    using IxmeRa.Analyses.ProcessControl.Charts.Formats;
     using IxmeRa.Analyses.ProcessControl.Tasks;
     using IxmeRa.Analyses.ProcessControl.Tasks.Categorical;
     using IxmeRa.Analyses.ProcessControl.Tasks.Quantitative;

@@ -11,6 +11,342 @@ namespace IxmeRa.ExcelAddin.Initialisation
     {
         private sealed partial class StylesBuilder
         {
+            internal IxmeRa.Statistics.StyleDefinitions _0;
+            internal IxmeRa.Statistics.StyleDefinition _2;
+            internal IxmeRa.Statistics.PredefinedColorList _4;
+            internal IxmeRa.Statistics.StyleMap _56;
+            internal IxmeRa.Statistics.StyleMap _62;
+            internal IxmeRa.Statistics.StyleDefinition.HeaderStyle _68;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextStyle _70;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextStyle _74;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextStyle _78;
+            internal IxmeRa.Statistics.TextStyle _82;
+            internal IxmeRa.Statistics.FillStyle _84;
+            internal IxmeRa.Statistics.LineStyle _86;
+            internal IxmeRa.Statistics.StyleDefinition.SignOffStyle _88;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextStyle _90;
+            internal IxmeRa.Statistics.TextStyle _92;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextStyle _94;
+            internal IxmeRa.Statistics.TextStyle _96;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextStyle _98;
+            internal IxmeRa.Statistics.TextStyle _100;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextWithSeparatorStyle _102;
+            internal IxmeRa.Statistics.LineStyle _104;
+            internal IxmeRa.Statistics.TextStyle _106;
+            internal IxmeRa.Statistics.StyleDefinition.SectionStyle _108;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextWithSeparatorStyle _110;
+            internal IxmeRa.Statistics.LineStyle _112;
+            internal IxmeRa.Statistics.TextStyle _114;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextWithSeparatorStyle _116;
+            internal IxmeRa.Statistics.LineStyle _118;
+            internal IxmeRa.Statistics.TextStyle _120;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextWithSeparatorStyle _122;
+            internal IxmeRa.Statistics.LineStyle _124;
+            internal IxmeRa.Statistics.TextStyle _126;
+            internal IxmeRa.Statistics.StyleDefinition.RowTextWithSeparatorStyle _128;
+            internal IxmeRa.Statistics.LineStyle _130;
+            internal IxmeRa.Statistics.TextStyle _132;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle _134;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._RowStyle _136;
+            internal IxmeRa.Statistics.TextStyle _138;
+            internal IxmeRa.Statistics.LineStyle _140;
+            internal IxmeRa.Statistics.FillStyle _142;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._RowStyle _144;
+            internal IxmeRa.Statistics.TextStyle _146;
+            internal IxmeRa.Statistics.LineStyle _148;
+            internal IxmeRa.Statistics.FillStyle _150;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._RowStyle _152;
+            internal IxmeRa.Statistics.TextStyle _154;
+            internal IxmeRa.Statistics.LineStyle _156;
+            internal IxmeRa.Statistics.FillStyle _158;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._RowStyle _160;
+            internal IxmeRa.Statistics.TextStyle _162;
+            internal IxmeRa.Statistics.LineStyle _164;
+            internal IxmeRa.Statistics.FillStyle _166;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._ColumnStyle _168;
+            internal IxmeRa.Statistics.LineStyle _170;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._ColumnStyle _172;
+            internal IxmeRa.Statistics.LineStyle _174;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._NotesStyle _176;
+            internal IxmeRa.Statistics.TextStyle _178;
+            internal IxmeRa.Statistics.TextStyle _180;
+            internal IxmeRa.Statistics.LineStyle _182;
+            internal IxmeRa.Statistics.FillStyle _184;
+            internal IxmeRa.Statistics.StyleDefinition._TableStyle._DatabarCellStyle _186;
+            internal IxmeRa.Statistics.ColorSpecification _188;
+            internal IxmeRa.Statistics.LineStyle _190;
+            internal IxmeRa.Statistics.StyleDefinition._CrosstabStyle _192;
+            internal IxmeRa.Statistics.StyleDefinition._CrosstabStyle._DimensionStyle _194;
+            internal IxmeRa.Statistics.TextStyle _196;
+            internal IxmeRa.Statistics.TextStyle _198;
+            internal IxmeRa.Statistics.TextStyle _200;
+            internal IxmeRa.Statistics.FillStyle _202;
+            internal IxmeRa.Statistics.LineStyle _204;
+            internal IxmeRa.Statistics.StyleDefinition._CrosstabStyle._CrosstabCellStyle _206;
+            internal IxmeRa.Statistics.TextStyle _208;
+            internal IxmeRa.Statistics.FillStyle _210;
+            internal IxmeRa.Statistics.LineStyle _212;
+            internal IxmeRa.Statistics.StyleDefinition._CrosstabStyle.TotalStyle _214;
+            internal IxmeRa.Statistics.TextStyle _216;
+            internal IxmeRa.Statistics.TextStyle _218;
+            internal IxmeRa.Statistics.FillStyle _220;
+            internal IxmeRa.Statistics.LineStyle _222;
+            internal IxmeRa.Statistics.PlotStyle _224;
+            internal IxmeRa.Statistics.TextStyle _226;
+            internal IxmeRa.Statistics.TextStyle _228;
+            internal IxmeRa.Statistics.TextStyle _230;
+            internal IxmeRa.Statistics.TextStyle _232;
+            internal IxmeRa.Statistics.TextStyle _234;
+            internal IxmeRa.Statistics.TextStyle _236;
+            internal IxmeRa.Statistics.TextStyle _238;
+            internal IxmeRa.Statistics.LineStyle _240;
+            internal IxmeRa.Statistics.LineStyle _242;
+            internal IxmeRa.Statistics.LineStyle _244;
+            internal IxmeRa.Statistics.FillStyle _246;
+            internal IxmeRa.Statistics.LineStyle _248;
+            internal IxmeRa.Statistics.LineStyle _250;
+            internal IxmeRa.Statistics.LineStyle _252;
+            internal IxmeRa.Statistics.LineStyle _254;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _256;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _258;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _260;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _262;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _264;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _266;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _268;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _270;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _272;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _274;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _276;
+            internal IxmeRa.Statistics.PlotStyle.SymbolSpecification _278;
+            internal IxmeRa.Statistics.PlotStyle._ParetoStyle _280;
+            internal IxmeRa.Statistics.FillStyle _282;
+            internal IxmeRa.Statistics.FillStyle _284;
+            internal IxmeRa.Statistics.PlotStyle._HistogramStyle _286;
+            internal IxmeRa.Statistics.FillStyle _288;
+            internal IxmeRa.Statistics.LineStyle _290;
+            internal IxmeRa.Statistics.LineStyle _292;
+            internal IxmeRa.Statistics.LineStyle _294;
+            internal IxmeRa.Statistics.PlotStyle._FrequencyPlotStyle _296;
+            internal IxmeRa.Statistics.FillStyle _298;
+            internal IxmeRa.Statistics.LineStyle _300;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _302;
+            internal IxmeRa.Statistics.PointStyle _304;
+            internal IxmeRa.Statistics.LineStyle _306;
+            internal IxmeRa.Statistics.LineStyle _308;
+            internal IxmeRa.Statistics.PlotStyle._AgreementPlotStyle _310;
+            internal IxmeRa.Statistics.FillStyle _312;
+            internal IxmeRa.Statistics.LineStyle _314;
+            internal IxmeRa.Statistics.LineStyle _316;
+            internal IxmeRa.Statistics.LineStyle _318;
+            internal IxmeRa.Statistics.PlotStyle._BiPlotStyle _320;
+            internal IxmeRa.Statistics.PointStyle _322;
+            internal IxmeRa.Statistics.PointStyle _324;
+            internal IxmeRa.Statistics.PointStyle _326;
+            internal IxmeRa.Statistics.PointStyle _328;
+            internal IxmeRa.Statistics.PointStyle _330;
+            internal IxmeRa.Statistics.LineStyle _332;
+            internal IxmeRa.Statistics.LineStyle _334;
+            internal IxmeRa.Statistics.PlotStyle._ControlChartStyle _336;
+            internal IxmeRa.Statistics.PointStyle _338;
+            internal IxmeRa.Statistics.LineStyle _340;
+            internal IxmeRa.Statistics.PointStyle _342;
+            internal IxmeRa.Statistics.LineStyle _344;
+            internal IxmeRa.Statistics.PointStyle _346;
+            internal IxmeRa.Statistics.PointStyle _348;
+            internal IxmeRa.Statistics.LineStyle _350;
+            internal IxmeRa.Statistics.PointStyle _352;
+            internal IxmeRa.Statistics.LineStyle _354;
+            internal IxmeRa.Statistics.LineStyle _356;
+            internal IxmeRa.Statistics.LineStyle _358;
+            internal IxmeRa.Statistics.LineStyle _360;
+            internal IxmeRa.Statistics.LineStyle _362;
+            internal IxmeRa.Statistics.TextStyle _364;
+            internal IxmeRa.Statistics.PlotStyle._NormalProbabilityPlotStyle _366;
+            internal IxmeRa.Statistics.LineStyle _368;
+            internal IxmeRa.Statistics.LineStyle _370;
+            internal IxmeRa.Statistics.PlotStyle._CDFPlotStyle _372;
+            internal IxmeRa.Statistics.LineStyle _374;
+            internal IxmeRa.Statistics.LineStyle _376;
+            internal IxmeRa.Statistics.LineStyle _378;
+            internal IxmeRa.Statistics.PlotStyle._SurvivalPlotStyle _380;
+            internal IxmeRa.Statistics.LineStyle _382;
+            internal IxmeRa.Statistics.LineStyle _384;
+            internal IxmeRa.Statistics.PointStyle _386;
+            internal IxmeRa.Statistics.PointStyle _388;
+            internal IxmeRa.Statistics.PointStyle _390;
+            internal IxmeRa.Statistics.LineStyle _392;
+            internal IxmeRa.Statistics.PointStyle _394;
+            internal IxmeRa.Statistics.PointStyle _396;
+            internal IxmeRa.Statistics.PointStyle _398;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _400;
+            internal IxmeRa.Statistics.PointStyle _402;
+            internal IxmeRa.Statistics.LineStyle _404;
+            internal IxmeRa.Statistics.LineStyle _406;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _408;
+            internal IxmeRa.Statistics.PointStyle _410;
+            internal IxmeRa.Statistics.LineStyle _412;
+            internal IxmeRa.Statistics.LineStyle _414;
+            internal IxmeRa.Statistics.PlotStyle._DecisionPlotStyle _416;
+            internal IxmeRa.Statistics.LineStyle _418;
+            internal IxmeRa.Statistics.LineStyle _420;
+            internal IxmeRa.Statistics.LineStyle _422;
+            internal IxmeRa.Statistics.LineStyle _424;
+            internal IxmeRa.Statistics.LineStyle _426;
+            internal IxmeRa.Statistics.PlotStyle._DifferencePlotStyle _428;
+            internal IxmeRa.Statistics.LineStyle _430;
+            internal IxmeRa.Statistics.LineStyle _432;
+            internal IxmeRa.Statistics.LineStyle _434;
+            internal IxmeRa.Statistics.LineStyle _436;
+            internal IxmeRa.Statistics.PlotStyle._UnivariateStyle _438;
+            internal IxmeRa.Statistics.LineStyle _440;
+            internal IxmeRa.Statistics.LineStyle _442;
+            internal IxmeRa.Statistics.LineStyle _444;
+            internal IxmeRa.Statistics.LineStyle _446;
+            internal IxmeRa.Statistics.PointStyle _448;
+            internal IxmeRa.Statistics.PointStyle _450;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _452;
+            internal IxmeRa.Statistics.PointStyle _454;
+            internal IxmeRa.Statistics.LineStyle _456;
+            internal IxmeRa.Statistics.LineStyle _458;
+            internal IxmeRa.Statistics.LineStyle _460;
+            internal IxmeRa.Statistics.LineStyle _462;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _464;
+            internal IxmeRa.Statistics.PointStyle _466;
+            internal IxmeRa.Statistics.LineStyle _468;
+            internal IxmeRa.Statistics.LineStyle _470;
+            internal IxmeRa.Statistics.LineStyle _472;
+            internal IxmeRa.Statistics.PlotStyle._EffectPlotStyle _474;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _476;
+            internal IxmeRa.Statistics.PointStyle _478;
+            internal IxmeRa.Statistics.LineStyle _480;
+            internal IxmeRa.Statistics.LineStyle _482;
+            internal IxmeRa.Statistics.PlotStyle._XYStyle _484;
+            internal IxmeRa.Statistics.LineStyle _486;
+            internal IxmeRa.Statistics.LineStyle _488;
+            internal IxmeRa.Statistics.LineStyle _490;
+            internal IxmeRa.Statistics.PlotStyle._XYStyle._FitStyle _492;
+            internal IxmeRa.Statistics.LineStyle _494;
+            internal IxmeRa.Statistics.LineStyle _496;
+            internal IxmeRa.Statistics.LineStyle _498;
+            internal IxmeRa.Statistics.PlotStyle._XYStyle._MeanStyle _500;
+            internal IxmeRa.Statistics.PointStyle _502;
+            internal IxmeRa.Statistics.LineStyle _504;
+            internal IxmeRa.Statistics.LineStyle _506;
+            internal IxmeRa.Statistics.LineStyle _508;
+            internal IxmeRa.Statistics.PlotStyle._XYStyle._PredictedStyle _510;
+            internal IxmeRa.Statistics.PointStyle _512;
+            internal IxmeRa.Statistics.LineStyle _514;
+            internal IxmeRa.Statistics.PlotStyle._XYStyle._PredictedStyle _516;
+            internal IxmeRa.Statistics.PointStyle _518;
+            internal IxmeRa.Statistics.LineStyle _520;
+            internal IxmeRa.Statistics.PointStyle _522;
+            internal IxmeRa.Statistics.PointStyle _524;
+            internal IxmeRa.Statistics.PlotStyle._MeanMeanPlotStyle _526;
+            internal IxmeRa.Statistics.LineStyle _528;
+            internal IxmeRa.Statistics.LineStyle _530;
+            internal IxmeRa.Statistics.LineStyle _532;
+            internal IxmeRa.Statistics.PointStyle _534;
+            internal IxmeRa.Statistics.PointStyle _536;
+            internal IxmeRa.Statistics.PointStyle _538;
+            internal IxmeRa.Statistics.LineStyle _540;
+            internal IxmeRa.Statistics.LineStyle _542;
+            internal IxmeRa.Statistics.PointStyle _544;
+            internal IxmeRa.Statistics.PointStyle _546;
+            internal IxmeRa.Statistics.PlotStyle._LinearityPlotStyle _548;
+            internal IxmeRa.Statistics.LineStyle _550;
+            internal IxmeRa.Statistics.LineStyle _552;
+            internal IxmeRa.Statistics.LineStyle _554;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _556;
+            internal IxmeRa.Statistics.PointStyle _558;
+            internal IxmeRa.Statistics.LineStyle _560;
+            internal IxmeRa.Statistics.LineStyle _562;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _564;
+            internal IxmeRa.Statistics.PointStyle _566;
+            internal IxmeRa.Statistics.LineStyle _568;
+            internal IxmeRa.Statistics.LineStyle _570;
+            internal IxmeRa.Statistics.PlotStyle._PrecisionPlotStyle _572;
+            internal IxmeRa.Statistics.LineStyle _574;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _576;
+            internal IxmeRa.Statistics.PointStyle _578;
+            internal IxmeRa.Statistics.LineStyle _580;
+            internal IxmeRa.Statistics.LineStyle _582;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _584;
+            internal IxmeRa.Statistics.PointStyle _586;
+            internal IxmeRa.Statistics.LineStyle _588;
+            internal IxmeRa.Statistics.LineStyle _590;
+            internal IxmeRa.Statistics.PlotStyle._DotLineStyle _592;
+            internal IxmeRa.Statistics.PointStyle _594;
+            internal IxmeRa.Statistics.LineStyle _596;
+            internal IxmeRa.Statistics.LineStyle _598;
+            internal IxmeRa.Statistics.LineStyle _600;
+            internal IxmeRa.Statistics.PlotStyle._ReferenceIntervalPlotStyle _602;
+            internal IxmeRa.Statistics.LineStyle _604;
+            internal IxmeRa.Statistics.LineStyle _606;
+            internal IxmeRa.Statistics.LineStyle _608;
+            internal IxmeRa.Statistics.PlotStyle._DecisionThresholdPlotStyle _610;
+            internal IxmeRa.Statistics.LineStyle _612;
+            internal IxmeRa.Statistics.LineStyle _614;
+            internal IxmeRa.Statistics.PlotStyle._CommonPlotStyle _616;
+            internal IxmeRa.Statistics.LineStyle _618;
+
+            /// <summary>
+            /// Part0 to Part7 build the predefined colours, the two style maps and the header rows
+            /// through the named steps of the other StylesBuilder file (Initialisation.108.cs), in
+            /// its order; the numbered fields the later parts read point at the objects they build.
+            /// </summary>
+            internal void Part0 ()
+            {
+CreateColorsMidGreenToMidPurple ();
+            }
+
+            internal void Part1 ()
+            {
+CreateColorsMidYellowToIntenseGreen ();
+            }
+
+            internal void Part2 ()
+            {
+CreateColorsIntenseBlueToIntenseYellow ();
+            }
+
+            internal void Part3 ()
+            {
+CreateColorsIntenseBrownToMidGrey ();
+            }
+
+            internal void Part4 ()
+            {
+CreateColorsRedTextToNegative ();
+            }
+
+            internal void Part5 ()
+            {
+CreatePaletteAndSignificanceMap ();
+_4 = palette;
+_56 = significanceMap;
+            }
+
+            internal void Part6 ()
+            {
+CreateAltSignificanceMapAndHeaderTitle ();
+_62 = altSignificanceMap;
+_70 = headerTitle;
+            }
+
+            /// <summary>
+            /// The header's title, subtitle and date rows, its version text and its fill, which
+            /// Part8 composes into _68.
+            /// </summary>
+            internal void Part7 ()
+            {
+CreateHeaderRows ();
+_74 = headerSubtitle;
+_78 = headerNote;
+_82 = headerSmallText;
+_84 = headerFill;
+            }
+
             /// <summary>
             /// Each assignment reads the fields it composes at the moment it runs, so a composite
             /// built before its parts holds whatever those fields held then. Part8 builds _68 from
@@ -814,14 +1150,16 @@ _274 = new PlotStyle.SymbolSpecification {
 
             internal void Part27 ()
             {
+// The last two symbols of the set: Excel has no caret marker, so they take the two markers the
+// set has not used yet, the star and the dash.
 _276 = new PlotStyle.SymbolSpecification {
   Filled = false, 
-  Symbol = Symbols.RightCaret
+  Symbol = Symbols.UnfilledStar
 }
 ;
 _278 = new PlotStyle.SymbolSpecification {
   Filled = false, 
-  Symbol = Symbols.LeftCaret
+  Symbol = Symbols.UnfilledRectangle
 }
 ;
 // The main Pareto bars use ForeColor fill in the same blue as the agreement box fill _312. The

@@ -5,8 +5,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using IxmeRa.ExcelAddin;
 
     using System.Reflection;
-    using UI.Windows.XML;
-    using UI.Windows.XML.Elements;
+    using IxmeRa.UI.Windows.XML;
+    using IxmeRa.UI.Windows.XML.Elements;
+    using UI = IxmeRa.UI;
 
     public partial class Initialisation : Addin.IInitialisation
     {

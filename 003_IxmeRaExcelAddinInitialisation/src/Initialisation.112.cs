@@ -1,6 +1,5 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
-using IxmeRa.UI.Windows.Controllers;
 using IxmeRa.Analyses;
 using IxmeRa.UI.Windows.XML.Elements;
 using StringDefinition = IxmeRa.Stdlib.FormattedStringDefinition;

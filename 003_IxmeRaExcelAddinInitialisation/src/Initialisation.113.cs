@@ -1,7 +1,7 @@
 #pragma warning disable 436 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-    using IxmeRa.Addin;
+    using static IxmeRa.ExcelAddin.Addin;
     using IxmeRa.Analyses.CompareGroups.Tasks.Quantitative;
     using IxmeRa.ExcelAddin;
     using IxmeRa.Stdlib;

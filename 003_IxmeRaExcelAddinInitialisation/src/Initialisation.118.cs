@@ -13,8 +13,7 @@ using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.XML.Elements;
 
 using IxmeRa.ExcelAddin;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.Services.Online;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.ExcelAddin.Initialisation;
 #endregion
 

@@ -2,7 +2,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
 {
     using IxmeRa.Analyses.CompareGroups.Tasks.Quantitative;
     using IxmeRa.Stdlib;
-    using IxmeRa.Stdlib.Localization;
     using IxmeRa.UI.Windows;
     using IxmeRa.UI.Windows.Layouts;
     using IxmeRa.UI.Windows.Panels;

@@ -12,7 +12,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 	using IxmeRa.UI.Windows.Elements;
 	using IxmeRa.UI.Windows.Layouts;
 	using IxmeRa.UI.Windows.XML.Elements;
-	using IxmeRa.ExcelAddin.Addin;
+	using static IxmeRa.ExcelAddin.Addin;
 	using IxmeRa.Core;
 	using IxmeRa.Core.Statistics.Inference;
 	using IxmeRa.Statistics;

@@ -3,7 +3,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using System;
     using System.Reflection;
 
-    using IxmeRa.ExcelAddin.Addin;
+    using static IxmeRa.ExcelAddin.Addin;
     using IxmeRa.Analyses.CompareGroups.Tasks;
     using IxmeRa.Analyses.CompareGroups.Tasks.Quantitative;
     using IxmeRa.Analyses.CompareGroups.Tasks.Categorical;

@@ -2,7 +2,7 @@ using System;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-    using Addin;
+    using static Addin;
 
     public partial class Initialisation : IInitialisation
     {

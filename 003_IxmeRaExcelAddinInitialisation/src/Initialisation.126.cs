@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using IxmeRa.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Statistics;
 using IxmeRa.Services;
 using IxmeRa.Stdlib;
@@ -10,9 +10,9 @@ using IxmeRa.ExcelAddin.Initialisation;
 using IxmeRa.Statistics.Plots;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;
-using IxmeRa.Analyses.ComparePairs.Tasks.Categorical.FrequenciesTask;
+using static IxmeRa.Analyses.ComparePairs.Tasks.Categorical.FrequenciesTask;
 using IxmeRa.Analyses.ComparePairs.Tasks;
-using IxmeRa.Analyses.ComparePairs.Tasks.Categorical.ProportionsTask;
+using static IxmeRa.Analyses.ComparePairs.Tasks.Categorical.ProportionsTask;
 
 namespace IxmeRa.ExcelAddin.Initialisation {
     public partial class Initialisation : IInitialisation {

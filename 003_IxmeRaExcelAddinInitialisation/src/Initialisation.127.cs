@@ -2,7 +2,7 @@ using IxmeRa.Analyses;
 using IxmeRa.Analyses.ComparePairs;
 using IxmeRa.Analyses.ComparePairs.Tasks.Categorical;
 using IxmeRa.Core;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.Elements;
@@ -295,7 +295,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _30915 = new PropertyExpression(_30918, _30920);
                 _30923 = new PropertyExpression(_30838, _30925);
                 // The last argument, _30923, is shared by every variable picker below.
-                _30907 = new VariableDropdownElement(_30012, null, null, _30910, _30915, _30923);
+                _30907 = new VariableDropdownElement(_30012, null, null, _30910, _30915, _30923, null, null, null);
                 _30930 = new PropertyExpression(_30838, _30932);
             }
 
@@ -305,11 +305,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // needed.
                 _30938 = new ValueExpression(null, typeof(AllowedMeasurementScales));
                 _30935 = new FieldExpression(_30938, _30940);
-                _30927 = new VariableDropdownElement(_30016, null, null, _30930, _30935, _30923);
+                _30927 = new VariableDropdownElement(_30016, null, null, _30930, _30935, _30923, null, null, null);
                 _30945 = new PropertyExpression(_30838, _30947);
                 // This picker passes null in place of the expression that the other two unpaired
                 // pickers set.
-                _30942 = new VariableDropdownElement(_30020, null, null, _30945, null, _30923);
+                _30942 = new VariableDropdownElement(_30020, null, null, _30945, null, _30923, null, null, null);
             }
 
             internal void Part90()
@@ -337,7 +337,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _30968 = new PropertyExpression(_30838, _30970);
                 // For paired/repeated data, the variables come from a list so that two or more
                 // measurements can be chosen. The other models use single dropdowns.
-                _30965 = new VariablesListElement(_30028, _30960, null, _30968, _30915, _30923);
+                _30965 = new VariablesListElement(_30028, _30960, null, _30968, _30915, _30923, null);
                 _30975 = new PropertyExpression(_30838, _30977);
                 _30983 = new ValueExpression(null, typeof(AllowedMeasurementScales));
                 _30980 = new FieldExpression(_30983, _30985);
@@ -347,7 +347,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             {
                 // The frequency picker is visible only through _30890, the same expression the
                 // Frequency menu toggle uses.
-                _30972 = new VariableDropdownElement(_30032, _30890, null, _30975, _30980, _30923);
+                _30972 = new VariableDropdownElement(_30032, _30890, null, _30975, _30980, _30923, null, null, null);
                 ComparePairsAnalysisControllerUIBuilder comparePairsAnalysisControllerUIBuilder = this;
                 VerticalLayoutElement verticalLayoutElement = new VerticalLayoutElement(_30026, _30960, null, _30835);
                 ((LayoutElement)verticalLayoutElement)._ChildElements = new Element[]
@@ -363,9 +363,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part93()
             {
-                _30995 = new VariableDropdownElement(_30038, _30990, null, _30998, _30915, _30923);
+                _30995 = new VariableDropdownElement(_30038, _30990, null, _30998, _30915, _30923, null, null, null);
                 _31005 = new PropertyExpression(_30838, _31007);
-                _31002 = new VariableDropdownElement(_30042, _30990, null, _31005, _30915, _30923);
+                _31002 = new VariableDropdownElement(_30042, _30990, null, _31005, _30915, _30923, null, null, null);
                 _31015 = new ValueExpression(null, typeof(AllowedMeasurementScales));
                 _31012 = new FieldExpression(_31015, _30985);
             }
@@ -375,7 +375,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // The matched frequency picker reuses _30975 and the scale field _30985 from the
                 // paired group. Both groups therefore bind to one controller property, but each
                 // has its own expression instance.
-                _31009 = new VariableDropdownElement(_30046, _30890, null, _30975, _31012, _30923);
+                _31009 = new VariableDropdownElement(_30046, _30890, null, _30975, _31012, _30923, null, null, null);
                 ComparePairsAnalysisControllerUIBuilder comparePairsAnalysisControllerUIBuilder = this;
                 VerticalLayoutElement verticalLayoutElement = new VerticalLayoutElement(_30036, _30990, null, _30835);
                 ((LayoutElement)verticalLayoutElement)._ChildElements = new Element[]

@@ -1,6 +1,6 @@
 #region
 
-using IxmeRa.Analyses.ReportDefinition;
+using static IxmeRa.Analyses.ReportDefinition;
 
 #endregion
 

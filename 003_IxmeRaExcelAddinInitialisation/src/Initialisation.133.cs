@@ -5,7 +5,6 @@ using IxmeRa.Analyses.Correlation.Tasks;
 using IxmeRa.Analyses.Correlation.Tasks.Quantitative;
 using IxmeRa.Core;
 using IxmeRa.ExcelAddin;
-using IxmeRa.ExcelAddin.Interface;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.Layouts;

@@ -1,6 +1,6 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-    using Addin;
+    using static Addin;
     
     using Services;
     using Stdlib;
@@ -8,8 +8,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using System;
     using System.ComponentModel;
 
-    using UI.Windows.XML.Elements;
-    using UI.Windows.XML;
+    using IxmeRa.UI.Windows.XML.Elements;
+    using IxmeRa.UI.Windows.XML;
 
     using Analyses = IxmeRa.Analyses;
     using Stdlib = IxmeRa.Stdlib;
@@ -91,7 +91,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				((IxmeRa.UI.Windows.XML.Elements.ElementDefinition)(this._100022)).VariableId = 100022;
 				// The height is 0 in Pixel units. Both values are set together, so changing the
 				// scale changes how that 0 is read.
-				this._100022.Height = 0D;
+				this._100022.Height = 0;
 				this._100022.HeightScale = IxmeRa.UI.Windows.XML.Elements.HeightScale.Pixel;
 				this._100022.ShowCheckboxes = true;
 				this._100022.AllowChangeType = true;

@@ -1,4 +1,4 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Statistics.Plots;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML.Elements;

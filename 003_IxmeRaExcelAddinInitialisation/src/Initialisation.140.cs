@@ -2,7 +2,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 {
 	using Analyses.DiagnosticPerformance.Qualitative;
 	using Stdlib;
-	using UI.Windows.XML.Elements;
+	using IxmeRa.UI.Windows.XML.Elements;
 	using GridDefinition = IxmeRa.UI.Windows.XML.Elements.GridDefinition;
 	using DropdownDefinition = IxmeRa.UI.Windows.XML.Elements.DropdownDefinition;
 
@@ -27,11 +27,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
                      Label = "Contingency table", 
                      SuperTip = _100582, 
                      ValueBinding = "ShowContingencyTable", 
-                     VariableId = ((long)(100580)) };
+                     VariableId = ((int)(100580)) };
             // A medium gap follows only the contingency table. The later groups are split by small
             // gaps.
             this._100584 = new SeparatorDefinition() {
-                     VariableId = ((long)(100584)), 
+                     VariableId = ((int)(100584)), 
                      Size = SeparatorDefinition.Sizes.MediumGap, 
                      Rule = false};
             _100588 = new FormattedStringDefinition() {
@@ -42,7 +42,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                      Label = "Sensitivity / Specificity", 
                      SuperTip = _100588, 
                      ValueBinding = "ShowSensitivitySpecificity", 
-                     VariableId = ((long)(100586)) };
+                     VariableId = ((int)(100586)) };
         }
         internal void Part58()
         {
@@ -50,7 +50,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 StringOnly = "Optional. Compute a confidence interval for the sensitivity / specificity."};
             // NumberType is Percentage, so the user types the confidence level as a percentage.
             this._100592 = new EditNumericDefinition() {
-                     VariableId = ((long)(100592)), 
+                     VariableId = ((int)(100592)), 
                      NumberType = EditNumericDefinition.NumberTypes.Percentage, 
                      Label = "Confidence interval", 
                      SuperTip = _100594, 
@@ -86,7 +86,7 @@ A score interval tends to have average coverage closer to the nominal confidence
             // item's _enumValue must come from the same enum as the one behind
             // "ComputationMethod".
             this._100596 = new DropdownDefinition() {
-                     VariableId = ((long)(100596)), 
+                     VariableId = ((int)(100596)), 
                      ItemSize = DropdownDefinition.ItemSizes.Large, 
                      Items = new DropdownDefinition.Item[] {
                             _100598,
@@ -100,12 +100,12 @@ A score interval tends to have average coverage closer to the nominal confidence
                      Controls = new ElementDefinition[] {
                             _100592,
                             _100596}, 
-                     VariableId = ((long)(100590)), 
+                     VariableId = ((int)(100590)), 
                      LeftMargin = 130, 
                      ShowErrorsAfter = false, 
                      AnchorToBottom = false};
             this._100608 = new SeparatorDefinition() {
-                     VariableId = ((long)(100608)), 
+                     VariableId = ((int)(100608)), 
                      Size = SeparatorDefinition.Sizes.SmallGap, 
                      Rule = false};
         }
@@ -124,11 +124,11 @@ A score interval tends to have average coverage closer to the nominal confidence
                      Label = "Likelihood ratio", 
                      SuperTip = _100612, 
                      ValueBinding = "ShowLikelihoodRatio", 
-                     VariableId = ((long)(100610)) };
+                     VariableId = ((int)(100610)) };
             _100618 = new FormattedStringDefinition() {
                 StringOnly = "Optional. Compute a confidence interval for the likelihood ratios."};
             this._100616 = new EditNumericDefinition() {
-                     VariableId = ((long)(100616)), 
+                     VariableId = ((int)(100616)), 
                      NumberType = EditNumericDefinition.NumberTypes.Percentage, 
                      Label = "Confidence interval", 
                      SuperTip = _100618, 
@@ -154,7 +154,7 @@ A score interval tends to have average coverage closer to the nominal confidence
                 StringOnly = "Interval estimator for the likelihood ratios."};
             // This dropdown holds a single method, so the user effectively cannot choose another.
             this._100620 = new DropdownDefinition() {
-                     VariableId = ((long)(100620)), 
+                     VariableId = ((int)(100620)), 
                      ItemSize = DropdownDefinition.ItemSizes.Large, 
                      Items = new DropdownDefinition.Item[] {
                             _100622}, 
@@ -165,12 +165,12 @@ A score interval tends to have average coverage closer to the nominal confidence
                      Controls = new ElementDefinition[] {
                             _100616,
                             _100620}, 
-                     VariableId = ((long)(100614)), 
+                     VariableId = ((int)(100614)), 
                      LeftMargin = 130, 
                      ShowErrorsAfter = false, 
                      AnchorToBottom = false};
             this._100628 = new SeparatorDefinition() {
-                     VariableId = ((long)(100628)), 
+                     VariableId = ((int)(100628)), 
                      Size = SeparatorDefinition.Sizes.SmallGap, 
                      Rule = false};
         }
@@ -188,7 +188,7 @@ Predictive values are dependent on the prior probability of the condition in the
                      Label = "Predictive value", 
                      SuperTip = _100632, 
                      ValueBinding = "ShowPredictiveValue", 
-                     VariableId = ((long)(100630)) };
+                     VariableId = ((int)(100630)) };
             // The help text promises that an empty value falls back to the sample prevalence.
             _100640 = new FormattedStringDefinition() {
                 StringOnly = @"Probability of a subject having the condition prior to the test result.
@@ -199,14 +199,14 @@ An unspecified value uses the prevalence of the condition in the sample."};
             // Bound to "PriorProbability", a single value. It is separate from the
             // "PriorProbabilities" grid built in Part63.
             this._100638 = new EditNumericDefinition() {
-                     VariableId = ((long)(100638)), 
+                     VariableId = ((int)(100638)), 
                      NumberType = EditNumericDefinition.NumberTypes.Percentage, 
                      Label = "Prior probability", 
                      SuperTip = _100640, 
                      Width = 50, 
                      ValueBinding = "PriorProbability"};
             this._100642 = new ButtonDefinition() {
-                     VariableId = ((long)(100642)), 
+                     VariableId = ((int)(100642)), 
                      Label = "More..."};
         }
         /// <summary>
@@ -217,7 +217,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
         {
             // Unlike the vertical layouts, this row sets ShowErrorsAfter to true.
             this._100636 = new HorizontalLayoutDefinition() {
-                     VariableId = ((long)(100636)), 
+                     VariableId = ((int)(100636)), 
                      Controls = new ElementDefinition[] {
                             _100638,
                             _100642}, 
@@ -228,7 +228,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
             // Value "ID" and Value "Value" (below) name the row members these columns read and
             // write. Title is only the header text.
             this._100646 = new GridDefinition.TextGridColumnDefinition() {
-                    VariableId = ((long)(100646)), 
+                    VariableId = ((int)(100646)), 
                     Title = "ID", 
                     Fixed = false, 
                     Required = false, 
@@ -243,7 +243,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
             // AllowNegative is false, so this column rejects negative probabilities. The ID column
             // allows them.
             this._100648 = new GridDefinition.NumericOrPercentGridColumnDefinition() {
-                    VariableId = ((long)(100648)), 
+                    VariableId = ((int)(100648)), 
                     Title = "Probability", 
                     Fixed = false, 
                     Required = false, 
@@ -274,7 +274,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
                      Label = "Prior probabilities", 
                      SuperTip = _100650, 
                      ValueBinding = "PriorProbabilities", 
-                     VariableId = ((long)(100644)), 
+                     VariableId = ((int)(100644)), 
                      ShowSelectionWhenFocussedOnly = false, 
                      AlwaysSelection = false};
         }
@@ -283,7 +283,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
             _100654 = new FormattedStringDefinition() {
                 StringOnly = "Optional. Compute a confidence interval for the predictive values."};
             this._100652 = new EditNumericDefinition() {
-                     VariableId = ((long)(100652)), 
+                     VariableId = ((int)(100652)), 
                      NumberType = EditNumericDefinition.NumberTypes.Percentage, 
                      Label = "Confidence interval", 
                      SuperTip = _100654, 
@@ -308,7 +308,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
         internal void Part65()
         {
             this._100656 = new DropdownDefinition() {
-                     VariableId = ((long)(100656)), 
+                     VariableId = ((int)(100656)), 
                      ItemSize = DropdownDefinition.ItemSizes.Large, 
                      Items = new DropdownDefinition.Item[] {
                             _100658}, 
@@ -323,12 +323,12 @@ An unspecified value uses the prevalence of the condition in the sample."};
                             _100644,
                             _100652,
                             _100656}, 
-                     VariableId = ((long)(100634)), 
+                     VariableId = ((int)(100634)), 
                      LeftMargin = 130, 
                      ShowErrorsAfter = false, 
                      AnchorToBottom = false};
             this._100664 = new SeparatorDefinition() {
-                     VariableId = ((long)(100664)), 
+                     VariableId = ((int)(100664)), 
                      Size = SeparatorDefinition.Sizes.SmallGap, 
                      Rule = false};
             _100668 = new FormattedStringDefinition() {
@@ -339,7 +339,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
                      Label = "Odds ratio", 
                      SuperTip = _100668, 
                      ValueBinding = "ShowOddsRatio", 
-                     VariableId = ((long)(100666)) };
+                     VariableId = ((int)(100666)) };
         }
         /// <summary>
         /// Builds the odds-ratio confidence-level field and the parts of its method dropdown. The
@@ -351,7 +351,7 @@ An unspecified value uses the prevalence of the condition in the sample."};
             _100674 = new FormattedStringDefinition() {
                 StringOnly = "Optional. Compute a confidence interval for the odds-ratio."};
             this._100672 = new EditNumericDefinition() {
-                     VariableId = ((long)(100672)), 
+                     VariableId = ((int)(100672)), 
                      NumberType = EditNumericDefinition.NumberTypes.Percentage, 
                      Label = "Confidence interval", 
                      SuperTip = _100674, 

@@ -21,7 +21,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 // _101109 is the property read through _101008. The menu item, both null checks
                 // and the two bound fields below all start from it, so changing its source changes
                 // every control in this row.
-                _101109 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101008, this._101111);
+                _101109 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101008, _101111);
                 // This is the only extra menu item the dropdown gets. It carries _101005 and
                 // _101109 as its expressions and leaves both method slots empty.
                 _101104 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement.VariableMenuItem(this._101106, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.MethodExpression)null, (object)null, (IxmeRa.Stdlib.Expression)this._101005, (IxmeRa.Stdlib.Expression)this._101109);
@@ -43,8 +43,8 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 // This is true once _101095 has a value. _101095 is also the expression passed to
                 // the variable dropdown above.
                 _101125 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)this._100811, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)this._101095, (IxmeRa.Stdlib.Expression)_101128);
-                _101131 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101008, this._101133);
-                _101136 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101008, this._101138);
+                _101131 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101008, _101133);
+                _101136 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101008, _101138);
             }
 
             internal void Part101() {
@@ -57,12 +57,12 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 _101143 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)this._100811, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)this._101109, (IxmeRa.Stdlib.Expression)_101146);
                 // _101149 and _101154 read through _101109. They only have something to read when
                 // _101143 holds, which is why the controls bound to them share that condition.
-                _101149 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101109, this._101081);
+                _101149 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101109, _101081);
                 _101140 = new IxmeRa.UI.Windows.Elements.DropdownElement(this._100058, (IxmeRa.Stdlib.Expression)_101143, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101149, (IxmeRa.Stdlib.Expression)null);
             }
 
             internal void Part102() {
-                _101154 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101109, this._101088);
+                _101154 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._101109, _101088);
                 _101151 = new IxmeRa.UI.Windows.Elements.EditNumericElement(this._100070, (IxmeRa.Stdlib.Expression)_101143, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101154, (IxmeRa.Stdlib.Expression)null);
                 // Child order here is the on-screen order of the row: the variable picker first,
                 // then the dropdown, the second dropdown and the numeric field.
@@ -103,23 +103,23 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 this._101156 = new IxmeRa.UI.Windows.Layouts.HorizontalLayoutElement(this._100074, (IxmeRa.Stdlib.Expression)_101159, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)this._100811) { _ChildElements = new IxmeRa.UI.Windows.Element[] {
                     _101164,
                     _101170}};
-                _101179 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100814, this._101181);
+                _101179 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100814, _101181);
                 // The ValueExpression carries the type AllowedMeasurementScales. The
                 // FieldExpression then reads the static field named by _100923 from it, so the
                 // allowed scales come from that enum-like type, not from an instance.
                 _101187 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, typeof(AllowedMeasurementScales));
-                _101184 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101187, this._100923);
+                _101184 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101187, _100923);
             }
 
             internal void Part105() {
                 // This picker passes _100996 as its first condition. _100996 is also one of the
                 // terms in _101159.
                 _101176 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(this._100112, (IxmeRa.Stdlib.Expression)this._100996, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101179, (IxmeRa.Stdlib.Expression)_101184, (IxmeRa.Stdlib.Expression)this._100926, (IxmeRa.UI.Windows.Elements.VariableDropdownElement.VariableMenuItem[])null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null);
-                _101192 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100814, this._101194);
+                _101192 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100814, _101194);
                 _101200 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, typeof(AllowedMeasurementScales));
                 // This is the same pattern with _101202, giving the second picker its own set of
                 // allowed scales.
-                _101197 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101200, this._101202);
+                _101197 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101200, _101202);
                 _101189 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(this._100116, (IxmeRa.Stdlib.Expression)this._100904, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101192, (IxmeRa.Stdlib.Expression)_101197, (IxmeRa.Stdlib.Expression)this._100926, (IxmeRa.UI.Windows.Elements.VariableDropdownElement.VariableMenuItem[])null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null);
             }
 
@@ -141,8 +141,8 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                     this._100948}};
                 // _101207 is the object under _100849 that the option check boxes below bind to.
                 // It is also the last argument of _101211 and _101247.
-                _101207 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100849, this._101209);
-                _101216 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, this._101218);
+                _101207 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100849, _101209);
+                _101216 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, _101218);
                 // The check boxes in this group pass no conditions and no method. They only bind a
                 // property of _101207.
                 _101213 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100126, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101216);
@@ -150,23 +150,23 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 
             internal void Part107() {
                 _101220 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._100130, (IxmeRa.Stdlib.Expression)null);
-                _101225 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, this._101227);
+                _101225 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, _101227);
                 _101222 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100132, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101225);
                 _101229 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._100136, (IxmeRa.Stdlib.Expression)null);
-                _101234 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, this._101236);
+                _101234 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, _101236);
             }
 
             internal void Part108() {
                 _101231 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100138, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101234);
                 _101238 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._100142, (IxmeRa.Stdlib.Expression)null);
-                _101243 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, this._101245);
+                _101243 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, _101245);
                 // _101243 is bound by this check box and also used as the first condition of
                 // _101247. The numeric field in that layout therefore follows whatever this check
                 // box sets.
                 _101240 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100144, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101243);
                 // _101252 reads from _100849 directly, not through _101207, even though its field
                 // sits inside the _101207 group.
-                _101252 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100849, this._101254);
+                _101252 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100849, _101254);
             }
 
             internal void Part109() {
@@ -174,12 +174,12 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 _101247 = new IxmeRa.UI.Windows.Layouts.VerticalLayoutElement(this._100148, (IxmeRa.Stdlib.Expression)_101243, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101207) { _ChildElements = new IxmeRa.UI.Windows.Element[] {
                     _101249}};
                 _101256 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._100154, (IxmeRa.Stdlib.Expression)null);
-                _101261 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, this._101263);
+                _101261 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, _101263);
                 _101258 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100156, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101261);
             }
 
             internal void Part110() {
-                _101268 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, this._101270);
+                _101268 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, _101270);
                 _101265 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100160, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101268);
                 // Child order sets display order. Separators sit between the options, and _101247
                 // follows the check box that controls it.
@@ -206,27 +206,27 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 // slot of the following check box, not the first slot that the other check boxes
                 // leave empty.
                 _101279 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_101207, IxmeRa.Stdlib.Expression.Operators.Equals, (IxmeRa.Stdlib.Expression)this._100959, (IxmeRa.Stdlib.Expression)_101282);
-                _101285 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, this._101287);
+                _101285 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101207, _101287);
                 _101276 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100168, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101279, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101285);
                 // _101294 and _101301 walk down from the property this check box binds. The
                 // settings laid out in _101291 belong to that nested object.
-                _101294 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101285, this._101296);
-                _101301 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101294, this._101303);
+                _101294 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101285, _101296);
+                _101301 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101294, _101303);
             }
 
             internal void Part112() {
                 _101298 = new IxmeRa.UI.Windows.Elements.DropdownElement(this._100176, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101301, (IxmeRa.Stdlib.Expression)null);
-                _101308 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101294, this._101310);
+                _101308 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101294, _101310);
                 _101305 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100192, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101308);
                 _101312 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._100196, (IxmeRa.Stdlib.Expression)null);
-                _101323 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100849, this._101325);
+                _101323 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)this._100849, _101325);
             }
 
             internal void Part113() {
                 _101328 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (Type)null);
                 // This is true when _101323 has a value.
                 _101320 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_101294, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_101323, (IxmeRa.Stdlib.Expression)_101328);
-                _101337 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101323, this._101339);
+                _101337 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101323, _101339);
                 _101342 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (Type)null);
                 // Part113 and Part114 build _101323 != null And (_101337 != null Or _101348 !=
                 // null). _101337 and _101348 both read through _101323, so the first test has to
@@ -235,7 +235,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             }
 
             internal void Part114() {
-                _101348 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101323, this._101350);
+                _101348 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101323, _101350);
                 _101353 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (Type)null);
                 _101345 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_101294, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_101348, (IxmeRa.Stdlib.Expression)_101353);
                 _101331 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_101294, IxmeRa.Stdlib.Expression.Operators.Or, (IxmeRa.Stdlib.Expression)_101334, (IxmeRa.Stdlib.Expression)_101345);
@@ -243,7 +243,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             }
 
             internal void Part115() {
-                _101356 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101294, this._101358);
+                _101356 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101294, _101358);
                 // _101317 goes in the first condition slot, so this check box depends on _101323
                 // being set and on at least one of its two properties being set.
                 _101314 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._100198, (IxmeRa.Stdlib.Expression)_101317, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.MethodExpression)null, (IxmeRa.Stdlib.Expression)_101356);
@@ -256,13 +256,13 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 // _101367 is the object whose members the numeric fields below edit. Some are read
                 // as fields and some as properties, so switching a member between the two needs
                 // the matching expression type.
-                _101367 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101285, this._101369);
+                _101367 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101285, _101369);
             }
 
             internal void Part116() {
-                _101376 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101367, this._101378);
+                _101376 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101367, _101378);
                 _101373 = new IxmeRa.UI.Windows.Elements.EditNumericElement(this._100210, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101376, (IxmeRa.Stdlib.Expression)null);
-                _101383 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101367, this._101385);
+                _101383 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101367, _101385);
                 _101380 = new IxmeRa.UI.Windows.Elements.EditNumericElement(this._100214, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101383, (IxmeRa.Stdlib.Expression)null);
                 _101371 = new IxmeRa.UI.Windows.Layouts.HorizontalLayoutElement(this._100208, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101367) { _ChildElements = new IxmeRa.UI.Windows.Element[] {
                     _101373,
@@ -270,9 +270,9 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             }
 
             internal void Part117() {
-                _101392 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101367, this._101394);
+                _101392 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101367, _101394);
                 _101389 = new IxmeRa.UI.Windows.Elements.EditNumericElement(this._100220, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101392, (IxmeRa.Stdlib.Expression)null);
-                _101399 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101367, this._101401);
+                _101399 = new IxmeRa.Stdlib.FieldExpression((IxmeRa.Stdlib.Expression)_101367, _101401);
                 // These constants, 1, 1000 and 1, are the three trailing arguments of the spin
                 // element in Part118.
                 _101404 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (Object)1);
@@ -290,16 +290,16 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                     _101387}};
                 // The two buttons call methods on _101285, the object the check box _101276 binds,
                 // rather than setting a value.
-                _101417 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_101285, this._101419);
+                _101417 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_101285, _101419);
             }
 
             internal void Part119() {
                 _101414 = new IxmeRa.UI.Windows.Elements.ButtonElement(this._100230, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _101417, (Object)null, (IxmeRa.Stdlib.Expression)null);
                 // _101424 is read through _101016 and fills the second condition slot of the
                 // second button. The first button passes nothing there.
-                _101427 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101016, this._101429);
-                _101424 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101427, this._101431);
-                _101434 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_101285, this._101436);
+                _101427 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101016, _101429);
+                _101424 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_101427, _101431);
+                _101434 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_101285, _101436);
                 _101421 = new IxmeRa.UI.Windows.Elements.ButtonElement(this._100234, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_101424, _101434, (Object)null, (IxmeRa.Stdlib.Expression)null);
             }
         }

@@ -1,6 +1,6 @@
 #region Using Directives
 
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML.Elements;
 

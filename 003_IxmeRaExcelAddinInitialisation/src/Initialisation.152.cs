@@ -1,4 +1,4 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 
 using LocationTask = IxmeRa.Analyses.Distribution.Tasks.Quantitative.LocationTask;
 

@@ -3,7 +3,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using System;
 
     using IxmeRa.Analyses.Distribution.Tasks.Categorical;
-    using IxmeRa.ExcelAddin.Addin;
+    using static IxmeRa.ExcelAddin.Addin;
     using IxmeRa.Statistics.Plots;
     using IxmeRa.Stdlib;
     using IxmeRa.UI.Windows.XML.Elements;

@@ -140,7 +140,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
 		}		
         internal void Part108()
-        {this._121092 = new PropertyExpression (this._121082, this._121094);
+        {this._121092 = new PropertyExpression (this._121082, _121094);
 
 			this._121100 = new FormattedStringDefinition ()
 		{
@@ -174,9 +174,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			SuperTip = this._121110,
 		};
 
-			this._121113 = new PropertyExpression (this._121082, this._121115);
+			this._121113 = new PropertyExpression (this._121082, _121115);
 
-			this._121118 = new PropertyExpression (this._121082, this._121120);
+			this._121118 = new PropertyExpression (this._121082, _121120);
 		}
 		
         internal void Part110()
@@ -200,7 +200,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			},
 		};
 
-			this._121128 = new PropertyExpression (this._121082, this._121130);
+			this._121128 = new PropertyExpression (this._121082, _121130);
 
 			this._121133 = new ValueExpression (null, DistributionAnalysisController.ModelTypes.Parametric);
 		}
@@ -212,16 +212,16 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			// Part112 and its vertical layout, so they depend on the model type.
 			this._121125 = new BinaryOperatorExpression (this._121079, Expression.Operators.NotEqualTo, this._121128, this._121133);
 
-			this._121138 = new PropertyExpression (this._121082, this._121140);
+			this._121138 = new PropertyExpression (this._121082, _121140);
 
 			// Resolves the member "_Tasks" by name at runtime as
 			// DistributionAnalysisController.Analysis. Renaming that member breaks the binding
 			// without a compile error.
 			this._121146 = new DynamicMemberExpression (this._121082, "_Tasks", typeof (DistributionAnalysisController.Analysis));
 
-			this._121143 = new PropertyExpression (this._121146, this._121148);
+			this._121143 = new PropertyExpression (this._121146, _121148);
 
-			this._121151 = new PropertyExpression (this._121082, this._121153);
+			this._121151 = new PropertyExpression (this._121082, _121153);
 		}
 		
         internal void Part112()
@@ -240,29 +240,29 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			},
 		};
 
-			this._121161 = new PropertyExpression (this._121082, this._121163);
+			this._121161 = new PropertyExpression (this._121082, _121163);
 
 			this._121169 = new ValueExpression (null, typeof (AllowedMeasurementScales));
 		}
 		
         internal void Part113()
         {
-			this._121166 = new FieldExpression (this._121169, this._121171);
+			this._121166 = new FieldExpression (this._121169, _121171);
 
 			// Takes _121118 as its second argument, the same expression the Frequency check item
 			// receives as its fourth.
 			this._121158 = new UIElement.VariableDropdownElement (this._120016, this._121118, null, this._121161, this._121166, this._121151, null, null, null);
 
-			this._121178 = new PropertyExpression (this._121082, this._121180);
+			this._121178 = new PropertyExpression (this._121082, _121180);
 
-			this._121183 = new PropertyExpression (this._121082, this._121185);
+			this._121183 = new PropertyExpression (this._121082, _121185);
 
 			this._121191 = new ValueExpression (null, typeof (AllowedMeasurementScales));
 		}
 		
         internal void Part114()
         {
-			this._121188 = new FieldExpression (this._121191, this._121193);
+			this._121188 = new FieldExpression (this._121191, _121193);
 
 			this._121175 = new UIElement.VariableDropdownElement (this._120022, this._121178, null, this._121183, this._121188, this._121151, null, null, null);
 			this._121173 = new UILayouts.VerticalLayoutElement (this._120020, null, null, this._121079)
@@ -293,13 +293,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		
         internal void Part115()
         {
-			this._121198 = new PropertyExpression (this._121201, this._121203);
+			this._121198 = new PropertyExpression (this._121201, _121203);
 
-			this._121210 = new PropertyExpression (this._121198, this._121212);
+			this._121210 = new PropertyExpression (this._121198, _121212);
 
 			this._121207 = new UIElement.CheckBoxElement (this._120032, null, null, null, this._121210);
 
-			this._121223 = new PropertyExpression (this._121198, this._121225);
+			this._121223 = new PropertyExpression (this._121198, _121225);
 
 			// Folds with the next step into (_121210 Or _121223) Or _121228. The result is passed
 			// as the button's third argument.
@@ -308,13 +308,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		
         internal void Part116()
         {
-			this._121228 = new PropertyExpression (this._121198, this._121230);
+			this._121228 = new PropertyExpression (this._121198, _121230);
 
 			this._121217 = new BinaryOperatorExpression (this._121198, Expression.Operators.Or, this._121220, this._121228);
 
 			// Method expression on the quantitative object. It is passed as the button's fourth
 			// argument, next to the Or-chain.
-			this._121233 = new MethodExpression (this._121198, this._121235);
+			this._121233 = new MethodExpression (this._121198, _121235);
 
 			this._121214 = new UIElement.ButtonElement (this._120036, null, this._121217, this._121233, null, null);
 			this._121205 = new UILayouts.HorizontalLeftRightAlignLayoutElement (this._120030, null, null, this._121198)
@@ -329,13 +329,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		
         internal void Part117()
         {
-			this._121243 = new PropertyExpression (this._121198, this._121245);
+			this._121243 = new PropertyExpression (this._121198, _121245);
 
 			// _121243 And _121210: the checkbox bound to _121210 is one operand. The column layout
 			// in Part123 takes this as its second argument.
 			this._121240 = new BinaryOperatorExpression (this._121198, Expression.Operators.And, this._121243, this._121210);
 
-			this._121250 = new PropertyExpression (this._121198, this._121252);
+			this._121250 = new PropertyExpression (this._121198, _121252);
 
 			this._121247 = new UIElement.CheckBoxElement (this._120046, null, null, null, this._121250);
 			this._121254 = new UIElement.BreakElement (this._120048)
@@ -345,21 +345,21 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		
         internal void Part118()
         {
-			this._121259 = new PropertyExpression (this._121198, this._121261);
+			this._121259 = new PropertyExpression (this._121198, _121261);
 
 			this._121256 = new UIElement.CheckBoxElement (this._120050, null, null, null, this._121259);
 		
-			this._121266 = new PropertyExpression (this._121198, this._121268);
+			this._121266 = new PropertyExpression (this._121198, _121268);
 
 			this._121263 = new UIElement.CheckBoxElement (this._120052, null, null, null, this._121266);
 
-			this._121275 = new PropertyExpression (this._121198, this._121277);
+			this._121275 = new PropertyExpression (this._121198, _121277);
 		}
 		
         internal void Part119()
         {this._121272 = new UIElement.CheckBoxElement (this._120058, null, null, null, this._121275);
 
-			this._121282 = new PropertyExpression (this._121198, this._121284);
+			this._121282 = new PropertyExpression (this._121198, _121284);
 
 			// The numeric input takes _121275, the same property as the checkbox just before it,
 			// as its third argument, so the box and the input are tied to one setting.
@@ -380,11 +380,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		
         internal void Part120()
         {
-			this._121291 = new PropertyExpression (this._121198, this._121293);
+			this._121291 = new PropertyExpression (this._121198, _121293);
 
 			this._121288 = new UIElement.CheckBoxElement (this._120066, null, null, null, this._121291);
 		
-			this._121298 = new PropertyExpression (this._121198, this._121300);
+			this._121298 = new PropertyExpression (this._121198, _121300);
 
 			this._121295 = new UIElement.CheckBoxElement (this._120068, null, null, null, this._121298);
 		
@@ -395,15 +395,15 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		
         internal void Part121()
         {
-			this._121307 = new PropertyExpression (this._121198, this._121309);
+			this._121307 = new PropertyExpression (this._121198, _121309);
 
 			this._121304 = new UIElement.CheckBoxElement (this._120072, null, null, null, this._121307);
 		
-			this._121314 = new PropertyExpression (this._121198, this._121316);
+			this._121314 = new PropertyExpression (this._121198, _121316);
 
 			this._121311 = new UIElement.CheckBoxElement (this._120074, null, null, null, this._121314);
 
-			this._121321 = new PropertyExpression (this._121198, this._121323);
+			this._121321 = new PropertyExpression (this._121198, _121323);
 		}
 		
         internal void Part122()
@@ -414,11 +414,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		{
 		};
 
-			this._121330 = new PropertyExpression (this._121198, this._121332);
+			this._121330 = new PropertyExpression (this._121198, _121332);
 
 			this._121327 = new UIElement.CheckBoxElement (this._120084, null, null, null, this._121330);
 		
-			this._121337 = new PropertyExpression (this._121198, this._121339);
+			this._121337 = new PropertyExpression (this._121198, _121339);
 		}
 		
         internal void Part123()
@@ -429,7 +429,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		{
 		};
 
-			this._121346 = new PropertyExpression (this._121198, this._121348);
+			this._121346 = new PropertyExpression (this._121198, _121348);
 
 			this._121343 = new UIElement.CheckBoxElement (this._120094, null, null, null, this._121346);
 			// The order of children sets the layout order, and the BreakElements split the
@@ -470,18 +470,18 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			// Same shape as _121240, but _121223 replaces _121210 as the second operand.
 			this._121357 = new BinaryOperatorExpression (this._121198, Expression.Operators.And, this._121243, this._121223);
 
-			this._121362 = new PropertyExpression (this._121198, this._121364);
+			this._121362 = new PropertyExpression (this._121198, _121364);
 
 			this._121359 = new UIElement.CheckBoxElement (this._120112, null, null, null, this._121362);
 		}
 		
         internal void Part125()
         {
-			this._121371 = new PropertyExpression (this._121198, this._121373);
+			this._121371 = new PropertyExpression (this._121198, _121373);
 
 			this._121368 = new UIElement.CheckBoxElement (this._120116, null, null, null, this._121371);
 
-			this._121378 = new PropertyExpression (this._121198, this._121380);
+			this._121378 = new PropertyExpression (this._121198, _121380);
 
 			// Takes _121371, the preceding checkbox's property, as its third argument, the same
 			// pairing as the earlier checkbox and numeric input.
@@ -502,18 +502,18 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		{
 		};
 
-			this._121387 = new PropertyExpression (this._121198, this._121389);
+			this._121387 = new PropertyExpression (this._121198, _121389);
 
 			this._121384 = new UIElement.CheckBoxElement (this._120124, null, null, null, this._121387);
 		
-			this._121394 = new PropertyExpression (this._121198, this._121396);
+			this._121394 = new PropertyExpression (this._121198, _121396);
 
 			this._121391 = new UIElement.CheckBoxElement (this._120126, null, null, null, this._121394);
 		}
 		
         internal void Part127()
         {
-			this._121401 = new PropertyExpression (this._121198, this._121403);
+			this._121401 = new PropertyExpression (this._121198, _121403);
 
 			this._121398 = new UIElement.CheckBoxElement (this._120128, null, null, null, this._121401);
 		
@@ -521,7 +521,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		{
 		};
 
-			this._121410 = new PropertyExpression (this._121198, this._121412);
+			this._121410 = new PropertyExpression (this._121198, _121412);
 
 			this._121407 = new UIElement.CheckBoxElement (this._120132, null, null, null, this._121410);
 		}

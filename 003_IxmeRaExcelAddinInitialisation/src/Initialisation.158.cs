@@ -5,7 +5,7 @@ using IxmeRa.Analyses.Distribution;
 using IxmeRa.Analyses.Distribution.Tasks;
 using IxmeRa.Analyses.Distribution.Tasks.Quantitative;
 using IxmeRa.Analyses.Distribution.Tasks.Categorical;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Core;
 using System.Reflection;
 using IxmeRa.Stdlib;

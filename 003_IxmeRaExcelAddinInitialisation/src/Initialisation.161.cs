@@ -1,5 +1,5 @@
-using IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML.Elements;
 

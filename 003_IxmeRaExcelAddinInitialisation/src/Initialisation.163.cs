@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.ComponentModel;
 using IxmeRa.Analyses;
 using IxmeRa.Statistics;
 using IxmeRa.UI.Windows.XML;

@@ -1,5 +1,5 @@
 using System;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.UI.Windows.XML.Elements;
 
 namespace IxmeRa.ExcelAddin.Initialisation

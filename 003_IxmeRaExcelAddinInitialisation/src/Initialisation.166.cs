@@ -4,7 +4,7 @@ using IxmeRa.Analyses.FitModel.Tasks.Linear;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.Statistics;
-using IxmeRa.Statistics.FitModel.LinearFit;
+using static IxmeRa.Statistics.FitModel.LinearFit;
 using IxmeRa.UI.Windows.XML.Elements;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -1,17 +1,12 @@
 using System;
 using System.Drawing;
 using IxmeRa.ExcelAddin;
-using IxmeRa.ExcelAddin.Dialogs;
 using IxmeRa.UI.Windows;
-using IxmeRa.UI.Windows.Resources;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;
-using IxmeRa.UI.Windows.XML.Serialisation;
-using IxmeRa.UI.Windows.XML.UIDefinition;
-using IxmeRa.UI.Windows.XML.UIDefinition.Override;
+using static IxmeRa.UI.Windows.XML.UIDefinition;
 using IxmeRa.Services;
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Managers;
 
 namespace IxmeRa.ExcelAddin.Initialisation {
 	/// <summary>

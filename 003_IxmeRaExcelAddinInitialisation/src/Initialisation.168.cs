@@ -1,10 +1,12 @@
 using System;
 using IxmeRa.Analyses.FitModel.Tasks.Logistic;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
+    using UI = IxmeRa.UI;
+
     public partial class Initialisation : IInitialisation
     {
         #region Private Classes - Nested

@@ -1,4 +1,4 @@
-using IxmeRa.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses.FitModel.Tasks.Logistic;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML.Elements;

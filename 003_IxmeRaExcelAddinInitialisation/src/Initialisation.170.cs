@@ -1,11 +1,11 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
     using Analyses.FitModel.Tasks.Logistic;
-    using Analyses.FitModel.Tasks.ProportionalHazards.FitTask;
-    using ExcelAddin.Addin;
+    using static Analyses.FitModel.Tasks.ProportionalHazards.FitTask;
+    using static ExcelAddin.Addin;
     using Stdlib;
-    using UI.Windows.XML;
-    using UI.Windows.XML.Elements;
+    using IxmeRa.UI.Windows.XML;
+    using IxmeRa.UI.Windows.XML.Elements;
 
     public partial class Initialisation : IInitialisation
     {

@@ -1,4 +1,4 @@
-using Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses.FitModel;
 using IxmeRa.Analyses.FitModel.Tasks;
 using IxmeRa.Stdlib;

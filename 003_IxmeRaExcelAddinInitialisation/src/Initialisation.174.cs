@@ -19,7 +19,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			{
 				// Binds the check box to a property under _51983, the context that the surrounding
 				// layouts also receive as their last argument.
-				this._52057 = new PropertyExpression(this._51983, this._52059);
+				this._52057 = new PropertyExpression(this._51983, _52059);
 				this._52054 = new CheckBoxElement(this._50232, null, null, null, this._52057);
 				
 				// The three children must already exist: _52040 and _52047 come from earlier parts
@@ -37,13 +37,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				this._52061 = new SeparatorElement(this._50234, null);
 				// Built here but first used in Part181. The same expression is also passed to the
 				// layout in Part185, so that layout depends on this check box's value.
-				this._52066 = new PropertyExpression(this._51983, this._52068);
+				this._52066 = new PropertyExpression(this._51983, _52068);
 			}
 			
 			internal void Part181()
 			{
 				this._52063 = new CheckBoxElement(this._50236, null, null, null, this._52066);
-				this._52077 = new PropertyExpression(this._51983, this._52079);
+				this._52077 = new PropertyExpression(this._51983, _52079);
 				// The numeric field sits alone in a vertical layout so that the whole row is kept
 				// as one child (_52072) of the larger layout in Part185.
 				this._52074 = new EditNumericElement(this._50244, null, null, this._52077, null);
@@ -61,18 +61,18 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			
 			internal void Part182()
 			{
-				this._52086 = new PropertyExpression(this._51983, this._52088);
+				this._52086 = new PropertyExpression(this._51983, _52088);
 				this._52083 = new CheckBoxElement(this._50250, null, null, null, this._52086);
 				// These two paths hang off _52086, the check box's own property, not off _51983.
 				// The drop-down therefore reads settings nested under that option.
-				this._52095 = new PropertyExpression(this._52086, this._52097);
-				this._52100 = new PropertyExpression(this._52086, this._52102);
+				this._52095 = new PropertyExpression(this._52086, _52097);
+				this._52100 = new PropertyExpression(this._52086, _52102);
 				this._52092 = new DropdownElement(this._50254, null, null, this._52095, this._52100);
 			}
 			
 			internal void Part183()
 			{
-				this._52109 = new PropertyExpression(this._52086, this._52111);
+				this._52109 = new PropertyExpression(this._52086, _52111);
 				this._52106 = new EditNumericElement(this._50260, null, null, this._52109, null);
 				
 				// The inner and outer layouts both take _52086 as context, so everything in this
@@ -100,18 +100,18 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			
 			internal void Part184()
 			{
-				this._52118 = new PropertyExpression(this._51983, this._52120);
+				this._52118 = new PropertyExpression(this._51983, _52120);
 				// Unlike its neighbours, this check box passes _51581 as its second argument. The
 				// same expression is reused by check boxes and drop-downs in Parts 187 and 188.
 				this._52115 = new CheckBoxElement(this._50266, this._51581, null, null, this._52118);
-				this._52125 = new PropertyExpression(this._51983, this._52127);
+				this._52125 = new PropertyExpression(this._51983, _52127);
 				this._52122 = new CheckBoxElement(this._50270, null, null, null, this._52125);
 				this._52129 = new SeparatorElement(this._50274, null);
 			}
 			
 			internal void Part185()
 			{
-				this._52134 = new PropertyExpression(this._51983, this._52136);
+				this._52134 = new PropertyExpression(this._51983, _52136);
 				this._52131 = new CheckBoxElement(this._50276, this._52018, null, null, this._52134);
 				
 				// The second argument is _52066, the property of the check box from Part181. The
@@ -133,13 +133,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				
 				this._52070 = layout;
 				this._52138 = new SeparatorElement(this._50280, null);
-				this._52143 = new PropertyExpression(this._51983, this._52145);
+				this._52143 = new PropertyExpression(this._51983, _52145);
 			}
 			
 			internal void Part186()
 			{
 				this._52140 = new CheckBoxElement(this._50282, null, null, null, this._52143);
-				this._52150 = new PropertyExpression(this._51983, this._52152);
+				this._52150 = new PropertyExpression(this._51983, _52152);
 				this._52147 = new CheckBoxElement(this._50286, null, null, null, this._52150);
 				
 				// This collects the rows from Parts 180 to 185 in display order. The separators
@@ -179,23 +179,23 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			internal void Part187()
 			{
 				this._52154 = new SeparatorElement(this._50290, null);
-				this._52161 = new PropertyExpression(this._51963, this._52163);
+				this._52161 = new PropertyExpression(this._51963, _52163);
 				// Both check boxes write the same property _52161. They differ only in the second
 				// argument (_51975 vs _51581), and the drop-downs in Part188 use the same pair.
 				this._52158 = new CheckBoxElement(this._50294, this._51975, null, null, this._52161);
 				this._52165 = new CheckBoxElement(this._50298, this._51581, null, null, this._52161);
-				this._52172 = new PropertyExpression(this._52161, this._52174);
+				this._52172 = new PropertyExpression(this._52161, _52174);
 			}
 			
 			internal void Part188()
 			{
 				this._52169 = new DropdownElement(this._50304, this._51581, null, this._52172, null);
-				this._52179 = new PropertyExpression(this._52161, this._52181);
+				this._52179 = new PropertyExpression(this._52161, _52181);
 				this._52176 = new DropdownElement(this._50320, this._51975, null, this._52179, null);
 				// This check box binds directly to _51945 rather than to a fresh
 				// PropertyExpression.
 				this._52183 = new CheckBoxElement(this._50336, null, null, null, this._51945);
-				this._52188 = new PropertyExpression(this._52161, this._52190);
+				this._52188 = new PropertyExpression(this._52161, _52190);
 			}
 			
 			internal void Part189()
@@ -211,22 +211,22 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			
 			internal void Part190()
 			{
-				this._52208 = new PropertyExpression(this._52161, this._52210);
+				this._52208 = new PropertyExpression(this._52161, _52210);
 				this._52205 = new CheckBoxElement(this._50348, null, null, null, this._52208);
-				this._52219 = new PropertyExpression(this._52161, this._52221);
+				this._52219 = new PropertyExpression(this._52161, _52221);
 				// The third argument is _52208, the property of the check box built just above.
 				// The field, the drop-down in Part192 and the numeric field in Part193 all take it
 				// in that position.
 				this._52216 = new EditNumericElement(this._50356, null, this._52208, this._52219, null);
 				// This path is rooted at the numeric field's own property _52219. It is used as
 				// the second argument of the adjacent drop-down and of the one in Part192.
-				this._52226 = new PropertyExpression(this._52219, this._52228);
+				this._52226 = new PropertyExpression(this._52219, _52228);
 			}
 			
 			internal void Part191()
 			{
-				this._52231 = new PropertyExpression(this._52161, this._52233);
-				this._52236 = new PropertyExpression(this._52161, this._52238);
+				this._52231 = new PropertyExpression(this._52161, _52233);
+				this._52236 = new PropertyExpression(this._52161, _52238);
 				this._52223 = new DropdownElement(this._50360, this._52226, null, this._52231, this._52236);
 				
 				HorizontalLayoutElement layout = new HorizontalLayoutElement(this._50354, null, null, this._52161);
@@ -238,7 +238,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				};
 				
 				this._52214 = layout;
-				this._52243 = new PropertyExpression(this._52161, this._52245);
+				this._52243 = new PropertyExpression(this._52161, _52245);
 			}
 			
 			internal void Part192()
@@ -249,16 +249,16 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// Uses ValueNotIn against _51616, so the numeric field in Part193 is governed by
 				// the inverse of a membership test.
 				this._52252 = new BinaryOperatorExpression(this._52161, Expression.Operators.ValueNotIn, this._51616, this._52255);
-				this._52258 = new PropertyExpression(this._52161, this._52260);
+				this._52258 = new PropertyExpression(this._52161, _52260);
 			}
 			
 			internal void Part193()
 			{
 				this._52249 = new EditNumericElement(this._50378, this._52252, this._52208, this._52258, null);
-				this._52271 = new PropertyExpression(this._51608, this._52273);
+				this._52271 = new PropertyExpression(this._51608, _52273);
 				this._52276 = new ValueExpression(null, null);
 				this._52268 = new BinaryOperatorExpression(this._52161, Expression.Operators.ValueIn, this._52271, this._52276);
-				this._52282 = new PropertyExpression(this._51608, this._52284);
+				this._52282 = new PropertyExpression(this._51608, _52284);
 			}
 			
 			internal void Part194()
@@ -268,7 +268,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// Or of two ValueIn tests on properties under _51608. The drop-down takes this
 				// combined expression as its second argument.
 				this._52265 = new BinaryOperatorExpression(this._52161, Expression.Operators.Or, this._52268, this._52279);
-				this._52290 = new PropertyExpression(this._52161, this._52292);
+				this._52290 = new PropertyExpression(this._52161, _52292);
 				this._52262 = new DropdownElement(this._50382, this._52265, null, this._52290, null);
 			}
 			
@@ -341,27 +341,27 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			
 			internal void Part196()
 			{
-				this._52297 = new PropertyExpression(this._51608, this._52299);
+				this._52297 = new PropertyExpression(this._51608, _52299);
 				// Chained paths: _52304 sits under _52297, which sits under _51608. The layouts in
 				// Part198 take _52304 as their context.
-				this._52304 = new PropertyExpression(this._52297, this._52306);
-				this._52311 = new PropertyExpression(this._52304, this._52313);
+				this._52304 = new PropertyExpression(this._52297, _52306);
+				this._52311 = new PropertyExpression(this._52304, _52313);
 				this._52308 = new DropdownElement(this._50408, null, null, this._52311, null);
 				this._52315 = new SeparatorElement(this._50416, null);
 			}
 			
 			internal void Part197()
 			{
-				this._52322 = new PropertyExpression(this._52304, this._52324);
+				this._52322 = new PropertyExpression(this._52304, _52324);
 				this._52319 = new CheckBoxElement(this._50420, null, null, null, this._52322);
 				this._52326 = new SeparatorElement(this._50424, null);
-				this._52331 = new PropertyExpression(this._52304, this._52333);
+				this._52331 = new PropertyExpression(this._52304, _52333);
 				this._52328 = new CheckBoxElement(this._50426, null, null, null, this._52331);
 			}
 			
 			internal void Part198()
 			{
-				this._52340 = new PropertyExpression(this._52304, this._52342);
+				this._52340 = new PropertyExpression(this._52304, _52342);
 				this._52337 = new EditNumericElement(this._50432, null, null, this._52340, null);
 				
 				VerticalLayoutElement innerLayout = new VerticalLayoutElement(this._50430, null, null, this._52304);
@@ -400,20 +400,20 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			internal void Part199()
 			{
 				this._52344 = new SeparatorElement(this._50436, null);
-				this._52349 = new PropertyExpression(this._52297, this._52351);
+				this._52349 = new PropertyExpression(this._52297, _52351);
 				// This check box's second argument is _52304, the parent expression of the group
 				// in Part198, so it is tied to that group.
 				this._52346 = new CheckBoxElement(this._50438, this._52304, null, null, this._52349);
-				this._52358 = new PropertyExpression(this._52349, this._52360);
+				this._52358 = new PropertyExpression(this._52349, _52360);
 				this._52355 = new DropdownElement(this._50444, null, null, this._52358, null);
 			}
 			
 			internal void Part200()
 			{
-				this._52365 = new PropertyExpression(this._52349, this._52367);
-				this._52370 = new PropertyExpression(this._52349, this._52372);
+				this._52365 = new PropertyExpression(this._52349, _52367);
+				this._52370 = new PropertyExpression(this._52349, _52372);
 				this._52362 = new DropdownElement(this._50452, null, null, this._52365, this._52370);
-				this._52379 = new PropertyExpression(this._52349, this._52381);
+				this._52379 = new PropertyExpression(this._52349, _52381);
 				this._52376 = new EditNumericElement(this._50458, null, null, this._52379, null);
 			}
 			
@@ -454,8 +454,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				
 				this._52294 = panel;
 				// These two are consumed by a later part, which must run after this one.
-				this._52386 = new PropertyExpression(this._51608, this._52388);
-				this._52393 = new PropertyExpression(this._52386, this._52395);
+				this._52386 = new PropertyExpression(this._51608, _52388);
+				this._52393 = new PropertyExpression(this._52386, _52395);
 			}
 		}
 	}

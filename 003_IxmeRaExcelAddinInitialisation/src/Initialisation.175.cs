@@ -1,4 +1,4 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

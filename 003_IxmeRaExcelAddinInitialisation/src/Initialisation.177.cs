@@ -1,21 +1,10 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
     using IxmeRa.Analyses;
-    using IxmeRa.BasicAnalyses;
-    using IxmeRa.Formats;
     using IxmeRa.Statistics;
     using IxmeRa.Stdlib;
-    using IxmeRa.Stdlib.Templates;
-    using IxmeRa.UI.Layouts;
-    using IxmeRa.UI.Performance;
-    using IxmeRa.UI.Plot;
-    using IxmeRa.UI.Templates;
     using IxmeRa.UI.Windows;
-    using IxmeRa.UI.Windows.Apps;
-    using IxmeRa.UI.Windows.Controllers;
-    using IxmeRa.UI.Windows.Dialogs;
     using IxmeRa.UI.Windows.Elements;
-    using IxmeRa.UI.Windows.Events;
     using IxmeRa.UI.Windows.Layouts;
     using IxmeRa.UI.Windows.Panels;
     using IxmeRa.UI.Windows.XML;
@@ -42,7 +31,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // becomes the condition on the inner layout below, not on the numeric field
                 // itself.
                 this._53076 = new BinaryOperatorExpression(this._52282, (Expression.Operators)545, this._53069, this._53063);
-                this._53081 = new PropertyExpression(this._52282, this._53083);
+                this._53081 = new PropertyExpression(this._52282, _53083);
                 // The same _53069 expression also goes to this numeric field as its own condition,
                 // so the field carries that condition in addition to the combined one on its
                 // layout.
@@ -87,7 +76,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 panelBuilder._52969 = panel;
                 // From here on the context switches from _52282 to _52271, and the grid's bound
                 // property is resolved against that context.
-                this._53092 = new PropertyExpression(this._52271, this._53094);
+                this._53092 = new PropertyExpression(this._52271, _53094);
                 this._53096 = new GridElement.ColumnDefinition(this._50920, null, null);
                 this._53098 = new GridElement.ColumnDefinition(this._50922, null, null);
                 Initialisation.FitModelAnalysisControllerUIBuilder gridBuilder = this;
@@ -116,17 +105,17 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					};
                 builder._53087 = layout;
                 this._53100 = new SeparatorElement(this._50926, null);
-                this._53109 = new PropertyExpression(this._52271, this._53111);
+                this._53109 = new PropertyExpression(this._52271, _53111);
                 this._53106 = new EditNumericElement(this._50932, null, null, this._53109, null);
                 // This expression is resolved on the numeric field's property, not on the context.
                 // Both dropdowns use it as their condition, so they follow that one value.
-                this._53116 = new PropertyExpression(this._53109, this._52228);
+                this._53116 = new PropertyExpression(this._53109, _52228);
             }
 
             internal void Part247()
             {
-                this._53119 = new PropertyExpression(this._52271, this._53121);
-                this._53124 = new PropertyExpression(this._52271, this._53126);
+                this._53119 = new PropertyExpression(this._52271, _53121);
+                this._53124 = new PropertyExpression(this._52271, _53126);
                 // This dropdown binds two properties. The last argument is a second binding
                 // alongside its value, and _53124 is used nowhere else.
                 this._53113 = new DropdownElement(this._50936, this._53116, null, this._53119, this._53124);
@@ -140,7 +129,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 						this._53113
 					};
                 builder._53104 = layout;
-                this._53131 = new PropertyExpression(this._52271, this._53133);
+                this._53131 = new PropertyExpression(this._52271, _53133);
             }
 
             internal void Part248()
@@ -167,8 +156,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 panelBuilder._53085 = panel;
                 // A new context chain starts from _51418. _53138 is the parent of most of the
                 // later expressions, and _53148 is nested under it.
-                this._53138 = new PropertyExpression(this._51418, this._53140);
-                this._53148 = new PropertyExpression(this._53138, this._53150);
+                this._53138 = new PropertyExpression(this._51418, _53140);
+                this._53148 = new PropertyExpression(this._53138, _53150);
             }
 
             internal void Part249()
@@ -178,7 +167,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // The result is used as the layout condition below and is reused inside _53344 in
                 // Part261.
                 this._53145 = new BinaryOperatorExpression(this._53138, (Expression.Operators)2081, this._53148, this._53153);
-                this._53158 = new PropertyExpression(this._51418, this._53160);
+                this._53158 = new PropertyExpression(this._51418, _53160);
                 this._53155 = new DropdownElement(this._50958, null, null, this._53158, null);
                 Initialisation.FitModelAnalysisControllerUIBuilder builder = this;
                 VerticalLayoutElement layout = new VerticalLayoutElement(this._50956, this._53145, null, this._53138);
@@ -192,7 +181,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part250()
             {
                 this._53162 = new SeparatorElement(this._50966, null);
-                this._53169 = new PropertyExpression(this._53138, this._53171);
+                this._53169 = new PropertyExpression(this._53138, _53171);
                 // The checkbox binds only its property. The null arguments mean it has no extra
                 // condition of its own.
                 this._53166 = new CheckBoxElement(this._50970, null, null, null, this._53169);
@@ -208,16 +197,16 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part251()
             {
-                this._53180 = new PropertyExpression(this._53148, this._53182);
+                this._53180 = new PropertyExpression(this._53148, _53182);
                 this._53177 = new CheckBoxElement(this._50978, null, null, null, this._53180);
                 this._53184 = new SeparatorElement(this._50982, null);
-                this._53189 = new PropertyExpression(this._53148, this._53191);
+                this._53189 = new PropertyExpression(this._53148, _53191);
                 this._53186 = new CheckBoxElement(this._50984, null, null, null, this._53189);
             }
 
             internal void Part252()
             {
-                this._53200 = new PropertyExpression(this._53148, this._53202);
+                this._53200 = new PropertyExpression(this._53148, _53202);
                 // The numeric field takes the checkbox's bound property _53189 as its condition,
                 // so the field follows that checkbox's value.
                 this._53197 = new EditNumericElement(this._50992, this._53189, null, this._53200, null);
@@ -229,7 +218,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					};
                 builder._53195 = layout;
                 this._53204 = new SeparatorElement(this._50996, null);
-                this._53209 = new PropertyExpression(this._53148, this._53211);
+                this._53209 = new PropertyExpression(this._53148, _53211);
             }
 
             internal void Part253()
@@ -237,10 +226,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 this._53206 = new CheckBoxElement(this._50998, null, null, null, this._53209);
                 // These properties are resolved under _53209, the value bound by the checkbox just
                 // above. The dropdown and numeric field that follow bind to them.
-                this._53218 = new PropertyExpression(this._53209, this._53220);
-                this._53223 = new PropertyExpression(this._53209, this._53225);
+                this._53218 = new PropertyExpression(this._53209, _53220);
+                this._53223 = new PropertyExpression(this._53209, _53225);
                 this._53215 = new DropdownElement(this._51002, null, null, this._53218, this._53223);
-                this._53232 = new PropertyExpression(this._53209, this._53234);
+                this._53232 = new PropertyExpression(this._53209, _53234);
             }
 
             internal void Part254()
@@ -262,7 +251,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					};
                 outerBuilder._53213 = outerLayout;
                 this._53236 = new SeparatorElement(this._51012, null);
-                this._53241 = new PropertyExpression(this._53148, this._53243);
+                this._53241 = new PropertyExpression(this._53148, _53243);
             }
 
             internal void Part255()
@@ -283,7 +272,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					};
                 builder._53193 = layout;
                 this._53245 = new SeparatorElement(this._51018, null);
-                this._53250 = new PropertyExpression(this._53148, this._53252);
+                this._53250 = new PropertyExpression(this._53148, _53252);
                 this._53247 = new CheckBoxElement(this._51020, null, null, null, this._53250);
             }
 
@@ -305,11 +294,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					};
                 builder._53173 = layout;
                 this._53254 = new SeparatorElement(this._51024, null);
-                this._53264 = new PropertyExpression(this._51386, this._53266);
+                this._53264 = new PropertyExpression(this._51386, _53266);
                 // Applies unary operator 3600 to a property taken from the _51386 context. Both
                 // checkboxes in Part257 share the result as an extra condition.
                 this._53261 = new UnaryOperatorExpression(this._53138, (Expression.Operators)3600, this._53264);
-                this._53269 = new PropertyExpression(this._53138, this._53271);
+                this._53269 = new PropertyExpression(this._53138, _53271);
             }
 
             internal void Part257()
@@ -319,17 +308,17 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 this._53258 = new CheckBoxElement(this._51028, this._51975, this._53261, null, this._53269);
                 this._53273 = new CheckBoxElement(this._51032, this._51581, this._53261, null, this._53269);
                 this._53277 = new SeparatorElement(this._51038, null);
-                this._53282 = new PropertyExpression(this._53269, this._53284);
+                this._53282 = new PropertyExpression(this._53269, _53284);
                 this._53279 = new DropdownElement(this._51040, this._51581, null, this._53282, null);
             }
 
             internal void Part258()
             {
-                this._53289 = new PropertyExpression(this._53269, this._53291);
+                this._53289 = new PropertyExpression(this._53269, _53291);
                 this._53286 = new DropdownElement(this._51056, this._51975, null, this._53289, null);
-                this._53298 = new PropertyExpression(this._53269, this._53300);
+                this._53298 = new PropertyExpression(this._53269, _53300);
                 this._53295 = new CheckBoxElement(this._51074, null, null, null, this._53298);
-                this._53305 = new PropertyExpression(this._53269, this._53307);
+                this._53305 = new PropertyExpression(this._53269, _53307);
             }
 
             internal void Part259()
@@ -348,7 +337,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // Binds _51945 directly, a property built outside this group and not derived from
                 // _53269.
                 this._53309 = new CheckBoxElement(this._51082, null, null, null, this._51945);
-                this._53314 = new PropertyExpression(this._53269, this._53316);
+                this._53314 = new PropertyExpression(this._53269, _53316);
                 this._53311 = new CheckBoxElement(this._51086, null, null, null, this._53314);
             }
 
@@ -364,7 +353,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // Combines _51975 with that comparison using operator 545, and the combined
                 // expression is the condition on the layout in Part261.
                 this._53323 = new BinaryOperatorExpression(this._53269, (Expression.Operators)545, this._51975, this._53326);
-                this._53334 = new PropertyExpression(this._53269, this._53336);
+                this._53334 = new PropertyExpression(this._53269, _53336);
             }
 
             internal void Part261()
@@ -393,7 +382,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 outerBuilder._53275 = outerLayout;
                 // Reuses _53145 from Part249, so Part249 must have run before this line.
                 this._53344 = new BinaryOperatorExpression(this._53138, (Expression.Operators)545, this._51975, this._53145);
-                this._53353 = new PropertyExpression(this._51418, this._53355);
+                this._53353 = new PropertyExpression(this._51418, _53355);
             }
 
             internal void Part262()
@@ -402,7 +391,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // The same comparison-to-empty pattern as before, now applied to the _53353
                 // property.
                 this._53350 = new BinaryOperatorExpression(this._53138, (Expression.Operators)2081, this._53353, this._53358);
-                this._53364 = new PropertyExpression(this._53353, this._53366);
+                this._53364 = new PropertyExpression(this._53353, _53366);
                 this._53361 = new UnaryOperatorExpression(this._53138, (Expression.Operators)3600, this._53364);
                 this._53347 = new BinaryOperatorExpression(this._53138, (Expression.Operators)545, this._53350, this._53361);
             }
@@ -416,7 +405,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // Built in the _53353 context, so this is a separate instance from _53361 even
                 // though both use the same operator and operand.
                 this._53377 = new UnaryOperatorExpression(this._53353, (Expression.Operators)3600, this._53364);
-                this._53380 = new PropertyExpression(this._53353, this._53382);
+                this._53380 = new PropertyExpression(this._53353, _53382);
                 this._53374 = new EditNumericElement(this._51106, this._53377, null, this._53380, null);
             }
         }

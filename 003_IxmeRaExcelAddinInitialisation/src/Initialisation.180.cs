@@ -2,7 +2,7 @@ using IxmeRa.Analyses.FitModel;
 using IxmeRa.Analyses.FitModel.Tasks;
 using IxmeRa.Analyses.FitModel.Tasks.Linear;
 using IxmeRa.Core.Statistics.Inference;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using Logistic = IxmeRa.Analyses.FitModel.Tasks.Logistic;
 

@@ -4,7 +4,7 @@ using IxmeRa.Analyses.FitModel;
 using IxmeRa.Analyses.FitModel.Tasks;
 using IxmeRa.Analyses.FitModel.Tasks.Logistic;
 using IxmeRa.Analyses.FitModel.Tasks.ProportionalHazards;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using System;
 

@@ -6,11 +6,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using Analyses.MethodComparison.Tasks.Quantitative;
     using IxmeRa.Services;
     using Core;
-    using ExcelAddin.Addin;
+    using static ExcelAddin.Addin;
     using Statistics;
     using Stdlib;
-    using UI.Windows.XML;
-    using UI.Windows.XML.Elements;
+    using IxmeRa.UI.Windows.XML;
+    using IxmeRa.UI.Windows.XML.Elements;
 
     /// <summary>
     /// Class responsible for registering analysis controllers and performing

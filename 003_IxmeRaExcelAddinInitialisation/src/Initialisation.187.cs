@@ -1,6 +1,6 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
-using IxmeRa.UI.Windows.XML.UIDefinition;
+using static IxmeRa.UI.Windows.XML.UIDefinition;
 using IxmeRa.UI.Windows.XML.Elements;
 using IxmeRa.Analyses.MethodComparison.Tasks.Qualitative;
 

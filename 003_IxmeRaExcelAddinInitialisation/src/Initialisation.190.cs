@@ -1,5 +1,5 @@
 using System;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.Layouts;

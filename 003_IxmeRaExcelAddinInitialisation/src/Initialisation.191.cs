@@ -2,8 +2,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
 {
     using IxmeRa;
     using IxmeRa.Analyses.Common;
-    using IxmeRa.Analyses.Core.Arguments;
-    using IxmeRa.Analyses.Core.Context;
     using IxmeRa.Analyses.MethodComparison;
     using IxmeRa.Analyses.MethodComparison.Tasks;
     using IxmeRa.Analyses.MethodComparison.Tasks.Qualitative;

@@ -1,8 +1,7 @@
 using IxmeRa.Analyses.MethodComparison;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows;
-using IxmeRa.UI.Windows.Rendering.Html;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,6 +1,6 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-    using IxmeRa.ExcelAddin.Addin;
+    using static IxmeRa.ExcelAddin.Addin;
 
 	public partial class Initialisation : IInitialisation
 	{

@@ -1,7 +1,8 @@
 using IxmeRa.Analyses.MSA;
 using IxmeRa.Analyses.MSA.Tasks.Quantitative;
-using IxmeRa.Analyses.MSA.Tasks.Quantitative.ProfileTask;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.Analyses.MSA.Tasks.Quantitative.ProfileTask;
+using FitTask = IxmeRa.Analyses.MSA.Tasks.Quantitative.ProfileTask.FitTask;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;
@@ -13,12 +14,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
     {
         private sealed partial class MeasurementSystemAnalysisControllerUIBuilder
         {
-            FormattedStringDefinition _90562;
-            FormattedStringDefinition _90566;
-            FormattedStringDefinition _90570;
-            DropdownDefinition.Item _90560;
-            DropdownDefinition.Item _90564;
-            DropdownDefinition.Item _90568;
 
             /// <summary>
             /// The Part methods must run in ascending order. Later parts read fields set by earlier
@@ -64,11 +59,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            FormattedStringDefinition _90574;
-            DropdownDefinition.Item _90572;
-            FormattedStringDefinition _90578;
-            DropdownDefinition.Item _90576;
-            FormattedStringDefinition _90582;
 
             internal void Part56()
             {
@@ -102,11 +92,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            DropdownDefinition.Item _90580;
-            FormattedStringDefinition _90586;
-            DropdownDefinition.Item _90584;
-            FormattedStringDefinition _90588;
-            DropdownDefinition _90558;
 
             internal void Part57()
             {
@@ -147,11 +132,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            FormattedStringDefinition _90592;
-            FormattedStringDefinition _90602;
-            CheckBoxDefinition _90590;
-            EditNumericDefinition _90596;
-            HorizontalLayoutDefinition _90594;
 
             internal void Part58()
             {
@@ -197,11 +177,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            EditNumericDefinition _90600;
-            FormattedStringDefinition _90606;
-            EditNumericDefinition _90604;
-            HorizontalLayoutDefinition _90598;
-            FormattedStringDefinition _90612;
 
             internal void Part59()
             {
@@ -250,11 +225,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            EditNumericDefinition _90610;
-            HorizontalLayoutDefinition _90608;
-            SeparatorDefinition _90614;
-            FormattedStringDefinition _90620;
-            CheckBoxDefinition _90618;
 
             internal void Part60()
             {
@@ -302,11 +272,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            EditNumericDefinition _90622;
-            HorizontalLayoutDefinition _90616;
-            SeparatorDefinition _90624;
-            FormattedStringDefinition _90628;
-            CheckBoxDefinition _90626;
 
             internal void Part61()
             {
@@ -353,12 +318,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            GridDefinition.TextGridColumnDefinition _90632;
 
-            GridDefinition.NumericOrPercentGridColumnDefinition _90634;
-            FormattedStringDefinition _90636;
-            GridDefinition _90630;
-            VerticalLayoutDefinition _90556;
 
             internal void Part62()
             {
@@ -440,11 +400,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            CollapsiblePanelDefinition _90466;
 
-            DropdownDefinition.Item _90644;
-            FormattedStringDefinition _90646;
-            FormattedStringDefinition _90648;
 
             internal void Part63()
             {
@@ -496,12 +452,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            DropdownDefinition _90642;
-            SeparatorDefinition _90650;
-            FormattedStringDefinition _90656;
-            EditNumericDefinition _90654;
-            FormattedStringDefinition _90660;
-            DropdownDefinition _90658;
 
             internal void Part64()
             {
@@ -544,12 +494,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
             }
 
-            HorizontalLayoutDefinition _90652;
-            FormattedStringDefinition _90666;
-            CheckBoxDefinition _90664;
 
-            DropdownDefinition.Item _90670;
-            FormattedStringDefinition _90672;
 
             internal void Part65()
             {

@@ -6,7 +6,6 @@ using IxmeRa.Analyses.MethodComparison.Tasks.Qualitative;
 using IxmeRa.Analyses.MethodComparison.Tasks.Quantitative;
 using IxmeRa.Core.Statistics.Inference;
 using IxmeRa.Stdlib;
-using IxmeRa.UI.Windows.Common;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

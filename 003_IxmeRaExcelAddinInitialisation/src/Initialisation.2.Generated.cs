@@ -57,9 +57,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     ValueBinding = "BoxPlot",
                     VariableId = 30314
                 };
-                // This help text is used by dropdown item _30322, which is built in a part not
-                // shown here. That part has to run after this one so the item picks up a non-null
-                // SuperTip.
+                // This help text is used by dropdown item _30322, which Part31 builds
+                // (Initialisation.ComparePairsUI.Missing.cs). That part runs after this one so the
+                // item picks up a non-null SuperTip.
                 _30324 = new IxmeRa.Stdlib.FormattedStringDefinition()
                 {
                     StringOnly = "Plot the median as a line, the 1st to 3rd quartiles as a box, and the minimum and maximum as whiskers with end caps."
@@ -67,8 +67,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
             }
 
             /// <summary>
-            /// There is no Part31 between Part30 and Part32. Callers name each part explicitly, so
-            /// the gap in numbering has no effect.
+            /// Part31 (Initialisation.ComparePairsUI.Missing.cs) builds the box plot type items
+            /// _30322, _30326 and _30330 that this part lists.
             /// </summary>
             internal void Part32()
             {
@@ -497,8 +497,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Size = IxmeRa.UI.Windows.XML.Elements.SeparatorDefinition.Sizes.ExtraLarge,
                     Rule = true
                 };
-                // This help text is for a normality test item (_30430 in Part43), which is built
-                // in a part not shown here. That part must run between Part41 and Part43.
+                // This help text is for a normality test item (_30430 in Part43), which Part42
+                // builds (Initialisation.ComparePairsUI.Missing.cs), between Part41 and Part43.
                 _30432 = new IxmeRa.Stdlib.FormattedStringDefinition()
                 {
                     StringOnly = "Test if the distribution is normal.\r\n\r\nA powerful test that detects most departures from normality when the sample size ≤ 5000."
@@ -506,7 +506,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             }
 
             /// <summary>
-            /// There is no Part42. Items _30430, _30434 and _30438 have to be built before this
+            /// Part42 builds the items _30430, _30434 and _30438; they have to be built before this
             /// dropdown, or its Items array holds nulls.
             /// </summary>
             internal void Part43()

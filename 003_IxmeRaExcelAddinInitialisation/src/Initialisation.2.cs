@@ -1,5 +1,5 @@
-using Addin;
-using IxmeRa.Analyses.ReportDefinition;
+using static IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.Analyses.ReportDefinition;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -6,6 +6,103 @@ namespace IxmeRa.ExcelAddin.Initialisation
 	{
 		private sealed partial class CorrelationAnalysisControllerReportBuilder
 		{
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _Maximumt;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _Meant;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _Mediant;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _Minimumt;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _Nt;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _Ntt;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _Quantityt;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column _SDt;
+			internal IxmeRa.Analyses.ReportDefinition.Section byPairSection;
+			internal IxmeRa.Analyses.ReportDefinition.Table byPairTable;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCellGridLayout cellChart;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.CrosstabCell cellDataCovariance;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCellWithEdgesLayout cellWithEdges;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCellWithEdgesLayout.ChartCellList cellsAbove;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCellFlowLayout cellsHistX;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCellFlowLayout cellsHistY;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCellWithEdgesLayout.ChartCellList cellsRight;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension columnsCovarianceMatrix;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension columnsCovarianceMatrixCorr;
+			internal IxmeRa.Analyses.ReportDefinition.Section correlationBlock;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab correlationMatrix;
+			internal IxmeRa.Analyses.ReportDefinition.Section covarianceBlock;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab covarianceMatrix;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Row dataDescriptivesTableRow;
+			internal IxmeRa.Analyses.ReportDefinition.Section descriptivesSection;
+			internal IxmeRa.Analyses.ReportDefinition.Table descriptivesTable;
+			internal IxmeRa.Analyses.ReportDefinition.Section estimatesByPairSection;
+			internal IxmeRa.Analyses.ReportDefinition.Section estimatesSection;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell histX1;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell histY1;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column hypothesizedValueColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table hypothesizedValueTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column kendallCIColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note kendallDoNotRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column kendallEstimateColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table kendallEstimateTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note kendallH0Note;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column kendallPValueColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note kendallRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Section kendallTestSection;
+			internal IxmeRa.Analyses.ReportDefinition.Table kendallTestTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column kendallZColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.CrosstabCell kendallsCorrelationCell;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell matrixPlot;
+			internal IxmeRa.Analyses.ReportDefinition.Table nTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pairCIColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.ColumnDatabar pairCIDatabarColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pairColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note pairDoNotRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note pairH0Note;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pairKendallColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pairNColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pairPValueColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pairPearsonColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note pairRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pairSpearmanColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pearsonCIColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.CrosstabCell pearsonCorrelationCell;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pearsonDFColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note pearsonDoNotRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pearsonEstimateColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table pearsonEstimateTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note pearsonH0Note;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pearsonPValueColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note pearsonRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pearsonTColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Section pearsonTestSection;
+			internal IxmeRa.Analyses.ReportDefinition.Table pearsonTestTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column pearsonZColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot plotHistX1;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot plotHistY1;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension rowsCovarianceMatrix;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension rowsCovarianceMatrixCorr;
+			internal IxmeRa.Analyses.ReportDefinition.Chart scatterplot;
+			internal IxmeRa.Analyses.ReportDefinition.Chart descriptivesOverview;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot plotSimpleXY;
+			internal IxmeRa.Analyses.ReportDefinition.Section simpleXYSection;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column spearmanCIColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Crosstab.CrosstabCell spearmanCorrelationCell;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column spearmanDFColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note spearmanDoNotRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column spearmanEstimateColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table spearmanEstimateTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note spearmanH0Note;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column spearmanPValueColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Note spearmanRejectNote;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column spearmanTColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Section spearmanTestSection;
+			internal IxmeRa.Analyses.ReportDefinition.Table spearmanTestTable;
+			internal IxmeRa.Analyses.ReportDefinition.Table.Column spearmanZColumn;
+			internal IxmeRa.Analyses.ReportDefinition.Section testsByPairSection;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis xAxis;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis xAxisHistX;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis yAxis;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis yAxisHistX;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis yAxisHistXRight;
+			internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis yAxisRight;
 			internal ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis _40016;
 			internal ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis _40018;
 			internal ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis _40020;
@@ -462,6 +559,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
 						Legend = ReportDefinition.Chart.ShowLegend.ExcludePlotsWithoutLegend,
 					};
+				// Part6 to Part24 (Initialisation.21.cs) build the Descriptives section under
+				// names: its overview is the matrix chart _40006 and its simple XY plot is _40066.
+				descriptivesOverview = _40006;
+				plotSimpleXY = _40066;
 			}
 		}
 	}

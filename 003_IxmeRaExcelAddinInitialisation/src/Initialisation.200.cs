@@ -3,13 +3,12 @@ using IxmeRa.Services;
 using IxmeRa.Stdlib;
 using IxmeRa.Core;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.Tasks;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.XML.Elements;
 using IxmeRa.Statistics;
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-  public partial class Initialisation : IxmeRa.Addin.IInitialisation
+  public partial class Initialisation : IxmeRa.ExcelAddin.Addin.IInitialisation
   {
         #region Class MeasurementSystemAnalysisControllerUIBuilder
         sealed partial class MeasurementSystemAnalysisControllerUIBuilder

@@ -6,10 +6,10 @@ using IxmeRa.UI.Windows.Elements;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.Panels;
 using ProfileTask = IxmeRa.Analyses.MSA.Tasks.Quantitative.ProfileTask;
-using XML = IxmeRa.UI.Windows.XML;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
+	using XML = IxmeRa.UI.Windows.XML;
 	public partial class Initialisation : Addin.IInitialisation
 	{
 		private sealed partial class MeasurementSystemAnalysisControllerUIBuilder

@@ -1,4 +1,4 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses.Common;
 using IxmeRa.Analyses.MSA.Tasks.Quantitative;
 using IxmeRa.UI.Windows;
@@ -34,7 +34,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				_92400 = new PropertyExpression(_92391, _92402);
 				#line hidden
 				#line 943
-				_92397 = new DropdownElement(_90688, null, null, _92400);
+				_92397 = new DropdownElement(_90688, null, null, _92400, null);
 				#line hidden
 				#line 944
 				_92409 = new PropertyExpression(_92391, _92411);
@@ -56,7 +56,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				// check box property _92391.
 				_92413 = new DropdownElement(_90700, null, null, _92416, _92421);
 				_92430 = new PropertyExpression(_92391, _92432);
-				_92427 = new EditNumericElement(_90706, null, null, _92430);
+				_92427 = new EditNumericElement(_90706, null, null, _92430, null);
 			}
 			internal void Part197() {
 				_92437 = new PropertyExpression(_92391, _92439);
@@ -102,9 +102,9 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				_92475 = new PropertyExpression(_92470, _92477);
 			}
 			internal void Part200() {
-				_92472 = new EditNumericElement(_90734, null, null, _92475);
+				_92472 = new EditNumericElement(_90734, null, null, _92475, null);
 				_92482 = new PropertyExpression(_92470, _92484);
-				_92479 = new EditNumericElement(_90738, null, null, _92482);
+				_92479 = new EditNumericElement(_90738, null, null, _92482, null);
 				#line hidden
 				#line 959
 				// The second constructor argument is the visibility condition _92464, so this row
@@ -154,7 +154,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				// them is ever visible.
 				_92520 = new BinaryOperatorExpression(_92513, Expression.Operators.Equal, _92523, _92528);
 				_92531 = new PropertyExpression(_92513, _92333);
-				_92517 = new DropdownElement(_90754, _92520, null, _92531);
+				_92517 = new DropdownElement(_90754, _92520, null, _92531, null);
 			}
 			internal void Part204() {
 				#line hidden
@@ -163,7 +163,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				// The NotEqual form of the fit-type test is reused by the dropdown in Part206, so
 				// both appear together whenever the fit is not through the origin.
 				_92536 = new BinaryOperatorExpression(_92513, Expression.Operators.NotEqual, _92523, _92539);
-				_92533 = new DropdownElement(_90762, _92536, null, _92531);
+				_92533 = new DropdownElement(_90762, _92536, null, _92531, null);
 				#line hidden
 				#line 969
 				_92541 = new SeparatorElement(_90770, null);
@@ -172,7 +172,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				_92548 = new PropertyExpression(_92513, _92344);
 			}
 			internal void Part205() {
-				_92545 = new EditNumericElement(_90774, null, null, _92548);
+				_92545 = new EditNumericElement(_90774, null, null, _92548, null);
 				_92553 = new PropertyExpression(_92548, _91704);
 				#line hidden
 				#line 972
@@ -233,7 +233,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				_92602 = new PropertyExpression(_92593, _92604);
 				#line hidden
 				#line 984
-				_92599 = new DropdownElement(_90808, null, null, _92602);
+				_92599 = new DropdownElement(_90808, null, null, _92602, null);
 				#line hidden
 				#line 985
 				_92609 = new PropertyExpression(_92593, _92611);
@@ -252,7 +252,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				_92630 = new PropertyExpression(_92593, _92632);
 				#line hidden
 				#line 987
-				_92627 = new EditNumericElement(_90822, null, null, _92630);
+				_92627 = new EditNumericElement(_90822, null, null, _92630, null);
 				_92637 = new PropertyExpression(_92593, _92639);
 			}
 			internal void Part211() {
@@ -299,13 +299,13 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 				_92675 = new PropertyExpression(_92670, _92477);
 				#line hidden
 				#line 998
-				_92672 = new EditNumericElement(_90850, null, null, _92675);
+				_92672 = new EditNumericElement(_90850, null, null, _92675, null);
 			}
 			internal void Part214() {
 				_92680 = new PropertyExpression(_92670, _92484);
 				#line hidden
 				#line 999
-				_92677 = new EditNumericElement(_90854, null, null, _92680);
+				_92677 = new EditNumericElement(_90854, null, null, _92680, null);
 				#line hidden
 				#line 1000
 				this._92661 = new HorizontalLayoutElement(_90848, _92664, null, _92670) { _ChildElements = new Element[] { _92672, _92677 } };

@@ -1,5 +1,5 @@
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.ReportDefinition;
+using static IxmeRa.Analyses.ReportDefinition;
 using static IxmeRa.Analyses.ReportDefinition.Chart;
 using static IxmeRa.Analyses.ReportDefinition.Crosstab;
 using IxmeRa.Statistics;
@@ -747,6 +747,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
                                                                          testsByPairSection
                                                                      }
                                               };
+                // The root (Part46) and the Correlation section (Part25 on) read these sections by
+                // number.
+                _40004 = descriptivesSection;
+                _40150 = byPairSection;
+                _40176 = simpleXYSection;
             }
         }
     }

@@ -4,7 +4,7 @@ using IxmeRa.UI.Windows.XML.Elements;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-	public partial class Initialisation : global::Addin.IInitialisation
+	public partial class Initialisation : global::IxmeRa.ExcelAddin.Addin.IInitialisation
 	{
 		private sealed partial class ParetoAnalysisControllerUIBuilder
 		{

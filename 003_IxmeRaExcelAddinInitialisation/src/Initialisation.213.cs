@@ -97,7 +97,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 this._70247 = new IxmeRa.Stdlib.ValueExpression(this._70250, this.analysis);
                 // Reads property _70262 from the controller context. It is later handed to the
                 // model button as its bound value.
-                this._70260 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70262);
+                this._70260 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70262);
             }
 
             internal void Part25()
@@ -113,7 +113,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				};
                 // The "Y" menu item runs method _70273 on the controller, not on the analysis
                 // object.
-                this._70271 = new IxmeRa.Stdlib.MethodExpression(this._70250, this._70273);
+                this._70271 = new IxmeRa.Stdlib.MethodExpression(this._70250, _70273);
                 this._70264 = new IxmeRa.UI.Windows.Elements.ButtonElement.ButtonMenuItem(this._70266, null, null, this._70271);
                 this._70279 = new IxmeRa.Stdlib.FormattedStringDefinition
 				{
@@ -130,7 +130,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				};
                 // The "Y by Factor(s)" item runs a different controller method, _70284, so each
                 // menu choice maps to its own method.
-                this._70282 = new IxmeRa.Stdlib.MethodExpression(this._70250, this._70284);
+                this._70282 = new IxmeRa.Stdlib.MethodExpression(this._70250, _70284);
                 this._70275 = new IxmeRa.UI.Windows.Elements.ButtonElement.ButtonMenuItem(this._70277, null, null, this._70282);
                 // The button's menu items are assigned after construction. The array order, Y
                 // first and then Y by Factor(s), is the order the items are listed in.
@@ -151,26 +151,26 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part27()
             {
-                this._70289 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70291);
+                this._70289 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70291);
                 // "_Tasks" is resolved by name at run time and typed as ParetoAnalysis Analysis.
                 // Renaming that member breaks this only at run time.
                 this._70297 = new IxmeRa.Stdlib.DynamicMemberExpression(this._70250, "_Tasks", typeof(IxmeRa.Analyses.Pareto.ParetoAnalysisController.Analysis));
-                this._70294 = new IxmeRa.Stdlib.PropertyExpression(this._70297, this._70299);
-                this._70302 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70304);
+                this._70294 = new IxmeRa.Stdlib.PropertyExpression(this._70297, _70299);
+                this._70302 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70304);
                 // All the variable dropdowns share _70302 in the same argument slot.
                 this._70286 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(this._70010, null, null, this._70289, this._70294, this._70302, null, null, null);
             }
 
             internal void Part28()
             {
-                this._70312 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70314);
+                this._70312 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70314);
                 // LogisticRegression is wrapped as a constant so it can be compared with the
                 // controller's model type property _70312.
                 this._70317 = new IxmeRa.Stdlib.ValueExpression(null, IxmeRa.Analyses.Pareto.ParetoAnalysisController.ModelTypes.LogisticRegression);
                 // This single condition object is passed to both the _70306 and _70332 dropdowns.
                 // Changing it affects both.
                 this._70309 = new IxmeRa.Stdlib.BinaryOperatorExpression(this._70247, IxmeRa.Stdlib.Expression.Operators.Equal, this._70312, this._70317);
-                this._70320 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70322);
+                this._70320 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70322);
                 // A new type expression is created for each dropdown here, rather than one shared
                 // instance.
                 this._70328 = new IxmeRa.Stdlib.ValueExpression(null, typeof(IxmeRa.Core.AllowedMeasurementScales));
@@ -180,20 +180,20 @@ namespace IxmeRa.ExcelAddin.Initialisation
             {
                 // The same field, _70330, is read here and for the _70340 and _70380 dropdowns.
                 // Only the _70345 dropdown uses _70363.
-                this._70325 = new IxmeRa.Stdlib.FieldExpression(this._70328, this._70330);
+                this._70325 = new IxmeRa.Stdlib.FieldExpression(this._70328, _70330);
                 this._70306 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(this._70014, this._70309, null, this._70320, this._70325, this._70302, null, null, null);
-                this._70335 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70337);
+                this._70335 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70337);
                 this._70343 = new IxmeRa.Stdlib.ValueExpression(null, typeof(IxmeRa.Core.AllowedMeasurementScales));
-                this._70340 = new IxmeRa.Stdlib.FieldExpression(this._70343, this._70330);
+                this._70340 = new IxmeRa.Stdlib.FieldExpression(this._70343, _70330);
             }
 
             internal void Part30()
             {
                 this._70332 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(this._70018, this._70309, null, this._70335, this._70340, this._70302, null, null, null);
-                this._70348 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70350);
-                this._70353 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70355);
+                this._70348 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70350);
+                this._70353 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70355);
                 this._70361 = new IxmeRa.Stdlib.ValueExpression(null, typeof(IxmeRa.Core.AllowedMeasurementScales));
-                this._70358 = new IxmeRa.Stdlib.FieldExpression(this._70361, this._70363);
+                this._70358 = new IxmeRa.Stdlib.FieldExpression(this._70361, _70363);
             }
 
             internal void Part31()
@@ -201,10 +201,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // Unlike its neighbours, this dropdown takes a controller property, _70348, as its
                 // condition instead of the LogisticRegression test.
                 this._70345 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(this._70022, this._70348, null, this._70353, this._70358, this._70302, null, null, null);
-                this._70370 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70372);
-                this._70375 = new IxmeRa.Stdlib.PropertyExpression(this._70250, this._70377);
+                this._70370 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70372);
+                this._70375 = new IxmeRa.Stdlib.PropertyExpression(this._70250, _70377);
                 this._70383 = new IxmeRa.Stdlib.ValueExpression(null, typeof(IxmeRa.Core.AllowedMeasurementScales));
-                this._70380 = new IxmeRa.Stdlib.FieldExpression(this._70383, this._70330);
+                this._70380 = new IxmeRa.Stdlib.FieldExpression(this._70383, _70330);
             }
 
             internal void Part32()
@@ -232,12 +232,12 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // "AnalysisCategorical" is resolved by name at run time. _70388 is the categorical
                 // context that every plot and category element below is bound to.
                 this._70391 = new IxmeRa.Stdlib.DynamicMemberExpression(this._70250, "AnalysisCategorical", typeof(IxmeRa.Analyses.Pareto.Tasks.CategoricalAnalysis));
-                this._70388 = new IxmeRa.Stdlib.PropertyExpression(this._70391, this._70393);
+                this._70388 = new IxmeRa.Stdlib.PropertyExpression(this._70391, _70393);
             }
 
             internal void Part33()
             {
-                this._70400 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70402);
+                this._70400 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70402);
                 this._70397 = new IxmeRa.UI.Windows.Elements.DropdownElement(this._70038, null, null, this._70400, null);
                 this._70404 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._70050, null);
                 this._70412 = new IxmeRa.Stdlib.ValueExpression(null, IxmeRa.Analyses.Pareto.Tasks.Categorical.ParetoPlotTask.Types.Events);
@@ -248,11 +248,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part34()
             {
-                this._70417 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70419);
+                this._70417 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70419);
                 // This dropdown and the percent dropdown _70451 both bind to the same property,
                 // _70417. Switching the plot type keeps the chosen value.
                 this._70414 = new IxmeRa.UI.Windows.Elements.DropdownElement(this._70054, null, null, this._70417, null);
-                this._70426 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70428);
+                this._70426 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70428);
                 this._70423 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._70068, null, null, null, this._70426);
                 this._70436 = new IxmeRa.Stdlib.ValueExpression(null, true);
             }
@@ -262,7 +262,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // True only while checkbox _70426 is ticked. It is passed in the third slot of
                 // _70430, so that checkbox depends on the first one.
                 this._70433 = new IxmeRa.Stdlib.BinaryOperatorExpression(this._70388, IxmeRa.Stdlib.Expression.Operators.Equal, this._70426, this._70436);
-                this._70439 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70441);
+                this._70439 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70441);
                 this._70430 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._70072, null, this._70433, null, this._70439);
                 IxmeRa.UI.Windows.Layouts.HorizontalLayoutElement checkBoxLayout = new IxmeRa.UI.Windows.Layouts.HorizontalLayoutElement(this._70066, null, null, this._70388);
                 checkBoxLayout._ChildElements = new IxmeRa.UI.Windows.Element[]
@@ -299,18 +299,18 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part37()
             {
-                this._70458 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70460);
+                this._70458 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70460);
                 this._70455 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._70092, null, null, null, this._70458);
-                this._70465 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70467);
+                this._70465 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70467);
                 this._70462 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._70096, this._70409, null, null, this._70465);
                 this._70469 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._70100, null);
             }
 
             internal void Part38()
             {
-                this._70474 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70476);
+                this._70474 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70476);
                 this._70471 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._70102, null, null, null, this._70474);
-                this._70481 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70483);
+                this._70481 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70483);
                 // The bound value of checkbox _70471, _70474, is passed directly in the third slot
                 // here, with no comparison. This is the same dependency as _70430, but written
                 // without a constant.
@@ -325,7 +325,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // categorical one.
                 this._70488 = new IxmeRa.Stdlib.BinaryOperatorExpression(this._70388, IxmeRa.Stdlib.Expression.Operators.NotEqual, this._70312, this._70491);
                 this._70493 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._70112, null);
-                this._70498 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70500);
+                this._70498 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70500);
                 this._70495 = new IxmeRa.UI.Windows.Elements.DropdownElement(this._70114, null, null, this._70498, null);
                 IxmeRa.UI.Windows.Layouts.VerticalLayoutElement modelLayout = new IxmeRa.UI.Windows.Layouts.VerticalLayoutElement(this._70110, this._70488, null, this._70388);
                 modelLayout._ChildElements = new IxmeRa.UI.Windows.Element[]
@@ -357,7 +357,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				};
                 this._70395 = plotLayout;
                 this._70502 = new IxmeRa.UI.Windows.Elements.SeparatorElement(this._70126, null);
-                this._70509 = new IxmeRa.Stdlib.PropertyExpression(this._70388, this._70511);
+                this._70509 = new IxmeRa.Stdlib.PropertyExpression(this._70388, _70511);
                 this._70506 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(this._70130, null, null, null, this._70509);
                 IxmeRa.UI.Windows.Layouts.VerticalLayoutElement optionsLayout = new IxmeRa.UI.Windows.Layouts.VerticalLayoutElement(this._70128, null, null, this._70388);
                 optionsLayout._ChildElements = new IxmeRa.UI.Windows.Element[]
@@ -379,11 +379,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					this._70504
 				};
                 this._70385 = plotPanel;
-                this._70516 = new IxmeRa.Stdlib.PropertyExpression(this._70391, this._70518);
+                this._70516 = new IxmeRa.Stdlib.PropertyExpression(this._70391, _70518);
                 // The combine criterion is read through the categories object _70516. All four
                 // radio buttons below bind to this same expression, and each one stands for one
                 // CombineCriterias value.
-                this._70527 = new IxmeRa.Stdlib.PropertyExpression(this._70516, this._70529);
+                this._70527 = new IxmeRa.Stdlib.PropertyExpression(this._70516, _70529);
                 this._70531 = new IxmeRa.UI.Windows.Elements.RadioButtonElement(this._70142, null, null, this._70527, IxmeRa.Analyses.Pareto.Tasks.Categorical.CategoriesTask.CombineCriterias.All);
                 this._70533 = new IxmeRa.UI.Windows.Elements.RadioButtonElement(this._70146, null, null, this._70527, IxmeRa.Analyses.Pareto.Tasks.Categorical.CategoriesTask.CombineCriterias.Any);
             }

@@ -1,9 +1,10 @@
 using System;
 
 using IxmeRa.Analyses.ProcessControl.Tasks.Quantitative;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML.Elements;
+using EditStringDefinition = IxmeRa.UI.Windows.XML.Elements.EditDefinition;
 
 
 namespace IxmeRa.ExcelAddin.Initialisation

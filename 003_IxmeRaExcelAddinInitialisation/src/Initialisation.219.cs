@@ -1,18 +1,8 @@
 using System;
-using IxmeRa.Addin;
-using IxmeRa.Core.Util;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.ExcelAddin.Analyses.ProcessControl;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
-using IxmeRa.UI.Windows.Contexts;
-using IxmeRa.UI.Windows.ControlActions;
-using IxmeRa.UI.Windows.ControlStateEvaluators;
-using IxmeRa.UI.Windows.ControlStateInterpretors;
-using IxmeRa.UI.Windows.ControlValueBindings;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;
-using IxmeRa.UI.Windows.XML.Writers;
-using IxmeRa.UI.Windows.XML.XmlEvaluator;
 using ControlsTask = IxmeRa.Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -1,5 +1,6 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
+    using UI = IxmeRa.UI;
     /// <summary>
     /// All class constructors and routines associated with initialising the Addin.
     /// </summary>

@@ -378,9 +378,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
 			internal void Part190()
 			{
-				// The grid's condition combines _61862 and _62231 with And under the _62095
-				// context. The grid depends on both terms.
-				_62228 = new global::IxmeRa.Stdlib.BinaryOperatorExpression(_62095, global::IxmeRa.Stdlib.Expression.Operators.And, _61862, _62231);
+				// The grid shows while the parameter type _61862 equals _62231 (varying by phase),
+				// as the grids of the other charts do.
+				_62228 = new global::IxmeRa.Stdlib.BinaryOperatorExpression(_62095, global::IxmeRa.Stdlib.Expression.Operators.Equal, _61862, _62231);
 				_62233 = new global::IxmeRa.UI.Windows.Elements.GridElement.ColumnDefinition(
 					_60592, null, null
 				);

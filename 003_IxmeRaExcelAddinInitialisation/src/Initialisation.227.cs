@@ -36,10 +36,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part201()
             {
-                // _62381 combines _62384 and _62390 with And. Those same two fields are the
-                // conditions on the layouts built in Part202, so this expression holds only when
-                // both of those sections' conditions hold.
-                _62381 = new BinaryOperatorExpression(_62352, Expression.Operators.And, _62384, _62390);
+                // _62381 combines _62384 and _62390 with Or. Those same two fields are the
+                // conditions on the layouts built in Part202, so this expression holds when either
+                // of those sections shows.
+                _62381 = new BinaryOperatorExpression(_62352, Expression.Operators.Or, _62384, _62390);
                 _62400 = new PropertyExpression(_62352, _62402);
                 _62397 = new EditNumericElement(_60712, null, null, _62400, null);
                 _62407 = new PropertyExpression(_62352, _62409);

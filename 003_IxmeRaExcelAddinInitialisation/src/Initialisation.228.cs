@@ -2,6 +2,7 @@ using IxmeRa.Core;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
+    using UI = IxmeRa.UI;
     public partial class Initialisation : Addin.IInitialisation
     {
         #region ProcessControlAnalysisControllerUIBuilder

@@ -7,15 +7,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using System.Diagnostics.CodeAnalysis;
 
     using IxmeRa;
-    using IxmeRa.Addin;
+    using static IxmeRa.ExcelAddin.Addin;
     using IxmeRa.Stdlib;
     using IxmeRa.Core;
     using IxmeRa.UI.Windows;
     using IxmeRa.UI.Windows.Layouts;
     using IxmeRa.UI.Windows.Elements;
     using IxmeRa.UI.Windows.Panels;
-    using IxmeRa.Services.Common;
-    using IxmeRa.Core.Interpreter;
 
     using IxmeRa.Analyses.ProcessControl;
 
@@ -147,9 +145,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
             private static void InitialiseStatics_0_0()
             {
                 _61214 = Reflection.GetProperty(typeof(ProcessControlAnalysisController), "ModelName");
-                _61234 = Reflection.GetMethod(typeof(ProcessControlAnalysisController), "SelectY");
-                _61245 = Reflection.GetMethod(typeof(ProcessControlAnalysisController), "SelectYbySubgroup");
-                _61265 = Reflection.GetMethod(typeof(ProcessControlAnalysisController), "SelectYwithSampleSize");
+                _61234 = Reflection.GetMethod(typeof(ProcessControlAnalysisController), "SelectY", null);
+                _61245 = Reflection.GetMethod(typeof(ProcessControlAnalysisController), "SelectYbySubgroup", null);
+                _61265 = Reflection.GetMethod(typeof(ProcessControlAnalysisController), "SelectYwithSampleSize", null);
                 _61280 = Reflection.GetProperty(typeof(ProcessControlAnalysisController), "ShowPhase");
             }
 
@@ -223,14 +221,14 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _61720 = Reflection.GetProperty(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "ApplyRules");
                 // The rule presets are methods, looked up with GetMethod, while RulesType and
                 // Rules are properties.
-                _61735 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadWECORules");
+                _61735 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadWECORules", null);
             }
 
             private static void InitialiseStatics_0_8()
             {
-                _61746 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadNelsonRules");
-                _61757 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadMontgomeryRules");
-                _61768 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadCustomRules");
+                _61746 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadNelsonRules", null);
+                _61757 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadMontgomeryRules", null);
+                _61768 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "LoadCustomRules", null);
                 _61782 = Reflection.GetProperty(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "RulesType");
                 _61790 = Reflection.GetProperty(typeof(Analyses.ProcessControl.Tasks.Quantitative.VariableControlChartTask.ShewhartTask), "Rules");
             }
@@ -334,7 +332,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _62418 = Reflection.GetProperty(typeof(Analyses.ProcessControl.Tasks.Quantitative.TransformTask), "Gamma");
                 // EstimateTransformParameters is looked up as a method, unlike the other
                 // TransformTask members here.
-                _62431 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.TransformTask), "EstimateTransformParameters");
+                _62431 = Reflection.GetMethod(typeof(Analyses.ProcessControl.Tasks.Quantitative.TransformTask), "EstimateTransformParameters", null);
                 _62448 = Reflection.GetProperty(typeof(Analyses.ProcessControl.Tasks.Quantitative.TransformTask), "Kappa");
                 _62457 = Reflection.GetProperty(typeof(Analyses.ProcessControl.Tasks.ProcessVariableAnalysis), "Distribution");
                 _62466 = Reflection.GetProperty(typeof(Analyses.ProcessControl.Tasks.Quantitative.DistributionTask), "ShowMoments");

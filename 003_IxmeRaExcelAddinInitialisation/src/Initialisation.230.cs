@@ -3,7 +3,7 @@ using IxmeRa.Analyses.Common;
 using IxmeRa.Analyses.ProcessControl.Tasks;
 using IxmeRa.Analyses.ProcessControl.Tasks.Categorical;
 using IxmeRa.Analyses.ProcessControl.Tasks.Quantitative;
-using IxmeRa.Core.Statistics.Frequencies;
+using static IxmeRa.Core.Statistics.Frequencies;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

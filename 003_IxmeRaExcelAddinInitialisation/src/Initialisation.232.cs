@@ -1,7 +1,7 @@
 using System;
 using IxmeRa.Stdlib;
 using IxmeRa.Statistics.Plots;
-using IxmeRa.Statistics.Plots.UnivariatePlot;
+using static IxmeRa.Statistics.Plots.UnivariatePlot;
 using IxmeRa.UI.Windows.XML.Elements;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -1,36 +1,13 @@
 using IxmeRa.Analyses;
 using IxmeRa.Analyses.ReferenceInterval.Tasks;
-using IxmeRa.Analyses.ReferenceInterval.UI.Controllers;
-using IxmeRa.Analyses.ReferenceInterval.UI.ViewModels;
-using IxmeRa.Analyses.StudyDesign.UI.Controllers;
-using IxmeRa.Analyses.StudyDesign.UI.ViewModels;
 using IxmeRa.Core;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.ExcelAddin.Addin.Data.Controllers;
-using IxmeRa.ExcelAddin.Addin.Email;
-using IxmeRa.ExcelAddin.Addin.Help;
-using IxmeRa.ExcelAddin.Addin.Messages;
-using IxmeRa.ExcelAddin.Addin.Settings;
-using IxmeRa.ExcelAddin.Addin.Updates;
-using IxmeRa.ExcelAddin.Addin.Web;
-using IxmeRa.ExcelAddin.Addins.Excel;
-using IxmeRa.ExcelAddin.Addins.Excel.Data.ViewModels;
-using IxmeRa.ExcelAddin.Addins.Excel.Design.Controllers;
-using IxmeRa.ExcelAddin.Addins.Excel.Design.ViewModels;
-using IxmeRa.ExcelAddin.Diagnostics.Controllers;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Services;
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Graphics;
-using IxmeRa.Statistics.Distributions.UI.Controllers;
-using IxmeRa.Statistics.Distributions.UI.ViewModels;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;
 using System;
 
-using Help = IxmeRa.ExcelAddin.Addin.Help;
-using IxmeRa.Core.Controllers;
-using IxmeRa.ExcelAddin.Addins.Excel.Files;
-using IxmeRa.ExcelAddin.Addins.Excel.Data.UI.Controllers;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,11 +1,8 @@
 using System;
 
 using IxmeRa.Stdlib;
-using IxmeRa.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Services;
-using IxmeRa.Services.Data;
-using IxmeRa.ExcelAddin.Services;
-using IxmeRa.ExcelAddin.Analyses;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.XML;
 using IxmeRa.UI.Windows.XML.Elements;

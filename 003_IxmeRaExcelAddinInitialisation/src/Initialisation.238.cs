@@ -5,7 +5,7 @@ using IxmeRa.Analyses.ReferenceInterval.Tasks;
 using IxmeRa.Analyses.Common;
 using IxmeRa.Core;
 using IxmeRa.Core.Statistics.Inference;
-using IxmeRa.Core.Statistics.Frequencies;
+using static IxmeRa.Core.Statistics.Frequencies;
 using IxmeRa.ExcelAddin;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.Elements;

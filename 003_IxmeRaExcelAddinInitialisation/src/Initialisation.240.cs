@@ -1,46 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.AnovaOneWay.Tasks;
-using IxmeRa.Analyses.AnovaTwoWay.Tasks;
-using IxmeRa.Analyses.Bayesian;
-using IxmeRa.Analyses.Bayesian.Tasks;
-using IxmeRa.Analyses.ControlChart;
-using IxmeRa.Analyses.ControlChart.Tasks;
-using IxmeRa.Analyses.CorrelationRegression;
-using IxmeRa.Analyses.CorrelationRegression.Tasks;
-using IxmeRa.Analyses.Descriptive.Tasks;
-using IxmeRa.Analyses.FactorialDesign;
-using IxmeRa.Analyses.FactorialDesign.Tasks;
-using IxmeRa.Analyses.FrequencyTables;
-using IxmeRa.Analyses.FrequencyTables.Tasks;
-using IxmeRa.Analyses.Histogram.Tasks;
-using IxmeRa.Analyses.HypothesisTest;
-using IxmeRa.Analyses.HypothesisTest.Tasks;
-using IxmeRa.Analyses.MonteCarlo.Statistics;
-using IxmeRa.Analyses.MonteCarlo.Tasks;
-using IxmeRa.Analyses.OrdinalAttribute;
-using IxmeRa.Analyses.OrdinalAttribute.Tasks;
-using IxmeRa.Analyses.Overview.Tasks;
-using IxmeRa.Analyses.QQPlot.Tasks;
-using IxmeRa.Analyses.SignificanceLevelCalculator;
-using IxmeRa.Analyses.SignificanceLevelCalculator.Tasks;
-using IxmeRa.Analyses.SpecifyMinMaxTime.Tasks;
 using IxmeRa.Analyses.SurvivalReliability;
 using IxmeRa.Analyses.SurvivalReliability.Tasks;
-using IxmeRa.Analyses.TimeSeries.Tasks;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.ExcelAddin.Events;
-using IxmeRa.ExcelAddin.Services.References;
-using IxmeRa.ExcelAddin.Services.Spreadsheet;
-using IxmeRa.ExcelAddin.Services.Storage;
-using IxmeRa.ExcelAddin.Views.Results;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Services;
 using IxmeRa.Statistics;
-using IxmeRa.Statistics.DistributionFitting;
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Tasks;
-using IxmeRa.UI.Windows.XML.Dialogs;
 using IxmeRa.UI.Windows.XML.Elements;
 
 namespace IxmeRa.ExcelAddin.Initialisation
@@ -116,7 +82,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				var _1200520 = this;
 				var _1200521 = new HorizontalLayoutDefinition();
 				((ElementDefinition) _1200521).VariableId = 120052;
-				((LayoutDefinition) _1200521).Controls = (new [] {_120054, _120058});
+				((LayoutDefinition) _1200521).Controls = (new ElementDefinition[] {_120054, _120058});
 				_1200521.Gap = 2;
 				((LayoutDefinition) _1200521).LeftMargin = 135;
 				((LayoutDefinition) _1200521).ShowErrorsAfter = true;
@@ -166,7 +132,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				var _1200740 = this;
 				var _1200741 = new HorizontalLayoutDefinition();
 				((ElementDefinition) _1200741).VariableId = 120074;
-				((LayoutDefinition) _1200741).Controls = (new [] {_120076, _120080});
+				((LayoutDefinition) _1200741).Controls = (new ElementDefinition[] {_120076, _120080});
 				// The negative gap is kept as given. The layout code defines what it means.
 				_1200741.Gap = -1;
 				((LayoutDefinition) _1200741).LeftMargin = 1;
@@ -241,7 +207,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				var _1200900 = this;
 				var _1200901 = new HorizontalLayoutDefinition();
 				((ElementDefinition) _1200901).VariableId = 120090;
-				((LayoutDefinition) _1200901).Controls = (new [] {_120092, _120096});
+				((LayoutDefinition) _1200901).Controls = (new ElementDefinition[] {_120092, _120096});
 				_1200901.Gap = 1;
 				((LayoutDefinition) _1200901).LeftMargin = 1;
 				((LayoutDefinition) _1200901).ShowErrorsAfter = true;
@@ -249,7 +215,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				_1200900._120090 = _1200901;
 				var _1200720 = this;
 				var _1200721 = new VerticalLayoutDefinition();
-				((LayoutDefinition) _1200721).Controls = (new [] {_120074, _120084, _120088, _120090});
+				((LayoutDefinition) _1200721).Controls = (new ElementDefinition[] {_120074, _120084, _120088, _120090});
 				((ElementDefinition) _1200721).VariableId = 120072;
 				((LayoutDefinition) _1200721).LeftMargin = 1;
 				((LayoutDefinition) _1200721).ShowErrorsAfter = false;
@@ -416,7 +382,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// in _120152, so reassigning the local leaves that field unchanged. Fields must be
 				// read from the fields, never from this local, after this point.
 				_1201521 = new VerticalLayoutDefinition();
-				((LayoutDefinition) _1201521).Controls = (new [] {_120118, _120138, _120148, _120152});
+				((LayoutDefinition) _1201521).Controls = (new ElementDefinition[] {_120118, _120138, _120148, _120152});
 				((ControlDefinition) _1201521).ValueBinding = "SurvivalFunctionsEqualityHypothesisTest";
 				((ElementDefinition) _1201521).VariableId = 120116;
 				((LayoutDefinition) _1201521).LeftMargin = 135;
@@ -427,7 +393,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// The local is reused again. The previous layout already lives in _120116. This
 				// outer group holds the checkbox first and then its dependent options.
 				_1201521 = new VerticalLayoutDefinition();
-				((LayoutDefinition) _1201521).Controls = (new [] {_120112, _120116});
+				((LayoutDefinition) _1201521).Controls = (new ElementDefinition[] {_120112, _120116});
 				((ElementDefinition) _1201521).VariableId = 120110;
 				((LayoutDefinition) _1201521).LeftMargin = 0;
 				((LayoutDefinition) _1201521).ShowErrorsAfter = false;

@@ -6,13 +6,12 @@ using IxmeRa.Stdlib;
 using IxmeRa.Core;
 using IxmeRa.Analyses;
 using IxmeRa.UI.Windows;
-using IxmeRa.Addin;
 
 using IxmeRa.UI.Windows.XML.Elements;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-	public partial class Initialisation : IxmeRa.Addin.IInitialisation
+	public partial class Initialisation : IxmeRa.ExcelAddin.Addin.IInitialisation
 	{
 		#region Part10
 

@@ -69,14 +69,14 @@ namespace IxmeRa.ExcelAddin.Initialisation {
     /// and _120377, which are assigned before Part33.
     /// </summary>
     internal void Part33() {
-      this._120417 = new PropertyExpression(this._120337, this._120419);
+      this._120417 = new PropertyExpression(this._120337, _120419);
       this._120414 = new CheckBoxElement(this._120084, (Expression) null, (Expression) null, (MethodExpression) null, this._120417);
       this._120421 = new SeparatorElement(this._120088, (Expression) null);
-      this._120428 = new PropertyExpression(this._120337, this._120430);
+      this._120428 = new PropertyExpression(this._120337, _120430);
       this._120425 = new CheckBoxElement(this._120092, (Expression) null, (Expression) null, (MethodExpression) null, this._120428);
     }
     internal void Part34() {
-      this._120435 = new PropertyExpression(this._120337, this._120437);
+      this._120435 = new PropertyExpression(this._120337, _120437);
       // The same expression that backs the survival-table check box is passed again as the
       // dropdown's second argument. This ties the table dropdown to that check box's value.
       this._120432 = new DropdownElement(this._120096, this._120428, (Expression) null, this._120435, (Expression) null);
@@ -88,11 +88,11 @@ namespace IxmeRa.ExcelAddin.Initialisation {
       // A value expression holding null is the right-hand side of the Equal comparison built next.
       this._120449 = new ValueExpression((Expression) null, (System.Type) null);
       this._120446 = new BinaryOperatorExpression(this._120337, Expression.Operators.Equal, this._120315, this._120449);
-      this._120452 = new PropertyExpression(this._120337, this._120454);
+      this._120452 = new PropertyExpression(this._120337, _120454);
       // The test check box gets the comparison from _120446 in its second argument slot. That
       // comparison is true when _120315 evaluates equal to null.
       this._120443 = new CheckBoxElement(this._120112, this._120446, (Expression) null, (MethodExpression) null, this._120452);
-      this._120461 = new PropertyExpression(this._120452, this._120463);
+      this._120461 = new PropertyExpression(this._120452, _120463);
     }
     internal void Part36() {
       this._120458 = new DropdownElement(this._120118, (Expression) null, (Expression) null, this._120461, (Expression) null);
@@ -100,23 +100,23 @@ namespace IxmeRa.ExcelAddin.Initialisation {
       // is conditioned on the selected TestId being different from it.
       this._120471 = new ValueExpression((Expression) null, (object) SurvivalFunctionTask.TestIds.FlemingHarrington);
       this._120468 = new BinaryOperatorExpression(this._120452, Expression.Operators.NotEqual, this._120461, this._120471);
-      this._120476 = new PropertyExpression(this._120452, this._120478);
+      this._120476 = new PropertyExpression(this._120452, _120478);
       this._120473 = new EditNumericElement(this._120140, (Expression) null, (Expression) null, this._120476, (Expression) null);
     }
     internal void Part37() {
-      this._120483 = new PropertyExpression(this._120452, this._120485);
+      this._120483 = new PropertyExpression(this._120452, _120485);
       this._120480 = new EditNumericElement(this._120144, (Expression) null, (Expression) null, this._120483, (Expression) null);
       // The row's condition comes from _120468, so both numeric inputs share one condition and are
       // not conditioned one by one.
       this._120465 = new HorizontalLayoutElement(this._120138, this._120468, (Expression) null, this._120452) { _ChildElements = new Element[]{this._120473, this._120480} };
-      this._120490 = new PropertyExpression(this._120452, this._120492);
-      this._120495 = new PropertyExpression(this._120452, this._120497);
+      this._120490 = new PropertyExpression(this._120452, _120492);
+      this._120495 = new PropertyExpression(this._120452, _120497);
     }
     internal void Part38() {
       // The hypotheses dropdown binds its value to Hypotheses and gets the item source from
       // HypothesesList. Both read from the same test task.
       this._120487 = new DropdownElement(this._120148, (Expression) null, (Expression) null, this._120490, this._120495);
-      this._120504 = new PropertyExpression(this._120452, this._120506);
+      this._120504 = new PropertyExpression(this._120452, _120506);
       this._120501 = new EditNumericElement(this._120154, (Expression) null, (Expression) null, this._120504, (Expression) null);
       this._120499 = new VerticalLayoutElement(this._120152, (Expression) null, (Expression) null, this._120452) { _ChildElements = new Element[]{this._120501} };
       this._120456 = new VerticalLayoutElement(this._120116, (Expression) null, (Expression) null, this._120452) { _ChildElements = new Element[]{this._120458, this._120465, this._120487, this._120499} };
@@ -124,25 +124,25 @@ namespace IxmeRa.ExcelAddin.Initialisation {
     internal void Part39() {
       this._120441 = new VerticalLayoutElement(this._120110, (Expression) null, (Expression) null, this._120337) { _ChildElements = new Element[]{this._120443, this._120456} };
       this._120508 = new SeparatorElement(this._120158, (Expression) null);
-      this._120515 = new PropertyExpression(this._120383, this._120517);
+      this._120515 = new PropertyExpression(this._120383, _120517);
       this._120512 = new DropdownElement(this._120162, (Expression) null, (Expression) null, this._120515, (Expression) null);
       // This numeric input reuses _120380, which was built outside these Parts, rather than a
       // fresh property expression.
       this._120523 = new EditNumericElement(this._120178, (Expression) null, (Expression) null, this._120380, (Expression) null);
     }
     internal void Part40() {
-      this._120528 = new PropertyExpression(this._120383, this._120530);
+      this._120528 = new PropertyExpression(this._120383, _120530);
       // The computation-method dropdown is conditioned on _120377, which was built before Part33.
       this._120525 = new DropdownElement(this._120182, this._120377, (Expression) null, this._120528, (Expression) null);
       this._120521 = new HorizontalLayoutElement(this._120176, (Expression) null, (Expression) null, this._120383) { _ChildElements = new Element[]{this._120523, this._120525} };
-      this._120535 = new PropertyExpression(this._120383, this._120537);
+      this._120535 = new PropertyExpression(this._120383, _120537);
       this._120532 = new CheckBoxElement(this._120198, (Expression) null, (Expression) null, (MethodExpression) null, this._120535);
     }
     internal void Part41() {
       this._120519 = new VerticalLayoutElement(this._120174, (Expression) null, (Expression) null, this._120383) { _ChildElements = new Element[]{this._120521, this._120532} };
       this._120510 = new VerticalLayoutElement(this._120160, (Expression) null, (Expression) null, this._120383) { _ChildElements = new Element[]{this._120512, this._120519} };
       this._120539 = new SeparatorElement(this._120202, (Expression) null);
-      this._120546 = new PropertyExpression(this._120337, this._120548);
+      this._120546 = new PropertyExpression(this._120337, _120548);
       this._120543 = new CheckBoxElement(this._120206, (Expression) null, (Expression) null, (MethodExpression) null, this._120546);
     }
     internal void Part42() {
@@ -152,7 +152,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
       this._120553 = new BinaryOperatorExpression(this._120337, Expression.Operators.Equal, this._120546, this._120556);
       // The plot Type handle is shared. It was resolved on the plot-task type and is reused here
       // for the transformed plot.
-      this._120559 = new PropertyExpression(this._120546, this._120517);
+      this._120559 = new PropertyExpression(this._120546, _120517);
       this._120550 = new DropdownElement(this._120210, this._120553, (Expression) null, this._120559, (Expression) null);
       this._120541 = new HorizontalLayoutElement(this._120204, (Expression) null, (Expression) null, this._120337) { _ChildElements = new Element[]{this._120543, this._120550} };
     }

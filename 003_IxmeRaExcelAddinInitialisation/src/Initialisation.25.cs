@@ -4,11 +4,8 @@ using IxmeRa;
 using IxmeRa.Services;
 using IxmeRa.UI.Windows;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.AnalysisParameters;
 using ReportDefinition = IxmeRa.Analyses.ReportDefinition;
-using IxmeRa.ExcelAddin.Addin;
-using WizardFactory = IxmeRa.Analyses.WizardFactory;
-using VisibilityComparer = IxmeRa.Analyses.VisibilityComparer;
+using static IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,5 +1,5 @@
-using IxmeRa.Addin;
-using IxmeRa.Analyses.ReportDefinition;
+using static IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.Analyses.ReportDefinition;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,6 +1,6 @@
-using Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.ReportDefinition;
+using static IxmeRa.Analyses.ReportDefinition;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,6 +1,6 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-    using Addin;
+    using static Addin;
     using Stdlib;
     
     public partial class Initialisation :IInitialisation

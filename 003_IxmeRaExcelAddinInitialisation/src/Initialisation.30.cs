@@ -509,7 +509,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50920;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50922;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50924;
-            internal IxmeRa.Analyses.ReportDefinition.Table _50918;
+            internal IxmeRa.Analyses.ReportDefinition.Block _50918;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50928;
             internal IxmeRa.Analyses.ReportDefinition.Table _50926;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50932;
@@ -524,7 +524,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal IxmeRa.Analyses.ReportDefinition.Table.Note _50954;
             internal IxmeRa.Analyses.ReportDefinition.Table.Note _50956;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50950;
-            internal IxmeRa.Analyses.ReportDefinition.Table _50936;
+            internal IxmeRa.Analyses.ReportDefinition.Block _50936;
             internal IxmeRa.Analyses.ReportDefinition.Crosstab.CrosstabCell _50962;
             internal IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension _50964;
             internal IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension _50966;
@@ -536,7 +536,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis _50980;
             internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot _50974;
             internal IxmeRa.Analyses.ReportDefinition.Chart.ChartCell _50972;
-            internal IxmeRa.Analyses.ReportDefinition.Chart _50970;
+            internal IxmeRa.Analyses.ReportDefinition.Block _50970;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50984;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50986;
             internal IxmeRa.Analyses.ReportDefinition.Table.Column _50988;

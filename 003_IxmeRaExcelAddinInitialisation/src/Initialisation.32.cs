@@ -4,7 +4,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
     using static IxmeRa.Analyses.ReportDefinition.Table;
     using static IxmeRa.Analyses.ReportDefinition.Chart;
     using IxmeRa.Statistics;
-    using IxmeRa.Analyses.ReportDefinition;
+    using static IxmeRa.Analyses.ReportDefinition;
 
     public partial class Initialisation : Addin.IInitialisation {
 

@@ -1,9 +1,7 @@
 using System;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.ExcelAddin.Initialisation.UiModel;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.UI.Windows;
 using IxmeRa.Services;
-using IxmeRa.Services.Common;
 using System.IO.Compression;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -1,15 +1,10 @@
-using IxmeRa.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 namespace IxmeRa.ExcelAddin.Initialisation
 {
     public partial class Initialisation : IInitialisation
     {
         sealed partial class FitModelAnalysisControllerReportBuilder
         {
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50862;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50856;
-            IxmeRa.Analyses.ReportDefinition.Table _50836;
-            IxmeRa.Analyses.ReportDefinition.Section _50834;
-            IxmeRa.Analyses.ReportDefinition.Section _50832;
             /// <summary>
             /// Each PartNN method only fills fields, and later parts read them into arrays. An
             /// array initializer copies the field's reference at the moment it runs, so the parts
@@ -47,11 +42,6 @@ _50832 = new IxmeRa.Analyses.ReportDefinition.Section ( ) {
 All = new [ ] { _50834 } ,
 Label = "Effect of Model" ,
 Value = "ModelEffect" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50870;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50872;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50874;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50876;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50878;
             /// <summary>
             /// These are the per-term columns for the logistic "Effect of Terms" table. Part87 and
             /// Part88 put them into a table and sections, so this part must run before both.
@@ -80,11 +70,6 @@ Label = "Wald X²\\nstatistic" ,
 Value = "Test.X2" ,
 Visible = "TestId==WaldX2" ,
 Format = "DP2" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50882;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50884;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50886;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50880;
-            IxmeRa.Analyses.ReportDefinition.Table _50868;
             /// <summary>
             /// Part87 completes the logistic Terms table. It relies on _50870 to _50878 from Part86
             /// already being set.
@@ -111,11 +96,6 @@ SelectorAppliesWhen = "!Test.p.IsNaN and SignificanceLevel.IsSpecified" } ;
 _50868 = new IxmeRa.Analyses.ReportDefinition.Table ( ) {
 Columns = new [ ] { _50870 , _50872 , _50874 , _50876 , _50878 , _50880 } ,
 Value = "Terms" } ; }
-            IxmeRa.Analyses.ReportDefinition.Section _50866;
-            IxmeRa.Analyses.ReportDefinition.Section _50864;
-            IxmeRa.Analyses.ReportDefinition.Section _50690;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50894;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50896;
             /// <summary>
             /// Part88 closes the logistic report and starts the proportional hazards summary. The
             /// proportional hazards columns here are used by Part89.
@@ -143,11 +123,6 @@ _50896 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
 Label = "Event occured" ,
 Value = "NEvent" ,
 Visible = "Censor!=null" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50898;
-            IxmeRa.Analyses.ReportDefinition.Table _50892;
-            IxmeRa.Analyses.ReportDefinition.Table.Row _50902;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50904;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50906;
             /// <summary>
             /// Part89 builds the counts table that is shown together with the per-variable
             /// descriptives. Part90 then begins the descriptives table itself.
@@ -176,11 +151,6 @@ _50906 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
 Label = "Mean" ,
 Value = "Summary.Mean" ,
 Format = "VariablePlus1DP" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50908;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50910;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50912;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50914;
-            IxmeRa.Analyses.ReportDefinition.Table _50900;
             /// <summary>
             /// Minimum and Maximum use the variable's own format. Mean, SD and Median use one extra
             /// decimal place, because they can carry more precision than the raw data.
@@ -208,11 +178,6 @@ _50900 = new IxmeRa.Analyses.ReportDefinition.Table ( ) {
 Rows = new [ ] { _50902 } ,
 Columns = new [ ] { _50904 , _50906 , _50908 , _50910 , _50912 , _50914 } ,
 Value = "Fit.ByVariable" } ; }
-            IxmeRa.Analyses.ReportDefinition.Section _50890;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50920;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50922;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50924;
-            IxmeRa.Analyses.ReportDefinition.Table _50918;
             /// <summary>
             /// Part91 builds two alternatives. One is a descriptives section when per-variable
             /// summaries exist. The other is a counts-only table, used when univariate descriptives
@@ -242,11 +207,6 @@ _50918 = new IxmeRa.Analyses.ReportDefinition.Table ( ) {
 Orientation = IxmeRa.Analyses.ReportDefinition.Table.Orientations.Vertical ,
 Columns = new [ ] { _50920 , _50922 , _50924 } ,
 Visible = "Fit != null and !Fit.ShowUnivariateDescriptives" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50928;
-            IxmeRa.Analyses.ReportDefinition.Table _50926;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50932;
-            IxmeRa.Analyses.ReportDefinition.Table _50930;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50938;
             internal void Part92()
 {
 // A span of 7 stretches the single equation cell across the width of the estimates table below,
@@ -271,11 +231,6 @@ Columns = new [ ] { _50932 } } ;
 _50938 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
 Label = "Parameter" ,
 Value = "Name" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50942;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50940;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50944;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50946;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50948;
             internal void Part93()
 {
 // In a proportional hazards fit the coefficient is the log of the hazard ratio. For example, β =
@@ -303,11 +258,6 @@ _50948 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
 Label = "Wald Z" ,
 Value = "Test.Z" ,
 Format = "DP2" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50952;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50954;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _50956;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50950;
-            IxmeRa.Analyses.ReportDefinition.Table _50936;
             /// <summary>
             /// Unlike the logistic tables, these notes and the selector read the level through
             /// HypothesisTest. They do so because the table context is ParameterEstimates, not a
@@ -335,11 +285,6 @@ _50936 = new IxmeRa.Analyses.ReportDefinition.Table ( ) {
 Columns = new [ ] { _50938 , _50940 , _50944 , _50946 , _50948 , _50950 } ,
 Value = "ParameterEstimates" ,
 Visible = "ShowParameterEstimates" } ; }
-            IxmeRa.Analyses.ReportDefinition.Crosstab.CrosstabCell _50962;
-            IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension _50964;
-            IxmeRa.Analyses.ReportDefinition.Crosstab.Dimension _50966;
-            IxmeRa.Analyses.ReportDefinition.Crosstab _50960;
-            IxmeRa.Analyses.ReportDefinition.Section _50958;
             internal void Part95()
 {
 _50962 = new IxmeRa.Analyses.ReportDefinition.Crosstab.CrosstabCell ( ) {
@@ -358,11 +303,6 @@ Columns = _50966 } ;
 _50958 = new IxmeRa.Analyses.ReportDefinition.Section ( ) {
 All = new [ ] { _50960 } ,
 Label = "Covariance of Estimates" } ; }
-            IxmeRa.Analyses.ReportDefinition.Section _50934;
-            IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis _50976;
-            IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis _50978;
-            IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot.Axis _50980;
-            IxmeRa.Analyses.ReportDefinition.Chart.ChartCell.ChartCellPlot _50974;
             /// <summary>
             /// Part96 wraps the estimates and the covariance into the FitEstimates section, then
             /// starts the survival plot's axes.
@@ -384,11 +324,6 @@ XAxis = _50976 ,
 YAxis = _50978 ,
 YAxisRight = _50980 ,
 Legend = IxmeRa.Analyses.ReportDefinition.Chart.ShowLegend.Bottom } ; }
-            IxmeRa.Analyses.ReportDefinition.Chart.ChartCell _50972;
-            IxmeRa.Analyses.ReportDefinition.Chart _50970;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50984;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50986;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50988;
             internal void Part97()
 {
 // The plot height is fixed at 300. Its data is taken from the "Plot" value of the
@@ -414,11 +349,6 @@ Label = "Survival probability" ,
 Value = "Baseline.S" ,
 Visible = "SurvivalFunctionPlot.Type==Baseline" ,
 Format = "SF4" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50990;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50992;
-            IxmeRa.Analyses.ReportDefinition.Table _50982;
-            IxmeRa.Analyses.ReportDefinition.Section _50968;
-            IxmeRa.Analyses.ReportDefinition.Section _50916;
             internal void Part98()
 {
 _50990 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
@@ -444,11 +374,6 @@ _50916 = new IxmeRa.Analyses.ReportDefinition.Section ( ) {
 All = new [ ] { _50918 , _50926 , _50930 , _50934 , _50968 } ,
 Label = "Fit Proportional Hazards" ,
 Value = "Fit" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _50998;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51000;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51002;
-            IxmeRa.Analyses.ReportDefinition.Table _50996;
-            IxmeRa.Analyses.ReportDefinition.Section _50994;
             internal void Part99()
 {
 // Merge combines adjacent identical names across the two spanned cells, so effects with several
@@ -475,11 +400,6 @@ _50994 = new IxmeRa.Analyses.ReportDefinition.Section ( ) {
 All = new [ ] { _50996 } ,
 Label = "Hazard ratios" ,
 Value = "HazardRatios" } ; }
-            IxmeRa.Analyses.ReportDefinition.AdditionalValue _51012;
-            IxmeRa.Analyses.ReportDefinition.Table.Row _51010;
-            IxmeRa.Analyses.ReportDefinition.Table.Row _51014;
-            IxmeRa.Analyses.ReportDefinition.Table.Row _51016;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51018;
             /// <summary>
             /// Part100 defines the proportional hazards model-effect rows. Part102 uses them.
             /// </summary>
@@ -503,11 +423,6 @@ Value = "ReducedModel" } ;
 _51018 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
 Label = "Source" ,
 Value = "RowLabel" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51020;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51022;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51024;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51026;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _51030;
             internal void Part101()
 {
 _51020 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
@@ -531,11 +446,6 @@ Visible = "TestId==WaldX2" ,
 Format = "DP2" } ;
 _51030 = new IxmeRa.Analyses.ReportDefinition.Table.Note ( ) {
 Text = "{Hypotheses.H0H1Interleaved}" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Note _51032;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _51034;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51028;
-            IxmeRa.Analyses.ReportDefinition.Table _51008;
-            IxmeRa.Analyses.ReportDefinition.Section _51006;
             internal void Part102()
 {
 _51032 = new IxmeRa.Analyses.ReportDefinition.Table.Note ( ) {
@@ -561,11 +471,6 @@ Value = "EffectOfModel" } ;
 _51006 = new IxmeRa.Analyses.ReportDefinition.Section ( ) {
 All = new [ ] { _51008 } ,
 Value = "HypothesisTest" } ; }
-            IxmeRa.Analyses.ReportDefinition.Section _51004;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51042;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51044;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51046;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51048;
             internal void Part103()
 {
 _51004 = new IxmeRa.Analyses.ReportDefinition.Section ( ) {
@@ -587,11 +492,6 @@ Label = "Likelihood ratio\\nX² statistic" ,
 Value = "Test.X2" ,
 Visible = "TestId==LikelihoodRatioX2" ,
 Format = "DP2" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51050;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _51054;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _51056;
-            IxmeRa.Analyses.ReportDefinition.Table.Note _51058;
-            IxmeRa.Analyses.ReportDefinition.Table.Column _51052;
             internal void Part104()
 {
 _51050 = new IxmeRa.Analyses.ReportDefinition.Table.Column ( ) {
@@ -614,11 +514,6 @@ Notes = new [ ] { _51054 , _51056 , _51058 } ,
 StylesMapName = "Significance" ,
 Selector = "IsSignificant" ,
 SelectorAppliesWhen = "!Test.p.IsNaN and SignificanceLevel.IsSpecified" } ; }
-            IxmeRa.Analyses.ReportDefinition.Table _51040;
-            IxmeRa.Analyses.ReportDefinition.Section _51038;
-            IxmeRa.Analyses.ReportDefinition.Section _51036;
-            IxmeRa.Analyses.ReportDefinition.Section _50888;
-            IxmeRa.Analyses.ReportDefinition _50000;
             /// <summary>
             /// This is the final assembly. It must run after every earlier part, because it links
             /// the three top-level sections into the report.

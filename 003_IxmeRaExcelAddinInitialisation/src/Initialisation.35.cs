@@ -1,5 +1,5 @@
 using IxmeRa.Analyses;
-using Addin = IxmeRa.ExcelAddin;
+using Addin = IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation {
 

@@ -1,5 +1,5 @@
-using IxmeRa.Analyses.ReportDefinition;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.Analyses.ReportDefinition;
+using static IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

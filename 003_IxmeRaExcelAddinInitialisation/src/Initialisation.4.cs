@@ -5,49 +5,27 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using System;
     using System.Reflection;
     using IxmeRa.ExcelAddin;
-    using IxmeRa.ExcelAddin.Analysis;
     using IxmeRa.ExcelAddin.Excel;
     using IxmeRa.ExcelAddin.Excel.Ribbon;
     using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
-    using IxmeRa.ExcelAddin.Excel.Ribbon.MultipleSelectedColumns;
-    using IxmeRa.ExcelAddin.Options;
-    using IxmeRa.ExcelAddin.Options.UI;
-    using IxmeRa.Statistics.Distributions;
-	using IxmeRa.UI.Windows.OptionsPageElements;
     using IxmeRa.Stdlib;
     using IxmeRa.Core;
     using IxmeRa.Statistics;
 	using IxmeRa.Statistics.Diagnostic;
-	using IxmeRa.Statistics.Diagnostic.DNorm;
-	using IxmeRa.Statistics.Diagnostic.DelongDelongClarkePearson;
-	using IxmeRa.Statistics.Diagnostic.MRMC;
+	using static IxmeRa.Statistics.Diagnostic.DelongDelongClarkePearson;
 	using IxmeRa.Analyses;
-	using IxmeRa.Analyses.EMA.Linearity.MultipleRegressionAnalysis;
-	using IxmeRa.Analyses.EMA.Linearity.OrdinaryLinearRegressionAnalysis;
 
-	using IxmeRa.Statistics.FitModel.LinearFit;
-	using IxmeRa.Statistics.FitModel.FitDifference;
-	using IxmeRa.Statistics.FitModel.FitSimilarity;
-	using IxmeRa.Statistics.FitModel.LogisticFit;
-	using IxmeRa.Statistics.FitModel.MultipleRegression;
-	using IxmeRa.Statistics.FitModel.PolynomialFit;
-	using IxmeRa.Statistics.ProcessControl.ProcessCapabilityIndices;
-	using IxmeRa.Statistics.ProcessControl.StatisticalControl;
-	using IxmeRa.Statistics.ProcessControl.StatisticalProcessCapability;
+	using static IxmeRa.Statistics.FitModel.LinearFit;
+	using static IxmeRa.Statistics.FitModel.FitDifference;
+	using static IxmeRa.Statistics.FitModel.LogisticFit;
+	using static IxmeRa.Statistics.ProcessControl.ProcessCapabilityIndices;
 	using IxmeRa.Statistics.RelatedSamples;
-	using IxmeRa.Statistics.RelatedSamples.BlandAltmanLoAEstimator;
-	using IxmeRa.Statistics.SamplingStatistics;
+	using static IxmeRa.Statistics.RelatedSamples.BlandAltmanLoAEstimator;
 	using IxmeRa.Statistics.Survival;
-	using IxmeRa.Statistics.Survival.KaplanMeierFn;
-	using IxmeRa.Statistics.Survival.ProportionalHazardFit;
-	using IxmeRa.Statistics.Survival.SurvivalFn;
-	using IxmeRa.UI.Windows.Spreadsheet;
-	using IxmeRa.UI.Windows.UserDialog;
-	using IxmeRa.UI.Windows.OptionsPageElements.ColorScaleElement;
+	using static IxmeRa.Statistics.Survival.ProportionalHazardFit;
+	using static IxmeRa.Statistics.Survival.SurvivalFn;
 
 
-    using IxmeRa.Stdlib.Globalization;
-    using IxmeRa.Stdlib.TaskFactory;
     using IxmeRa.Stdlib.UI;
 
     using IxmeRa.UI.Windows;
@@ -74,7 +52,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			// Statistics keys start below the Statistics namespace, for example "Diagnostic." or
 			// "Survival.", rather than using the full namespace.
 			TypeLookup.AddType("Diagnostic.PredictiveValueEstimatorLogitWald", typeof(PredictiveValueEstimatorLogitWald));
-			TypeLookup.AddType("RelatedSamples.BlandAltmanLoAEstimator.LoAEstimator", typeof(LoAEstimator));
+			TypeLookup.AddType("RelatedSamples.BlandAltmanLoAEstimator.LoAEstimator", typeof(BlandAltmanLoAEstimator.LoAEstimator));
 			TypeLookup.AddType("ProcessControl.ProcessCapabilityIndices.CapabilityIndex", typeof(CapabilityIndex));
 			TypeLookup.AddType("Survival.SurvivalFn.QuantileEstimator", typeof(QuantileEstimator));
 			TypeLookup.AddType("Survival.SurvivalFn.MeanEstimator", typeof(MeanEstimator));
@@ -84,8 +62,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		{
 			TypeLookup.AddType("Survival.ProportionalHazardFit.HazardRatioEstimator", typeof(HazardRatioEstimator));
 			TypeLookup.AddType("FitModel.LinearFit.DurbinWatsonTest", typeof(DurbinWatsonTest));
-			TypeLookup.AddType("FitModel.FitDifference.MeanDifferenceEstimator", typeof(MeanDifferenceEstimator));
-			TypeLookup.AddType("FitModel.LogisticFit.OddsRatioEstimator", typeof(OddsRatioEstimator));
+			TypeLookup.AddType("FitModel.FitDifference.MeanDifferenceEstimator", typeof(IxmeRa.Statistics.FitModel.FitDifference.MeanDifferenceEstimator));
+			TypeLookup.AddType("FitModel.LogisticFit.OddsRatioEstimator", typeof(IxmeRa.Statistics.FitModel.LogisticFit.OddsRatioEstimator));
 			TypeLookup.AddType("Diagnostic.DelongDelongClarkePearson.AUCEstimator", typeof(AUCEstimator));
 		}
 

@@ -1,4 +1,4 @@
-using IxmeRa.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses;
 
 namespace IxmeRa.ExcelAddin.Initialisation

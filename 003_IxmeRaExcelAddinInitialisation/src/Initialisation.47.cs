@@ -1,5 +1,5 @@
 using IxmeRa.Analyses;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using AdditionalValue = IxmeRa.Analyses.ReportDefinition.AdditionalValue;
 using Block = IxmeRa.Analyses.ReportDefinition.Block;
 using Chart = IxmeRa.Analyses.ReportDefinition.Chart;

@@ -1,13 +1,8 @@
-using IxmeRa.Analyses.Base;
-using IxmeRa.Analyses.Binding;
-using IxmeRa.Analyses.Controllers;
 
 
-using IxmeRa.Interfaces;
-using IxmeRa.Localisation;
 
 using IxmeRa.Analyses;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

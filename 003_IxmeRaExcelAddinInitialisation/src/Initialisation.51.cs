@@ -1,6 +1,6 @@
 #pragma warning disable 109
 
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 using IxmeRa.Stdlib;
 using RibbonBox = IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonBox;
 using RibbonButton = IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonButton;

@@ -1,6 +1,6 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -398,7 +398,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonDefinition.RibbonGallery gallery = new RibbonDefinition.RibbonGallery();
                 // The gallery uses the existing _698 array as its items rather than a copy, so it
                 // must be set before this line.
-                RibbonDefinition.RibbonControl[] ribbonControlArray1 = this._698;
+                RibbonDefinition.RibbonGallery.RibbonGalleryItems ribbonControlArray1 = this._698;
                 gallery.Items = ribbonControlArray1;
                 // Commands hold the extra entries shown apart from the gallery items; here the
                 // only one is the "More..." button made above.
@@ -492,7 +492,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 Initialisation.RibbonBuilder ribbonBuilder = this;
                 RibbonDefinition.RibbonGallery gallery = new RibbonDefinition.RibbonGallery();
                 // Reads _800 and _810, which have to be assigned before this part runs.
-                RibbonDefinition.RibbonControl[] ribbonControlArray1 = this._800;
+                RibbonDefinition.RibbonGallery.RibbonGalleryItems ribbonControlArray1 = this._800;
                 gallery.Items = ribbonControlArray1;
                 RibbonDefinition.RibbonControl[] ribbonControlArray2 = new RibbonDefinition.RibbonControl[1];
                 ribbonControlArray2[0] = this._810;

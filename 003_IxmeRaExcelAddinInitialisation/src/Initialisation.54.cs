@@ -1,7 +1,7 @@
 using System;
 using IxmeRa.Analyses.Distribution.Tasks.Categorical;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.ExcelAddin.Initialisation {

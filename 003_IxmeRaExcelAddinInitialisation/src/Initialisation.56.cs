@@ -1,11 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 using IxmeRa.Stdlib;
 using IxmeRa.Core;
-using IxmeRa.Log;
-using IxmeRa.Resources;
 using IxmeRa.Services;
 using IxmeRa.UI;
 using IxmeRa.Analyses;

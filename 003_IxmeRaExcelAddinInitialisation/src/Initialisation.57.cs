@@ -8,7 +8,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
   using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
   using IxmeRa.Stdlib;
 
-  using Addin;
+  using static Addin;
 
   public partial class Initialisation : IInitialisation
   {

@@ -1,7 +1,7 @@
 using IxmeRa.Analyses.CompareGroups;
 using IxmeRa.Analyses.ComparePairs.Tasks.Categorical;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

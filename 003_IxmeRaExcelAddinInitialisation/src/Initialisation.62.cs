@@ -1,17 +1,9 @@
 using System;
-using IxmeRa.Worksheets;
-using IxmeRa.WorksheetModels;
 using IxmeRa.Stdlib;
-using IxmeRa.Services.ServicePattern;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
-using IxmeRa.Core.Localization;
-using IxmeRa.Core.Common;
-using IxmeRa.Services.Commands;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.ExcelAddin.Providers;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.ExcelAddin.Excel;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
-using IxmeRa.Interface;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -2,15 +2,9 @@ using System;
 using System.Linq;
 
 using IxmeRa.ExcelAddin.Excel;
-using IxmeRa.ExcelAddin.Excel.Registry;
-using IxmeRa.Core.Runtime.Services;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using IxmeRa.Stdlib;
-using IxmeRa.ExcelAddin.Services;
-using IxmeRa.UI.Dialogs;
-using IxmeRa.Services.Messaging;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
-using IxmeRa.ExcelAddin.Ribbon;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 
 using Analyses = IxmeRa.Analyses;
 

@@ -1,6 +1,6 @@
 #region
 
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 
 #endregion
 

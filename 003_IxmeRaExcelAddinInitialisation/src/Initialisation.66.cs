@@ -1,14 +1,9 @@
 using System;
 
-using IxmeRa.ExcelAddin.Support;
 using IxmeRa.Analyses;
 using IxmeRa.Analyses.Correlation.Tasks.Quantitative;
-using IxmeRa.ExcelAddin.Ribbon;
-using IxmeRa.ExcelAddin.Static;
 using IxmeRa.Stdlib;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
-using IxmeRa.Analyses.Support.Tasks.Quantitative;
-using IxmeRa.Analyses.Base;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 using System.Drawing;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -1,21 +1,12 @@
 using System;
-using IxmeRa.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.Core;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
-using IxmeRa.Excel;
-using IxmeRa.Excel.Ribbon;
 using IxmeRa.Statistics;
 using IxmeRa.Analyses;
 
 using IxmeRa.Analyses.Correlation;
-using IxmeRa.Analyses.ProcessCapability;
-using IxmeRa.Analyses.Regression;
-using IxmeRa.Analyses.Anova;
-using IxmeRa.Analyses.FourFoldTable;
-using IxmeRa.Analyses.Pca;
-using IxmeRa.Analyses.Pca.Predictivity;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -8,29 +8,16 @@ using OfficeX = Microsoft.Office.Core;
 using IxmeRa.Stdlib;
 using IxmeRa.Core;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.FrequencyTable;
-using IxmeRa.Analyses.FrequencyTable.Backend;
-using IxmeRa.Analyses.FrequencyTable.LinkedData;
 
 using UI = IxmeRa.UI.Windows;
 using Excel = IxmeRa.ExcelAddin.Excel;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
-using IxmeRa.Analyses.ScatterPlot;
 using IxmeRa.Analyses.FitModel;
-using IxmeRa.Analyses.FitModel.Target;
-using IxmeRa.Analyses.FitModel.LinkedData;
 
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses.MethodComparison;
-using IxmeRa.Analyses.Report;
-using IxmeRa.Analyses.HotelingsT2;
-using IxmeRa.Analyses.FiveSigmaTest;
-using IxmeRa.Analyses.LevelsComparison;
 
 using RibbonDefinition = IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
-using IxmeRa.Analyses.Anova;
-using IxmeRa.Analyses.Reliability.TARE;
-using RAC = IxmeRa.Analyses.Cards.RAC;
 using System.Windows.Forms;
 
 #endregion

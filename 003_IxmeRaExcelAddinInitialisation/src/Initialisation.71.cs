@@ -1,10 +1,9 @@
 using System;
-using IxmeRa.Analyses.LinearRegression;
 using IxmeRa.Stdlib;
 using IxmeRa.ExcelAddin.Excel;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
-using IxmeRa.ExcelAddin.Addin;
-using IxmeRa.UI.Windows.DataGridView;
+using IxmeRa.ExcelAddin.Excel.Ribbon;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -184,7 +184,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonDefinition.RibbonInteractiveControl predictMenuControl = predictMenu;
 				predictMenuControl.Label = "Predict";
 				predictMenuControl.SuperTip = this.predictMenuTip;
-				this.predictMenu = predictMenu;
+				this._3980 = predictMenu;
 				RibbonTrace.At(1993);
 				this.findOptimalThresholdTip = new FormattedStringDefinition
 				{
@@ -208,7 +208,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				thresholdBox.Layout = RibbonDefinition.RibbonBox.Layouts.LargeButton;
 				thresholdBox.Items = new RibbonDefinition.RibbonControl[]
 				{
-					this.predictMenu,
+					this._3980,
 					this.findOptimalThresholdButton
 				};
 				this.decisionThresholdBox = thresholdBox;
@@ -222,7 +222,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			internal void Part399()
 			{
 				RibbonTrace.At(1996);
-				this.tasksSeparator = new RibbonDefinition.RibbonSeparator();
+				this._4000 = new RibbonDefinition.RibbonSeparator();
 				RibbonTrace.At(1997);
 				// The casts select which base member Action and Label belong to. The toggle's
 				// Action is on RibbonStateButton.
@@ -268,7 +268,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonDefinition.RibbonInteractiveControl resetControl = resetButton;
 				resetControl.Label = "Reset";
 				resetControl.SuperTip = this.resetTasksTip;
-				this.resetTasksButton = resetButton;
+				this._4016 = resetButton;
 				RibbonTrace.At(2004);
 				this.tasksMenuTip = new FormattedStringDefinition
 				{
@@ -285,13 +285,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					this.removeComparisonTaskButton,
 					this.removeDecisionTaskButton,
 					this.tasksMenuSeparator,
-					this.resetTasksButton
+					this._4016
 				};
 				RibbonDefinition.RibbonInteractiveControl tasksMenuControl = tasksMenu;
 				tasksMenuControl.Label = "Tasks";
 				tasksMenuControl.SuperTip = this.tasksMenuTip;
 				tasksMenuControl.Image = "Tasks";
-				this.tasksMenu = tasksMenu;
+				this._4004 = tasksMenu;
 			}
 			/// <summary>
 			/// Puts together the whole Diagnostic Accuracy group. It depends on every box and
@@ -306,9 +306,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				tasksBox.Layout = RibbonDefinition.RibbonBox.Layouts.LargeButton;
 				tasksBox.Items = new RibbonDefinition.RibbonControl[]
 				{
-					this.tasksMenu
+					this._4004
 				};
-				this.tasksBox = tasksBox;
+				this._4002 = tasksBox;
 				RibbonTrace.At(2007);
 				RibbonDefinition.RibbonGroup group = new RibbonDefinition.RibbonGroup();
 				group.AutoScale = true;
@@ -325,8 +325,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					this.decisionSeparator,
 					this.decisionPlotBox,
 					this.decisionThresholdBox,
-					this.tasksSeparator,
-					this.tasksBox
+					this._4000,
+					this._4002
 				};
 				RibbonDefinition.RibbonInteractiveControl groupControl = group;
 				groupControl.Label = "Diagnostic Accuracy";

@@ -1,5 +1,5 @@
 using System;
-using Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses.ReferenceInterval;
 using IxmeRa.Analyses.SurvivalReliability;
 

@@ -1,22 +1,10 @@
 using IxmeRa.Analyses.Distribution;
-using IxmeRa.Analyses.Distribution.Controllers;
 using IxmeRa.Analyses.Distribution.Tasks.Categorical;
 using IxmeRa.Analyses.Distribution.Tasks.Quantitative;
-using IxmeRa.Analyses.Distribution.Tasks.Quantitative.Questionnaire;
-using IxmeRa.ExcelAddin.Extensibility;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
-using IxmeRa.ExcelAddin.Excel.Tasks;
-using IxmeRa.ExcelAddin.Excel.Windows;
-using IxmeRa.ExcelAddin.Resources;
 using IxmeRa.Services;
-using IxmeRa.Services.BinningStrategies;
-using IxmeRa.Services.BoundsStrategies;
-using IxmeRa.Services.PrecisionStrategies;
-using IxmeRa.Services.Repositories;
 using IxmeRa.Stdlib;
-using IxmeRa.UI.Windows.Controllers.Templates.PropertyGrids;
-using IxmeRa.UI.Windows.Extensibility;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

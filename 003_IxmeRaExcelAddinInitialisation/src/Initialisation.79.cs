@@ -6,6 +6,8 @@ using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
 using IxmeRa.Stdlib;
 using IxmeRa.Analyses.CompareGroups;
 using IxmeRa.Analyses.CompareGroups.Tasks.Categorical;
+using ProportionsTask = IxmeRa.Analyses.Distribution.Tasks.Categorical.ProportionsTask;
+using FrequenciesTask = IxmeRa.Analyses.CompareGroups.Tasks.Categorical.FrequenciesTask;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,5 +1,5 @@
 using IxmeRa.Analyses.ComparePairs;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
 using IxmeRa.Stdlib;
 

@@ -90,7 +90,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2635);
                 // _5710 is the action of button 265 in the next part, so this part must run before
                 // Part527.
-                this._5710 = new MethodExpression((Expression)this._5713, this._5715);
+                this._5710 = new MethodExpression((Expression)this._5713, _5715);
             }
 
             /// <summary>
@@ -118,7 +118,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2638);
                 this._5725 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2639);
-                this._5722 = new MethodExpression((Expression)this._5725, this._5727);
+                this._5722 = new MethodExpression((Expression)this._5725, _5727);
                 RibbonTrace.At(2640);
                 this._5719 = new RibbonButtonControl(this._2908, null, null, this._5722, null)
                 {
@@ -132,7 +132,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2641);
                 this._5735 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2642);
-                this._5732 = new MethodExpression((Expression)this._5735, this._5737);
+                this._5732 = new MethodExpression((Expression)this._5735, _5737);
                 RibbonTrace.At(2643);
                 this._5729 = new RibbonButtonControl(this._2912, null, null, this._5732, null)
                 {
@@ -142,7 +142,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2644);
                 this._5745 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2645);
-                this._5742 = new MethodExpression((Expression)this._5745, this._5747);
+                this._5742 = new MethodExpression((Expression)this._5745, _5747);
             }
 
             internal void Part529()
@@ -156,7 +156,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2647);
                 this._5755 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2648);
-                this._5752 = new MethodExpression((Expression)this._5755, this._5757);
+                this._5752 = new MethodExpression((Expression)this._5755, _5757);
                 RibbonTrace.At(2649);
                 this._5749 = new RibbonButtonControl(this._2920, null, null, this._5752, null)
                 {
@@ -173,7 +173,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             {
                 RibbonTrace.At(2651);
                 // This completes the value and method pair started at the end of Part529.
-                this._5762 = new MethodExpression((Expression)this._5765, this._5767);
+                this._5762 = new MethodExpression((Expression)this._5765, _5767);
                 RibbonTrace.At(2652);
                 this._5759 = new RibbonButtonControl(this._2924, null, null, this._5762, null)
                 {
@@ -183,7 +183,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2653);
                 this._5775 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2654);
-                this._5772 = new MethodExpression((Expression)this._5775, this._5777);
+                this._5772 = new MethodExpression((Expression)this._5775, _5777);
                 RibbonTrace.At(2655);
                 this._5769 = new RibbonButtonControl(this._2928, null, null, this._5772, null)
                 {
@@ -197,7 +197,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2656);
                 this._5785 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2657);
-                this._5782 = new MethodExpression((Expression)this._5785, this._5787);
+                this._5782 = new MethodExpression((Expression)this._5785, _5787);
                 RibbonTrace.At(2658);
                 this._5779 = new RibbonButtonControl(this._2932, null, null, this._5782, null)
                 {
@@ -208,7 +208,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 this._5795 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2660);
                 // _5792 is consumed by button 274 at the start of Part532.
-                this._5792 = new MethodExpression((Expression)this._5795, this._5797);
+                this._5792 = new MethodExpression((Expression)this._5795, _5797);
             }
 
             internal void Part532()
@@ -222,7 +222,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2662);
                 this._5805 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2663);
-                this._5802 = new MethodExpression((Expression)this._5805, this._5807);
+                this._5802 = new MethodExpression((Expression)this._5805, _5807);
                 RibbonTrace.At(2664);
                 this._5799 = new RibbonButtonControl(this._2940, null, null, this._5802, null)
                 {
@@ -237,7 +237,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part533()
             {
                 RibbonTrace.At(2666);
-                this._5812 = new MethodExpression((Expression)this._5815, this._5817);
+                this._5812 = new MethodExpression((Expression)this._5815, _5817);
                 RibbonTrace.At(2667);
                 this._5809 = new RibbonButtonControl(this._2944, null, null, this._5812, null)
                 {
@@ -247,7 +247,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2668);
                 this._5825 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2669);
-                this._5822 = new MethodExpression((Expression)this._5825, this._5827);
+                this._5822 = new MethodExpression((Expression)this._5825, _5827);
                 RibbonTrace.At(2670);
                 this._5819 = new RibbonButtonControl(this._2948, null, null, this._5822, null)
                 {
@@ -261,7 +261,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2671);
                 this._5835 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2672);
-                this._5832 = new MethodExpression((Expression)this._5835, this._5837);
+                this._5832 = new MethodExpression((Expression)this._5835, _5837);
                 RibbonTrace.At(2673);
                 this._5829 = new RibbonButtonControl(this._2952, null, null, this._5832, null)
                 {
@@ -282,7 +282,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part535()
             {
                 RibbonTrace.At(2676);
-                this._5844 = new MethodExpression((Expression)this._5847, this._5849);
+                this._5844 = new MethodExpression((Expression)this._5847, _5849);
                 RibbonTrace.At(2677);
                 this._5841 = new RibbonButtonControl(this._2958, null, null, this._5844, null)
                 {
@@ -292,7 +292,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2678);
                 this._5857 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2679);
-                this._5854 = new MethodExpression((Expression)this._5857, this._5859);
+                this._5854 = new MethodExpression((Expression)this._5857, _5859);
                 RibbonTrace.At(2680);
                 this._5851 = new RibbonButtonControl(this._2962, null, null, this._5854, null)
                 {
@@ -314,7 +314,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2682);
                 this._5869 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2683);
-                this._5866 = new MethodExpression((Expression)this._5869, this._5871);
+                this._5866 = new MethodExpression((Expression)this._5869, _5871);
                 RibbonTrace.At(2684);
                 this._5863 = new RibbonButtonControl(this._2968, null, null, this._5866, null)
                 {
@@ -334,7 +334,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2686);
                 this._5881 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2687);
-                this._5878 = new MethodExpression((Expression)this._5881, this._5883);
+                this._5878 = new MethodExpression((Expression)this._5881, _5883);
                 RibbonTrace.At(2688);
                 this._5875 = new RibbonButtonControl(this._2974, null, null, this._5878, null)
                 {
@@ -345,7 +345,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 this._5891 = new ValueExpression((Expression)null, typeof(FitModelAnalysisController));
                 RibbonTrace.At(2690);
                 // Button 286 uses _5888 in Part538, which is the last entry of menu 264.
-                this._5888 = new MethodExpression((Expression)this._5891, this._5893);
+                this._5888 = new MethodExpression((Expression)this._5891, _5893);
             }
 
             internal void Part538()
@@ -423,7 +423,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             {
                 RibbonTrace.At(2696);
                 // _5904 is the action of button 290 below.
-                this._5904 = new MethodExpression((Expression)this._5907, this._5909);
+                this._5904 = new MethodExpression((Expression)this._5907, _5909);
                 RibbonTrace.At(2697);
                 this._5901 = new RibbonButtonControl(this._2540, null, null, this._5904, null)
                 {
@@ -433,7 +433,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2698);
                 this._5917 = new ValueExpression((Expression)null, typeof(IxmeRa.Analyses.Correlation.CorrelationAnalysisController));
                 RibbonTrace.At(2699);
-                this._5914 = new MethodExpression((Expression)this._5917, this._5919);
+                this._5914 = new MethodExpression((Expression)this._5917, _5919);
                 RibbonTrace.At(2700);
                 this._5911 = new RibbonButtonControl(this._2544, null, null, this._5914, null)
                 {
@@ -449,7 +449,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2702);
                 // _5924 is not given to a button. Part541 passes it to gallery 292 as the
                 // gallery's own expression.
-                this._5924 = new MethodExpression((Expression)this._5927, this._5929);
+                this._5924 = new MethodExpression((Expression)this._5927, _5929);
                 RibbonTrace.At(2703);
                 // Items 298 to 300 carry no action of their own. They only become part of the
                 // gallery when gallery 292 lists them in Part541.
@@ -480,7 +480,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // This reuses method _5929, which is the same method that _5924 binds for the
                 // gallery. So the trailing button and the gallery selection resolve to the same
                 // controller method through separate value expressions.
-                this._5940 = new MethodExpression((Expression)this._5943, this._5929);
+                this._5940 = new MethodExpression((Expression)this._5943, _5929);
                 RibbonTrace.At(2708);
                 // The last constructor argument, DescriptivesTask.GalleryIds.QuantitativeDataSets,
                 // is extra data passed with the button. Button 305 passes the same value, so both
@@ -514,7 +514,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part542()
             {
                 RibbonTrace.At(2711);
-                this._5948 = new MethodExpression((Expression)this._5951, this._5953);
+                this._5948 = new MethodExpression((Expression)this._5951, _5953);
                 RibbonTrace.At(2712);
                 // Items 302 to 304 mirror items 298 to 300 of the first gallery. Here they are
                 // added to gallery 293.
@@ -544,7 +544,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2716);
                 // As with _5940, this binds _5929 again rather than _5953. Only the gallery itself
                 // uses _5953.
-                this._5964 = new MethodExpression((Expression)this._5967, this._5929);
+                this._5964 = new MethodExpression((Expression)this._5967, _5929);
                 RibbonTrace.At(2717);
                 this._5961 = new RibbonButtonControl(this._2586, null, null, this._5964, (object)DescriptivesTask.GalleryIds.QuantitativeDataSets)
                 {

@@ -5,12 +5,7 @@ using IxmeRa.Analyses.Correlation.Tasks.Quantitative;
 using IxmeRa.Analyses.ProcessControl;
 using IxmeRa.Analyses.ProcessControl.Tasks.Categorical;
 using IxmeRa.Analyses.ProcessControl.Tasks.Quantitative;
-using IxmeRa.Core.Analysis;
-using IxmeRa.Core.Analysis.Internal;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
-using IxmeRa.ExcelAddin.Transformation;
-using IxmeRa.Localisation;
-using IxmeRa.Modules.Analysis.Module;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.ExcelAddin.Initialisation {

@@ -1,4 +1,4 @@
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
 using IxmeRa.Stdlib;
 using IxmeRa.Analyses.Distribution;

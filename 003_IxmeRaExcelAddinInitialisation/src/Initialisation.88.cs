@@ -2,7 +2,6 @@ using System;
 using IxmeRa.ExcelAddin.Excel;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
-using IxmeRa.Statistics.Distributions;
 using IxmeRa.UI;
 using IxmeRa.Analyses.Distribution;
 using IxmeRa.Analyses.Distribution.Tasks.Categorical;

@@ -2,13 +2,9 @@ using System.Xml.XPath;
 using Analytics = IxmeRa.Analyses;
 using Stdlib = IxmeRa.Stdlib;
 using UI = IxmeRa.UI.Windows;
-using CheckBox = IxmeRa.UI.Windows.CheckBox;
-using TextBox = IxmeRa.UI.Windows.TextBox;
-using TabPage = IxmeRa.UI.Windows.TabPage;
 using Addin = IxmeRa.ExcelAddin;
 using Core = IxmeRa.Core;
 using Statistics = IxmeRa.Statistics;
-using Msg = IxmeRa.UI.Windows.Msg;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
@@ -20,7 +16,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
     /// so repeated calls never share controls. The same analysis and app instances are handed to
     /// the builder unchanged before any Part runs.
     /// </summary>
-    public UI.UIContainer GetUI(Analytics.ReferenceInterval.ReferenceIntervalAnalysisController.Analysis analysis, Addin.Addin app)
+    public IxmeRa.UI.Windows.UIContainer GetUI(Analytics.ReferenceInterval.ReferenceIntervalAnalysisController.Analysis analysis, ExcelAddin.Addin app)
     {
       // Both fields are assigned in the object initializer, before Part0 runs. Parts that read the
       // analysis or the app therefore see them already set.
@@ -164,7 +160,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
     /// Builds the survival/reliability dialog in the same way, with 44 steps, Part0 to Part43, run
     /// in order.
     /// </summary>
-    public UI.UIContainer GetUI(Analytics.SurvivalReliability.SurvivalReliabilityAnalysisController.Analysis analysis, Addin.Addin app)
+    public IxmeRa.UI.Windows.UIContainer GetUI(Analytics.SurvivalReliability.SurvivalReliabilityAnalysisController.Analysis analysis, ExcelAddin.Addin app)
     {
       var uiBuilder = new SurvivalReliabilityAnalysisControllerUIBuilder {
        analysis = analysis,

@@ -9,7 +9,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
     using IxmeRa.Analyses.Correlation;
     using IxmeRa.Analyses.Correlation.Tasks;
     using IxmeRa.Analyses.Correlation.Tasks.Quantitative;
-    using IxmeRa.ExcelAddin.Addin;
+    using static IxmeRa.ExcelAddin.Addin;
     using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
     using IxmeRa.Stdlib;
 

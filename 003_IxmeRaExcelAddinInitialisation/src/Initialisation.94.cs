@@ -52,7 +52,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3664);
-                this._8658 = new PropertyExpression(this._8522, this._8660);
+                this._8658 = new PropertyExpression(this._8522, _8660);
                 RibbonTrace.At(3665);
                 // Combined condition: _8559 and the property read from _8522 must both hold.
                 // Part733 and Part735 pass _8655 to buttons 831 and 836, so this method must run
@@ -65,7 +65,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3666);
                 // Each action is a MethodExpression on _8530. Every control here also sets
                 // Expression to _8530, so actions and conditions evaluate against the same object.
-                this._8663 = new MethodExpression(this._8530, this._8665);
+                this._8663 = new MethodExpression(this._8530, _8665);
                 RibbonTrace.At(3667);
                 // Button 831 uses the stricter _8655, while most buttons in this region use _8559
                 // alone.
@@ -85,7 +85,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3669);
-                this._8672 = new MethodExpression(this._8530, this._8674);
+                this._8672 = new MethodExpression(this._8530, _8674);
                 RibbonTrace.At(3670);
                 this._8669 = new RibbonButtonControl(this._3092, null, this._8559, this._8672, null)
                 {
@@ -101,7 +101,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // _8559.
                 this._8679 = new BinaryOperatorExpression(this._8530, Expression.Operators.And, this._8559, this._8556);
                 RibbonTrace.At(3672);
-                this._8682 = new MethodExpression(this._8530, this._8684);
+                this._8682 = new MethodExpression(this._8530, _8684);
                 RibbonTrace.At(3673);
                 // The third constructor argument is the enabled condition and the fourth is the
                 // action expression.
@@ -139,7 +139,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part735()
             {
                 RibbonTrace.At(3676);
-                this._8693 = new MethodExpression(this._8530, this._8695);
+                this._8693 = new MethodExpression(this._8530, _8695);
                 RibbonTrace.At(3677);
                 // Button 836 shares the _8655 condition with button 831.
                 this._8690 = new RibbonButtonControl(this._3104, null, this._8655, this._8693, null)
@@ -158,7 +158,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3679);
-                this._8702 = new MethodExpression(this._8530, this._8704);
+                this._8702 = new MethodExpression(this._8530, _8704);
                 RibbonTrace.At(3680);
                 this._8699 = new RibbonButtonControl(this._3110, null, this._8559, this._8702, null)
                 {
@@ -170,7 +170,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part736()
             {
                 RibbonTrace.At(3681);
-                this._8709 = new MethodExpression(this._8530, this._8711);
+                this._8709 = new MethodExpression(this._8530, _8711);
                 RibbonTrace.At(3682);
                 this._8706 = new RibbonButtonControl(this._3114, null, this._8559, this._8709, null)
                 {
@@ -202,7 +202,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
                 RibbonTrace.At(3685);
                 // This is built here because Part737 uses it for both the gallery and button 846.
-                this._8720 = new MethodExpression(this._8530, this._8722);
+                this._8720 = new MethodExpression(this._8530, _8722);
             }
 
             internal void Part737()
@@ -267,7 +267,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3692);
-                this._8737 = new MethodExpression(this._8530, this._8739);
+                this._8737 = new MethodExpression(this._8530, _8739);
                 RibbonTrace.At(3693);
                 this._8734 = new RibbonButtonControl(this._3146, null, this._8559, this._8737, null)
                 {
@@ -275,7 +275,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3694);
-                this._8744 = new MethodExpression(this._8530, this._8746);
+                this._8744 = new MethodExpression(this._8530, _8746);
                 RibbonTrace.At(3695);
                 this._8741 = new RibbonButtonControl(this._3150, null, this._8559, this._8744, null)
                 {
@@ -298,7 +298,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3697);
-                this._8753 = new MethodExpression(this._8530, this._8755);
+                this._8753 = new MethodExpression(this._8530, _8755);
                 RibbonTrace.At(3698);
                 this._8750 = new RibbonButtonControl(this._3156, null, this._8559, this._8753, null)
                 {
@@ -334,7 +334,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part740()
             {
                 RibbonTrace.At(3701);
-                this._8766 = new MethodExpression(this._8530, this._8768);
+                this._8766 = new MethodExpression(this._8530, _8768);
                 RibbonTrace.At(3702);
                 // Button 852 has no enabled condition of its own. It is reachable only through
                 // menu 851, which is gated by _8559.
@@ -344,9 +344,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3703);
-                this._8773 = new PropertyExpression(this._8522, this._8775);
+                this._8773 = new PropertyExpression(this._8522, _8775);
                 RibbonTrace.At(3704);
-                this._8778 = new MethodExpression(this._8530, this._8780);
+                this._8778 = new MethodExpression(this._8530, _8780);
                 RibbonTrace.At(3705);
                 // Unlike its sibling 852, button 853 is additionally gated by the property read
                 // through _8773.
@@ -396,7 +396,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3709);
                 // This property is read from _8530, whereas the other PropertyExpressions here
                 // read from _8522.
-                this._8797 = new PropertyExpression(this._8530, this._8799);
+                this._8797 = new PropertyExpression(this._8530, _8799);
                 RibbonTrace.At(3710);
                 // This is the right-hand side of the NotEqual test in Part742. It is compared
                 // against _8797 and not used anywhere else in this stretch.
@@ -412,7 +412,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // together.
                 this._8794 = new BinaryOperatorExpression(this._8530, Expression.Operators.NotEqual, this._8797, this._8802);
                 RibbonTrace.At(3712);
-                this._8808 = new PropertyExpression(this._8522, this._8810);
+                this._8808 = new PropertyExpression(this._8522, _8810);
                 RibbonTrace.At(3713);
                 // Not inverts the flag, so the buttons that use _8791 are disabled while this
                 // property is true.
@@ -422,7 +422,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // the constructor receives their current values.
                 this._8791 = new BinaryOperatorExpression(this._8530, Expression.Operators.And, this._8794, this._8805);
                 RibbonTrace.At(3715);
-                this._8813 = new MethodExpression(this._8530, this._8815);
+                this._8813 = new MethodExpression(this._8530, _8815);
             }
 
             internal void Part743()
@@ -434,7 +434,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3717);
-                this._8820 = new MethodExpression(this._8530, this._8822);
+                this._8820 = new MethodExpression(this._8530, _8822);
                 RibbonTrace.At(3718);
                 this._8817 = new RibbonButtonControl(this._3182, null, this._8791, this._8820, null)
                 {
@@ -450,7 +450,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3720);
-                this._8829 = new MethodExpression(this._8530, this._8831);
+                this._8829 = new MethodExpression(this._8530, _8831);
             }
 
             internal void Part744()
@@ -462,7 +462,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3722);
-                this._8836 = new MethodExpression(this._8530, this._8838);
+                this._8836 = new MethodExpression(this._8530, _8838);
                 RibbonTrace.At(3723);
                 // Buttons 859 to 862 differ only in their first argument, their action and their
                 // Id. The condition is the shared _8791.
@@ -472,7 +472,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3724);
-                this._8843 = new MethodExpression(this._8530, this._8845);
+                this._8843 = new MethodExpression(this._8530, _8845);
                 RibbonTrace.At(3725);
                 this._8840 = new RibbonButtonControl(this._3190, null, this._8791, this._8843, null)
                 {
@@ -484,7 +484,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part745()
             {
                 RibbonTrace.At(3726);
-                this._8850 = new MethodExpression(this._8530, this._8852);
+                this._8850 = new MethodExpression(this._8530, _8852);
                 RibbonTrace.At(3727);
                 this._8847 = new RibbonButtonControl(this._3192, null, this._8791, this._8850, null)
                 {
@@ -500,7 +500,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530
                 };
                 RibbonTrace.At(3729);
-                this._8859 = new MethodExpression(this._8530, this._8861);
+                this._8859 = new MethodExpression(this._8530, _8861);
                 RibbonTrace.At(3730);
                 this._8856 = new RibbonButtonControl(this._3196, null, this._8791, this._8859, null)
                 {

@@ -1,28 +1,10 @@
 using IxmeRa.ExcelAddin.Excel;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
 using IxmeRa.ExcelAddin.Excel.Ribbon.Controls;
-using IxmeRa.ExcelAddin.Excel.Task;
-using IxmeRa.Services.Reporting;
-using IxmeRa.Services.Reporting.Builders;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows;
-using IxmeRa.UI.Windows.Converters;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.Core.Model;
 using IxmeRa.Analyses.FitModel.Tasks;
-using IxmeRa.Analyses.ImportExport;
-using IxmeRa.Analyses.ImportExport.Excel;
-using IxmeRa.Analyses.ImportExport.Html;
-using IxmeRa.Analyses.ImportExport.Latex;
-using IxmeRa.Analyses.ImportExport.PowerPoint;
-using IxmeRa.Analyses.ImportExport.R;
-using IxmeRa.Analyses.ImportExport.Word;
-using IxmeRa.Analyses.Statistics.Descriptive.Univariate.Summarise;
-using IxmeRa.Stdlib.IO;
-using IxmeRa.Statistics.Power.Sampling;
-using IxmeRa.Statistics.Power.Sampling.Power;
-using IxmeRa.Statistics.Power.Sampling.SampleSize;
-using IxmeRa.UI.Windows.Dialogs;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -7,67 +7,6 @@ namespace IxmeRa.ExcelAddin.Initialisation
     {
         private sealed partial class CompareGroupsAnalysisControllerUIBuilder
         {
-            FixedPanelDefinition _20004;
-            HorizontalLayoutDefinition _20006;
-			ButtonDefinition _20008;
-			VariableDropdownDefinition _20010;
-			FormattedStringDefinition _20012;
-			VariableDropdownDefinition _20014;
-			FormattedStringDefinition _20016;
-			VariableDropdownDefinition _20018;
-			FormattedStringDefinition _20020;
-			VerticalLayoutDefinition _20022;
-			VariableDropdownDefinition _20024;
-			FormattedStringDefinition _20026;
-			HorizontalLeftRightAlignLayoutDefinition _20034;
-			CheckBoxDefinition _20036;
-			FormattedStringDefinition _20038;
-			HorizontalLayoutDefinition _20040;
-			ButtonDefinition _20042;
-			ColumnLayoutDefinition _20044;
-			ColumnLayoutDefinition.ColumnDefinition _20046;
-			ColumnLayoutDefinition.ColumnDefinition _20048;
-			ColumnLayoutDefinition.ColumnDefinition _20050;
-			CheckBoxDefinition _20052;
-			HorizontalLayoutDefinition _20054;
-			CheckBoxDefinition _20056;
-			EditNumericDefinition _20058;
-			FormattedStringDefinition _20060;
-			BreakDefinition _20062;
-			HorizontalLayoutDefinition _20064;
-			CheckBoxDefinition _20066;
-			DropdownDefinition _20068;
-			DropdownDefinition.Item _20070;
-			FormattedStringDefinition _20072;
-			DropdownDefinition.Item _20074;
-			FormattedStringDefinition _20076;
-			BreakDefinition _20078;
-			CheckBoxDefinition _20080;
-			CheckBoxDefinition _20082;
-			FormattedStringDefinition _20086;
-			CheckBoxDefinition _20084;
-			BreakDefinition _20088;
-			CheckBoxDefinition _20090;
-			FormattedStringDefinition _20092;
-			CheckBoxDefinition _20094;
-			FormattedStringDefinition _20096;
-			SeparatorDefinition _20098;
-			CheckBoxDefinition _20100;
-			FormattedStringDefinition _20102;
-			ColumnLayoutDefinition _20104;
-			ColumnLayoutDefinition.ColumnDefinition _20106;
-			ColumnLayoutDefinition.ColumnDefinition _20108;
-			ColumnLayoutDefinition.ColumnDefinition _20110;
-			CheckBoxDefinition _20112;
-			HorizontalLayoutDefinition _20114;
-			CheckBoxDefinition _20116;
-			EditNumericDefinition _20118;
-			FormattedStringDefinition _20120;
-			BreakDefinition _20122;
-			CheckBoxDefinition _20124;
-			CheckBoxDefinition _20126;
-			CheckBoxDefinition _20128;
-			BreakDefinition _20130;
 
 			/// <summary>
 			/// The Part methods must run in ascending order. Each container copies the current

@@ -1,4 +1,4 @@
-using IxmeRa.Analyses.Correlation.Tasks.Quantitative.DescriptivesTask;
+using static IxmeRa.Analyses.Correlation.Tasks.Quantitative.DescriptivesTask;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML.Elements;
 

@@ -6,18 +6,14 @@ namespace IxmeRa.ExcelAddin.Initialisation
 	using Stdlib;
 	using Statistics;
 	using Analyses;
-	using Analyses.UI;
-	using Analyses.Regression;
-	using Analyses.SingleVariable;
-	using Analyses.TwoSampleComparison;
 	using Analyses.Correlation;
-	using UI.Windows;
-	using UI.Windows.XML;
-	using UI.Windows.XML.Elements;
+	using IxmeRa.UI.Windows;
+	using IxmeRa.UI.Windows.XML;
+	using IxmeRa.UI.Windows.XML.Elements;
 
-	using ControlDefinition = UI.Windows.XML.Elements.ControlDefinition;
-	using LayoutDefinition = UI.Windows.XML.Elements.LayoutDefinition;
-	using DropdownDefinition = UI.Windows.XML.Elements.DropdownDefinition;
+	using ControlDefinition = IxmeRa.UI.Windows.XML.Elements.ControlDefinition;
+	using LayoutDefinition = IxmeRa.UI.Windows.XML.Elements.LayoutDefinition;
+	using DropdownDefinition = IxmeRa.UI.Windows.XML.Elements.DropdownDefinition;
 
 	public partial class Initialisation : Addin.IInitialisation
 	{

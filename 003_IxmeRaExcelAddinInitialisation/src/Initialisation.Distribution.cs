@@ -13,19 +13,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
     {
         private sealed partial class DistributionAnalysisControllerUIBuilder
         {
-FormattedStringDefinition _120976 = default(FormattedStringDefinition);
-DropdownDefinition.Item _120974 = default(DropdownDefinition.Item);
-FormattedStringDefinition _120978 = default(FormattedStringDefinition);
-DropdownDefinition _120968 = default(DropdownDefinition);
-FormattedStringDefinition _120982 = default(FormattedStringDefinition);
-DropdownDefinition _120980 = default(DropdownDefinition);
-HorizontalLayoutDefinition _120966 = default(HorizontalLayoutDefinition);
-SeparatorDefinition _120984 = default(SeparatorDefinition);
-FormattedStringDefinition _120990 = default(FormattedStringDefinition);
-EditNumericDefinition _120988 = default(EditNumericDefinition);
 /// <summary>
 /// Part96 through Part105 must run in ascending order. Each part reads fields that earlier parts
-/// assign, and a field read too early is still null from its default(...) initialiser. This part
+/// assign, and a field read too early is still null. This part
 /// must run before Part97, whose estimator row reads _120968.
 /// </summary>
 internal void Part96()
@@ -67,11 +57,6 @@ internal void Part97()
     confidenceLevelOwner._120988 = confidenceLevelEdit;
 }
 
-FormattedStringDefinition _120994 = default(FormattedStringDefinition);
-DropdownDefinition _120992 = default(DropdownDefinition);
-HorizontalLayoutDefinition _120986 = default(HorizontalLayoutDefinition);
-FormattedStringDefinition _121002 = default(FormattedStringDefinition);
-DropdownDefinition.Item _121000 = default(DropdownDefinition.Item);
 /// <summary>
 /// This part needs _120988 from Part97 for the confidence row.
 /// </summary>
@@ -92,11 +77,6 @@ internal void Part98()
     _121000 = new DropdownDefinition.Item { Label = @"Clopper-Pearson exact", SuperTip = _121002, _enumValue = ProportionsTask.ParameterEstimateTask.ComputationMethods.Exact };
 }
 
-FormattedStringDefinition _121006 = default(FormattedStringDefinition);
-DropdownDefinition.Item _121004 = default(DropdownDefinition.Item);
-FormattedStringDefinition _121008 = default(FormattedStringDefinition);
-DropdownDefinition _120998 = default(DropdownDefinition);
-VerticalLayoutDefinition _120996 = default(VerticalLayoutDefinition);
 /// <summary>
 /// _121000 from Part98 must exist before the method dropdown below collects its items.
 /// </summary>
@@ -115,15 +95,6 @@ internal void Part99()
     methodLayoutOwner._120996 = methodLayout;
 }
 
-VerticalLayoutDefinition _120964 = default(VerticalLayoutDefinition);
-SeparatorDefinition _121010 = default(SeparatorDefinition);
-CheckBoxDefinition _121012 = default(CheckBoxDefinition);
-FormattedStringDefinition _121020 = default(FormattedStringDefinition);
-DropdownDefinition.Item _121018 = default(DropdownDefinition.Item);
-FormattedStringDefinition _121024 = default(FormattedStringDefinition);
-DropdownDefinition.Item _121022 = default(DropdownDefinition.Item);
-FormattedStringDefinition _121028 = default(FormattedStringDefinition);
-DropdownDefinition.Item _121026 = default(DropdownDefinition.Item);
 /// <summary>
 /// This part gathers rows built in Part97 through Part99, so all of them must have run first.
 /// </summary>
@@ -148,12 +119,6 @@ internal void Part100()
     _121018 = new DropdownDefinition.Item { Label = @"Binomial exact", SuperTip = _121020, EnabledBinding = @"YHas2Categories", _enumValue = ProportionsTask.TestIds.Exact };
 }
 
-DropdownDefinition.Item _121030 = default(DropdownDefinition.Item);
-FormattedStringDefinition _121032 = default(FormattedStringDefinition);
-DropdownDefinition _121016 = default(DropdownDefinition);
-FormattedStringDefinition _121034 = default(FormattedStringDefinition);
-DropdownDefinition _121036 = default(DropdownDefinition);
-FormattedStringDefinition _121044 = default(FormattedStringDefinition);
 /// <summary>
 /// _121024, _121022, _121028 and _121026 are declared earlier in the file but assigned here.
 /// Part102 reads them, so this part must run before it.
@@ -185,10 +150,6 @@ internal void Part102()
     _121044 = new FormattedStringDefinition { StringOnly = @"Test the null hypothesis that all the proportions are equal." };
 }
 
-RadioGroupDefinition.RadioButtonDefinition _121042 = default(RadioGroupDefinition.RadioButtonDefinition);
-FormattedStringDefinition _121048 = default(FormattedStringDefinition);
-RadioGroupDefinition.RadioButtonDefinition _121046 = default(RadioGroupDefinition.RadioButtonDefinition);
-HorizontalLayoutDefinition _121040 = default(HorizontalLayoutDefinition);
 /// <summary>
 /// This part needs _121044 from Part102.
 /// </summary>
@@ -213,15 +174,6 @@ internal void Part103()
     categoryColumnOwner._121052 = categoryColumn;
 }
 
-GridDefinition.TextGridColumnDefinition _121052 = default(GridDefinition.TextGridColumnDefinition);
-GridDefinition.NumericGridColumnDefinition _121054 = default(GridDefinition.NumericGridColumnDefinition);
-GridDefinition.NumericGridColumnDefinition _121056 = default(GridDefinition.NumericGridColumnDefinition);
-FormattedStringDefinition _121058 = default(FormattedStringDefinition);
-GridDefinition _121050 = default(GridDefinition);
-FormattedStringDefinition _121064 = default(FormattedStringDefinition);
-EditNumericDefinition _121062 = default(EditNumericDefinition);
-VerticalLayoutDefinition _121060 = default(VerticalLayoutDefinition);
-FormattedStringDefinition _121070 = default(FormattedStringDefinition);
 /// <summary>
 /// This part needs _121052 from Part103 before the grid below collects its columns.
 /// </summary>
@@ -245,8 +197,6 @@ internal void Part104()
     _121064 = new FormattedStringDefinition { StringOnly = @"Optional. Maximum probability of rejecting the null hypothesis when in fact it is true. Typical significance levels are 5% for statistically significant, and 1% for highly statistically significant. " };
 }
 
-VerticalLayoutDefinition _121038 = default(VerticalLayoutDefinition);
-EditNumericDefinition _121068 = default(EditNumericDefinition);
 /// <summary>
 /// This part reads _121064 from Part104, and _121040 and _121050 from Part103 and Part104.
 /// </summary>

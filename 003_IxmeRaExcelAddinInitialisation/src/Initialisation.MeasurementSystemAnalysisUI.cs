@@ -1,6 +1,6 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
-    using IxmeRa.Analyses.MSA.Tasks.Quantitative.DescriptivesTask;
+    using static IxmeRa.Analyses.MSA.Tasks.Quantitative.DescriptivesTask;
     using IxmeRa.Stdlib;
     using IxmeRa.UI.Windows.XML.Elements;
 

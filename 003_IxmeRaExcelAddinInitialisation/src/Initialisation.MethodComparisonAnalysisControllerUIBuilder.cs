@@ -10,6 +10,7 @@ using IxmeRa.Stdlib;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {
+    using UI = IxmeRa.UI;
     public partial class Initialisation : Addin.IInitialisation
     {
         sealed partial class MethodComparisonAnalysisControllerUIBuilder

@@ -1,7 +1,7 @@
 using System;
 using IxmeRa.Stdlib;
 using IxmeRa.Core;
-using IxmeRa.Analyses.ReportDefinition;
+using static IxmeRa.Analyses.ReportDefinition;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,4 +1,4 @@
-using IxmeRa.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses;
 using IxmeRa.Analyses.ProcessControl;
 using IxmeRa.Analyses.ProcessControl.Tasks;

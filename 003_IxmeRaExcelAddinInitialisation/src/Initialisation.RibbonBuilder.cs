@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.ExcelAddin.Initialisation

@@ -1,4 +1,4 @@
-using Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Analyses;
 using IxmeRa.Stdlib;
 #region Type Lookup

@@ -139,7 +139,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             internal void Part114() {
                 _21146 = new IxmeRa.Stdlib.ValueExpression(_21149, analysis.Controller);
                 _21143 = new IxmeRa.Stdlib.ValueExpression(_21146, analysis);
-                _21156 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21158);
+                _21156 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21158);
                 _21164 = new IxmeRa.Stdlib.FormattedStringDefinition() {StringOnly = "Analyse Y by X."};
                 _21162 = new IxmeRa.UI.Windows.XML.Elements.ButtonDefinition.ButtonMenuItemDefinition() {
                                 Label = "Y by X", SuperTip = _21164
@@ -159,8 +159,8 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             }
             
             internal void Part116() {
-                _21177 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21179);
-                _21182 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21184);
+                _21177 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21179);
+                _21182 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21184);
                 _21170 = new IxmeRa.UI.Windows.Elements.ButtonElement.CheckMenuItem(_21172, _21177, null, _21182);
                 this._21153 = new IxmeRa.UI.Windows.Elements.ButtonElement(_20008, null, null, null, null, _21156) {MenuItems = new IxmeRa.UI.Windows.Elements.ButtonElement.MenuItem[] {
                                 _21160, 
@@ -171,32 +171,32 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             }
             
             internal void Part117() {
-                _21189 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21191);
+                _21189 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21191);
                 _21197 = new IxmeRa.Stdlib.DynamicMemberExpression(_21146, "_Tasks", typeof(IxmeRa.Analyses.CompareGroups.CompareGroupsAnalysisController.Analysis));
-                _21194 = new IxmeRa.Stdlib.PropertyExpression(_21197, this._21199);
-                _21202 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21204);
+                _21194 = new IxmeRa.Stdlib.PropertyExpression(_21197, _21199);
+                _21202 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21204);
                 _21186 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(_20010, null, null, _21189, _21194, _21202, null, null, null);
             }
             
             internal void Part118() {
-                _21209 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21211);
+                _21209 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21211);
                 _21217 = new IxmeRa.Stdlib.ValueExpression(null, typeof(IxmeRa.Core.AllowedMeasurementScales));
-                _21214 = new IxmeRa.Stdlib.FieldExpression(_21217, this._21219);
+                _21214 = new IxmeRa.Stdlib.FieldExpression(_21217, _21219);
                 _21206 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(_20014, null, null, _21209, _21214, _21202, null, null, null);
-                _21224 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21226);
+                _21224 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21226);
             }
             
             internal void Part119() {
                 _21232 = new IxmeRa.Stdlib.ValueExpression(null, typeof(IxmeRa.Core.AllowedMeasurementScales));
-                _21229 = new IxmeRa.Stdlib.FieldExpression(_21232, this._21234);
+                _21229 = new IxmeRa.Stdlib.FieldExpression(_21232, _21234);
                 _21221 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(_20018, _21182, null, _21224, _21229, _21202, null, null, null);
-                _21241 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21243);
-                _21246 = new IxmeRa.Stdlib.PropertyExpression(_21146, this._21248);
+                _21241 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21243);
+                _21246 = new IxmeRa.Stdlib.PropertyExpression(_21146, _21248);
             }
             
             internal void Part120() {
                 _21254 = new IxmeRa.Stdlib.ValueExpression(null, typeof(IxmeRa.Core.AllowedMeasurementScales));
-                _21251 = new IxmeRa.Stdlib.FieldExpression(_21254, this._21219);
+                _21251 = new IxmeRa.Stdlib.FieldExpression(_21254, _21219);
                 _21238 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(_20024, _21241, null, _21246, _21251, _21202, null, null, null);
                 this._21236 = new IxmeRa.UI.Windows.Layouts.VerticalLayoutElement(_20022, null, null, _21143) {_ChildElements = new IxmeRa.UI.Windows.Element[] {
                                 _21238}};
@@ -210,15 +210,15 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             
             internal void Part121() {
                 _21262 = new IxmeRa.Stdlib.DynamicMemberExpression(_21146, "AnalysisQuantitative", typeof(IxmeRa.Analyses.CompareGroups.Tasks.QuantitativeAnalysis));
-                _21259 = new IxmeRa.Stdlib.PropertyExpression(_21262, this._21264);
-                _21273 = new IxmeRa.Stdlib.PropertyExpression(_21259, this._21275);
+                _21259 = new IxmeRa.Stdlib.PropertyExpression(_21262, _21264);
+                _21273 = new IxmeRa.Stdlib.PropertyExpression(_21259, _21275);
                 _21270 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(_20036, null, null, null, _21273);
-                _21285 = new IxmeRa.Stdlib.PropertyExpression(_21259, this._21287);
+                _21285 = new IxmeRa.Stdlib.PropertyExpression(_21259, _21287);
             }
             
             internal void Part122() {
                 _21282 = new IxmeRa.Stdlib.BinaryOperatorExpression(_21259, IxmeRa.Stdlib.Expression.Operators.NotEqual, _21273, _21285);
-                _21290 = new IxmeRa.Stdlib.MethodExpression(_21259, this._21292);
+                _21290 = new IxmeRa.Stdlib.MethodExpression(_21259, _21292);
                 _21279 = new IxmeRa.UI.Windows.Elements.ButtonElement(_20042, null, _21282, _21290, null, null);
                 this._21277 = new IxmeRa.UI.Windows.Layouts.HorizontalLayoutElement(_20040, null, null, _21259) {_ChildElements = new IxmeRa.UI.Windows.Element[] {
                                 _21279}};
@@ -228,16 +228,16 @@ namespace IxmeRa.ExcelAddin.Initialisation {
             }
             
             internal void Part123() {
-                _21300 = new IxmeRa.Stdlib.PropertyExpression(_21259, this._21302);
+                _21300 = new IxmeRa.Stdlib.PropertyExpression(_21259, _21302);
                 _21297 = new IxmeRa.Stdlib.BinaryOperatorExpression(_21259, IxmeRa.Stdlib.Expression.Operators.LessThan, _21300, _21273);
-                _21307 = new IxmeRa.Stdlib.PropertyExpression(_21259, this._21309);
+                _21307 = new IxmeRa.Stdlib.PropertyExpression(_21259, _21309);
                 _21304 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(_20052, null, null, null, _21307);
-                _21316 = new IxmeRa.Stdlib.PropertyExpression(_21259, this._21318);
+                _21316 = new IxmeRa.Stdlib.PropertyExpression(_21259, _21318);
             }
             
             internal void Part124() {
                 _21313 = new IxmeRa.UI.Windows.Elements.CheckBoxElement(_20056, null, null, null, _21316);
-                _21323 = new IxmeRa.Stdlib.PropertyExpression(_21259, this._21325);
+                _21323 = new IxmeRa.Stdlib.PropertyExpression(_21259, _21325);
                 _21320 = new IxmeRa.UI.Windows.Elements.EditNumericElement(_20058, null, _21316, _21323, null);
                 this._21311 = new IxmeRa.UI.Windows.Layouts.HorizontalLayoutElement(_20054, null, null, _21259) {_ChildElements = new IxmeRa.UI.Windows.Element[] {
                                 _21313, 

@@ -1,8 +1,8 @@
 using System;
 using IxmeRa.Stdlib;
 using IxmeRa.ExcelAddin.Excel.Ribbon;
-using IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition;
+using static IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,5 +1,5 @@
 using IxmeRa.Stdlib;
-using IxmeRa.UI.Windows.XML.UIDefinition;
+using static IxmeRa.UI.Windows.XML.UIDefinition;
 namespace IxmeRa.ExcelAddin.Initialisation
 {
     public partial class Initialisation

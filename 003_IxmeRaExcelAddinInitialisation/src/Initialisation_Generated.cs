@@ -1,7 +1,7 @@
 namespace IxmeRa.ExcelAddin.Initialisation
 {
     using Analyses.FitModel.Tasks.Linear;
-    using Excel.Ribbon.RibbonDefinition;
+    using static Excel.Ribbon.RibbonDefinition;
     using Stdlib;
 
     public partial class Initialisation : Addin.IInitialisation

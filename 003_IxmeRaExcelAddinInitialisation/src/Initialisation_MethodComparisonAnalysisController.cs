@@ -8,7 +8,7 @@ using IxmeRa.UI.Windows.Elements;
 using IxmeRa.UI.Windows.XML.Elements;
 using IxmeRa.UI.Windows.Layouts;
 using IxmeRa.UI.Windows.Panels;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,28 +1,10 @@
 using Addin = IxmeRa.ExcelAddin;
 using IxmeRa.Core;
-using IxmeRa.Core.Modelling;
-using IxmeRa.Core.Modelling.Constants;
-using IxmeRa.ExcelAddin.Analyses;
-using IxmeRa.ExcelAddin.Analyses.Visualisations;
-using IxmeRa.ExcelAddin.Analyses.Visualisations.Index;
-using IxmeRa.ExcelAddin.Runtime;
 using IxmeRa.Statistics;
-using IxmeRa.Statistics.Distributions;
 using IxmeRa.Stdlib;
-using M = IxmeRa.ExcelAddin.Runtime.Model;
-using Dba = IxmeRa.ExcelAddin.Analyses.Visualisations.DescriptionBindingAttribute;
-using Rpa = IxmeRa.ExcelAddin.Analyses.Visualisations.RestrictPlotAttribute;
-using SdsbaA = IxmeRa.ExcelAddin.Analyses.Visualisations.SigmaDependsOnSubgroupSizeBindingAttribute;
-using SdvfsbaA = IxmeRa.ExcelAddin.Analyses.Visualisations.SigmaDependsOnVariateFormatBindingAttribute;
-using IxmeRa.Analysis;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.XML;
-using IxmeRa.UI.Windows.XML.Bindings;
 using IxmeRa.UI.Windows.XML.Elements;
-using IxmeRa.ExcelAddin.Interface;
-using IxmeRa.ExcelAddin.Analyses.Visualisations.Factory;
-using IxmeRa.ExcelAddin.Analyses.Visualisations.Controls;
-using IxmeRa.ExcelAddin.Analyses.Visualisations.Rule;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using IxmeRa.Stdlib;
 using IxmeRa.Core;
 using IxmeRa.Analyses;
-using IxmeRa.Analyses.Plugins;
 using IxmeRa.Services;
 using IxmeRa.Statistics;
 using IxmeRa.ExcelAddin;
-using IxmeRa.ExcelAddin.Addins;
 
 namespace IxmeRa.ExcelAddin.Initialisation
 {

@@ -1,4 +1,4 @@
-using Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib;
 using IxmeRa.UI.Windows.XML.Elements;
 using System;

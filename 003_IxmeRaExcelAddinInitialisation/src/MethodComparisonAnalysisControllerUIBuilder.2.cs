@@ -3,15 +3,12 @@ namespace IxmeRa.ExcelAddin.Initialisation
 	using IxmeRa.Core;
 	using IxmeRa.Analyses;
 	using IxmeRa.Analyses.MethodComparison;
-	using CoreResources = IxmeRa.Core.Resources;
-	using ControllerUIBuilder = IxmeRa.UI.Windows.ControllerUIBuilder;
 	using UI = IxmeRa.UI.Windows.Elements;
 	using UIL = IxmeRa.UI.Windows.Layouts;
 
 	using Stdlib;
 	using IxmeRa.Analyses.MethodComparison.Tasks.Quantitative;
 
-	using SpecificationLimitSettings = IxmeRa.Statistics.SpecificationLimitSettings;
 
 	public partial class Initialisation : Addin.IInitialisation
 	{

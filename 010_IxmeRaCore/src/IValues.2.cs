@@ -24,7 +24,14 @@ namespace IxmeRa.Core
         /// <summary>
         /// Counts: the absolute scale, shown with the count icon.
         /// </summary>
-        Count = Absolute
+        Count = Absolute,
+        /// <summary>
+        /// The names the worksheet dataset source (002) uses: Undefined, a column whose scale is
+        /// not set yet, read as text (None); Continuous, the scale inferred for a column of numbers,
+        /// claiming no true zero (Interval); Custom, the other numeric scale, set by the user and
+        /// never inferred (Ratio); Qualitative, a column of counts (Absolute).
+        /// </summary>
+        Undefined = None, Continuous = Interval, Custom = Ratio, Qualitative = Absolute
     }
     
     public partial interface IValues

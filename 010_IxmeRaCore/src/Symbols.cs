@@ -20,6 +20,11 @@ namespace IxmeRa.Core
         /// </summary>
         UnfilledCross = Cross, UnfilledDot = Dot, UnfilledRectangle = HLine, UnfilledSquare = Plus, UnfilledStar = Star,
         /// <summary>
+        /// The shapes as the add-in's chart styles name them; whether a shape is filled is the
+        /// style's own Filled flag.
+        /// </summary>
+        FilledSquare = Square, FilledCircle = Circle, FilledTriangle = Triangle, FilledDiamond = Diamond,
+        /// <summary>
         /// Line symbols drawn by the symbol selector. Undefined means no symbol chosen, so a
         /// style keeps the symbol it has.
         /// </summary>

@@ -24,9 +24,13 @@ namespace IxmeRa.Analyses
         }
 
         /// <summary>
-        /// The hypotheses the test offers, e.g. Hypotheses.Directional.
+        /// The hypotheses the test offers, e.g. Hypotheses.Directional; none unless the task
+        /// names its own.
         /// </summary>
-        public abstract IList<Hypotheses> HypothesesList { get; }
+        public virtual IList<Hypotheses> HypothesesList
+        {
+            get { return new Hypotheses[0]; }
+        }
 
         public int HypothesesIndex
         {

@@ -5,8 +5,10 @@
  * messages to the WinForms controls itself outside Windows, so it is not here). Each function
  * does the plain thing for a window it knows nothing more about:
  *  - no message queue: PostMessage reports nothing posted, PeekMessage finds no message;
- *  - any non-null handle counts as a visible window; its rectangle, parent, class name and
- *    thread are unknown (FALSE, NULL, "" and 0);
+ *  - any non-null handle counts as a visible window; its rectangle, parent and class name are
+ *    unknown (FALSE, NULL and ""); its thread is the thread that asks (Mono's WinForms serves a
+ *    window on the thread that created it and tells the stand-in nothing, so the answer is right
+ *    for the window's own thread, which is where IxmeRa asks it, right after creating the window);
  *  - redrawing, showing, moving and activating succeed with nothing to do, since Mono redraws
  *    its windows itself; PrintWindow copies nothing;
  *  - the clipboard is empty: it opens and closes, but holds no formats.
@@ -14,6 +16,8 @@
  */
 #include <stdint.h>
 #include <stddef.h>
+#include <unistd.h>
+#include <sys/syscall.h>
 
 typedef int BOOL;
 typedef void *HWND;
@@ -67,9 +71,20 @@ int GetClassName(HWND hWnd, char *className, int maxCount)
     return 0;
 }
 
+/* The thread id is the kernel's (as kernel32's GetCurrentThreadId in this folder gives it). */
 int GetWindowThreadProcessId(HWND hWnd, int *processId)
 {
-    return 0;
+    if (hWnd == NULL)
+        return 0;
+    if (processId != NULL)
+        *processId = (int)getpid();
+    return (int)syscall(SYS_gettid);
+}
+
+/* No window has the keyboard focus that the stand-in knows of. */
+HWND GetFocus(void)
+{
+    return NULL;
 }
 
 BOOL ShowWindow(HWND hWnd, int nCmdShow)

@@ -82,6 +82,21 @@ namespace IxmeRa.Tests
         }
 
         [Fact]
+        public void AddSumsInTheLeftOperandsTypeIsNotNullTestsForAValueAndIdentityPassesItOn()
+        {
+            Expression root = Root;
+            Expression value = root.Parse("Inner.Value");
+
+            Assert.Equal(9, new BinaryOperatorExpression(root, Expression.Operators.Add, value, new ValueExpression(null, 4.0)).Value);
+            Assert.Null(new BinaryOperatorExpression(root, Expression.Operators.Add, value, new ValueExpression(null, null)).Value);
+            Assert.Equal(true, new UnaryOperatorExpression(root, Expression.Operators.IsNotNull, root.Parse("Inner")).Value);
+            Assert.Equal(false, new UnaryOperatorExpression(root, Expression.Operators.IsNotNull, new ValueExpression(null, null)).Value);
+            var flag = new UnaryOperatorExpression(root, Expression.Operators.Identity, root.Parse("Flag"));
+            Assert.Equal(false, flag.Value);
+            Assert.Equal(typeof(bool), flag.Type);
+        }
+
+        [Fact]
         public void MalformedExpressionsThrowNamingTheText()
         {
             foreach (string text in new[] { "Inner.Value >", "(Inner.Value", "Inner.Value 3", "Inner.Missing" })

@@ -114,7 +114,7 @@ namespace IxmeRa.ExcelAddin.Excel
 			}
 		}
 
-		public static _DisableEvent DisableScreenUpdate(bool _redrawAfter)
+		public static _DisableEvent DisableScreenUpdate(bool _redrawAfter = true)
 		{
 			// The _redrawAfter argument is not used; screen updating is simply switched back on
 			// when the outermost scope ends.

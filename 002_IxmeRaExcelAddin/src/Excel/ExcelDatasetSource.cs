@@ -17,6 +17,7 @@ using Microsoft.Office.Interop.Excel;
 using IxmeRa.Stdlib.Debugging;
 using CollectionHelpers=IxmeRa.Stdlib.Collections.CollectionHelpers;
 using StringHelpers=IxmeRa.Stdlib.StringHelpers;
+using Maths=IxmeRa.Stdlib.Maths;
 
 
 namespace IxmeRa.ExcelAddin.Excel
@@ -1157,7 +1158,8 @@ namespace IxmeRa.ExcelAddin.Excel
             ScanCrosstabHeader(headerLeft, variables, 0);
 
             var rgData = headerAbove[0, headerAbove.Count-1];
-            Variable variable = variables.Add(Retrieve(rgData.Text, ExcelVariableSource.Locations.Data, MeasurementScale.Undefined, DataRange.Resize(1,1), rgData, DataRange, null, false));
+            Variable variable = Retrieve(rgData.Text, ExcelVariableSource.Locations.Data, MeasurementScale.Undefined, DataRange.Resize(1,1), rgData, DataRange, null, false);
+            variables.Add(variable);
 
             return variables;
         }
@@ -1170,7 +1172,8 @@ namespace IxmeRa.ExcelAddin.Excel
                 var rgValues = header[a];
                 var rgName = rgValues.OffsetBy(header.Location == Headers.Row ? -1 : 0, 0).Resize(1,1);
 
-                Variable variable = variables.Add(Retrieve(rgParentQuantity.Text, header.Location == Headers.Column ? ExcelVariableSource.Locations.Column : ExcelVariableSource.Locations.Row, MeasurementScale.Undefined, rgName, rgParentQuantity, rgValues, null, false));
+                Variable variable = Retrieve(rgParentQuantity.Text, header.Location == Headers.Column ? ExcelVariableSource.Locations.Column : ExcelVariableSource.Locations.Row, MeasurementScale.Undefined, rgName, rgParentQuantity, rgValues, null, false);
+                variables.Add(variable);
                 ((ExcelVariableSource)variable.Source).Index = a;
                  
             }
@@ -1327,6 +1330,10 @@ namespace IxmeRa.ExcelAddin.Excel
                 NameIsAutoAssigned = autoAssigned
             };
             variableSource.Variable.CanChangeScale = (type == MeasurementScale.Undefined);
+            // A column with no scale set gets one inferred from its cells, for now only (not
+            // stored), so the user or an analysis may still set another.
+            if (type == MeasurementScale.Undefined)
+                variableSource.DetermineScale(false);
 
             variableSource.Clear();
 

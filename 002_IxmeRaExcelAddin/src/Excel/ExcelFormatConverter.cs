@@ -96,6 +96,28 @@ public static class ExcelFormatConverter
         }
     }
 
+    /// <summary>
+    /// The Excel format of a data column (v as above; NaN when there is no one value). A format
+    /// read from the sheet gives back Excel's own text. trimTrailingZeros makes the decimal
+    /// places optional digits, as ToString(double, Format, true) trims them from text; thousands
+    /// groups the whole digits ("#,##0.00"), the forms DetermineFormat reads back as DPn.
+    /// </summary>
+    public static string ToExcelFormat(this Format bi, double v, bool trimTrailingZeros, bool thousands)
+    {
+        if (bi.HasCustomFormat)
+            return bi.CustomFormat;
+
+        var format = bi.ToExcelFormat(v);
+        // Only digit formats ("0", "0.00", "0.0%") take the options; General and scientific
+        // forms are left as they are.
+        if (!format.StartsWith("0") || format.Contains("E"))
+            return format;
+        var point = format.IndexOf('.');
+        if (trimTrailingZeros && point >= 0)
+            format = format.Substring(0, point + 1) + format.Substring(point + 1).Replace('0', '#');
+        return thousands ? "#,##" + format : format;
+    }
+
     public static string GetDPFormat(int DP, double v)
     {
         // (int)Log10 truncates toward zero and the floor of 1 lifts small values, so 12345.6 with

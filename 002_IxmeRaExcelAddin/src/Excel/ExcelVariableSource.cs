@@ -3,7 +3,7 @@
 using System;
 using System.Windows.Forms;
 using IxmeRa.Core;
-using IxmeRa.Core.Dataset;
+using static IxmeRa.Core.Dataset;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Persistence;
 using IxmeRa.Stdlib.Testing;

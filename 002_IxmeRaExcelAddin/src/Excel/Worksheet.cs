@@ -329,6 +329,15 @@ namespace IxmeRa.ExcelAddin.Excel
         }
 
         /// <summary>
+        /// Gets the cell at a zero-based row and column, so Range(0, 0) is A1.
+        /// </summary>
+        public Range Range(int row, int column)
+        {
+            using (LCID.Set())
+                return new Range(_worksheet.Range["A1"].get_Offset(row, column));
+        }
+
+        /// <summary>
         /// Gets a range using two string references
         /// </summary>
         /// <param name="strCellFrom">The STR cell from.</param>

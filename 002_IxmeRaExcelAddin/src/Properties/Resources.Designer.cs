@@ -120,6 +120,24 @@ namespace IxmeRa.ExcelAddin.Properties {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string Ixmera_for_Microsoft_Excel {
+            get {
+                return ResourceManager.GetString("Ixmera_for_Microsoft_Excel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string allfeatures {
+            get {
+                return ResourceManager.GetString("allfeatures", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string ChangeProportionView {
             get {
                 return ResourceManager.GetString("ChangeProportionView", resourceCulture);
@@ -871,6 +889,15 @@ namespace IxmeRa.ExcelAddin.Properties {
         public static string ShowStudyTaskPaneStatus {
             get {
                 return ResourceManager.GetString("ShowStudyTaskPaneStatus", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string StatusCalculating {
+            get {
+                return ResourceManager.GetString("StatusCalculating", resourceCulture);
             }
         }
         

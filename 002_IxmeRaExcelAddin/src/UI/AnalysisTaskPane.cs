@@ -7,20 +7,22 @@ using Microsoft.Office.Core;
 using IxmeRa.Core;
 using IxmeRa.UI.Windows;
 using IxmeRa.UI.Windows.Panels;
-using IxmeRa.Common;
 using IxmeRa.UI;
+using IxmeRa.Analyses;
+using IxmeRa.ExcelAddin.Excel;
 
 using IxmeRa.Stdlib;
-using IxmeRa.Stdlib.Controls;
+using IxmeRa.Stdlib.Testing;
+using IxmeRa.UI.Windows.Controls;
 
-using Excel = Microsoft.Office.Interop.Excel;
+using Excel = IxmeRa.ExcelAddin.Excel;
 
 
 namespace IxmeRa.ExcelAddin.UI
 {
 /// <summary>
-/// Task pane that edits one analysis and writes it to a worksheet report; it listens to the
-/// analysis for modified changes and to its dataset for variable changes.
+/// Task pane that edits one analysis of the add-in's active state and writes it to its worksheet
+/// report; it listens to the analysis for modified changes and to its dataset for variable changes.
 /// </summary>
 public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
 {
@@ -29,6 +31,10 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
 
     // the analysis
     public Analysis _analysis;
+
+    // the analysis with its worksheet, and the state it belongs to
+    ExcelAnalysisWorksheet _analysisWorksheet;
+    Addin.State _state;
 
     // is applying changes
     public static bool _applyingChanges = false;
@@ -51,25 +57,24 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
     /// When ui is null a new UI is built over the analysis; otherwise the given UI is reused and
     /// rebuilt inside this pane's container.
     /// </summary>
-    public AnalysisTaskPane(Analysis p, UIContainer ui)
+    public AnalysisTaskPane(Addin.State state, ExcelAnalysisWorksheet analysis, UIContainer ui)
     {
         InitializeComponent();
 
         // border calcs
         this.ScaleBaseControls();
 
-        _analysis = p;
+        _state = state;
+        _analysisWorksheet = analysis;
+        _analysis = analysis.Analysis;
  
-        // create UI
+        // create UI (the add-in's initialisation builds it for the analysis)
         if (ui == null)
         {
-            this.UI = new UIContainer(new ValueExpression(p), _container, p._Resources.UI, true);
+            ui = Addin.AddinInstance.GetUI(_analysis);
         }
-        else
-        {
-            this.UI = ui;
-            UI.CreateInContainer(_container);
-        }
+        this.UI = ui;
+        UI.CreateInContainer(_container);
 
         // show worksheet
         if (_analysis.Report.Renderer is WorksheetReport)
@@ -83,6 +88,40 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
         SetApplyButtonText();
     }
 
+
+    /// <summary>
+    /// The analysis the pane shows.
+    /// </summary>
+    public ExcelAnalysisWorksheet Analysis
+    {
+        get { return _analysisWorksheet; }
+    }
+
+    /// <summary>
+    /// Shows another analysis of the state: the pane's UI is built anew for it (the analyses of a
+    /// controller need not be of one type), and the pane listens to it instead.
+    /// </summary>
+    public void ChangeAnalysis(ExcelAnalysisWorksheet analysis)
+    {
+        if (analysis == _analysisWorksheet)
+            return;
+
+        _analysis.ModifiedChanged -= OnAnalysisOnModifiedChanged;
+        if (_analysis.Dataset != null)
+            _analysis.Dataset.Events.Remove(this);
+        this.UI.Dispose();
+
+        _analysisWorksheet = analysis;
+        _analysis = analysis.Analysis;
+        this.UI = Addin.AddinInstance.GetUI(_analysis);
+        UI.CreateInContainer(_container);
+        if (_analysis.Report.Renderer is WorksheetReport)
+            this.UI.Activate(((WorksheetReport)_analysis.Report.Renderer).ActiveView);
+
+        _analysis.ModifiedChanged += OnAnalysisOnModifiedChanged;
+        _analysis.Dataset.Events.Add(this);
+        SetApplyButtonText();
+    }
 
     void OnReportOnIsCreateCloneChanged(object sender, EventArgs e)
     {
@@ -178,7 +217,7 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
     }
 
 
-    public override IxmeRa.Excel.Worksheet Worksheet
+    public override Worksheet Worksheet
     {
         get
         {
@@ -187,7 +226,7 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
             WorksheetReport rr = (WorksheetReport)_analysis.Report.Renderer;   // can only be not renderer created
             if (rr != null)
             {
-                IxmeRa.Excel.Worksheet worksheet = rr.Worksheet;
+                Worksheet worksheet = rr.Worksheet;
                 if (!worksheet.IsNull)
                     return worksheet;
             }
@@ -216,7 +255,7 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
         {
             case Keys.Return:
             case Keys.R | Keys.Control:
-                ApplyChanges();
+                Addin.AddinInstance.Execute(() => ApplyChanges());
                 return true;
         }
         return base.ProcessDialogKey(keyData);
@@ -248,7 +287,7 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
 
     private void btnApply_Click(object sender, EventArgs e)
     {
-        ApplyChanges();
+        Addin.AddinInstance.Execute(() => ApplyChanges());
     }
 
 
@@ -261,6 +300,8 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
     /// <summary>
     /// Returns true only when the pre-command check passes, validation passes and the compute
     /// finishes without a PropertyException; other exceptions propagate after the flag is reset.
+    /// The report is written on the analysis's worksheet (added at the first compute) and the
+    /// state is stored in the workbook.
     /// </summary>
     public bool ApplyChanges()
     {
@@ -288,7 +329,8 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
                     // Read before Compute, because Compute can create the report and flip this
                     // value.
                     bool created = _analysis.Report.Renderer.Created;
-                    _analysis.Compute();
+                    _analysisWorksheet.Compute();
+                    Addin.Store(_state);
 
                     // Only a recalculation of an existing, visible report scrolls the active panel
                     // back into view and refreshes the button text; a first calculation skips

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using IxmeRa.ExcelAddin.Excel;
 using IxmeRa.UI.Windows.XML;
 using System.Drawing;
-using IxmeRa.ExcelAddin.Addin;
+using static IxmeRa.ExcelAddin.Addin;
 using IxmeRa.Stdlib.UI;
 using IxmeRa.Core;
 using IxmeRa.Stdlib.Collections;
@@ -14,7 +14,7 @@ using IxmeRa.Stdlib.Maths;
 using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Testing;
 using IxmeRa.Stdlib.Debugging;
-using IxmeRa.Stdlib.Exceptions;
+using static IxmeRa.Stdlib.Exceptions;
 using Application = IxmeRa.ExcelAddin.Excel.Application;
 
 namespace IxmeRa.ExcelAddin.UI
@@ -598,7 +598,7 @@ namespace IxmeRa.ExcelAddin.UI
                         if(!this._propertyNotificationPending)
                         {
 							this._propertyNotificationPending = true;
-							Application.Instance.InvokeUIThread(delegate()
+							ApplicationBase.Instance.InvokeUIThread(delegate()
 								{
 									try
 									{

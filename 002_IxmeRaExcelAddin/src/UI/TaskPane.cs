@@ -379,7 +379,7 @@ namespace IxmeRa.ExcelAddin.UI
 				case WM_LBUTTONDOWN:
 				case WM_LBUTTONUP:
 					// custom close button/pin
-					Point p = Stdlib.GDI.Win32.ToPoint(m.LParam);
+					Point p = Stdlib.Win32.ToPoint(m.LParam);
 					int width = Width;
 					// Hit areas are 16-pixel squares in rows 3..19, measured from the right edge:
 					// 20..4 for close, 38..22 for float.

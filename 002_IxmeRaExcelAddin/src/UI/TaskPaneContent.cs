@@ -4,6 +4,10 @@ namespace IxmeRa.ExcelAddin.UI
   using System.Windows.Forms;
   using System.Drawing;
   using IxmeRa.Stdlib;
+  using IxmeRa.Stdlib.Testing;
+  using IxmeRa.Stdlib.UI;
+  using IxmeRa.ExcelAddin.Excel;
+  using Application = IxmeRa.ExcelAddin.Excel.Application;
 
   /// <summary>
   /// The <see cref="TaskPane"/> base container.
@@ -110,6 +114,15 @@ namespace IxmeRa.ExcelAddin.UI
         }
       }
       return true;
+    }
+
+    /// <summary>
+    /// Makes the content's context current (e.g. activates its worksheet); disposing the result
+    /// puts back what was current before. The base has no context and changes nothing.
+    /// </summary>
+    protected virtual Disposable RestoreContext()
+    {
+      return new Disposable(delegate() { });
     }
 
     /// <summary>

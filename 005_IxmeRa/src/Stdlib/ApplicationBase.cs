@@ -499,6 +499,18 @@ namespace IxmeRa.Stdlib
         }
 
         /// <summary>
+        /// Runs method on the UI thread now and waits for it (InvokeUIThread), or, unless
+        /// immediately, queues it to run later there (BeginInvokeUIThread).
+        /// </summary>
+        public void InvokeUIThread(voidmethod method, bool immediately)
+        {
+            if (immediately)
+                InvokeUIThread(method);
+            else
+                BeginInvokeUIThread(method);
+        }
+
+        /// <summary>
         /// Queues method to run later on the UI thread, even when called there. An exception it
         /// throws goes to HandleException.
         /// </summary>

@@ -73,6 +73,11 @@ namespace IxmeRa.Stdlib
         case Operators.And:
           return ((_lhs.Value is bool) && ((bool)_lhs.Value)) && ((_rhs.Value is bool) && ((bool)_rhs.Value));
 
+        case Operators.Add:
+          // Numbers add in double and the sum takes the left value's type, so it can equal a
+          // field of that type. A null operand gives null.
+          return _lhs.Value == null || _rhs.Value == null ? null : Convert.ChangeType(Convert.ToDouble(_lhs.Value) + Convert.ToDouble(_rhs.Value), _lhs.Value.GetType());
+
         default:
           throw new NotImplementedException();
       }
@@ -113,6 +118,9 @@ namespace IxmeRa.Stdlib
         case Operators.And:
           return string.Format("(({0}) && ({1}))", _lhs.MemberSpecifier, _rhs.MemberSpecifier);
 
+        case Operators.Add:
+          return string.Format("(({0}) + ({1}))", _lhs.MemberSpecifier, _rhs.MemberSpecifier);
+
         default:
           throw new NotImplementedException();
       }
@@ -125,8 +133,8 @@ namespace IxmeRa.Stdlib
 
     public override Type Type
     {
-      // All operators except As produce bool. As takes the right operand's type.
-      get { return (Operator != Operators.As) ? typeof(bool) : _rhs.Type; }
+      // All operators except As and Add produce bool. As takes the right operand's type, Add the left's.
+      get { return (Operator == Operators.Add) ? _lhs.Type : (Operator != Operators.As) ? typeof(bool) : _rhs.Type; }
     }
 
     protected override void EnableChangeNotifications()

@@ -72,6 +72,33 @@ namespace IxmeRa.Stdlib
 
       PrecedenceMask  = 0x0F00,
       ArgumentCount   = 0x00F0,
+
+      /// <summary>
+      /// Arithmetic sum of two values; binds tighter than the comparisons. IsNotNull is true when
+      /// its one operand has a value; Identity reads its one operand unchanged.
+      /// </summary>
+      Add             = 0x0A20,
+      IsNotNull       = 0x0E11,
+      Identity        = 0x0E12,
+
+      /// <summary>
+      /// Second names the generated UI and ribbon builders use for the operators above.
+      /// ValueIn/ValueNotIn test membership of a single value, so they are Equals/NotEquals.
+      /// </summary>
+      Equal = Equals, Equality = Equals, Eq = Equals, eq = Equals, EqualTo = Equals, OpEq = Equals,
+      OpEqual = Equals, OpEquals = Equals, Compare = Equals, CompareEquals = Equals, ValueEquals = Equals,
+      STRING_EQUALS = Equals, ValueIn = Equals,
+      NotEqual = NotEquals, Ne = NotEquals, Inequality = NotEquals, NotEqualTo = NotEquals, OpNotEq = NotEquals,
+      OpNotEqual = NotEquals, CompareNotEquals = NotEquals, IsNotEqual = NotEquals, ReferenceNotEquals = NotEquals,
+      IsNot = NotEquals, ValueNotIn = NotEquals,
+      LessThan = Less, LessThanOrEqual = LessOrEqual, GreaterThan = Greater, gt = Greater,
+      GreaterThanOrEqual = GreaterOrEqual,
+      IsA = Is, TypeIs = Is, IsType = Is, TypeAs = As,
+      LogicalAnd = And, BooleanAnd = And, AndAlso = And, AND = And, LAnd = And, OpAnd = And, BitAnd = And,
+      LogicalOr = Or, BooleanOr = Or, OpOr = Or, OR = Or, LOr = Or, LogOr = Or,
+      NOT = Not, not = Not, Negation = Not, BooleanNot = Not, LogicalNot = Not, LogicalNeg = Not,
+      ReferenceEquals = Equals, OnlyIfAny = Or, OrIfNull = Or, PropertyPost = Not,
+      ToString = Identity, Enabled = Identity, RefEq = Identity,
     }
 
     [DebuggerDisplay( "{Value}" )]

@@ -19,7 +19,8 @@ namespace IxmeRa.Stdlib
 
     public PropertyExpression(Expression expressionParent, PropertyInfo member) : base(expressionParent, member)
     {
-      MethodInfo get = Property.GetGetMethod();
+      // A property not written yet (a null member, see Reflection.GetProperty) reads null.
+      MethodInfo get = Property == null ? null : Property.GetGetMethod();
       // A missing getter counts as non-static.
       _isStatic = get != null && get.IsStatic;
     }
@@ -29,7 +30,7 @@ namespace IxmeRa.Stdlib
       // An instance property on a null parent reads as null instead of throwing.
       if (Parent.Value == null && !_isStatic)
         return null;
-      if (Property.CanRead)
+      if (Property != null && Property.CanRead)
         return Property.GetValue(Parent.Value, null);
       else
         return null;
@@ -37,7 +38,7 @@ namespace IxmeRa.Stdlib
 
     public override bool IsBinding(Type type)
     {
-      return Property.PropertyType.IsAssignableFrom(type) || base.IsBinding(type);
+      return (Property != null && Property.PropertyType.IsAssignableFrom(type)) || base.IsBinding(type);
     }
 
     protected internal override void StoreValue(object newValue)
@@ -102,7 +103,7 @@ namespace IxmeRa.Stdlib
     {
       // This reports the runtime type of the current value when there is one, otherwise the
       // declared property type.
-      get { return (Value == null) ? Property.PropertyType : Value.GetType(); }
+      get { return (Value == null) ? (Property == null ? typeof(object) : Property.PropertyType) : Value.GetType(); }
     }
 
     protected override void EnableChangeNotifications()

@@ -879,17 +879,22 @@ namespace IxmeRa.Stdlib
             return null;
         }
 
+        /// <summary>
+        /// GetField, GetProperty and GetMethod serve the generated builders, which look members up
+        /// by name once. A member that does not exist (yet) is reported to the trace and null is
+        /// returned, so the builder still loads and the expression over it reads null.
+        /// </summary>
         public static FieldInfo GetField(Type type, string name)
         {
             FieldInfo fi = type.GetField(name,
                 (type.IsEnum ? BindingFlags.Static : BindingFlags.Instance) | BindingFlags.NonPublic | BindingFlags.Public);
-            Verify.Assert(fi != null);
+            if (fi == null) Trace.WriteLine(string.Format("No field {0}.{1}", type.FullName, name));
             return fi;
         }
         public static PropertyInfo GetProperty(Type type, string name)
         {
-            // Only the first property with the name is used. Verify.Assert reports a missing
-            // property, but null is still returned.
+            // Only the first property with the name is used. A missing property is reported, and
+            // null is returned.
             PropertyInfo pi = (PropertyInfo)type.FindMembers(MemberTypes.Property,
                 BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance,
                 delegate(MemberInfo mi, object o)
@@ -897,7 +902,7 @@ namespace IxmeRa.Stdlib
                     return mi.Name == name;
                 },
                 null).FirstOnly();
-            Verify.Assert(pi != null);
+            if (pi == null) Trace.WriteLine(string.Format("No property {0}.{1}", type.FullName, name));
             return pi;
         }
         public static MethodInfo GetMethod(Type type, string name, Type[] parameters)
@@ -905,8 +910,15 @@ namespace IxmeRa.Stdlib
             MethodInfo mi = type.GetMethod(name,
                     BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance,
                     null, parameters == null ? noArguments : parameters, null);
-            Verify.Assert(mi != null);
+            if (mi == null) Trace.WriteLine(string.Format("No method {0}.{1}", type.FullName, name));
             return mi;
+        }
+        /// <summary>
+        /// The method that takes no arguments, as GetMethod(type, name, null).
+        /// </summary>
+        public static MethodInfo GetMethod(Type type, string name)
+        {
+            return GetMethod(type, name, null);
         }
     }
 }

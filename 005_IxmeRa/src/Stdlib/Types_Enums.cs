@@ -136,6 +136,17 @@ namespace IxmeRa.Stdlib
 		DP1Thousand,
 		/// <include file="../IxmeRa-CodeDoc.xml" path="doc/SimpleFormat/DP2Thousand/field"/>
 		DP2Thousand,
+
+		/// <summary>
+		/// A format read from a worksheet: General with Excel's own format text in CustomFormat (none
+		/// for a General cell), so a column that Excel shows as General still counts as General.
+		/// </summary>
+		Custom = General,
+
+		// Second names used by the generated UI builders: their dropdown labels are "as Proportion"
+		// and "as Percent (%)" (DecimalPercent0dp: percent to 0 dp).
+		GeneralDecimal = Proportion, NumberStandard = Proportion, PercentAsProportion = Proportion,
+		DecimalPercent0dp = PercentDP0, NumberPercentage = PercentDP0, PercentAsPercent = PercentDP0,
 	}
 
 	/// <include file="../IxmeRa-CodeDoc.xml" path="doc/RegChangeNotifyFilter/class"/>

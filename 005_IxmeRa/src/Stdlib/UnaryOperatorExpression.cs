@@ -4,7 +4,7 @@ using IxmeRa.Stdlib.Testing;
 namespace IxmeRa.Stdlib
 {
   /// <summary>
-  /// Unary operator node. Only Not is implemented, and any other operator throws on read or print.
+  /// Unary operator node. Only Not, IsNotNull and Identity are implemented, and any other operator throws on read or print.
   /// </summary>
   public class UnaryOperatorExpression : OperatorExpression
   {
@@ -35,6 +35,10 @@ namespace IxmeRa.Stdlib
         // reports bool.
         return (_rhs.Value != null) ? !(bool)_rhs.Value : (object)null;
       }
+      else if (Operator == Operators.IsNotNull)
+        return _rhs.Value != null;
+      else if (Operator == Operators.Identity)
+        return _rhs.Value;
       else
         throw new NotImplementedException();
     }
@@ -43,6 +47,10 @@ namespace IxmeRa.Stdlib
     {
       if (Operator == Operators.Not)
         return string.Format("!({0})", _rhs.MemberSpecifier);
+      else if (Operator == Operators.IsNotNull)
+        return string.Format("(({0}) != null)", _rhs.MemberSpecifier);
+      else if (Operator == Operators.Identity)
+        return string.Format("({0})", _rhs.MemberSpecifier);
       else
         throw new NotImplementedException();
     }
@@ -54,7 +62,7 @@ namespace IxmeRa.Stdlib
 
     public override Type Type
     {
-      get { return typeof(bool); }
+      get { return Operator == Operators.Identity ? _rhs.Type : typeof(bool); }
     }
 
     protected override void EnableChangeNotifications()

@@ -107,7 +107,8 @@ namespace IxmeRa.UI.Windows.Layouts {
         protected internal override void CreateControls() {
             CreateContainer();
             using (DeferredLayout.SuspendLayouts(ContainerControl)) {
-                foreach (Element control in ChildElements) {
+                // A copy: a write that fails while a child is made inserts an error box into this list.
+                foreach (Element control in ChildElements.ToArray()) {
                     control.CreateControls();
                 }
             }

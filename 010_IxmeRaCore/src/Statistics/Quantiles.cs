@@ -17,7 +17,17 @@ namespace IxmeRa.Core.Statistics
             Q05Q95,
             Q02_5Q97_5,
             Q00_5Q99_5,
-            QAll
+            QAll,
+            // Second names used by the generated UI builders (their labels name the same pairs;
+            // All, Standard, Normality and InnerCoreQuantiles label the combined set).
+            TenNinety = Q10Q90, BottomTop10Percent = Q10Q90, InnerDeciles = Q10Q90, Percent10AndPercent90 = Q10Q90, Percent10_90 = Q10Q90,
+            FiveNinetyFive = Q05Q95, BottomTop5Percent = Q05Q95, InnerQuintiles = Q05Q95, Percent5AndPercent95 = Q05Q95, Percent5_95 = Q05Q95,
+            TwoPointFiveNinetySevenPointFive = Q02_5Q97_5, BottomTop25Percent = Q02_5Q97_5, Inner95Percent = Q02_5Q97_5,
+            Percent2_5AndPercent97_5 = Q02_5Q97_5, Percent2_5_97_5 = Q02_5Q97_5,
+            OneNinetyNine = Q01Q99, BottomTop1Percent = Q01Q99, Inner99Percent = Q01Q99, Percent1AndPercent99 = Q01Q99, Percent1_99 = Q01Q99,
+            PointFiveNinetyNinePointFive = Q00_5Q99_5, BottomTop05Percent = Q00_5Q99_5, Inner99_5Percent = Q00_5Q99_5,
+            Percent0_5AndPercent99_5 = Q00_5Q99_5, Percent0_5_99_5 = Q00_5Q99_5,
+            All = QAll, Standard = QAll, Normality = QAll, InnerCoreQuantiles = QAll
         }
 
         public Quantiles(PreDefinedQuantiles quantiles, Sample sample)

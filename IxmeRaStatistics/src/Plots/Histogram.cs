@@ -27,7 +27,8 @@ namespace IxmeRa.Statistics.Plots
 			CumulativeRelativeFrequency,
 			CumulativeRelativeFrequencyPercent,
 			Normal = Frequency,
-			RelativeFrequencyPercentage = RelativeFrequencyPercent
+			RelativeFrequencyPercentage = RelativeFrequencyPercent,
+			PercentFrequency = RelativeFrequencyPercent
 		}
 
 		/// <summary>

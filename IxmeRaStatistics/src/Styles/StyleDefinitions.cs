@@ -470,12 +470,104 @@ namespace IxmeRa.Statistics
             public LineStyle OutlineBox = new LineStyle();
         }
 
+        /// <summary>
+        /// Biplot: observation scores (fitted and new), variables as vectors or calibrated axes
+        /// with their ticks, and a new observation's predictions read off those axes.
+        /// </summary>
         public class _BiPlotStyle
         {
+            [Include]
+            [XmlElement("observation")]
+            public PointStyle Observation = new PointStyle();
+
+            [Include]
+            [XmlElement("variable")]
+            public PointStyle Variable = new PointStyle();
+
+            [Include]
+            [XmlElement("newObservation")]
+            public PointStyle NewObservation = new PointStyle();
+
+            [Include]
+            [XmlElement("calibrationTick")]
+            public PointStyle CalibrationTick = new PointStyle();
+
+            [Include]
+            [XmlElement("prediction")]
+            public PointStyle Prediction = new PointStyle();
+
+            [Include]
+            [XmlElement("variableVector")]
+            public LineStyle VariableVector = new LineStyle();
+
+            [Include]
+            [XmlElement("calibratedAxis")]
+            public LineStyle CalibratedAxis = new LineStyle();
         }
 
+        /// <summary>
+        /// Control chart: the statistic (points joined by a line), points and runs that signal a
+        /// broken rule, excluded and highlighted points, phase changes, the subgroup values, the
+        /// centre line, the control, warning and zone limits, the specification limits and the
+        /// labels of broken rules.
+        /// </summary>
         public class _ControlChartStyle
         {
+            [Include]
+            [XmlElement("point")]
+            public PointStyle Point = new PointStyle();
+
+            [Include]
+            [XmlElement("line")]
+            public LineStyle Line = new LineStyle();
+
+            [Include]
+            [XmlElement("signal")]
+            public PointStyle Signal = new PointStyle();
+
+            [Include]
+            [XmlElement("signalLine")]
+            public LineStyle SignalLine = new LineStyle();
+
+            [Include]
+            [XmlElement("excluded")]
+            public PointStyle Excluded = new PointStyle();
+
+            [Include]
+            [XmlElement("highlighted")]
+            public PointStyle Highlighted = new PointStyle();
+
+            [Include]
+            [XmlElement("phaseChange")]
+            public LineStyle PhaseChange = new LineStyle();
+
+            [Include]
+            [XmlElement("subgroup")]
+            public PointStyle Subgroup = new PointStyle();
+
+            [Include]
+            [XmlElement("centreLine")]
+            public LineStyle CentreLine = new LineStyle();
+
+            [Include]
+            [XmlElement("controlLimit")]
+            public LineStyle ControlLimit = new LineStyle();
+
+            [Include]
+            [XmlElement("warningLimit")]
+            public LineStyle WarningLimit = new LineStyle();
+
+            [Include]
+            [XmlElement("zoneLimit")]
+            public LineStyle ZoneLimit = new LineStyle();
+
+            [Include]
+            [XmlElement("specificationLimit")]
+            public LineStyle SpecificationLimit = new LineStyle();
+
+            [Include]
+            [XmlElement("ruleLabel")]
+            public TextStyle RuleLabel = new TextStyle();
         }
 
         public class _NormalProbabilityPlotStyle
@@ -547,6 +639,14 @@ namespace IxmeRa.Statistics
             [Include]
             [XmlElement("combined")]
             public LineStyle Combined = new LineStyle();
+
+            [Include]
+            [XmlElement("threshold")]
+            public LineStyle Threshold = new LineStyle();
+
+            [Include]
+            [XmlElement("optimalThreshold")]
+            public LineStyle OptimalThreshold = new LineStyle();
         }
 
         public class _DifferencePlotStyle
@@ -617,6 +717,9 @@ namespace IxmeRa.Statistics
 
         public class _EffectPlotStyle
         {
+            [Include]
+            [XmlElement("effect")]
+            public _DotLineStyle Effect = new _DotLineStyle();
         }
 
         public class _XYStyle
@@ -669,9 +772,35 @@ namespace IxmeRa.Statistics
             [XmlElement("mean")]
             public _MeanStyle Mean = new _MeanStyle();
 
+            /// <summary>
+            /// A predicted value: its marker and its interval.
+            /// </summary>
             public class _PredictedStyle
             {
+                [Include]
+                [XmlElement("dot")]
+                public PointStyle Dot = new PointStyle();
+
+                [Include]
+                [XmlElement("interval")]
+                public LineStyle Interval = new LineStyle();
             }
+
+            [Include]
+            [XmlElement("predicted")]
+            public _PredictedStyle Predicted = new _PredictedStyle();
+
+            [Include]
+            [XmlElement("inversePredicted")]
+            public _PredictedStyle InversePredicted = new _PredictedStyle();
+
+            [Include]
+            [XmlElement("outlier")]
+            public PointStyle Outlier = new PointStyle();
+
+            [Include]
+            [XmlElement("excluded")]
+            public PointStyle Excluded = new PointStyle();
         }
 
         public class _MeanMeanPlotStyle
@@ -699,6 +828,22 @@ namespace IxmeRa.Statistics
             [Include]
             [XmlElement("mean")]
             public PointStyle Mean = new PointStyle();
+
+            [Include]
+            [XmlElement("identity")]
+            public LineStyle Identity = new LineStyle();
+
+            [Include]
+            [XmlElement("meanReference")]
+            public LineStyle MeanReference = new LineStyle();
+
+            [Include]
+            [XmlElement("nonSignificantEstimate")]
+            public PointStyle NonSignificantEstimate = new PointStyle();
+
+            [Include]
+            [XmlElement("significantEstimate")]
+            public PointStyle SignificantEstimate = new PointStyle();
         }
 
         public class _LinearityPlotStyle

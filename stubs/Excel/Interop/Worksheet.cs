@@ -24,6 +24,7 @@ namespace Microsoft.Office.Interop.Excel
 		Shapes Shapes { get; }
 		Hyperlinks Hyperlinks { get; }
 		PageSetup PageSetup { get; }
+		Tab Tab { get; }
 		HPageBreaks HPageBreaks { get; }
 		bool DisplayPageBreaks { get; set; }
 		bool DisplayRightToLeft { get; set; }
@@ -62,6 +63,12 @@ namespace Microsoft.Office.Interop.Excel
 	public interface PageSetup
 	{
 		XlPaperSize PaperSize { get; set; }
+		bool BlackAndWhite { get; set; }
+	}
+
+	public interface Tab
+	{
+		object Color { get; set; }
 	}
 
 	public interface HPageBreaks
@@ -575,6 +582,7 @@ namespace Microsoft.Office.Interop.Excel
 
 		public Hyperlinks Hyperlinks { get; } = new HyperlinksClass();
 		public PageSetup PageSetup { get; } = new PageSetupClass();
+		public Tab Tab { get; } = new TabClass();
 		public HPageBreaks HPageBreaks { get { CheckAlive(); return _pageBreaks; } }
 		readonly HPageBreaksClass _pageBreaks = new HPageBreaksClass();
 		public bool DisplayPageBreaks { get; set; }
@@ -727,6 +735,12 @@ namespace Microsoft.Office.Interop.Excel
 	class PageSetupClass : Microsoft.Office.Core.PropertyBag, PageSetup
 	{
 		public XlPaperSize PaperSize { get { return Get(XlPaperSize.xlPaperA4); } set { Set(value); } }
+		public bool BlackAndWhite { get { return Get(false); } set { Set(value); } }
+	}
+
+	class TabClass : Microsoft.Office.Core.PropertyBag, Tab
+	{
+		public object Color { get { return Get<object>(false); } set { Set(value); } }
 	}
 
 	class HPageBreaksClass : HPageBreaks

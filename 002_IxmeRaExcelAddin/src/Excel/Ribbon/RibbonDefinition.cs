@@ -216,13 +216,33 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon
                 largeWithText,
                 smallWithText,
                 small,
-                smallWithoutText
+                smallWithoutText,
+                // Second names used by the generated ribbon builder. An unset style is the default
+                // largeWithText; "normal" (the ribbon's word for small labelled controls) and the
+                // names that only give the box's direction are smallWithText.
+                Default = largeWithText, NotSet = largeWithText, None = largeWithText, NoStyle = largeWithText,
+                Large = largeWithText, LargeLabeled = largeWithText, LargeControlsLabelsOnTheRight = largeWithText,
+                HorizontalItemsAllLarge = largeWithText, ValueAndLabelOnBottom = largeWithText,
+                Normal = smallWithText, Horizontal = smallWithText, Vertical = smallWithText, horizontal = smallWithText,
+                vertical = smallWithText, HorizontalScale = smallWithText, VerticalScale = smallWithText,
+                HorizontalByRow = smallWithText, NoBoxVertical = smallWithText,
+                Flow = smallWithText, Grouped = smallWithText, Arranged = smallWithText, Box = smallWithText,
+                BoxStyle2 = smallWithText, Tetris = smallWithText, Menu = smallWithText,
+                Small = small, IconOnly = smallWithoutText
             }
 
             public enum Layouts
             {
                 vertical,
-                horizontal
+                horizontal,
+                // Second names used by the generated ribbon builder (an unset layout is vertical;
+                // the names that only align the items are the unset value too).
+                Vertical = vertical, Column = vertical, SingleColumn = vertical,
+                Default = vertical, None = vertical, Normal = vertical,
+                aboveGroup = vertical, SpaceBetweenItems = vertical, LargeButton = vertical, Stretch = vertical,
+                Center = vertical, Box = vertical, LargeAndSmall = vertical, OverflowCenter = vertical,
+                Even = vertical, VerticalMiddle = vertical,
+                Horizontal = horizontal, LeftToRight = horizontal, Flow = horizontal
             }
 
             [XmlAttribute("style"), Include] public BoxStyles Style;
@@ -536,7 +556,11 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon
 
             public class RibbonGalleryItems : RibbonItems
             {
-                public enum GalleryItemStyles { image, imageWithText, noText };
+                public enum GalleryItemStyles { image, imageWithText, noText,
+                    // Second names used by the generated ribbon builder; Default is the attribute's default.
+                    Image = image, IconAndLabel = imageWithText, TextBelow = imageWithText, ItemNormal = imageWithText, Default = imageWithText,
+                    None = imageWithText, Small = imageWithText, Vertical = imageWithText, Large = imageWithText,
+                    Plot = imageWithText, Text = imageWithText, Tiles = imageWithText };
 
                 [XmlAttribute("columns"), Include] public int Columns;
                 [XmlAttribute("rows"), Include] public int Rows;

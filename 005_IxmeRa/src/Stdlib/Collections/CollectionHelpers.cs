@@ -84,6 +84,14 @@ namespace IxmeRa.Stdlib.Collections
         }
 
         /// <summary>
+        /// Number of items that match (the same as CountIf).
+        /// </summary>
+        public static int Count<T>(this IEnumerable<T> ie, Func<T, bool> match)
+        {
+            return CountIf(ie, match);
+        }
+
+        /// <summary>
         /// Counts by enumerating, so any sequence can be counted; a collection answers from its
         /// Count without enumerating.
         /// </summary>

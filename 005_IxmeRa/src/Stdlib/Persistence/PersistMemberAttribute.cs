@@ -27,6 +27,14 @@ namespace IxmeRa.Stdlib.Persistence
         {
             get { return (Flags & PersistFlags.TrackButDontPersist) != 0; }
         }
+        public bool IsReplaced
+        {
+            get { return (Flags & PersistFlags.Replace) != 0; }
+        }
+        public bool IsLocated
+        {
+            get { return (Flags & PersistFlags.Locate) != 0; }
+        }
 
         public string ProxyReference;
 
@@ -61,6 +69,13 @@ namespace IxmeRa.Stdlib.Persistence
         public PersistMemberAttribute(string strName)
         {
             Name = strName;
+        }
+
+        /// <summary>
+        /// Without a name the member is stored under its own name.
+        /// </summary>
+        public PersistMemberAttribute()
+        {
         }
     }
 }

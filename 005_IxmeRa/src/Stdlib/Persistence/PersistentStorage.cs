@@ -108,12 +108,13 @@ namespace IxmeRa.Stdlib.Persistence
         #endregion
 
         /// <summary>
-        /// True when any earlier storage already maps this exact instance. The lookup compares
-        /// references, so an equal but distinct object does not match.
+        /// True when any earlier storage already maps this exact instance, other than through a
+        /// Replace member. The lookup compares references, so an equal but distinct object does
+        /// not match.
         /// </summary>
         protected bool ShouldReference(object o)
         {
-            return PersistedObjects.AnyMatch(so => so.FindObject(o) != null);
+            return PersistedObjects.AnyMatch(so => { var po = so.FindObject(o); return po != null && !po.IsReplaced; });
         }
 
         /// <summary>
@@ -289,7 +290,7 @@ namespace IxmeRa.Stdlib.Persistence
         /// A null id always creates a new entry. The object or proxy is created only once, even
         /// when the id was seen before as a forward reference with no type.
         /// </summary>
-        protected internal PersistentObject FindElseCreateObject(Type t, string id, bool proxy)
+        protected internal PersistentObject FindElseCreateObject(Type t, string id, bool proxy, object located = null)
         {
             PersistentObject om = id == null ? null : FindObjectByID(id);
 
@@ -298,7 +299,10 @@ namespace IxmeRa.Stdlib.Persistence
 
             if(om.Object == null && t != null)
             {
-                if (proxy || IsAlwaysProxied(t))
+                if (located != null)
+                    // a Locate member: its members are restored into the object it holds
+                    om.Object = located;
+                else if (proxy || IsAlwaysProxied(t))
                     om.Proxy = (Proxy) CreateInstance(GetProxyType(t));
                 else
                     om.Object = CreateInstance(t);
@@ -383,14 +387,16 @@ namespace IxmeRa.Stdlib.Persistence
 
         /// <summary>
         /// Stores the entry's members before the proxy is resolved, so that Resolve can see the
-        /// restored state.
+        /// restored state. An entry still being read (a member of it refers back to it) gets its
+        /// members stored once it is complete.
         /// </summary>
         protected internal static object GetUnderlyingValue(object o)
         {
             if (o is PersistentObject)
             {
                 var om = (PersistentObject) o;
-                om.StoreMemberValues();
+                if (om.Complete)
+                    om.StoreMemberValues();
                 return om.BindProxy();                
             }
             return o;
@@ -736,6 +742,11 @@ namespace IxmeRa.Stdlib.Persistence
             public bool WasProxy { get; private set; }
 
             /// <summary>
+            /// Met first through a Replace member: a storage built on this one does not refer to it.
+            /// </summary>
+            public bool IsReplaced { get; internal set; }
+
+            /// <summary>
             /// The proxy's members are stored before resolving. Afterward the entry holds the real
             /// object, and WasProxy lets RevertState skip it.
             /// </summary>
@@ -791,7 +802,7 @@ namespace IxmeRa.Stdlib.Persistence
                     get
                     {
                         return PersistObsoleteMemberAttribute == null
-                                   ? (PersistMemberAttribute == null ? "Value" : PersistMemberAttribute.Name)
+                                   ? (PersistMemberAttribute == null ? "Value" : PersistMemberAttribute.Name ?? MemberInfo.Name)
                                    : PersistObsoleteMemberAttribute.Name;
                     }
                 }
@@ -904,10 +915,11 @@ namespace IxmeRa.Stdlib.Persistence
                 if (!_storeMemberValues)
                     return;
 
+                // Cleared first: a member referring back to this entry must not store it again.
+                _storeMemberValues = false;
+
                 foreach (MemberValue mv in _members.Values)
                     mv.Store();
-
-                _storeMemberValues = false;
             }
 
             public void PostStoreMemberValues()
@@ -1017,6 +1029,8 @@ namespace IxmeRa.Stdlib.Persistence
                         }
 
                         oValue = PersistentStorage.ConvertToStoreValue(oMemberValue);
+                        if (mpa != null && mpa.IsReplaced && oValue is PersistentObject && ((PersistentObject)oValue).ReferenceCount == 1)
+                            ((PersistentObject)oValue).IsReplaced = true;
 
                         if (mpa != null && mpa.Context != null)
                             PersistentStorage.Context.Pop();

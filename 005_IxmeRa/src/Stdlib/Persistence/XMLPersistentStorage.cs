@@ -142,7 +142,7 @@ namespace IxmeRa.Stdlib.Persistence {
 		/// </summary>
 		public bool EOF { get { return xmlreader.NodeType == XmlNodeType.EndElement || xmlreader.EOF; } }
 
-		private PersistentObject ReadElement(PersistentObject parent, Type tDeclared) {
+		private PersistentObject ReadElement(PersistentObject parent, Type tDeclared, object located = null) {
 			string strElementName = xmlreader.Name;
 			Type tdef = tDeclared;
 			// A "Null" element stands for a null array item, as written by WriteMemberValue.
@@ -157,7 +157,7 @@ namespace IxmeRa.Stdlib.Persistence {
 			string strUniqueID = xmlreader.MoveToAttribute("id") ? xmlreader.ReadContentAsString() : null;
 			// A "proxy" attribute counts as true whatever its value; only its presence is checked.
 			bool isProxy = IsAlwaysProxied(tdef) || xmlreader.MoveToAttribute("proxy");
-			PersistentObject po = FindElseCreateObject(tdef, strUniqueID, isProxy);
+			PersistentObject po = FindElseCreateObject(tdef, strUniqueID, isProxy, located);
 
 			// Push any key classes onto the context stack
 			System.Collections.Generic.List<string> elementsToRemove = new System.Collections.Generic.List<string>();
@@ -186,7 +186,7 @@ namespace IxmeRa.Stdlib.Persistence {
 						}
 
 						// Read the value
-						object oVal = ReadMemberValue(po, mv.Type, po.StoredAsValue);
+						object oVal = ReadMemberValue(po, mv.Type, po.StoredAsValue, mv.PersistMemberAttribute != null && mv.PersistMemberAttribute.IsLocated && po.Object != null ? Reflection.GetMemberValue(mv.MemberInfo, po.Object) : null);
 
 						// Set the member to be this value
 						mv.Value = oVal;
@@ -209,7 +209,7 @@ namespace IxmeRa.Stdlib.Persistence {
 			po.Complete = true;
 			return po;
 		}
-		private object ReadMemberValue(PersistentObject parent, Type t, bool doNotReadSurroundElements) {
+		private object ReadMemberValue(PersistentObject parent, Type t, bool doNotReadSurroundElements, object located = null) {
 			if (IsArrayType(t) || IsSimpleValue(t)) {
 				// An empty tag that still has attributes is not treated as empty, because the tag
 				// itself holds the data.
@@ -225,7 +225,7 @@ namespace IxmeRa.Stdlib.Persistence {
 				}
 				return o;
 			} else {
-				return ReadElement(parent, t);
+				return ReadElement(parent, t, located);
 			}
 		}
 		private object ReadValue(PersistentObject parent, Type t, bool isEmptyList) {

@@ -117,6 +117,29 @@ namespace IxmeRa.Stdlib.UI
         }
 
         /// <summary>
+        /// Whether the host's windows follow the DPI of each monitor (per-monitor DPI awareness), as
+        /// DetermineDPIAwareness found it; false until it has run.
+        /// </summary>
+        public static bool IsMonitorAwareDPI { get; private set; }
+
+        /// <summary>
+        /// Finds the DPI awareness of the thread of the host's window hwnd: per-monitor aware when
+        /// the awareness of its DPI context is per-monitor (2). Windows before 10 (1607) has no DPI
+        /// contexts, and a window there is at most system aware.
+        /// </summary>
+        public static void DetermineDPIAwareness(IntPtr hwnd)
+        {
+            try
+            {
+                IsMonitorAwareDPI = User.GetAwarenessFromDpiAwarenessContext(User.GetWindowDpiAwarenessContext(hwnd)) == 2;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                IsMonitorAwareDPI = false;
+            }
+        }
+
+        /// <summary>
         /// Sends control a press and release of button at pt (client coordinates), as a click of
         /// the mouse would.
         /// </summary>

@@ -106,6 +106,22 @@ namespace IxmeRa.Stdlib.W32
 		public static extern int GetWindowThreadProcessId(IntPtr hWnd, ref int processId);
 
 		[DllImport("user32")]
+		public static extern IntPtr GetFocus();
+
+		/// <summary>
+		/// The DPI awareness context of the window's thread (Windows 10 1607 and later).
+		/// </summary>
+		[DllImport("user32")]
+		public static extern IntPtr GetWindowDpiAwarenessContext(IntPtr hWnd);
+
+		/// <summary>
+		/// The awareness of a DPI awareness context: -1 invalid, 0 unaware, 1 system aware,
+		/// 2 per-monitor aware.
+		/// </summary>
+		[DllImport("user32")]
+		public static extern int GetAwarenessFromDpiAwarenessContext(IntPtr dpiContext);
+
+		[DllImport("user32")]
 		public static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
 		[DllImport("user32")]

@@ -28,7 +28,16 @@ namespace IxmeRa.UI.Windows.XML.Elements
 			/// <summary>
 			/// Large sizes allow a summary title and description of each item within the drop-down.
 			/// </summary>
-			large
+			large,
+
+			/// <summary>
+			/// Second names used by the generated UI builders: sizes that ask for no room beyond a
+			/// plain item are normal, those that ask for more are large.
+			/// </summary>
+			Normal = normal, Default = normal, Standard = normal, NormalSizeItems = normal, Medium = normal,
+			medium = normal, MediumSize = normal, Auto = normal, Automatic = normal, Small = normal, Tiny = normal,
+			Quarter = normal, Percentage_100 = normal, ExactFit = normal, Fixed = normal, All = normal,
+			Large = large, Tall = large, Full = large, FULL = large, Stretched = large, Wide = large, Header = large
 		} 
 		#endregion
 

@@ -37,7 +37,23 @@ namespace IxmeRa.UI.Windows.XML.Elements
 			/// <summary>
 			/// The edit control should accept double values, or percentage values
 			/// </summary>
-			doubleOrPercent
+			doubleOrPercent,
+
+			/// <summary>
+			/// Second names used by the generated UI builders. Probabilities, levels and "SD / CV"
+			/// goals take a number or a percentage, so they are doubleOrPercent.
+			/// </summary>
+			Integer = integer, AnyWholeNumber = integer, UnsignedInteger = integer,
+			Real = @double, Decimal = @double, Float = @double, Double = @double, Number = @double, Numeric = @double,
+			Floating = @double, Dec2 = @double, DecSci = @double, AnyDecimalNumber = @double,
+			AnyPositiveDecimalNumber = @double, PositiveFloat = @double, CommonAndScientific = @double,
+			FixedFloat01 = @double, Fractions = @double, Biased = @double, Unbiased = @double,
+			Percentage = percent, Percent = percent, PositivePercentage = percent, ConfidencePercent = percent,
+			Percentage01 = percent, Percentage02 = percent,
+			NumericOrPercent = doubleOrPercent, DoubleWithError = doubleOrPercent, Probability = doubleOrPercent,
+			PROBABILITY = doubleOrPercent, SIGNIFICANCE = doubleOrPercent, ConfidenceLevel = doubleOrPercent,
+			UnitInterval = doubleOrPercent, ZeroToOneExclusive = doubleOrPercent, ZeroToOneInclusive = doubleOrPercent,
+			UnitsProbabilityProportion = doubleOrPercent, Constrained = doubleOrPercent, Practical = doubleOrPercent
 		}
 		#endregion
 

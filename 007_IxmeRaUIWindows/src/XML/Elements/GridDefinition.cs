@@ -51,7 +51,15 @@ namespace IxmeRa.UI.Windows.XML.Elements
 				list,
 				date,
 				popup,
-				numericlist
+				numericlist,
+				/// <summary>
+				/// Second names used by the generated UI builders (the read-only label columns are text).
+				/// </summary>
+				Checkbox = checkbox, Boolean = checkbox,
+				Text = text, String = text, Static = text, ID = text, NOMINAL = text, NumericLabel = text, Enum = text,
+				Numeric = numeric, Number = numeric, Integer = numeric, Decimal = numeric,
+				NumericOrPercent = numericorpercent, Combo = numericCombo, ComboBox = numericCombo,
+				Percent = percent, List = list, Popup = popup, NumericList = numericlist
 			}
 			#endregion
 

@@ -43,7 +43,11 @@ namespace IxmeRa.UI.Windows.XML.Elements
 			/// The distribution gap and width is proportional to the fill weight 
 			/// ie, they are spread in proportion to the value specified.
 			/// </summary>
-			Proportional
+			Proportional,
+			/// <summary>
+			/// Second name used by the generated UI builders.
+			/// </summary>
+			Uniform = Even
 		} 
 
 

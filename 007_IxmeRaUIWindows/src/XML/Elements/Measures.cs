@@ -14,7 +14,15 @@ namespace IxmeRa.UI.Windows.XML.Elements
         /// <summary>
         /// Height is a share of the available space, for example 1/10.
         /// </summary>
-        proportional
+        proportional,
+        /// <summary>
+        /// Second names used by the generated UI builders: fixed measures are absolute, shares are proportional.
+        /// </summary>
+        Fixed = absolute, Pixels = absolute, Pixel = absolute, Constant = absolute, Rows = absolute, Character = absolute,
+        None = absolute, DEFAULT = absolute, Normal = absolute, Small = absolute,
+        // Grids of height 0 take the height of their rows.
+        Autosize = absolute, Runtime = absolute, Grid = absolute, File = absolute, Visible = absolute,
+        Proportional = proportional, Stretchable = proportional, Fill = proportional, Factor3 = proportional
     }
 
     /// <summary>

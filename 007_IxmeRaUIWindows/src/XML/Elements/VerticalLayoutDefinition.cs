@@ -58,7 +58,11 @@ namespace IxmeRa.UI.Windows.XML.Elements
 			/// <summary>
 			/// Holds the label position a "in-line"
 			/// </summary>
-			inline
+			inline,
+			/// <summary>
+			/// Second name used by the generated UI builders.
+			/// </summary>
+			Left = leftOfMargin, Above = leftOfMargin, Single = leftOfMargin
 		}
 		#endregion
 	}

@@ -6,7 +6,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls
     {
     	public RibbonDefinition.RibbonBox Definition;
 
-        public RibbonBoxControl(RibbonDefinition.RibbonBox definition, Expression visible, Expression enabled)
+        public RibbonBoxControl(RibbonDefinition.RibbonBox definition, Expression visible, Expression enabled = null)
             : base(definition, visible, enabled)
 		{
 		    Definition = definition;

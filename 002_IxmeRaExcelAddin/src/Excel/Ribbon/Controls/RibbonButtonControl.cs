@@ -31,7 +31,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls {
 		/// <param name="visible">An expression that gets fed into the COM visibility callback</param>
 		/// <param name="enabled">An expression that gets fed into the COM enabled callback</param>
 		/// <param name="action">An optional expression</param>
-		public RibbonButtonControl(RibbonDefinition.RibbonButton definition, Expression visible, Expression enabled, MethodExpression action, object value) : base(definition, visible, enabled) {
+		public RibbonButtonControl(RibbonDefinition.RibbonButton definition, Expression visible, Expression enabled, MethodExpression action, object value = null) : base(definition, visible, enabled) {
             this.Definition = definition;
             this.ActionMethod = action;
 			this.Value = value;

@@ -36,7 +36,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls {
 		/// <param name="enabled">An expression that gets fed into the COM enabled callback</param>
 		/// <param name="selected">An expression that gets fed into the COM selected callback</param>
 		/// <param name="action">An optional expression</param>
-		public RibbonGalleryControl(RibbonDefinition.RibbonGallery definition, Expression visible, Expression enabled, Expression selected, MethodExpression action, object value) : base(definition, visible, enabled) {
+		public RibbonGalleryControl(RibbonDefinition.RibbonGallery definition, Expression visible, Expression enabled, Expression selected, MethodExpression action, object value = null) : base(definition, visible, enabled) {
             this.Definition = definition;
 			this.eSelected = selected;
 			this.ActionMethod = action;

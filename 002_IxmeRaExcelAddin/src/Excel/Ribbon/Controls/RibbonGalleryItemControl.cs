@@ -19,7 +19,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls {
 		/// </summary>
 		/// <param name="visible">An expression that gets fed into the COM visibility callback</param>
 		/// <param name="enabled">An expression that gets fed into the COM enabled callback</param>
-		public RibbonGalleryItemControl(RibbonDefinition.RibbonGallery.RibbonGalleryItems.RibbonGalleryItem definition, Expression visible, Expression enabled) : base(definition, visible, enabled) {
+		public RibbonGalleryItemControl(RibbonDefinition.RibbonGallery.RibbonGalleryItems.RibbonGalleryItem definition, Expression visible = null, Expression enabled = null) : base(definition, visible, enabled) {
             this.Definition = definition;
 		}
 

@@ -20,7 +20,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls {
 		/// </summary>
 		/// <param name="visible">An expression that gets fed into the COM visibility callback</param>
 		/// <param name="enabled">An expression that gets fed into the COM enabled callback</param>
-		public RibbonGroupControl(RibbonDefinition.RibbonGroup definition, Expression visible, Expression enabled) : base(definition, visible, enabled) {
+		public RibbonGroupControl(RibbonDefinition.RibbonGroup definition, Expression visible, Expression enabled = null) : base(definition, visible, enabled) {
             this.Definition = definition;
 
             if (VisibleExpression != null) {

@@ -30,7 +30,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls
     /// <summary>
     ///   Visual builder constructor.
     /// </summary>
-    public RibbonMenuControl(RibbonDefinition.RibbonMenu definition, Expression visible, Expression enabled, MethodExpression action)
+    public RibbonMenuControl(RibbonDefinition.RibbonMenu definition, Expression visible = null, Expression enabled = null, MethodExpression action = null)
       : base(definition, visible, enabled)
     {
       Definition = definition;

@@ -14,7 +14,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls
     /// <summary>
     ///   Visual builder constructor.
     /// </summary>
-    public RibbonPressButtonControl(RibbonDefinition.RibbonPressButton definition, Expression visible, Expression enabled, Expression pressed, MethodExpression action, object value)
+    public RibbonPressButtonControl(RibbonDefinition.RibbonPressButton definition, Expression visible, Expression enabled, Expression pressed, MethodExpression action, object value = null)
       : base(definition, visible, enabled, pressed, action, value)
     {
       // Reassigns the base Definition with the press-button definition; ExecuteAction tests this

@@ -20,7 +20,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls
     /// <summary>
     /// Visual builder constructor.
     /// </summary>
-    public RibbonSeparatorControl(RibbonDefinition.RibbonSeparator definition, Expression visible, Expression enabled)
+    public RibbonSeparatorControl(RibbonDefinition.RibbonSeparator definition, Expression visible = null, Expression enabled = null)
       : base(definition, visible, enabled)
     {
       Definition = definition;

@@ -1,0 +1,17 @@
+namespace IxmeRa.Analyses.Common
+{
+    public enum GoalTypes
+    {
+        GoalTAE,
+        tolerance,
+        change,
+        interval,
+        None,
+        Value,
+        Range,
+        MaximizeLRplus,
+        MaximizeSensitivity,
+        MaximizeSpecificity,
+        undefined,
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.Common
+{
+    public class LevelGoal
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.CompareGroups.Tasks
+{
+    public class QuantitativeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.ComparePairs.Tasks
+{
+    public class CategoricalAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

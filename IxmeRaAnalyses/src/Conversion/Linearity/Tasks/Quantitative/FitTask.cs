@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.Conversion.Linearity.Tasks.Quantitative
+{
+    public class FitTask : IxmeRa.Analyses.Analysis.Task
+    {
+    }
+}

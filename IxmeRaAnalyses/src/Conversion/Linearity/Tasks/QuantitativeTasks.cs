@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.Conversion.Linearity.Tasks
+{
+    public class QuantitativeTasks
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.Conversion.Precision.Tasks
+{
+    public class QuantitativeTasks
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
+{
+    public class ItemReliabilityTask : IxmeRa.Analyses.Analysis.Task
+    {
+    }
+}

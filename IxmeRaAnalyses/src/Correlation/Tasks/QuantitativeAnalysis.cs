@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.Correlation.Tasks
+{
+    public class QuantitativeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

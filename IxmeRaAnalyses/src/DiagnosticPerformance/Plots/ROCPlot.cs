@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.DiagnosticPerformance.Plots
+{
+    public class ROCPlot
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.DiagnosticPerformance.Tasks
+{
+    public class RocAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.FitModel
+{
+    public class PolynomialTerms
+    {
+    }
+}

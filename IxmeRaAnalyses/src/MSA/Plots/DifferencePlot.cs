@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.MSA.Plots
+{
+    public class DifferencePlot
+    {
+    }
+}

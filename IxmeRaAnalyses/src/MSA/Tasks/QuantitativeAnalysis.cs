@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.MSA.Tasks
+{
+    public class QuantitativeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.MethodComparison.Tasks
+{
+    public class QualitativeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

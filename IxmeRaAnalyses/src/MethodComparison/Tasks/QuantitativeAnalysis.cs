@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.MethodComparison.Tasks
+{
+    public class QuantitativeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

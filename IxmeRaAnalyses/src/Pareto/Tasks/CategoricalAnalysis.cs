@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.Pareto.Tasks
+{
+    public class CategoricalAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace IxmeRa.Analyses.ProcessControl
+{
+    public enum ControlPlotPointLabels
+    {
+        Index,
+        Identifier,
+        YearQuarter,
+        Count,
+        None,
+        IndexNumber = Index,
+    }
+}

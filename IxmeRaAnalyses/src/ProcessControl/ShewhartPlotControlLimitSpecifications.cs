@@ -1,0 +1,8 @@
+namespace IxmeRa.Analyses.ProcessControl
+{
+    public enum ShewhartPlotControlLimitSpecifications
+    {
+        Sigma,
+        Probability,
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.ProcessControl.Tasks
+{
+    public class ProcessAttributeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace IxmeRa.Analyses.ProcessControl.Tasks
+{
+    public class ProcessVariableAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+        public enum CapabilityGalleryIds
+        {
+            TwoSided,
+            OneOfEach,
+            All,
+        }
+    }
+}

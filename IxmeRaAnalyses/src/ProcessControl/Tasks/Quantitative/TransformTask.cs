@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
+{
+    public class TransformTask : IxmeRa.Analyses.Analysis.Task
+    {
+    }
+}

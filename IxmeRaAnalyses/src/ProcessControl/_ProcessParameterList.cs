@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.ProcessControl
+{
+    public class _ProcessParameterList
+    {
+    }
+}

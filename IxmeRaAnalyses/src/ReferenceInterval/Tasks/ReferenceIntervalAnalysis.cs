@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.ReferenceInterval.Tasks
+{
+    public class ReferenceIntervalAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.ReferenceInterval.Tasks
+{
+    public class TransformTask : IxmeRa.Analyses.Analysis.Task
+    {
+    }
+}

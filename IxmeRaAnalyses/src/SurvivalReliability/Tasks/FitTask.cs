@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.SurvivalReliability.Tasks
+{
+    public class FitTask : IxmeRa.Analyses.Analysis.Task
+    {
+    }
+}

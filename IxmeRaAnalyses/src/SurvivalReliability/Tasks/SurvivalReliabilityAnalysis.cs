@@ -1,0 +1,6 @@
+namespace IxmeRa.Analyses.SurvivalReliability.Tasks
+{
+    public class SurvivalReliabilityAnalysis : IxmeRa.Analyses.Analysis.TaskBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.Diagnostic
+{
+    public class DiagnosticOddsRatio
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxmeRa.Statistics.FitModel
+{
+    public class FitDifference
+    {
+        public class MeanDifferenceEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxmeRa.Statistics.FitModel
+{
+    public class LogisticFit
+    {
+        public class OddsRatioEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.FitModel
+{
+    public class PassingBablokFit
+    {
+    }
+}

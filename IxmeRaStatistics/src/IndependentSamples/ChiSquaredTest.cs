@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class ChiSquaredTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class CritchlowFlignerEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class FTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class FisherTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class HodgesLehmannLocationShiftEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class StandardizedMeanDifferenceEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

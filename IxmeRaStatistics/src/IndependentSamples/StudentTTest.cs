@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class StudentTTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

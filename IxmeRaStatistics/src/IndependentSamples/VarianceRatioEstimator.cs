@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.IndependentSamples
+{
+    public class VarianceRatioEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

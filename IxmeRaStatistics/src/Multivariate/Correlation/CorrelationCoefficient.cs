@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.Multivariate.Correlation
+{
+    public class CorrelationCoefficient
+    {
+    }
+}

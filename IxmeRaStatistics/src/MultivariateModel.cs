@@ -1,0 +1,9 @@
+namespace IxmeRa.Statistics
+{
+    public class MultivariateModel
+    {
+        public enum ExcludeMethods
+        {
+        }
+    }
+}

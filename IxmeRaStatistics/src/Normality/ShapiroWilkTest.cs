@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.Normality
+{
+    public class ShapiroWilkTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class CVEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

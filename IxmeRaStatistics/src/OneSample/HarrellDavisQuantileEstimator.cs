@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class HarrellDavisQuantileEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

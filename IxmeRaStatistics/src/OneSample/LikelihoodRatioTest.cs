@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class LikelihoodRatioTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class MeanEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

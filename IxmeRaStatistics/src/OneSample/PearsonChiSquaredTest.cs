@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class PearsonChiSquaredTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class ProportionEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

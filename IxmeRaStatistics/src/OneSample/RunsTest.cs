@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class RunsTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class SDEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class SignTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

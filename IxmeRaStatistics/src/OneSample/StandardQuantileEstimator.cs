@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class StandardQuantileEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class TTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

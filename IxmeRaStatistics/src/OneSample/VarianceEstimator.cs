@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class VarianceEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.OneSample
+{
+    public class X2VarianceTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

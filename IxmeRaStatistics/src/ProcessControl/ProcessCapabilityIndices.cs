@@ -1,0 +1,9 @@
+namespace IxmeRa.Statistics.ProcessControl
+{
+    public class ProcessCapabilityIndices
+    {
+        public class CapabilityIndex
+        {
+        }
+    }
+}

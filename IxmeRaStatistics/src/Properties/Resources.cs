@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.Properties
+{
+    public static class Resources
+    {
+    }
+}

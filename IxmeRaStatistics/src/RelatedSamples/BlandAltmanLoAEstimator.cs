@@ -1,0 +1,9 @@
+namespace IxmeRa.Statistics.RelatedSamples
+{
+    public class BlandAltmanLoAEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+        public class LoAEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+        {
+        }
+    }
+}

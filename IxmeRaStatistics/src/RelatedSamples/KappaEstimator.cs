@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.RelatedSamples
+{
+    public class KappaEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

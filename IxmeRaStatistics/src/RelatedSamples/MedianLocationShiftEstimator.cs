@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.RelatedSamples
+{
+    public class MedianLocationShiftEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

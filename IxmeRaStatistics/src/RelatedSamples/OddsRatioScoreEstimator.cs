@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.RelatedSamples
+{
+    public class OddsRatioScoreEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    {
+    }
+}

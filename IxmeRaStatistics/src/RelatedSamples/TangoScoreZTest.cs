@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.RelatedSamples
+{
+    public class TangoScoreZTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

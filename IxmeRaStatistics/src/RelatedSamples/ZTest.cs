@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.RelatedSamples
+{
+    public class ZTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.Survival
+{
+    public class FlemingHarringtonTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

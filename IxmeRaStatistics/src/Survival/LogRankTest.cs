@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.Survival
+{
+    public class LogRankTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxmeRa.Statistics.Survival
+{
+    public class ProportionalHazardFit
+    {
+        public class HazardRatioEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+        {
+        }
+    }
+}

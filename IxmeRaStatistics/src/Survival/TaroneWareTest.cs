@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics.Survival
+{
+    public class TaroneWareTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxmeRa.Statistics
+{
+    public class YbyX2Model
+    {
+    }
+}
