@@ -58,6 +58,18 @@ namespace IxmeRa.ExcelAddin
         #region UI state
 
         /// <summary>
+        /// A ribbon command takes its arguments from here by type: the add-in, the active worksheet's
+        /// state and its dataset, analysis, controller and study (e.g. a static Create* action on a
+        /// controller takes the active Dataset).
+        /// </summary>
+        public override object[] GetActionContext()
+        {
+            var ws = ActiveWorksheetState;
+            return ws == null ? new object[] { this }
+                : new object[] { this, ws, ws.Dataset, ws.Analysis, ws.AnalysisController, ws.Study };
+        }
+
+        /// <summary>
         /// The state of Excel's active worksheet as UpdateUIState last worked it out: what it
         /// holds of the active state (dataset, analysis, study) and which commands it offers.
         /// </summary>

@@ -103,7 +103,8 @@ namespace IxmeRa.ExcelAddin.Excel
 					try
 					{
 						_connectionPoint.Unadvise(_connectionPointCookie);
-						Marshal.ReleaseComObject(_connectionPoint);
+						if (Marshal.IsComObject(_connectionPoint))
+							Marshal.ReleaseComObject(_connectionPoint);
 						_connectionPoint = null;
 					}
 					catch (Exception)

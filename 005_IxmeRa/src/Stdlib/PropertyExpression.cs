@@ -173,8 +173,8 @@ namespace IxmeRa.Stdlib
     private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
       // Other properties on the same object are ignored. Only this member's name triggers a
-      // re-read.
-      if (e.PropertyName == Member.Name)
+      // re-read (a member not written yet never changes).
+      if (Member != null && e.PropertyName == Member.Name)
         SetValueNotifyChange(ReadValue(), false);
     }
   }
