@@ -60,7 +60,9 @@ namespace IxmeRa.Analyses
         {
             if (definition == null)
                 return null;
-            Expression scope = new ValueExpression(Analysis, Analysis.GetDyanmicMemberValue);
+            // Paths are looked up on the analysis, then on its controller (e.g. "{Model}").
+            Expression controller = Analysis._Controller == null ? null : new ValueExpression(Analysis._Controller);
+            Expression scope = new ValueExpression(controller, Analysis, Analysis.GetDyanmicMemberValue);
             Document document = new Document
             {
                 Title = scope.Substitute(definition.Title),

@@ -93,7 +93,7 @@ namespace IxmeRa.Statistics
 		/// <summary>
 		/// The totals of the rows or the columns, in display order (levels, or as sorted).
 		/// </summary>
-		public class Margin
+		public class Margin : IEnumerable<Total>
 		{
 			public readonly MarginTotals Totals;
 			internal readonly Total[] _totals;
@@ -126,6 +126,20 @@ namespace IxmeRa.Statistics
 			{
 				return _order[i];
 			}
+
+			/// <summary>
+			/// The totals in display order (a report's levels).
+			/// </summary>
+			public IEnumerator<Total> GetEnumerator()
+			{
+				for (int i = 0; i < Count; i++)
+					yield return this[i];
+			}
+
+			System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+			{
+				return GetEnumerator();
+			}
 		}
 
 		public class TableModel
@@ -154,18 +168,35 @@ namespace IxmeRa.Statistics
 		/// missing either is left out.
 		/// </summary>
 		public ContingencyTable(Sample row, Sample column)
+			: this(Count(row, column), row == null ? null : row.Groups, column.Groups, row?.ToString(), column.ToString())
 		{
-			Is1way = row == null;
+		}
+
+		static double[,] Count(Sample row, Sample column)
+		{
 			var columns = column.Groups;
-			var rows = row == null ? (Dimension)new Dimension<string>("All") { "All" } : row.Groups;
-			_n = new double[rows.Count, columns.Count];
+			var rows = row == null ? null : row.Groups;
+			var n = new double[rows == null ? 1 : rows.Count, columns.Count];
 			foreach (Cursor c in column.Cursors)
 			{
 				int j = column.Values.IsMissing(c) ? -1 : columns.IndexOf(column.Values, c);
 				int i = row == null ? 0 : row.Values.IsMissing(c) ? -1 : rows.IndexOf(row.Values, c);
 				if (i >= 0 && j >= 0)
-					_n[i, j]++;
+					n[i, j]++;
 			}
+			return n;
+		}
+
+		/// <summary>
+		/// A table of given counts (e.g. weighted by a frequency variable, or with levels combined or
+		/// put in another order) by the levels of rows and columns, counts[row, column]; one-way when
+		/// rows is null (counts then has one row).
+		/// </summary>
+		public ContingencyTable(double[,] counts, Dimension rows, Dimension columns, string rowLabel, string columnLabel)
+		{
+			Is1way = rows == null;
+			rows = rows ?? new Dimension<string>("All") { "All" };
+			_n = counts;
 			N = _n.Cast<double>().Sum();
 			RowTotals = new Margin(rows, Enumerable.Range(0, rows.Count).Select(i => Enumerable.Range(0, columns.Count).Sum(j => _n[i, j])).ToArray(), N);
 			ColumnTotals = new Margin(columns, Enumerable.Range(0, columns.Count).Select(j => Enumerable.Range(0, rows.Count).Sum(i => _n[i, j])).ToArray(), N);
@@ -176,8 +207,8 @@ namespace IxmeRa.Statistics
 				RowTotals = RowTotals.Totals,
 				ColumnTotals = ColumnTotals.Totals
 			};
-			RowLabel = row?.ToString();
-			ColumnLabel = column.ToString();
+			RowLabel = rowLabel;
+			ColumnLabel = columnLabel;
 		}
 
 		public int Rows
