@@ -273,6 +273,18 @@ namespace IxmeRa.ExcelAddin
         }
 
         /// <summary>
+        /// The ribbon's Dataset command (after its pre-action has activated the dataset at the
+        /// active cell): shows the dataset task pane of the active state.
+        /// </summary>
+        public void ShowDatasetTaskPane()
+        {
+            using (SetStatus(Properties.Resources.ShowDatasetTaskPaneStatus, false))
+            {
+                Active.ShowDatasetTaskPane();
+            }
+        }
+
+        /// <summary>
         /// Opens the dataset task pane of the active state on the variable, with the part section
         /// of the pane open.
         /// </summary>

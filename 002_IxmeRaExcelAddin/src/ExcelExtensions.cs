@@ -222,9 +222,15 @@ namespace IxmeRa.ExcelAddin
         [DllImport("IxmeRa.ExcelAddin.Loader.dll", SetLastError = false, ExactSpelling = false)]
         public static extern void SafeSetPaperSize([In][MarshalAs(UnmanagedType.Interface)] Microsoft.Office.Interop.Excel.PageSetup nm, Microsoft.Office.Interop.Excel.XlPaperSize ps);
 
-        // DLLImport to get the hwnd of a worksheet window
-        [DllImport("IxmeRa.ExcelAddin.Loader.dll", SetLastError = false, ExactSpelling = false)]
-        public static extern IntPtr GetWorksheetWindowHandle([MarshalAs(UnmanagedType.BStr)] string windowName);
+        // The hwnd of a worksheet window: Excel's window whose caption is windowName (none when no
+        // window has it).
+        public static IntPtr GetWorksheetWindowHandle([MarshalAs(UnmanagedType.BStr)] string windowName)
+        {
+            foreach (Microsoft.Office.Interop.Excel.Window window in Excel.Application.Instance.COMObject.Windows)
+                if ((string)window.Caption == windowName)
+                    return (IntPtr)window.Hwnd;
+            return IntPtr.Zero;
+        }
 
         // Safe accessors to basic properties
         public static double GetLegendEntryHeight([In][MarshalAs(UnmanagedType.Interface)] Microsoft.Office.Interop.Excel.LegendEntry le)

@@ -306,13 +306,16 @@ namespace ExcelHost
 
         static void Click(Control window, string text)
         {
-            var target = All(window).FirstOrDefault(c => c.Text == text && (c is Button || c is RadioButton));
+            // The add-in's own buttons (the UI library's) are clicked as a user would: PerformClick.
+            var target = All(window).FirstOrDefault(c => c.Text == text && c.Visible && IsButton(c));
             if (target == null)
                 throw new ArgumentException("No button " + text);
-            if (target is RadioButton)
-                ((RadioButton)target).PerformClick();
-            else
-                ((Button)target).PerformClick();
+            target.GetType().GetMethod("PerformClick", Type.EmptyTypes).Invoke(target, null);
+        }
+
+        static bool IsButton(Control c)
+        {
+            return c is ButtonBase || c is LinkLabel || c.GetType().GetMethod("PerformClick", Type.EmptyTypes) != null;
         }
 
         static IEnumerable<Control> All(Control c)
@@ -326,7 +329,7 @@ namespace ExcelHost
             foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
             {
                 var text = "window \"" + f.Text + "\"" + string.Concat(All(f).Where(c => c.Visible && c.Text.Length > 0).Select(c =>
-                    "\n  " + (c is ButtonBase || c is LinkLabel ? "[" + c.Text + "]" : c.Text.Replace("\n", "\n  "))));
+                    "\n  " + (IsButton(c) ? "[" + c.Text + "]" : c.Text.Replace("\n", "\n  "))));
                 string before;
                 if (_shown.TryGetValue(f, out before) && before == text)
                     continue;

@@ -1686,7 +1686,8 @@ namespace IxmeRa.ExcelAddin.Excel
                     {
                         var iid = typeof(DocEvents).GUID;
                         icpc.FindConnectionPoint(ref iid, out _connectionPoint);
-                        Marshal.ReleaseComObject(icpc);
+                        if (Marshal.IsComObject(icpc))
+                            Marshal.ReleaseComObject(icpc);
 
                         _connectionPoint.Advise(this, out _connectionPointCookie);
                     }
@@ -1701,7 +1702,8 @@ namespace IxmeRa.ExcelAddin.Excel
                 using (LCID.Set())
                 {
                     _connectionPoint.Unadvise(_connectionPointCookie);
-                    Marshal.ReleaseComObject(_connectionPoint);
+                    if (Marshal.IsComObject(_connectionPoint))
+                        Marshal.ReleaseComObject(_connectionPoint);
                     _connectionPoint = null;
                 }
             }

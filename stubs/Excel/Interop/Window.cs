@@ -17,6 +17,7 @@ namespace Microsoft.Office.Interop.Excel
 	{
 		Application Application { get; }
 		object Caption { get; set; }
+		int Hwnd { get; }
 		bool Visible { get; set; }
 		XlWindowState WindowState { get; set; }
 		object Zoom { get; set; }
@@ -88,6 +89,10 @@ namespace Microsoft.Office.Interop.Excel
 
 		public Application Application => _book.Application;
 		public object Caption { get { _book.CheckOpen(); return _caption ?? _book.Name; } set { _book.CheckOpen(); _caption = value; } }
+		// No native window stands behind it: each window has its own number, as a handle would be.
+		static int _windows;
+		readonly int _hwnd = ++_windows;
+		public int Hwnd => _hwnd;
 		public bool Visible { get; set; } = true;
 		public XlWindowState WindowState { get; set; } = XlWindowState.xlMaximized;
 		public object Zoom { get; set; } = 100.0;
