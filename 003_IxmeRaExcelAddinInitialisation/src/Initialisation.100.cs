@@ -93,17 +93,17 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // The five estimator buttons share the command expression _10181 and differ only
                 // in the Estimators value passed as the last argument. That value appears to be
                 // what the command receives when the button is clicked.
-                _10178 = new RibbonButtonControl(_4172, null, null, _10181, ReferenceIntervalTask.Estimators.Parametric) { Id = 1061, Expression = _10088 };
+                _10178 = new RibbonButtonControl(_4172, null, null, _10181, ReferenceIntervalTask.Estimators.Quantile) { Id = 1061, Expression = _10088 };
                 RibbonTrace.At(4152);
-                _10185 = new RibbonButtonControl(_4176, null, null, _10181, ReferenceIntervalTask.Estimators.Quantile) { Id = 1062, Expression = _10088 };
+                _10185 = new RibbonButtonControl(_4176, null, null, _10181, ReferenceIntervalTask.Estimators.HarrellDavisQuantile) { Id = 1062, Expression = _10088 };
                 RibbonTrace.At(4153);
-                _10187 = new RibbonButtonControl(_4180, null, null, _10181, ReferenceIntervalTask.Estimators.HarrellDavis) { Id = 1063, Expression = _10088 };
+                _10187 = new RibbonButtonControl(_4180, null, null, _10181, ReferenceIntervalTask.Estimators.BootstrapQuantile) { Id = 1063, Expression = _10088 };
                 RibbonTrace.At(4154);
-                _10189 = new RibbonButtonControl(_4184, null, null, _10181, ReferenceIntervalTask.Estimators.Robust) { Id = 1064, Expression = _10088 };
+                _10189 = new RibbonButtonControl(_4184, null, null, _10181, ReferenceIntervalTask.Estimators.BiweightQuantile) { Id = 1064, Expression = _10088 };
                 RibbonTrace.At(4155);
-                // Estimators.None is passed like the other estimators, so this button goes through
-                // the same command as the named methods.
-                _10191 = new RibbonButtonControl(_4188, null, null, _10181, ReferenceIntervalTask.Estimators.None) { Id = 1065, Expression = _10088 };
+                // The Normal quantile button passes Estimators.NormalQuantile like the other
+                // estimators, so it goes through the same command.
+                _10191 = new RibbonButtonControl(_4188, null, null, _10181, ReferenceIntervalTask.Estimators.NormalQuantile) { Id = 1065, Expression = _10088 };
             }
 
             internal void Part831()

@@ -44,16 +44,16 @@ RibbonTrace.At(4452);
                 // array in Part891.
                 _11104 = (new RibbonButtonControl(_1374, null, null, _11107, ShewhartPlotRulesTypes.NelsonWhole) { Id = 1216, Expression = _11049 });
 RibbonTrace.At(4453);
-                _11111 = (new RibbonButtonControl(_1378, null, null, _11107, ShewhartPlotRulesTypes.Nelson) { Id = 1217, Expression = _11049 });
+                _11111 = (new RibbonButtonControl(_1378, null, null, _11107, ShewhartPlotRulesTypes.WesternElectric) { Id = 1217, Expression = _11049 });
 RibbonTrace.At(4454);
-                _11113 = (new RibbonButtonControl(_1382, null, null, _11107, ShewhartPlotRulesTypes.WesternElectric) { Id = 1218, Expression = _11049 });
+                _11113 = (new RibbonButtonControl(_1382, null, null, _11107, ShewhartPlotRulesTypes.Nelson) { Id = 1218, Expression = _11049 });
 RibbonTrace.At(4455);
-                _11115 = (new RibbonButtonControl(_1386, null, null, _11107, ShewhartPlotRulesTypes.Westgard) { Id = 1219, Expression = _11049 });
+                _11115 = (new RibbonButtonControl(_1386, null, null, _11107, ShewhartPlotRulesTypes.Montgomery) { Id = 1219, Expression = _11049 });
         }
                 internal void Part891()
             {
 RibbonTrace.At(4456);
-                _11117 = (new RibbonButtonControl(_1390, null, null, _11107, ShewhartPlotRulesTypes.None) { Id = 1220, Expression = _11049 });
+                _11117 = (new RibbonButtonControl(_1390, null, null, _11107, ShewhartPlotRulesTypes.Custom) { Id = 1220, Expression = _11049 });
 RibbonTrace.At(4457);
                 RibbonBuilder menuOwner = this;
 // The menu refers to the five buttons by field, so Part890 and Part891 must run before this line;

@@ -43,10 +43,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
 						b._61372};
 				ProcessControlAnalysisControllerUIBuilder __ref_b = b;
 				__ref_b._61330 = n;
-				// This holds the Subgroups constant that _61288 is compared against. If the
-				// comparison operand changes, the whole subgroup column changes its behaviour with
+				// This holds the Attribute constant that _61288 is compared against. If the
+				// comparison operand changes, the whole attribute column changes its behaviour with
 				// it.
-				_61396 = new IxmeRa.Stdlib.ValueExpression(null, IxmeRa.Analyses.ProcessControl.ProcessControlAnalysisController.ModelTypes.Subgroups);
+				_61396 = new IxmeRa.Stdlib.ValueExpression(null, IxmeRa.Analyses.ProcessControl.ProcessControlAnalysisController.ModelTypes.Attribute);
 				_61393 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61199, IxmeRa.Stdlib.Expression.Operators.Compare, _61288, _61396);
 				_61398 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(_60050, null, null, _61298, _61303, _61311, null, null, null);
 				_61402 = new IxmeRa.UI.Windows.Elements.RadioButtonElement(_60056, null, null, _61343, IxmeRa.Analyses.ProcessControl.ProcessControlAnalysisController.SampleSizes.Variable);
@@ -101,8 +101,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// _61416, so overwriting n here does not lose it.
 				b = this;
 				// This column of pickers (_61390) gets _61393 as its condition, and _61393 is true
-				// only when _61288 equals ModelTypes.Subgroups. Every picker inside it therefore
-				// follows the subgroup model choice, even though none of the pickers carries its
+				// only when _61288 equals ModelTypes.Attribute. Every picker inside it therefore
+				// follows the attribute model choice, even though none of the pickers carries its
 				// own condition.
 				n = new IxmeRa.UI.Windows.Layouts.VerticalLayoutElement(b._60048, _61393, null, b._61199);
 				n._ChildElements = new IxmeRa.UI.Windows.Element[] {

@@ -231,7 +231,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     @__274,
                     null)
 ;
-@__286 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.Quantile)
+@__286 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.NormalQuantile)
 ;
 // This condition holds only when the estimator is Quantile. It is reused later inside @__296.
 @__283 = new BinaryOperatorExpression(@__267,
@@ -251,7 +251,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part104()
             {
-@__302 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.Parametric)
+@__302 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.BiweightQuantile)
 ;
 @__299 = new BinaryOperatorExpression(@__267,
                     Expression.Operators.Equals,
@@ -277,7 +277,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part105()
             {
-@__318 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.ParameterEstimateTask.Distributions.Transformed)
+@__318 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.ParameterEstimateTask.Distributions.UntransformedReflected)
 ;
 // This compares the distribution chosen in @__293 (@__305) with Transformed.
 @__315 = new BinaryOperatorExpression(@__267,
@@ -304,14 +304,14 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             internal void Part106()
             {
-@__337 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.HarrellDavis)
+@__337 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.Quantile)
 ;
 @__334 = new BinaryOperatorExpression(@__267,
                     Expression.Operators.Equals,
                     @__274,
                     @__337)
 ;
-@__343 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.Robust)
+@__343 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.BootstrapQuantile)
 ;
 @__340 = new BinaryOperatorExpression(@__267,
                     Expression.Operators.Equals,
@@ -330,7 +330,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part107()
             {
 // This is a separate value instance from @__343, though both name Estimators.Robust.
-@__352 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.Robust)
+@__352 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.BootstrapQuantile)
 ;
 // This compares @__321, the value bound by dropdown @__309, rather than the estimator @__274.
 @__349 = new BinaryOperatorExpression(@__267,
@@ -427,7 +427,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     @__340,
                     @__299)
 ;
-@__404 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.Bootstrap)
+@__404 = new ValueExpression(null, IxmeRa.Analyses.ReferenceInterval.Tasks.ReferenceIntervalTask.Estimators.HarrellDavisQuantile)
 ;
 @__401 = new BinaryOperatorExpression(@__267,
                     Expression.Operators.Equals,

@@ -274,7 +274,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// The tip names p and q, matching the labels of the two numeric fields bound to
 				// "p" and "q" in Part12 and Part13.
 				_120134 = new FormattedStringDefinition {
-                    StringOnly = "Test if the survival functions are equal using weights kmp multiplied by (1-km)q. " + "\r\n" + "\r\n" + "When p > q, the test weights earlier failures more than later ones. When p < q, the" + " opposite is true, and more weight is given to later failures than to earlier ones. The" + " Fleming–Harrington test reduces to the log-rank test when p = 1 and q = 0."
+                    StringOnly = "Test if the survival functions are equal using weights kmp multiplied by (1-km)q. " + "\r\n" + "\r\n" + "When p > q, the test weights earlier failures more than later ones. When p < q, the" + " opposite is true, and more weight is given to later failures than to earlier ones. The" + " Fleming–Harrington test reduces to the log-rank test when p = 0 and q = 0."
                 };
 				_120132 = new DropdownDefinition.Item {
                     Label = "Fleming-Harrington",

@@ -85,12 +85,12 @@ namespace IxmeRa.ExcelAddin.Initialisation {
       this._120439 = new SeparatorElement(this._120108, (Expression) null);
     }
     internal void Part35() {
-      // A value expression holding null is the right-hand side of the Equal comparison built next.
+      // A value expression holding null is the right-hand side of the NotEqual comparison built next.
       this._120449 = new ValueExpression((Expression) null, (System.Type) null);
-      this._120446 = new BinaryOperatorExpression(this._120337, Expression.Operators.Equal, this._120315, this._120449);
+      this._120446 = new BinaryOperatorExpression(this._120337, Expression.Operators.NotEqual, this._120315, this._120449);
       this._120452 = new PropertyExpression(this._120337, _120454);
-      // The test check box gets the comparison from _120446 in its second argument slot. That
-      // comparison is true when _120315 evaluates equal to null.
+      // The test check box gets the comparison from _120446 in its second argument slot (visible):
+      // it shows while _120315 (X) is set, as the ribbon's Compare menu.
       this._120443 = new CheckBoxElement(this._120112, this._120446, (Expression) null, (MethodExpression) null, this._120452);
       this._120461 = new PropertyExpression(this._120452, _120463);
     }
@@ -147,7 +147,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
     }
     internal void Part42() {
       this._120556 = new ValueExpression((Expression) null, (System.Type) null);
-      // This is the same null comparison as in Part35, applied to the transformed-plot property.
+      // This is an Equal null comparison (Part35 has the NotEqual one), applied to the transformed-plot property.
       // The type dropdown next to it is conditioned on whether that property is null.
       this._120553 = new BinaryOperatorExpression(this._120337, Expression.Operators.Equal, this._120546, this._120556);
       // The plot Type handle is shared. It was resolved on the plot-task type and is reused here

@@ -317,7 +317,7 @@ public partial class Initialisation : Addin.IInitialisation {
 			RibbonTrace.At (2778);
 			_6130 = new MethodExpression (_6133, _6117);
 			RibbonTrace.At (2779);
-			_6127 = new RibbonButtonControl (_1040, null, null, _6130, VariableControlChartTask.ShewhartTask.Types.Range) {
+			_6127 = new RibbonButtonControl (_1040, null, null, _6130, VariableControlChartTask.ShewhartTask.Types.Xbar) {
 				Id = 329,
 				Expression = _4306
 			};
@@ -329,7 +329,7 @@ public partial class Initialisation : Addin.IInitialisation {
 			RibbonTrace.At (2781);
 			_6138 = new MethodExpression (_6141, _6117);
 			RibbonTrace.At (2782);
-			_6135 = new RibbonButtonControl (_1044, null, null, _6138, VariableControlChartTask.ShewhartTask.Types.StandardDeviation) {
+			_6135 = new RibbonButtonControl (_1044, null, null, _6138, VariableControlChartTask.ShewhartTask.Types.R) {
 				Id = 330,
 				Expression = _4306
 			};

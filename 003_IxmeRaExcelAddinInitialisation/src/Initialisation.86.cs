@@ -59,11 +59,11 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 RibbonTrace.At(2981);
                 _6704 = new MethodExpression(_6707, _6709);
                 RibbonTrace.At(2982);
-                // The Robust, Nonparametric, Parametric, NonparametricBootstrap and
-                // ParametricBootstrap buttons all call the same method _6709. Only the
+                // The Quantile, Harrell-Davis, Bootstrap, Biweight and Normal quantile buttons
+                // all call the same method _6709. Only the
                 // ReferenceIntervalTask.Estimators value passed as the last constructor argument
                 // tells them apart.
-                _6701 = new RibbonButtonControl(_3878, null, null, _6704, ReferenceIntervalTask.Estimators.Robust) {
+                _6701 = new RibbonButtonControl(_3878, null, null, _6704, ReferenceIntervalTask.Estimators.Quantile) {
                     Id = 415,
                     Expression = _4306
                 };
@@ -74,7 +74,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 // on the button is what picks the variant.
                 _6714 = new MethodExpression(_6717, _6709);
                 RibbonTrace.At(2985);
-                _6711 = new RibbonButtonControl(_3882, null, null, _6714, ReferenceIntervalTask.Estimators.Nonparametric) {
+                _6711 = new RibbonButtonControl(_3882, null, null, _6714, ReferenceIntervalTask.Estimators.HarrellDavisQuantile) {
                     Id = 416,
                     Expression = _4306
                 };
@@ -86,13 +86,13 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 RibbonTrace.At(2987);
                 _6722 = new MethodExpression(_6725, _6709);
                 RibbonTrace.At(2988);
-                _6719 = new RibbonButtonControl(_3886, null, null, _6722, ReferenceIntervalTask.Estimators.Parametric) {
+                _6719 = new RibbonButtonControl(_3886, null, null, _6722, ReferenceIntervalTask.Estimators.BootstrapQuantile) {
                     Id = 417,
                     Expression = _4306
                 };
                 RibbonTrace.At(2989);
                 // This ValueExpression and MethodExpression are only used by the
-                // NonparametricBootstrap button built in Part598. Splitting or reordering these
+                // Biweight button built in Part598. Splitting or reordering these
                 // methods must keep this one ahead of that one.
                 _6733 = new ValueExpression(null, typeof(ReferenceIntervalAnalysisController));
                 RibbonTrace.At(2990);
@@ -101,7 +101,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
 
             internal void Part598() {
                 RibbonTrace.At(2991);
-                _6727 = new RibbonButtonControl(_3890, null, null, _6730, ReferenceIntervalTask.Estimators.NonparametricBootstrap) {
+                _6727 = new RibbonButtonControl(_3890, null, null, _6730, ReferenceIntervalTask.Estimators.BiweightQuantile) {
                     Id = 418,
                     Expression = _4306
                 };
@@ -110,7 +110,7 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 RibbonTrace.At(2993);
                 _6738 = new MethodExpression(_6741, _6709);
                 RibbonTrace.At(2994);
-                _6735 = new RibbonButtonControl(_3894, null, null, _6738, ReferenceIntervalTask.Estimators.ParametricBootstrap) {
+                _6735 = new RibbonButtonControl(_3894, null, null, _6738, ReferenceIntervalTask.Estimators.NormalQuantile) {
                     Id = 419,
                     Expression = _4306
                 };

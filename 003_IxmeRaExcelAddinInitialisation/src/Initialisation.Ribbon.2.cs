@@ -239,9 +239,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // Passes the controller type as the constant operand for the IsType test below.
                 this._8525 = new ValueExpression(null, typeof(IxmeRa.Analyses.FitModel.FitModelAnalysisController));
                 RibbonTrace.At(3620);
-                // _8522 is true only when _4431 is a FitModelAnalysisController. Every fit-section
-                // expression that follows is built under it.
-                this._8522 = new BinaryOperatorExpression(this._4306, ExpressionType.IsType, this._4431, this._8525);
+                // _8522 is _4431 as a FitModelAnalysisController (null for any other controller).
+                // Every fit-section expression that follows is built under it.
+                this._8522 = new BinaryOperatorExpression(this._4306, ExpressionType.TypeAs, this._4431, this._8525);
             }
 
             internal void Part724()

@@ -297,7 +297,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = _10703
                 };
                 RibbonTrace.At(4343);
-                _10775 = new RibbonButtonControl(_1196, null, null, _10765, VariableControlChartTask.ShewhartTask.Types.XBar)
+                _10775 = new RibbonButtonControl(_1196, null, null, _10765, VariableControlChartTask.ShewhartTask.Types.S)
                 {
                     Id = 1165,
                     Expression = _10703
@@ -311,7 +311,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(4345);
                 // The separator _10777 splits the IR, IX and XBar buttons from the S and rolling
                 // buttons. Keep it at that place in the menu array in Part869.
-                _10779 = new RibbonButtonControl(_1202, null, null, _10765, VariableControlChartTask.ShewhartTask.Types.S)
+                _10779 = new RibbonButtonControl(_1202, null, null, _10765, VariableControlChartTask.ShewhartTask.Types.IMR)
                 {
                     Id = 1167,
                     Expression = _10703

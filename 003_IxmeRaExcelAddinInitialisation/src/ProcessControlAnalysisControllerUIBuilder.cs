@@ -313,24 +313,24 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
 			internal void Part128()
 			{
-				_61336 = new ValueExpression(null, ProcessControlAnalysisController.ModelTypes.Attribute);
+				_61336 = new ValueExpression(null, ProcessControlAnalysisController.ModelTypes.Subgroups);
 				// This reuses _61288, the model type property, but compares it with
-				// ModelTypes.Attribute. The variable and attribute pickers therefore depend on the
+				// ModelTypes.Subgroups. The variable and subgroup pickers therefore depend on the
 				// same property.
 				_61333 = new BinaryOperatorExpression(_61199, Expression.Operators.CompareEquals, _61288, _61336);
 				_61338 = new IxmeRa.UI.Windows.Elements.VariableDropdownElement(_60022, null, null, _61298, _61303, _61311, null, null, null);
 				_61343 = new PropertyExpression(_61202, _61345);
 				// Both radio buttons bind to _61343, the sample size property. Each one carries
-				// the enum value it writes: Fixed here, Variable in Part129.
+				// the enum value it writes: Fixed here, Constant in Part129.
 				_61347 = new IxmeRa.UI.Windows.Elements.RadioButtonElement(_60028, null, null, _61343, ProcessControlAnalysisController.SampleSizes.Fixed);
 			}
 
 			internal void Part129()
 			{
-				_61351 = new IxmeRa.UI.Windows.Elements.RadioButtonElement(_60034, null, null, _61343, ProcessControlAnalysisController.SampleSizes.Variable);
-				_61359 = new ValueExpression(null, ProcessControlAnalysisController.SampleSizes.Variable);
+				_61351 = new IxmeRa.UI.Windows.Elements.RadioButtonElement(_60034, null, null, _61343, ProcessControlAnalysisController.SampleSizes.Constant);
+				_61359 = new ValueExpression(null, ProcessControlAnalysisController.SampleSizes.Constant);
 				// This is the condition passed to the spin editor in Part130. It compares the
-				// sample size property with SampleSizes.Variable.
+				// sample size property with SampleSizes.Constant.
 				_61356 = new BinaryOperatorExpression(_61343, Expression.Operators.CompareEquals, _61343, _61359);
 				_61362 = new PropertyExpression(_61202, _61364);
 				// These constants (2 here, 1 in Part130) are passed to the spin element in fixed

@@ -229,11 +229,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					          Format = "VariablePlus1DP",
 					          Span = 2
 				          };
-				// Survival and failure columns read the same Q3 and Q1 estimates but label them by
-				// plot type: on a survival curve Q3 is 75% surviving, on a failure curve it is 75%
+				// Survival and failure columns read the same Q1 and Q3 estimates (the times by which
+				// 25% and 75% have failed) but label them by plot type: Q1 is 75% surviving or 25%
 				// failing.
-				_120056 = new ReportDefinition.Table.Column { Label = "75% surviving", Value = "Q3.Estimate", Visible = "SurvivalFunctionPlot.Type==Survival", Format = "VariablePlus1DP" };
-				_120058 = new ReportDefinition.Table.Column { Label = "25% surviving", Value = "Q1.Estimate", Visible = "SurvivalFunctionPlot.Type==Survival", Format = "VariablePlus1DP" };
+				_120056 = new ReportDefinition.Table.Column { Label = "75% surviving", Value = "Q1.Estimate", Visible = "SurvivalFunctionPlot.Type==Survival", Format = "VariablePlus1DP" };
+				_120058 = new ReportDefinition.Table.Column { Label = "25% surviving", Value = "Q3.Estimate", Visible = "SurvivalFunctionPlot.Type==Survival", Format = "VariablePlus1DP" };
 			}
 
 			internal void Part5()

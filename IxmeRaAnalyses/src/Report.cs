@@ -181,6 +181,9 @@ namespace IxmeRa.Analyses
         {
             // "RowLabel" is the row's own label.
             object value = column.Value == "RowLabel" ? row.Label : Evaluate(column.Value, scope);
+            // A test's p-value is written as its number.
+            if (value is IxmeRa.Core.Statistics.Inference.PValue)
+                value = ((IxmeRa.Core.Statistics.Inference.PValue)value).p;
             // Format is relative to the row's format, which is relative to the cell's (or the table's).
             Format format = ResolveFormat(column.CellFormat, scope, tableFormat);
             format = ResolveFormat(rowDefinition.Format, scope, format);

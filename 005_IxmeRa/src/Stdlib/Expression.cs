@@ -912,7 +912,9 @@ namespace IxmeRa.Stdlib
       // The dotted path is built from the root. A parent with an empty specifier adds no leading
       // dot.
       string parent = Parent != null ? Parent.MemberSpecifier : "";
-      return parent + ( !string.IsNullOrEmpty( parent ) ? "." : "" ) + Member.Name;
+      // A member the lookup did not find (null) reads as null, as in PropertyExpression, and
+      // adds no name.
+      return parent + ( !string.IsNullOrEmpty( parent ) && Member != null ? "." : "" ) + ( Member != null ? Member.Name : "" );
     }
 
     public override bool Equals( Expression other )

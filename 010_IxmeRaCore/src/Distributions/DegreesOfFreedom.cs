@@ -12,7 +12,7 @@ namespace IxmeRa.Core.Distributions
 	/// </summary>
 
 	[DebuggerDisplay("DF={_df}")]
-	public struct DegreesOfFreedom
+	public struct DegreesOfFreedom : ICustomFormat
 	{
 		/// <summary>
 		/// Finite, non-negative degrees of freedom.

@@ -1,17 +1,25 @@
 namespace IxmeRa.Analyses.ProcessControl
 {
+    /// <summary>
+    /// The run rules a Shewhart chart applies: None is the standard test alone (a point beyond the
+    /// control limits; the ribbon's "Standard"), then the Western Electric, Nelson, Montgomery and
+    /// custom rules (the variable chart's ribbon names them Disable, One, Two, Three, AllPlotRules),
+    /// and Westgard's (Levey-Jennings). ShowOnlyOutOfControl is the task pane's other rules grid.
+    /// </summary>
     public enum ShewhartPlotRulesTypes
     {
-        NelsonWhole,
-        Nelson,
-        WesternElectric,
-        Westgard,
         None,
+        WesternElectric,
+        Nelson,
+        Montgomery,
+        Custom,
         ShowOnlyOutOfControl,
-        Disable,
-        One,
-        Two,
-        Three,
-        AllPlotRules,
+        Westgard,
+        NelsonWhole = None,
+        Disable = None,
+        One = WesternElectric,
+        Two = Nelson,
+        Three = Montgomery,
+        AllPlotRules = Custom,
     }
 }

@@ -40,6 +40,10 @@ namespace IxmeRa.Statistics.Plots
 			public string Label;
 			public readonly double[] Times, Survival, Lower, Upper, CensoredTimes;
 			public readonly ConfidenceLevel ConfidenceBandLevel;
+			/// <summary>
+			/// The value before the first time: 1, or 0 for a failure function F = 1 − S.
+			/// </summary>
+			public double Start = 1;
 
 			public SurvivalFn(string label, IEnumerable<double> times, IEnumerable<double> survival, IEnumerable<double> censoredTimes,
 				ConfidenceLevel confidenceBandLevel, IEnumerable<double> lower = null, IEnumerable<double> upper = null)
@@ -69,22 +73,22 @@ namespace IxmeRa.Statistics.Plots
 			}
 
 			/// <summary>
-			/// S at time t: the value at the last time at or before t, 1 before the first.
+			/// S at time t: the value at the last time at or before t, Start before the first.
 			/// </summary>
 			public double At(double t)
 			{
-				double s = 1;
+				double s = Start;
 				for (int i = 0; i < Times.Length && Times[i] <= t; ++i)
 					s = Survival[i];
 				return s;
 			}
 
 			/// <summary>
-			/// The step path from (0, 1), down at each time, on to the end.
+			/// The step path from (0, Start), stepping at each time, on to the end.
 			/// </summary>
 			public IEnumerable<PointD> IterateFn()
 			{
-				return Steps(Survival, 1);
+				return Steps(Survival, Start);
 			}
 
 			/// <summary>
@@ -92,7 +96,7 @@ namespace IxmeRa.Statistics.Plots
 			/// </summary>
 			public IEnumerable<VectorD> IterateFnConfidenceBand()
 			{
-				return Steps(Lower, 1).Zip(Steps(Upper, 1), (a, b) => new VectorD(a, b));
+				return Steps(Lower, Start).Zip(Steps(Upper, Start), (a, b) => new VectorD(a, b));
 			}
 
 			/// <summary>

@@ -1,0 +1,62 @@
+using System;
+using IxmeRa.Core.Distributions;
+using IxmeRa.Core.Statistics.Inference;
+using IxmeRa.Stdlib.Maths;
+
+namespace IxmeRa.Statistics.Diagnostic
+{
+    /// <summary>
+    /// A proportion x / n of a 2x2 diagnostic table (e.g. the true positive proportion, the
+    /// sensitivity, TP / (TP + FN)) with its two-sided interval: the Wilson score interval (Wilson
+    /// 1927) or the exact Clopper-Pearson interval (Clopper and Pearson 1934, from beta quantiles).
+    /// </summary>
+    public class RateEstimator : Estimator
+    {
+        public enum Methods
+        {
+            Wilson,
+            ClopperPearson,
+        }
+
+        public RateEstimator(double x, double n, ConfidenceLevel level, Methods method)
+        {
+            this.x = x;
+            this.n = n;
+            Estimate = n > 0 ? x / n : double.NaN;
+            if (n > 0 && level.IsSpecified)
+                CI = new ConfidenceInterval(level, method == Methods.Wilson ? Wilson(x, n, level) : ClopperPearson(x, n, level));
+        }
+
+        public double x { get; private set; }
+
+        public double n { get; private set; }
+
+        public double Proportion
+        {
+            get { return Estimate; }
+        }
+
+        /// <summary>
+        /// (p + z²/2n ± z √(p(1-p)/n + z²/4n²)) / (1 + z²/n), z the normal quantile at 1 - α/2.
+        /// </summary>
+        public static Interval Wilson(double x, double n, ConfidenceLevel level)
+        {
+            double z = NormalDistribution.Standard.InverseCDF(1 - (1 - level.Level) / 2), p = x / n, z2 = z * z;
+            double centre = (p + z2 / (2 * n)) / (1 + z2 / n);
+            double half = z * Math.Sqrt(p * (1 - p) / n + z2 / (4 * n * n)) / (1 + z2 / n);
+            return new Interval(Math.Max(0, centre - half), Math.Min(1, centre + half));
+        }
+
+        /// <summary>
+        /// Lower limit the α/2 quantile of Beta(x, n - x + 1) (0 when x = 0), upper the 1 - α/2
+        /// quantile of Beta(x + 1, n - x) (1 when x = n).
+        /// </summary>
+        public static Interval ClopperPearson(double x, double n, ConfidenceLevel level)
+        {
+            double alpha = 1 - level.Level;
+            double lower = x <= 0 ? 0 : new BetaDistribution(x, n - x + 1).InverseCDF(alpha / 2);
+            double upper = x >= n ? 1 : new BetaDistribution(x + 1, n - x).InverseCDF(1 - alpha / 2);
+            return new Interval(lower, upper);
+        }
+    }
+}
