@@ -365,6 +365,12 @@ namespace IxmeRa.ExcelAddin
 
         public void SignOff()
         {
+            // The report's worksheets are protected; with the setting, by a password asked for.
+            var dlg = new ProtectDialog();
+            if (!Settings.SignOffWithPassword || dlg.ShowDialog(MainWindow) == DialogResult.OK)
+                foreach (var sheet in ExcelAnalysisWorksheet.GetLinkedAnalysisWorksheets(Application.Instance.ActiveWorksheet))
+                    sheet.Protect(Settings.SignOffWithPassword ? dlg.Password : null);
+            UpdateUIState();
         }
 
         public void RemoveSignOff()

@@ -21,9 +21,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // The numbers given to RibbonTrace.At run one after another across all the parts,
                 // one per construction step. Keep them in sequence when adding a step.
                 RibbonTrace.At(2536);
-// The last argument passes MultipleComparisonTaskMethods.Games to this button, so the shared
-// action at _5440 can tell it apart from other buttons.
-_5437 = new RibbonButtonControl(_1746, null, null, _5440, MultipleComparisonTaskMethods.Games) {Id = 196, Expression =  _4306};
+// The last argument passes MultipleComparisonTaskMethods.Scheffe (the button's label and its
+// definition's Value), so the shared action at _5440 can tell it apart from other buttons.
+_5437 = new RibbonButtonControl(_1746, null, null, _5440, MultipleComparisonTaskMethods.Scheffe) {Id = 196, Expression =  _4306};
                 RibbonTrace.At(2537);
 // The child list copies whatever each field holds at this moment, so every control listed,
 // including _5437 assigned just above, must already be built or the menu gets a null entry. The
@@ -284,7 +284,7 @@ _5623 = new  ValueExpression( null, typeof( ComparePairsAnalysisController));
                 RibbonTrace.At(2602);
 _5620 = new  MethodExpression( _5623, _5571);
                 RibbonTrace.At(2603);
-_5617 = new RibbonButtonControl(_2232, null, null, _5620, ComparePairs.Tasks.Quantitative.LocationTask.TestIds.Wilcoxon) {Id = 232, Expression =  _4306};
+_5617 = new RibbonButtonControl(_2232, null, null, _5620, ComparePairs.Tasks.Quantitative.LocationTask.TestIds.Friedman) {Id = 232, Expression =  _4306};
                 RibbonTrace.At(2604);
 _5625 = new RibbonSeparatorControl(_2236, null, null) {Id = 233, Expression =  _4306};
                 RibbonTrace.At(2605);

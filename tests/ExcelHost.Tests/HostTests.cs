@@ -136,5 +136,36 @@ namespace ExcelHost.Tests
             Assert.Equal(new[] { "window \"Activate Ixmera\"", "window \"Ixmera\"" }, printed.Split('\n').Where(l => l.StartsWith("window")).Distinct().OrderBy(l => l));
             Assert.EndsWith("> sheets\ndata\nGroup\tHeight\na\t164\nb\t182.9\na\t174.9\n> quit", printed);
         }
+
+        [Fact]
+        public void FeedbackReachesTheServerAndAnActivationIsRefused()
+        {
+            var reports = Path.Combine(_root, "reports");
+            using (var server = new LicenceServer.LicenceServer(LicenceServer.LicenceServer.DefaultPort, reports))
+            {
+                server.Start();
+                Start();
+                WaitFor("[Start free trial...]");
+                Send("click Remind me later");
+                // Send Feedback, from Ixmera's menu (not behind the licence check).
+                Send("press ai1300");
+                Send("type Recalculate is slow");
+                Send("click Send");
+                // Activate: the server refuses the product key; About then shows no licence.
+                Send("press ai1305");
+                Send("type ABCD-1234");
+                Send("click Activate");
+                Send("close");
+                Send("press ai1314");
+                Send("close");
+                Send("quit");
+                Assert.True(_host.WaitForExit(60000));
+            }
+            var printed = WaitFor("> quit");
+            Assert.Equal("Subject: \n\nRecalculate is slow", File.ReadAllText(Directory.GetFiles(reports).Single()));
+            Assert.Contains("The licence could not be activated: ActivateLicence refused", printed);
+            Assert.Contains("> press ai1314\nwindow \"About Ixmera\"", printed);
+            Assert.Contains("Licence: none activated", printed);
+        }
     }
 }

@@ -1,6 +1,14 @@
+using System.Collections.Generic;
+
 namespace IxmeRa.Statistics.IndependentSamples
 {
-    public class BrownForsytheTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    /// <summary>
+    /// The Brown-Forsythe (1974) test: the ANOVA of |xᵢⱼ − medianᵢ|.
+    /// </summary>
+    public class BrownForsytheTest : HomogeneityOfVarianceANOVATest
     {
+        public BrownForsytheTest(IList<double[]> groups) : base(groups, GroupValues.Median)
+        {
+        }
     }
 }

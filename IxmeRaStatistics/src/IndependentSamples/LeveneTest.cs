@@ -1,6 +1,14 @@
+using System.Collections.Generic;
+
 namespace IxmeRa.Statistics.IndependentSamples
 {
-    public class LeveneTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
+    /// <summary>
+    /// Levene's (1960) test: the ANOVA of |xᵢⱼ − x̄ᵢ|.
+    /// </summary>
+    public class LeveneTest : HomogeneityOfVarianceANOVATest
     {
+        public LeveneTest(IList<double[]> groups) : base(groups, GroupValues.Mean)
+        {
+        }
     }
 }

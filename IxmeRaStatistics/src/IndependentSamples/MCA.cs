@@ -1,6 +1,15 @@
+using System.Collections.Generic;
+using IxmeRa.Core.Statistics.Inference;
+
 namespace IxmeRa.Statistics.IndependentSamples
 {
-    public class MCA
+    /// <summary>
+    /// Multiple comparisons of all pairs.
+    /// </summary>
+    public abstract class MCA : MultipleComparisons
     {
+        protected MCA(IList<double[]> groups, IList<string> names, ConfidenceLevel level) : base(groups, names, level)
+        {
+        }
     }
 }

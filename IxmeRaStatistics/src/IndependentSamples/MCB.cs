@@ -1,6 +1,15 @@
+using System.Collections.Generic;
+using IxmeRa.Core.Statistics.Inference;
+
 namespace IxmeRa.Statistics.IndependentSamples
 {
-    public class MCB
+    /// <summary>
+    /// Multiple comparisons with the best: each group − the best of the others.
+    /// </summary>
+    public abstract class MCB : MultipleComparisons
     {
+        protected MCB(IList<double[]> groups, IList<string> names, ConfidenceLevel level) : base(groups, names, level)
+        {
+        }
     }
 }

@@ -20,7 +20,9 @@ namespace Microsoft.Office.Interop.Excel
 		int Hwnd { get; }
 		object HinstancePtr { get; }
 		bool Visible { get; set; }
-		double Width { get; }
+		double Width { get; set; }
+		double Height { get; set; }
+		XlWindowState WindowState { get; set; }
 		bool Ready { get; }
 		string UserName { get; set; }
 		object StatusBar { get; set; }
@@ -158,7 +160,9 @@ namespace Microsoft.Office.Interop.Excel
 		public int Hwnd => 0;
 		public object HinstancePtr => IntPtr.Zero;
 		public bool Visible { get; set; }
-		public double Width => 1024;
+		public double Width { get; set; } = 1024;
+		public double Height { get; set; } = 768;
+		public XlWindowState WindowState { get; set; } = XlWindowState.xlMaximized;
 		public bool Ready => true;
 		public string UserName { get; set; } = Environment.UserName;
 

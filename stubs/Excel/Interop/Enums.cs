@@ -301,6 +301,8 @@ namespace Microsoft.Office.Interop.Excel
 	public enum XlWindowState
 	{
 		xlMaximized = 3,
+		xlMinimized = -4140,
+		xlNormal = -4143,
 	}
 
 	public enum XlXmlExportResult

@@ -1,9 +1,223 @@
+using System.Collections.Generic;
+using IxmeRa.Core.Statistics.Inference;
+using IxmeRa.Stdlib.Persistence;
+
 namespace IxmeRa.Analyses.FitModel.Tasks.Linear
 {
+    /// <summary>
+    /// The fit: its estimates (summary of fit, parameter estimates) and its scatter plot.
+    /// </summary>
     public class FitTask : IxmeRa.Analyses.Analysis.Task
     {
+        [PersistMember("FitEstimates")]
+        private FitEstimatesTask _fitEstimates;
+
+        [PersistMember("ScatterPlot")]
+        private ScatterPlotTask _scatterPlot;
+
+        [PersistMember("ShowUnivariateDescriptives")]
+        private bool _showUnivariateDescriptives;
+
+        public FitEstimatesTask FitEstimates { get { return _fitEstimates; } set { SetOption(ref _fitEstimates, value); } }
+        public ScatterPlotTask ScatterPlot { get { return _scatterPlot; } set { SetOption(ref _scatterPlot, value); } }
+        public bool ShowUnivariateDescriptives { get { return _showUnivariateDescriptives; } set { SetOption(ref _showUnivariateDescriptives, value); } }
+
+        public FitEstimatesTask CreateFitEstimates()
+        {
+            if (FitEstimates == null)
+                FitEstimates = new FitEstimatesTask();
+            return FitEstimates;
+        }
+
+        /// <summary>
+        /// The scatter plot gallery: the points alone, with the fitted line, with its confidence
+        /// band for the mean or its prediction band.
+        /// </summary>
+        public void CreateScatterPlot(GalleryIds galleryId)
+        {
+            if (ScatterPlot == null)
+                ScatterPlot = new ScatterPlotTask();
+            ScatterPlot.ShowFit = galleryId != GalleryIds.None;
+            ScatterPlot.ShowMeanConfidence = galleryId == GalleryIds.LineWithConfidenceBand;
+            ScatterPlot.ShowIndividual = galleryId == GalleryIds.LineWithPredictionBand;
+        }
+
         public class FitEstimatesTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            [PersistMember("ShowSummaryOfFit")]
+            private bool _showSummaryOfFit = true;
+
+            [PersistMember("ShowParameterEstimates")]
+            private bool _showParameterEstimates = true;
+
+            [PersistMember("ShowModelEquation")]
+            private bool _showModelEquation = true;
+
+            [PersistMember("ShowR2")]
+            private bool _showR2 = true;
+
+            [PersistMember("ShowAIC")]
+            private bool _showAIC;
+
+            [PersistMember("ShowBIC")]
+            private bool _showBIC;
+
+            [PersistMember("ShowStandardizedEstimate")]
+            private bool _showStandardizedEstimate;
+
+            [PersistMember("ShowVIF")]
+            private bool _showVIF;
+
+            [PersistMember("ShowCorrelationMatrix")]
+            private bool _showCorrelationMatrix;
+
+            [PersistMember("ShowCovarianceMatrix")]
+            private bool _showCovarianceMatrix;
+
+            [PersistMember("ExpandedParameterEstimates")]
+            private bool _expandedParameterEstimates;
+
+            [PersistMember("ParameterConfidenceLevel")]
+            private ConfidenceLevel _parameterConfidenceLevel = 0.95;
+
+            [PersistMember("HypothesisTest")]
+            private HypothesisTestTask _hypothesisTest = new HypothesisTestTask();
+
+            public bool ShowSummaryOfFit { get { return _showSummaryOfFit; } set { SetOption(ref _showSummaryOfFit, value); } }
+            public bool ShowParameterEstimates { get { return _showParameterEstimates; } set { SetOption(ref _showParameterEstimates, value); } }
+            public bool ShowModelEquation { get { return _showModelEquation; } set { SetOption(ref _showModelEquation, value); } }
+            public bool ShowR2 { get { return _showR2; } set { SetOption(ref _showR2, value); } }
+            public bool ShowAIC { get { return _showAIC; } set { SetOption(ref _showAIC, value); } }
+            public bool ShowBIC { get { return _showBIC; } set { SetOption(ref _showBIC, value); } }
+            public bool ShowStandardizedEstimate { get { return _showStandardizedEstimate; } set { SetOption(ref _showStandardizedEstimate, value); } }
+            public bool ShowVIF { get { return _showVIF; } set { SetOption(ref _showVIF, value); } }
+            public bool ShowCorrelationMatrix { get { return _showCorrelationMatrix; } set { SetOption(ref _showCorrelationMatrix, value); } }
+            public bool ShowCovarianceMatrix { get { return _showCovarianceMatrix; } set { SetOption(ref _showCovarianceMatrix, value); } }
+            public bool ExpandedParameterEstimates { get { return _expandedParameterEstimates; } set { SetOption(ref _expandedParameterEstimates, value); } }
+            public ConfidenceLevel ParameterConfidenceLevel { get { return _parameterConfidenceLevel; } set { SetOption(ref _parameterConfidenceLevel, value); } }
+            public HypothesisTestTask HypothesisTest { get { return _hypothesisTest; } set { SetOption(ref _hypothesisTest, value); } }
+
+            private IxmeRa.Statistics.FitModel.LinearFit Fit
+            {
+                get { return LinearAnalysis.Of(this)?.LinearFit; }
+            }
+
+            /// <summary>
+            /// Y = b0 + b1 X + ..., with the estimates to 4 significant figures.
+            /// </summary>
+            public string ModelEquation
+            {
+                get
+                {
+                    var fit = Fit;
+                    var c = LinearAnalysis.Of(this)?.Controller;
+                    if (fit == null)
+                        return null;
+                    var type = LinearAnalysis.Of(this).SimpleFitType;
+                    bool logY = type == LinearAnalysis.SimpleFitTypes.Exponent || type == LinearAnalysis.SimpleFitTypes.Power;
+                    var text = new System.Text.StringBuilder((logY ? "ln(" + c.Y + ")" : c.Y.ToString()) + " = ");
+                    for (int j = 0; j < fit.P; j++)
+                    {
+                        double b = fit.Coefficients[j];
+                        string value = System.Math.Abs(b).ToString("G4", System.Globalization.CultureInfo.InvariantCulture);
+                        text.Append(j == 0 ? (b < 0 ? "-" : "") : (b < 0 ? " - " : " + "));
+                        text.Append(fit.HasConstant && j == 0 ? value : value + "*" + fit.Model.PredictorNames[j]);
+                    }
+                    return text.ToString();
+                }
+            }
+
+            public object Weight { get { return null; } }
+
+            /// <summary>
+            /// The report's "Fit" row: why there is no fit (empty when there is one).
+            /// </summary>
+            public string FitError { get { return null; } }
+
+            public IxmeRa.Statistics.FitModel.LinearFit SummaryOfFit { get { return Fit; } }
+
+            public double[,] CorrelationMatrix { get { return ShowCorrelationMatrix ? Fit?.CorrelationMatrix : null; } }
+
+            public double[,] CovarianceMatrix { get { return ShowCovarianceMatrix ? Fit?.CovarianceMatrix : null; } }
+
+            /// <summary>
+            /// One row per parameter: estimate, CI, SE, t test of β = 0, VIF and standardized beta.
+            /// </summary>
+            public List<Parameter> Parameters
+            {
+                get
+                {
+                    var fit = Fit;
+                    if (fit == null)
+                        return null;
+                    var rows = new List<Parameter>();
+                    for (int j = 0; j < fit.P; j++)
+                        rows.Add(new Parameter(this, fit, j));
+                    return rows;
+                }
+            }
+
+            public class Parameter
+            {
+                private readonly FitEstimatesTask _task;
+
+                internal Parameter(FitEstimatesTask task, IxmeRa.Statistics.FitModel.LinearFit fit, int j)
+                {
+                    _task = task;
+                    Name = fit.Model.PredictorNames[j];
+                    Estimate = new ParameterEstimate(fit, j, task.ParameterConfidenceLevel.IsSpecified ? task.ParameterConfidenceLevel : 0.95);
+                    Test = fit.Test(j);
+                }
+
+                public string Name { get; private set; }
+                public ParameterEstimate Estimate { get; private set; }
+                public TTest Test { get; private set; }
+                public Significance HypothesisTest { get { return new Significance(_task.HypothesisTest, Test.p); } }
+            }
+
+            /// <summary>
+            /// The estimate with its SE; VIF = 1/(1 - R²_j) of predictor j on the others (with the
+            /// constant term); standardized beta = b_j s_xj / s_y.
+            /// </summary>
+            public class ParameterEstimate
+            {
+                internal ParameterEstimate(IxmeRa.Statistics.FitModel.LinearFit fit, int j, ConfidenceLevel level)
+                {
+                    Estimator e = fit.Estimate(j, level);
+                    Estimate = e.Estimate;
+                    CI = e.CI;
+                    SE = fit.SE(j);
+                    bool constant = fit.HasConstant && j == 0;
+                    VIF = constant ? double.NaN : fit.VIF(j);
+                    StandardizedEstimate = constant ? double.NaN : Estimate * fit.ColumnSD(j) / fit.ColumnSD(-1);
+                }
+
+                public double Estimate { get; private set; }
+                public ConfidenceInterval CI { get; private set; }
+                public double SE { get; private set; }
+                public double VIF { get; private set; }
+                public double StandardizedEstimate { get; private set; }
+            }
+
+            /// <summary>
+            /// A row's test against the task's significance level.
+            /// </summary>
+            public class Significance
+            {
+                private readonly HypothesisTestTask _test;
+                private readonly PValue _p;
+
+                internal Significance(HypothesisTestTask test, PValue p)
+                {
+                    _test = test;
+                    _p = p;
+                }
+
+                public Probability SignificanceLevel { get { return _test == null ? new Probability(0.05) : _test.SignificanceLevel; } }
+                public IxmeRa.Analyses.Hypotheses Hypotheses { get { return _test?.Hypotheses; } }
+                public bool IsSignificant { get { return _p.IsSignificant(SignificanceLevel); } }
+            }
+
             public class HypothesisTestTask : IxmeRa.Analyses.HypothesisTestTaskBase
             {
             }
@@ -19,6 +233,43 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
 
         public class ScatterPlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            [PersistMember("ShowFit")]
+            private bool _showFit = true;
+
+            [PersistMember("ShowMeanConfidence")]
+            private bool _showMeanConfidence;
+
+            [PersistMember("ShowIndividual")]
+            private bool _showIndividual;
+
+            [PersistMember("MeanConfidenceLevel")]
+            private double _meanConfidenceLevel = 0.95;
+
+            [PersistMember("IndividualConfidenceLevel")]
+            private double _individualConfidenceLevel = 0.95;
+
+            [PersistMember("LabelObservations")]
+            private bool _labelObservations;
+
+            [PersistMember("MatrixForm")]
+            private MatrixForms _matrixForm;
+
+            [PersistMember("Type")]
+            private PlotTypes _type;
+
+            [PersistMember("PredictionStyle")]
+            private PredictionStyles _predictionStyle = PredictionStyles.None;
+
+            public bool ShowFit { get { return _showFit; } set { SetOption(ref _showFit, value); } }
+            public bool ShowMeanConfidence { get { return _showMeanConfidence; } set { SetOption(ref _showMeanConfidence, value); } }
+            public bool ShowIndividual { get { return _showIndividual; } set { SetOption(ref _showIndividual, value); } }
+            public double MeanConfidenceLevel { get { return _meanConfidenceLevel; } set { SetOption(ref _meanConfidenceLevel, value); } }
+            public double IndividualConfidenceLevel { get { return _individualConfidenceLevel; } set { SetOption(ref _individualConfidenceLevel, value); } }
+            public bool LabelObservations { get { return _labelObservations; } set { SetOption(ref _labelObservations, value); } }
+            public MatrixForms MatrixForm { get { return _matrixForm; } set { SetOption(ref _matrixForm, value); } }
+            public PlotTypes Type { get { return _type; } set { SetOption(ref _type, value); } }
+            public PredictionStyles PredictionStyle { get { return _predictionStyle; } set { SetOption(ref _predictionStyle, value); } }
+
             public enum MatrixForms
             {
                 LowerTriangle,

@@ -1,9 +1,80 @@
+using IxmeRa.Stdlib.Persistence;
+
 namespace IxmeRa.Analyses.FitModel.Tasks.Linear
 {
     public class ModelEffectTask : IxmeRa.Analyses.Analysis.Task
     {
+        [PersistMember("HypothesisTest")]
+        private HypothesisTestTask _hypothesisTest;
+
+        [PersistMember("LeveragePlot")]
+        private LeveragePlotTask _leveragePlot;
+
+        public HypothesisTestTask HypothesisTest { get { return _hypothesisTest; } set { SetOption(ref _hypothesisTest, value); } }
+        public LeveragePlotTask LeveragePlot { get { return _leveragePlot; } set { SetOption(ref _leveragePlot, value); } }
+
+        public void CreateHypothesisTest()
+        {
+            if (HypothesisTest == null)
+                HypothesisTest = new HypothesisTestTask();
+        }
+
+        public void CreateLeveragePlot()
+        {
+            if (LeveragePlot == null)
+                LeveragePlot = new LeveragePlotTask();
+        }
+
+        /// <summary>
+        /// The analysis of variance of the model: F = MS(model) / MS(error) against the null
+        /// model (the constant alone, or nothing without a constant term).
+        /// </summary>
         public class HypothesisTestTask : IxmeRa.Analyses.HypothesisTestTaskBase<IxmeRa.Analyses.FitModel.Tasks.Linear.ModelEffectTask.TestIds>
         {
+            public Effect EffectOfModel
+            {
+                get
+                {
+                    var fit = LinearAnalysis.Of(this)?.LinearFit;
+                    return fit == null ? null : new Effect(fit, SignificanceLevel);
+                }
+            }
+
+            public bool IsSignificant
+            {
+                get { var e = EffectOfModel; return e != null && e.Difference.Test.p.IsSignificant(SignificanceLevel); }
+            }
+        }
+
+        public class Effect
+        {
+            internal Effect(IxmeRa.Statistics.FitModel.LinearFit fit, IxmeRa.Core.Statistics.Inference.Probability alpha)
+            {
+                Difference = new Source("Model", fit.SSModel, fit.DFModel, fit.ModelTest);
+                FullModel = new Source("Error", fit.SSE, fit.DFE, null);
+                ReducedModel = new Source("Total", fit.SST, fit.DFModel + fit.DFE, null);
+            }
+
+            public Source Difference { get; private set; }
+            public Source FullModel { get; private set; }
+            public Source ReducedModel { get; private set; }
+        }
+
+        public class Source
+        {
+            internal Source(string name, double ss, int df, IxmeRa.Core.Statistics.Inference.FTest test)
+            {
+                Name = name;
+                SS = ss;
+                DF = df;
+                Test = test;
+            }
+
+            public string Name { get; private set; }
+            public double SS { get; private set; }
+            public int DF { get; private set; }
+            public double MS { get { return SS / DF; } }
+            public IxmeRa.Core.Statistics.Inference.FTest Test { get; private set; }
         }
 
         public class LeveragePlotTask : IxmeRa.Analyses.Analysis.SubTask
