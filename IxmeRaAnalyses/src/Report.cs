@@ -162,6 +162,9 @@ namespace IxmeRa.Analyses
             }
             if (table.Rows.Count == 0)
                 return null;
+            // A table of one unlabelled row (no row definitions) is shown only when a cell has a value.
+            if (definition.Rows.Count == 0 && table.Rows.All(r => r.Cells.All(c => c.Value == null)))
+                return null;
 
             for (int i = columns.Count - 1; i >= 0; i--)
             {

@@ -4,6 +4,8 @@ namespace IxmeRa.Statistics
     {
         public enum ExcludeMethods
         {
+            Listwise,
+            Pairwise,
         }
     }
 }

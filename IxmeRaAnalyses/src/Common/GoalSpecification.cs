@@ -2,5 +2,20 @@ namespace IxmeRa.Analyses.Common
 {
     public class GoalSpecification
     {
+        public GoalSpecification()
+        {
+            Type = GoalTypes.None;
+            Goal = new CombinedGoal();
+            Goal2 = new CombinedGoal();
+            LevelGoals = new LevelGoalList();
+        }
+
+        public GoalTypes Type { get; set; }
+        public CombinedGoal Goal { get; set; }
+        public CombinedGoal Goal2 { get; set; }
+        public LevelGoalList LevelGoals { get; set; }
+
+        // Whether a goal (allowable value) is specified.
+        public bool HasCriteria { get { return Type != GoalTypes.None && Goal != null && !double.IsNaN(Goal.Value); } }
     }
 }

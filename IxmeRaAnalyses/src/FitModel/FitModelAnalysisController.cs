@@ -80,6 +80,31 @@ namespace IxmeRa.Analyses.FitModel
             get { return X != null && !X.IsCompatible(AllowedMeasurementScales.Quantitative); }
         }
 
+        /// <summary>
+        /// The model named in the report's titles ("Fit: Response by Dose"); null without Y.
+        /// </summary>
+        public YByXModel Model
+        {
+            get { return Y == null ? null : new YByXModel(Y, X); }
+        }
+
+        public class YByXModel
+        {
+            internal YByXModel(Variable y, Variable x)
+            {
+                Y = y;
+                X = x;
+            }
+
+            public Variable Y { get; private set; }
+            public Variable X { get; private set; }
+
+            public override string ToString()
+            {
+                return X == null ? Y.ToString() : Y + " by " + X;
+            }
+        }
+
         public Analysis FitAnalysis
         {
             get { return (Analysis)_Analyses[0]; }
@@ -97,6 +122,8 @@ namespace IxmeRa.Analyses.FitModel
         protected override void OnPropertyChanged(string property)
         {
             base.OnPropertyChanged(property);
+            if (property == "Y" || property == "X")
+                base.OnPropertyChanged("Model");
             if (property == "X")
             {
                 base.OnPropertyChanged("IsXCategorical");

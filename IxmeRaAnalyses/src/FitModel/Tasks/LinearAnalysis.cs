@@ -126,6 +126,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                     design[i, k + d - 1] = Math.Pow(x, d);
                 y[i] = logY ? Math.Log(yList[i]) : yList[i];
             }
+            RawX = xList.ToArray();
+            RawY = yList.ToArray();
             try
             {
                 return new IxmeRa.Statistics.FitModel.LinearFit(design, y, names, k == 1);
@@ -134,6 +136,27 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             {
                 throw new PropertyException(c, "Y", e);
             }
+        }
+
+        // The cases of the last fit on the variables' own scales (for the scatter plot).
+        internal double[] RawX, RawY;
+
+        /// <summary>
+        /// The fitted curve of Y on X's scale (the exponential and power fits back-transformed).
+        /// </summary>
+        internal double Curve(double x)
+        {
+            var fit = LinearFit;
+            SimpleFitTypes type = SimpleFitType;
+            bool logX = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power;
+            bool logY = type == SimpleFitTypes.Exponent || type == SimpleFitTypes.Power;
+            double u = logX ? Math.Log(x) : x, f = 0;
+            int k = fit.HasConstant ? 1 : 0;
+            if (k == 1)
+                f = fit.Coefficients[0];
+            for (int d = 1; d <= fit.P - k; d++)
+                f += fit.Coefficients[k + d - 1] * Math.Pow(u, d);
+            return logY ? Math.Exp(f) : f;
         }
 
         internal void Validate()
@@ -288,8 +311,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             LackOfFit = null;
             TermEffects = null;
             TermEffectMeans = null;
-            Residuals = new ResidualsTask();
-            Residuals.CreatePlots(ResidualsTask.GalleryIds.Default);
+            Residuals = null;
             Influence = null;
             PredictY = null;
             InversePrediction = null;

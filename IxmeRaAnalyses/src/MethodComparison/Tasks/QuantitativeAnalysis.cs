@@ -1,6 +1,200 @@
+using IxmeRa.Analyses.MethodComparison.Tasks.Quantitative;
+using IxmeRa.Stdlib.Persistence;
+
 namespace IxmeRa.Analyses.MethodComparison.Tasks
 {
+    /// <summary>
+    /// The tasks of a quantitative method comparison (dynamic member TasksQuantitative): the
+    /// descriptives with the scatter and difference plots, the fit of the differences D on Z
+    /// (Bland-Altman limits of agreement), the fit of Y on X (Deming, Passing-Bablok) and the
+    /// prediction at decision levels; the ribbon's actions on them.
+    /// </summary>
     public class QuantitativeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
     {
+        [PersistMember("Descriptives")]
+        private DescriptivesTask _descriptives;
+
+        [PersistMember("DonZFit")]
+        private DonZFitTask _donZFit;
+
+        [PersistMember("YonXFit")]
+        private YonXFitTask _yonXFit;
+
+        [PersistMember("PredictY")]
+        private PredictTask _predictY;
+
+        public QuantitativeAnalysis()
+        {
+            ResetDefaultTasks();
+        }
+
+        public DescriptivesTask Descriptives
+        {
+            get { return _descriptives; }
+            set { SetOption(ref _descriptives, value); }
+        }
+
+        public DonZFitTask DonZFit
+        {
+            get { return _donZFit; }
+            set { SetOption(ref _donZFit, value); }
+        }
+
+        public YonXFitTask YonXFit
+        {
+            get { return _yonXFit; }
+            set { SetOption(ref _yonXFit, value); }
+        }
+
+        public PredictTask PredictY
+        {
+            get { return _predictY; }
+            set { SetOption(ref _predictY, value); }
+        }
+
+        // The repeatability (precision) rows need replicates, which are not read yet.
+        public bool ShowRepeatability
+        {
+            get { return false; }
+        }
+
+        public bool ShowRepeatabilitySD
+        {
+            get { return false; }
+        }
+
+        public bool ShowRepeatabilityCV
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// The default tasks: descriptives with the difference plot, and the Bland-Altman limits.
+        /// </summary>
+        public void ResetDefaultTasks()
+        {
+            Descriptives = new DescriptivesTask();
+            Descriptives.DifferencePlot = new DescriptivesTask.DifferencePlotTask();
+            DonZFit = new DonZFitTask();
+            YonXFit = null;
+            PredictY = null;
+        }
+
+        private DescriptivesTask EnsureDescriptives()
+        {
+            if (Descriptives == null)
+                Descriptives = new DescriptivesTask();
+            return Descriptives;
+        }
+
+        private DescriptivesTask.DifferencePlotTask EnsureDifferencePlot()
+        {
+            if (EnsureDescriptives().DifferencePlot == null)
+                Descriptives.DifferencePlot = new DescriptivesTask.DifferencePlotTask();
+            return Descriptives.DifferencePlot;
+        }
+
+        public void CreateDifferencePlot()
+        {
+            EnsureDifferencePlot();
+        }
+
+        public void CreateScatterPlot()
+        {
+            if (EnsureDescriptives().ScatterPlot == null)
+                Descriptives.ScatterPlot = new DescriptivesTask.ScatterPlotTask();
+        }
+
+        public void CreateHistogramDifferences()
+        {
+            if (EnsureDifferencePlot().Histogram == null)
+                Descriptives.DifferencePlot.Histogram = new DescriptivesTask.DifferencePlotTask.HistogramPlotTask();
+        }
+
+        public void CreateMountainPlot()
+        {
+            if (EnsureDifferencePlot().MountainPlot == null)
+                Descriptives.DifferencePlot.MountainPlot = new DescriptivesTask.DifferencePlotTask.MountainPlotTask();
+        }
+
+        /// <summary>
+        /// Replicates are not read yet (see the controller's HasReplicates): the repeatability
+        /// plots are left as declared.
+        /// </summary>
+        public void CreateRepeatability()
+        {
+        }
+
+        public void CreateDZFit(DonZFitTask.FitTypes fitType)
+        {
+            if (DonZFit == null)
+                DonZFit = new DonZFitTask();
+            DonZFit.BiasEstimator = fitType;
+        }
+
+        public void EstimateLoA()
+        {
+            EstimateLoA2(DonZFitTask.LoAEstimators.BlandAltman);
+        }
+
+        public void EstimateLoA2(DonZFitTask.LoAEstimators estimator)
+        {
+            if (DonZFit == null)
+                DonZFit = new DonZFitTask();
+            DonZFit.LoAEstimator = estimator;
+            DonZFit.ShowLoAEstimates = true;
+        }
+
+        public void CreateXYFit(YonXFitTask.FitTypes fitType)
+        {
+            if (YonXFit == null)
+                YonXFit = new YonXFitTask();
+            YonXFit.FitType = fitType;
+        }
+
+        // The residual and linearity (CUSUM) plots and the prediction at decision levels are
+        // left as declared: the fit task is created so that they have a place.
+        public void CreateResidualPlot()
+        {
+            if (YonXFit == null)
+                YonXFit = new YonXFitTask();
+        }
+
+        public void CreateLinearityPlot()
+        {
+            CreateResidualPlot();
+        }
+
+        public void CreatePredictY()
+        {
+            if (PredictY == null)
+                PredictY = new PredictTask();
+        }
+
+        public void TestEquality()
+        {
+            CreatePredictY();
+        }
+
+        public void TestEquivalence()
+        {
+            CreatePredictY();
+        }
+
+        public void RemoveDescriptivesTask()
+        {
+            Descriptives = null;
+        }
+
+        public void RemoveFitTask()
+        {
+            DonZFit = null;
+            YonXFit = null;
+        }
+
+        public void RemovePredictYTask()
+        {
+            PredictY = null;
+        }
     }
 }

@@ -130,9 +130,16 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             public object Weight { get { return null; } }
 
             /// <summary>
-            /// The report's "Fit" row: why there is no fit (empty when there is one).
+            /// The report's "Fit" row: the fit and its error model (least squares, normal errors).
             /// </summary>
-            public string FitError { get { return null; } }
+            public string FitError
+            {
+                get
+                {
+                    var linear = LinearAnalysis.Of(this);
+                    return linear?.LinearFit == null ? null : linear.SimpleFitType + " by least squares (normal errors)";
+                }
+            }
 
             public IxmeRa.Statistics.FitModel.LinearFit SummaryOfFit { get { return Fit; } }
 
@@ -259,6 +266,37 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
 
             [PersistMember("PredictionStyle")]
             private PredictionStyles _predictionStyle = PredictionStyles.None;
+
+            /// <summary>
+            /// Y by one X: one plot (a matrix of plots is for several X's).
+            /// </summary>
+            public bool HasSinglePlot { get { return true; } }
+
+            public object MatrixPlots { get { return null; } }
+
+            /// <summary>
+            /// Y against X with the fitted curve.
+            /// </summary>
+            public IxmeRa.Statistics.Plots.XYPlot Plot
+            {
+                get
+                {
+                    var linear = LinearAnalysis.Of(this);
+                    var fit = linear?.LinearFit;
+                    if (fit == null)
+                        return null;
+                    var c = linear.Controller;
+                    var plot = new IxmeRa.Statistics.Plots.XYPlot(c.X.ToString(), c.Y.ToString());
+                    plot.AddXY(c.Y.ToString(), System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(0, linear.RawX.Length), i => new IxmeRa.Stdlib.Geomerty.PointD(linear.RawX[i], linear.RawY[i])));
+                    if (ShowFit)
+                    {
+                        var range = new IxmeRa.Stdlib.Maths.Interval(linear.RawX);
+                        plot.Fits.Add(new IxmeRa.Statistics.Plots.XYPlot.Fit("Fit", linear.Curve, range, linear.SimpleFitType == LinearAnalysis.SimpleFitTypes.Line));
+                    }
+                    plot.UpdateAxes();
+                    return plot;
+                }
+            }
 
             public bool ShowFit { get { return _showFit; } set { SetOption(ref _showFit, value); } }
             public bool ShowMeanConfidence { get { return _showMeanConfidence; } set { SetOption(ref _showMeanConfidence, value); } }

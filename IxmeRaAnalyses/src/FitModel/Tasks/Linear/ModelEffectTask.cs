@@ -75,6 +75,11 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             public int DF { get; private set; }
             public double MS { get { return SS / DF; } }
             public IxmeRa.Core.Statistics.Inference.FTest Test { get; private set; }
+
+            /// <summary>
+            /// The report's F column on every row: the test on the model's row, null on the others.
+            /// </summary>
+            public IxmeRa.Core.Statistics.Inference.FTest ModelTest { get { return Test; } }
         }
 
         public class LeveragePlotTask : IxmeRa.Analyses.Analysis.SubTask

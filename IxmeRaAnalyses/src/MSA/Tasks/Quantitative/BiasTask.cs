@@ -19,6 +19,10 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 
         public class ParameterEstimateTask : IxmeRa.Analyses.ParameterEstimateTaskBase<IxmeRa.Analyses.MSA.Tasks.Quantitative.BiasTask.Estimators, IxmeRa.Analyses.MSA.Tasks.Quantitative.BiasTask.ParameterEstimateTask.ComputationMethods>
         {
+            [IxmeRa.Stdlib.Persistence.PersistMember("BonferroniCorrection")]
+            private bool _bonferroniCorrection;
+            public bool BonferroniCorrection { get { return _bonferroniCorrection; } set { SetOption(ref _bonferroniCorrection, value); } }
+
             public enum ComputationMethods
             {
                 TBased,

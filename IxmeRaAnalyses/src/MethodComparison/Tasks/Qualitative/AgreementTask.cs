@@ -2,6 +2,20 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Qualitative
 {
     public class AgreementTask : IxmeRa.Analyses.Analysis.Task
     {
+        [IxmeRa.Stdlib.Persistence.PersistMember("ParameterEstimate")]
+        private ParameterEstimateTask _parameterEstimate;
+
+        public AgreementTask()
+        {
+            ParameterEstimate = new ParameterEstimateTask();
+        }
+
+        public ParameterEstimateTask ParameterEstimate
+        {
+            get { return _parameterEstimate; }
+            set { SetOption(ref _parameterEstimate, value); }
+        }
+
         public enum Estimators
         {
             AbsoluteDifference,

@@ -1,0 +1,82 @@
+using System;
+using IxmeRa.Statistics.FitModel;
+using Xunit;
+
+namespace IxmeRa.Statistics.Tests
+{
+    /// <summary>
+    /// The least-squares fit. Expected values are hand computations (numpy/scipy) of the textbook
+    /// formulas on x = 1..5, y = 2, 4, 5, 4, 5 (b = 2.2 + 0.6x, SSE 2.4, SST 6).
+    /// </summary>
+    public class FitModelTests
+    {
+        static readonly double[] Y = { 2, 4, 5, 4, 5 };
+
+        static double[,] Design(bool constant, int degree)
+        {
+            int k = constant ? 1 : 0;
+            var x = new double[5, degree + k];
+            for (int i = 0; i < 5; i++)
+            {
+                if (constant)
+                    x[i, 0] = 1;
+                for (int d = 1; d <= degree; d++)
+                    x[i, k + d - 1] = Math.Pow(i + 1, d);
+            }
+            return x;
+        }
+
+        [Fact]
+        public void LineFitHasTheTextbookEstimatesTestsAndSummary()
+        {
+            var fit = new LinearFit(Design(true, 1), Y, new[] { "Intercept", "x" }, true);
+            Assert.Equal(new[] { 2.2, 0.6 }, fit.Coefficients, new Tolerance());
+            Assert.Equal(0.28284271, fit.SE(1), 7);
+            Assert.Equal(2.12132034, fit.Test(1).t, 7);
+            Assert.Equal(0.12402706, fit.Test(1).p.p, 7);
+            var ci = fit.Estimate(1, 0.95).CI.Limits;
+            Assert.Equal(0.6 - 3.18244631 * 0.28284271, ci.Lower, 6);
+            Assert.Equal(0.6, fit.R2, 12);
+            Assert.Equal(1 - 0.4 * 4 / 3, fit.AdjustedR2, 12);
+            Assert.Equal(Math.Sqrt(0.8), fit.RMSE, 12);
+            Assert.Equal(2.33015412, fit.AIC, 7);
+            Assert.Equal(1.15846786, fit.BIC, 7);
+            Assert.Equal(4.5, fit.ModelTest.F, 10);
+            Assert.Equal(0.12402706, fit.ModelTest.p.p, 7);
+            Assert.Equal(2.01666667, fit.DurbinWatson, 7);
+            Assert.Equal(1, fit.VIF(1), 12);
+        }
+
+        [Fact]
+        public void WithoutConstantR2IsAboutZero()
+        {
+            var fit = new LinearFit(Design(false, 2), Y, new[] { "x", "x^2" }, false);
+            Assert.Equal(new[] { 2.45776398, -0.30745342 }, fit.Coefficients, new Tolerance(1e-7));
+            Assert.Equal(0.9852809475660841, fit.R2, 10);
+            Assert.Equal(2, fit.DFModel);
+        }
+
+        [Fact]
+        public void TooFewObservationsOrDependentColumnsAreRejected()
+        {
+            Assert.Throws<ArgumentException>(() => new LinearFit(Design(true, 4), Y, new string[5], true));
+            var x = Design(true, 1);
+            var twice = new double[5, 3];
+            for (int i = 0; i < 5; i++)
+            {
+                twice[i, 0] = 1;
+                twice[i, 1] = x[i, 1];
+                twice[i, 2] = 2 * x[i, 1];
+            }
+            Assert.Throws<ArgumentException>(() => new LinearFit(twice, Y, new string[3], true));
+        }
+
+        class Tolerance : System.Collections.Generic.IEqualityComparer<double>
+        {
+            readonly double _eps;
+            public Tolerance(double eps = 1e-12) { _eps = eps; }
+            public bool Equals(double a, double b) { return Math.Abs(a - b) < _eps; }
+            public int GetHashCode(double a) { return 0; }
+        }
+    }
+}
