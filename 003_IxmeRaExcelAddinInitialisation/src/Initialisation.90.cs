@@ -216,9 +216,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3351);
 				_7738 = new ValueExpression(null, typeof (ComparePairsAnalysisController));
 				RibbonTrace.At(3352);
-				// This is a TypeIs test on _4431 against ComparePairsAnalysisController. Every
-				// control of the pairs analysis depends on its result.
-				_7735 = new BinaryOperatorExpression(_4306, Expression.Operators.TypeIs, _4431, _7738);
+				// This is _4431 as a ComparePairsAnalysisController (null for any other controller).
+				// Every control of the pairs analysis depends on its result.
+				_7735 = new BinaryOperatorExpression(_4306, Expression.Operators.TypeAs, _4431, _7738);
 				RibbonTrace.At(3353);
 				// "AnalysisQuantitative" is looked up by name at run time as a
 				// QuantitativeAnalysis. If the member is renamed on the controller, this string

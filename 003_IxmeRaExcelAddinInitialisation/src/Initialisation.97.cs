@@ -39,7 +39,7 @@ IxmeRa.ExcelAddin.Initialisation.RibbonTrace.At(3892);            _9380 = new Ix
 // _9377 checks _4306 against the MethodComparisonAnalysisController type, and _9385 reads
 // TasksQuantitative through that check. Every control below uses _9385 as its Expression, so _9377
 // and _9385 must exist before any of the later Part methods run.
-IxmeRa.ExcelAddin.Initialisation.RibbonTrace.At(3893);            _9377 = new IxmeRa.Stdlib.BinaryOperatorExpression(_4306, IxmeRa.Stdlib.Expression.Operators.Is, _4431, _9380);
+IxmeRa.ExcelAddin.Initialisation.RibbonTrace.At(3893);            _9377 = new IxmeRa.Stdlib.BinaryOperatorExpression(_4306, IxmeRa.Stdlib.Expression.Operators.As, _4431, _9380);
 IxmeRa.ExcelAddin.Initialisation.RibbonTrace.At(3894);            _9385 = new IxmeRa.Stdlib.DynamicMemberExpression(_9377, "TasksQuantitative", typeof(IxmeRa.Analyses.MethodComparison.Tasks.QuantitativeAnalysis));
 IxmeRa.ExcelAddin.Initialisation.RibbonTrace.At(3895);            _9392 = new IxmeRa.Stdlib.MethodExpression(_9385, _9394);
             }

@@ -357,13 +357,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		        (placeHolder).Expression = (IxmeRa.Stdlib.Expression)_4306;
 		        builder._9812 = placeHolder;
 		        RibbonTrace.At(4117);
-		        // This is a value expression carrying the controller type. The IsA test below
-		        // compares _4431 against it.
+		        // This is a value expression carrying the controller type. The As below gives
+		        // _4431 as that controller (null for any other).
 		        _10083 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, typeof(IxmeRa.Analyses.ReferenceInterval.ReferenceIntervalAnalysisController));
 		        RibbonTrace.At(4118);
-		        // The IsA result feeds the dynamic member lookup below. The reference interval
+		        // The As result feeds the dynamic member lookup below. The reference interval
 		        // controls therefore depend on _4431 being that controller type.
-		        _10080 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_4306, IxmeRa.Stdlib.Expression.Operators.IsA, (IxmeRa.Stdlib.Expression)_4431, (IxmeRa.Stdlib.Expression)_10083);
+		        _10080 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_4306, IxmeRa.Stdlib.Expression.Operators.As, (IxmeRa.Stdlib.Expression)_4431, (IxmeRa.Stdlib.Expression)_10083);
 		        RibbonTrace.At(4119);
 		        // The member is looked up by the string name "ReferenceIntervalAnalysis" with the
 		        // declared result type. Renaming the property on the controller breaks this

@@ -140,8 +140,8 @@ public class AnalysisTaskPane : TaskPaneContent, IDatasetEvents
             components.Dispose();
 
         // Unhooking only runs while UI is set, and UI is cleared here, so a second Dispose skips
-        // it.
-        if (this.UI != null)
+        // it; never from the finalizer (disposing false), whose thread must not touch the controls.
+        if (disposing && this.UI != null)
         {
             _analysis.ModifiedChanged -= OnAnalysisOnModifiedChanged;
             if (_analysis.Dataset != null)

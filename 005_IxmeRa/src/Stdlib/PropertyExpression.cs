@@ -27,8 +27,9 @@ namespace IxmeRa.Stdlib
 
     protected override object ReadValue()
     {
-      // An instance property on a null parent reads as null instead of throwing.
-      if (Parent.Value == null && !_isStatic)
+      // An instance property on a null parent, or on a value of another type (a ribbon flag the
+      // RibbonState restored in place of the object), reads as null instead of throwing.
+      if ((Parent.Value == null || Property != null && !Property.DeclaringType.IsInstanceOfType(Parent.Value)) && !_isStatic)
         return null;
       if (Property != null && Property.CanRead)
         return Property.GetValue(Parent.Value, null);

@@ -147,16 +147,16 @@ namespace IxmeRa.UI.Windows.Elements
         }
 
         /// <summary>
-        /// The height is recorded on every call, so the layout is invalidated once for each change
-        /// rather than on every resize.
+        /// The height is recorded before the layout is invalidated (which may lay out at once), so the
+        /// layout is invalidated once for each change rather than on every resize.
         /// </summary>
         void _dropdown_SizeChanged(object sender, EventArgs e)
         {
             if (_previousHeight != _dropdown.Height)
             {
+                _previousHeight = _dropdown.Height;
                 InvalidateLayout();
             }
-            _previousHeight = _dropdown.Height;
         }
         protected internal override Size Measure(LayoutArgs layout, bool resized)
         {

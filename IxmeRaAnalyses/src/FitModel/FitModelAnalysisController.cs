@@ -105,6 +105,83 @@ namespace IxmeRa.Analyses.FitModel
             }
         }
 
+        [PersistMember("Weight")]
+        private Variable _weight;
+
+        private Variables _selectedTerms = new Variables();
+        private Variables _selectedAvailableVariables = new Variables();
+        private Variables _selectedFactorCovariateTerms = new Variables();
+
+        /// <summary>
+        /// The observations' weights in the least-squares fit (none: every observation weighs 1).
+        /// </summary>
+        public Variable Weight
+        {
+            get { return _weight; }
+            set { SetOption(ref _weight, value); }
+        }
+
+        /// <summary>
+        /// The model's terms: one term per X (the terms list of the Model Specification editor).
+        /// </summary>
+        public System.Collections.Generic.List<Variable> Terms
+        {
+            get { return X == null ? new System.Collections.Generic.List<Variable>() : new System.Collections.Generic.List<Variable> { X }; }
+        }
+
+        public Variables SelectedTerms
+        {
+            get { return _selectedTerms; }
+            set { _selectedTerms = value ?? new Variables(); OnPropertyChanged("HasSelectedTerms"); OnPropertyChanged("HasAtLeastTwoSelectedTerms"); }
+        }
+
+        public Variables SelectedAvailableVariables
+        {
+            get { return _selectedAvailableVariables; }
+            set { _selectedAvailableVariables = value ?? new Variables(); OnPropertyChanged("HasSelectedAvailableVariables"); OnPropertyChanged("HasAtLeastTwoSelectedAvailableVariables"); }
+        }
+
+        public Variables SelectedFactorCovariateTerms
+        {
+            get { return _selectedFactorCovariateTerms; }
+            set { _selectedFactorCovariateTerms = value ?? new Variables(); }
+        }
+
+        /// <summary>
+        /// The categorical (factor) and quantitative (covariate) variables among the terms.
+        /// </summary>
+        public System.Collections.Generic.List<Variable> Factors
+        {
+            get { return Terms.FindAll(t => !t.IsCompatible(AllowedMeasurementScales.Quantitative)); }
+        }
+
+        public System.Collections.Generic.List<Variable> Covariates
+        {
+            get { return Terms.FindAll(t => t.IsCompatible(AllowedMeasurementScales.Quantitative)); }
+        }
+
+        public bool HasSelectedTerms { get { return SelectedTerms.Count > 0; } }
+        public bool HasAtLeastTwoSelectedTerms { get { return SelectedTerms.Count > 1; } }
+        public bool HasSelectedAvailableVariables { get { return SelectedAvailableVariables.Count > 0; } }
+        public bool HasAtLeastTwoSelectedAvailableVariables { get { return SelectedAvailableVariables.Count > 1; } }
+        public bool HasFactors { get { return Factors.Count > 0; } }
+
+        /// <summary>
+        /// The terms are one term per X: no crossed (interaction) terms yet.
+        /// </summary>
+        public bool HasInteractionTerms { get { return false; } }
+
+        /// <summary>
+        /// The terms list is shown for editing for a model given by its terms.
+        /// </summary>
+        public bool IsEditingTerms { get { return IsAdvancedModel; } }
+
+        /// <summary>
+        /// Y may be transformed for a least-squares fit; X only for Y by one quantitative X.
+        /// </summary>
+        public bool AllowYTransform { get { return FitAnalysis.AnalysisLinear != null; } }
+        public bool AllowXTransform { get { return IsSimpleModel; } }
+
         public Analysis FitAnalysis
         {
             get { return (Analysis)_Analyses[0]; }
@@ -126,6 +203,7 @@ namespace IxmeRa.Analyses.FitModel
                 base.OnPropertyChanged("Model");
             if (property == "X")
             {
+                base.OnPropertyChanged("Terms");
                 base.OnPropertyChanged("IsXCategorical");
                 base.OnPropertyChanged("IsSimpleModel");
             }

@@ -120,6 +120,14 @@ namespace IxmeRa.Analyses.MSA
             set { SetOption(ref _byValue, value); }
         }
 
+        /// <summary>
+        /// The levels' assigned (known) values are given by the variable By2.
+        /// </summary>
+        public bool HasKnownValue
+        {
+            get { return By2 != null; }
+        }
+
         public bool ShowLevels
         {
             get { return By != null && ByValue != ByValues.None; }

@@ -205,7 +205,7 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 			int leftMargin = ShowHeaderCheckbox ? wCheckbox : 0;
 
 			System.Drawing.Size ts = 
-				System.Windows.Forms.TextRenderer.MeasureText(g, col.Name, Font);
+				System.Windows.Forms.TextRenderer.MeasureText(g, col.Name, Grid.Font);
 
 			System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(
 				rcHeader.X + leftMargin + (rcHeader.Width - leftMargin - ts.Width) / 2,  

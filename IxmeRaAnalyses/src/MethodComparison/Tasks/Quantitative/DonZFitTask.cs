@@ -161,6 +161,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
             Heteroscedastic,
             REGRESSION,
             BLAND_ALTMAN = BlandAltman,
+            Percentile = Quantiles,
         }
 
         public enum RelationshipTypes

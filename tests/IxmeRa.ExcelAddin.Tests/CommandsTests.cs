@@ -1,0 +1,182 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using IxmeRa.Analyses;
+using IxmeRa.Analyses.Pareto;
+using IxmeRa.Analyses.Pareto.Tasks.Categorical;
+using IxmeRa.ExcelAddin.Excel;
+using IxmeRa.Statistics;
+using IxmeRa.Statistics.Plots;
+using IxmeRa.Stdlib;
+using Xunit;
+
+namespace IxmeRa.ExcelAddin.Tests
+{
+    /// <summary>
+    /// The ribbon's report commands, run as the ribbon runs them once the licence is acquired and the
+    /// pre-action has made the report's state the active one (nothing here passes the licence check:
+    /// the state is set as ActivateAnalysis sets it, without its licence check).
+    /// </summary>
+    [Collection("Excel")]
+    public class CommandsTests : IDisposable
+    {
+        static readonly BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+        static Addin _addin;
+        static object[] _addinSettings;
+        readonly ApplicationBase _host = ApplicationBase.Instance;
+        readonly object[] _settings = Settings();
+        readonly ExcelFixture _excel;
+
+        public CommandsTests(ExcelFixture excel)
+        {
+            _excel = excel;
+            if (_addin == null)
+            {
+                // The add-in registers the persisted types itself, as it does at start in Excel.
+                TypeLookup.GlobalPersistentObjects = new System.Collections.Generic.Dictionary<string, FieldInfo>();
+                TypeLookup.GlobalPersistentObjectInstances = new System.Collections.Generic.Dictionary<string, object>();
+                (_addin = new Addin()).UpdateUIState();
+                _addinSettings = Settings();
+            }
+            SetInstance(_addin);
+            Settings(_addinSettings);
+        }
+
+        public void Dispose()
+        {
+            SetInstance(_host);
+            Settings(_settings);
+        }
+
+        static readonly FieldInfo[] Lookup = typeof(TypeLookup).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+
+        /// <summary>What the add-in sets for the whole process: its style, plot settings, sheet-change watch, reports and type lookup.</summary>
+        static object[] Settings(object[] values = null)
+        {
+            if (values != null)
+            {
+                for (int i = 0; i < Lookup.Length; i++)
+                    Lookup[i].SetValue(null, values[5 + i]);
+                if (values[0] != null)
+                    StyleDefinition.Current = (StyleDefinition)values[0];
+                Report.Chart.MaintainPlotAspectRatio = (Report.Chart.MaintainPlotAspectRatioMethods)values[1];
+                Histogram.RoundXAxisToBarUnits = (bool)values[2];
+                Worksheet.WatchTriggerCallback = (Action<Worksheet>)values[3];
+                Report.GetReportDefinition = (Func<Type, ReportDefinition>)values[4];
+            }
+            return new object[] { StyleDefinition.Current, Report.Chart.MaintainPlotAspectRatio, Histogram.RoundXAxisToBarUnits, Worksheet.WatchTriggerCallback, Report.GetReportDefinition }.Concat(Lookup.Select(f => f.GetValue(null))).ToArray();
+        }
+
+        static void SetInstance(ApplicationBase application)
+        {
+            typeof(ApplicationBase).GetProperty("Instance").SetValue(null, application);
+        }
+
+        /// <summary>The state the pre-action makes active for a worksheet (a report, or a dataset).</summary>
+        static void Activate(Worksheet sheet)
+        {
+            sheet.Activate();
+            var state = typeof(Addin).GetMethod("Restore", Private).Invoke(null, new object[] { sheet.Range("A1"), null });
+            typeof(Addin).GetProperty("Active").SetValue(_addin, state);
+        }
+
+        /// <summary>A Pareto plot and frequency table of the dataset's first column, as the ribbon creates one, active.</summary>
+        static void CreatePareto(Worksheet data)
+        {
+            Activate(data);
+            var controller = ParetoAnalysisController.CreateParetoPlot(_addin.Active.DatasetSource.Dataset, ParetoPlotTask.GalleryIds.Gallery1);
+            controller.Y = _addin.Active.DatasetSource.Dataset[0];
+            ((ParetoAnalysisController.Analysis)controller._Analyses[0]).AnalysisCategorical.CreateFrequenciesTable();
+            _addin.Active.AnalysisController = controller;
+            _addin.Active.SetupAnalysisWorksheets();
+        }
+
+        /// <summary>The report's frequency table: the categories and their counts, then the total.</summary>
+        static string Frequencies(Worksheet report)
+        {
+            int row = Enumerable.Range(1, 60).First(r => report.Range("B" + r).Text == "N") + 1;
+            return string.Join(" ", Enumerable.Range(row, 10).Select(r => (report.Range("A" + r).Text + " " + report.Range("B" + r).Text).Trim()).TakeWhile(t => t != "" && !t.StartsWith("Total")));
+        }
+
+        [Fact]
+        public void RecalculateWritesTheReportAgainFromTheChangedData()
+        {
+            var data = _excel.OpenCsv("recalculate", "Defect\nA\nB\nA\nC\n");
+            CreatePareto(data);
+            _addin.RefreshReport();
+            var report = _addin.Active.AnalysisWorksheets[0].Worksheet;
+            Assert.Equal("A 2 B 1 C 1", Frequencies(report));
+            Assert.True(ExcelAnalysisWorksheet.HasPersistedAnalysis(report));
+
+            // The user changes the data (which lets the active state go), then clicks Recalculate on the report.
+            data.Range("A3").Value = "A";
+            Assert.Null(_addin.Active.AnalysisController);
+            Activate(report);
+            _addin.RefreshReport();
+            Assert.Equal("A 3 C 1", Frequencies(report));
+
+            // Recalculate All checks each stored analysis's edition against the licence: none is activated.
+            data.Range("A5").Value = "A";
+            Assert.Throws<ApplicationUserException>(() => _addin.RefreshAllReports());
+            Assert.Equal("A 3 C 1", Frequencies(report));
+        }
+
+        [Fact]
+        public void ASignedOffReportIsNotRecalculatedUntilItIsUnprotected()
+        {
+            var data = _excel.OpenCsv("signoff", "Defect\nA\nB\nA\n");
+            CreatePareto(data);
+            _addin.RefreshReport();
+            var report = _addin.Active.AnalysisWorksheets[0].Worksheet;
+            report.Activate();
+
+            _addin.SignOff();
+            Assert.True(report.IsProtected);
+            Assert.ThrowsAny<Exception>(() => report.Range("A1").Value = "edited");
+            Assert.Contains("signed off", Assert.Throws<ApplicationUserException>(() => _addin.RefreshReport()).Message);
+
+            _addin.RemoveSignOff();
+            _addin.RefreshReport();
+            Assert.Equal("A 2 B 1", Frequencies(report));
+        }
+
+        [Fact]
+        public void AFilteredOutObservationIsLeftOutOfTheReportAndAnExcludedOneOutOfTheDataset()
+        {
+            var data = _excel.OpenCsv("filter", "Defect,Line\nA,1\nB,2\nA,2\nC,1\n");
+            CreatePareto(data);
+            _addin.RefreshReport();
+            var report = _addin.Active.AnalysisWorksheets[0].Worksheet;
+            Assert.Equal("A 2 B 1 C 1", Frequencies(report));
+
+            // Filter turns the dataset's AutoFilter on; the user keeps line 1's rows.
+            data.Activate();
+            _addin.ApplyFilter();
+            Assert.True(data.IsFiltered);
+            data.COMObject.Range["A1:B5"].AutoFilter(2, "1");
+            _addin.RefreshReport();
+            Assert.Equal("A 1 C 1", Frequencies(report));
+
+            // Include / Exclude marks the selected observation; the dataset read again excludes its case.
+            data.Range("A2").Select();
+            _addin.IncludeExcludeObservation();
+            Assert.Equal("[A]", data.Range("A2").Text);
+            CreatePareto(data);
+            _addin.RefreshReport();
+            Assert.Equal(1, _addin.Active.DatasetSource.Dataset[0].ExcludedCases.Count);
+        }
+
+        [Fact]
+        public void ANewStudyHasItsOwnWorksheetWhichGoesWhenTheStudyIsCancelled()
+        {
+            var data = _excel.OpenCsv("study", "Defect\nA\n");
+            var study = new Addin.State(new Study(null));
+            Assert.Equal(new[] { "study", "Sheet1" }, data.Workbook.Worksheets.Select(w => w.Name));
+            Assert.True(study.IsStudyWorksheet(data.Workbook["Sheet1"]));
+            Assert.False(study.Study.HasOutputWorksheet);
+
+            study.Dispose();
+            Assert.Equal(new[] { "study" }, data.Workbook.Worksheets.Select(w => w.Name));
+        }
+    }
+}
