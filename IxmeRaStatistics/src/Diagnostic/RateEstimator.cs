@@ -41,10 +41,8 @@ namespace IxmeRa.Statistics.Diagnostic
         /// </summary>
         public static Interval Wilson(double x, double n, ConfidenceLevel level)
         {
-            double z = NormalDistribution.Standard.InverseCDF(1 - (1 - level.Level) / 2), p = x / n, z2 = z * z;
-            double centre = (p + z2 / (2 * n)) / (1 + z2 / n);
-            double half = z * Math.Sqrt(p * (1 - p) / n + z2 / (4 * n * n)) / (1 + z2 / n);
-            return new Interval(Math.Max(0, centre - half), Math.Min(1, centre + half));
+            var score = OneSample.ProportionEstimatorWilson.Score(x / n, n, NormalDistribution.Standard.InverseCDF(1 - (1 - level.Level) / 2));
+            return new Interval(Math.Max(0, score.Min), Math.Min(1, score.Max));
         }
 
         /// <summary>

@@ -27,8 +27,7 @@ namespace IxmeRa.Statistics.IndependentSamples
 
         static Interval Wilson(double p, double n, double z)
         {
-            double centre = p + z * z / (2 * n), half = z * Math.Sqrt(p * (1 - p) / n + z * z / (4 * n * n)), d = 1 + z * z / n;
-            return new Interval((centre - half) / d, (centre + half) / d);
+            return OneSample.ProportionEstimatorWilson.Score(p, n, z);
         }
     }
 }

@@ -14,10 +14,19 @@ namespace IxmeRa.Statistics.OneSample
         public ProportionEstimatorWilson(double x, double n, ConfidenceLevel level, Bounds bounds) : base(x, n)
         {
             double z = NormalDistribution.Standard.InverseCCDF(bounds == Bounds.Both ? level.Alpha.Half : level.Alpha);
-            double p = Estimate, z2 = z * z;
+            var score = Score(Estimate, n, z);
+            CI = new ConfidenceInterval(level, new Interval(bounds == Bounds.Upper ? 0 : score.Min, bounds == Bounds.Lower ? 1 : score.Max));
+        }
+
+        /// <summary>
+        /// The two-sided score interval of the proportion p of n at the normal quantile z.
+        /// </summary>
+        internal static Interval Score(double p, double n, double z)
+        {
+            double z2 = z * z;
             double centre = (p + z2 / (2 * n)) / (1 + z2 / n);
             double half = z * Math.Sqrt(p * (1 - p) / n + z2 / (4 * n * n)) / (1 + z2 / n);
-            CI = new ConfidenceInterval(level, new Interval(bounds == Bounds.Upper ? 0 : centre - half, bounds == Bounds.Lower ? 1 : centre + half));
+            return new Interval(centre - half, centre + half);
         }
     }
 }

@@ -41,10 +41,7 @@ namespace IxmeRa.Statistics.RelatedSamples
         /// </summary>
         internal static Interval Wilson(double x, double n, double z)
         {
-            double p = x / n, z2 = z * z;
-            double centre = (p + z2 / (2 * n)) / (1 + z2 / n);
-            double half = z * Math.Sqrt(p * (1 - p) / n + z2 / (4 * n * n)) / (1 + z2 / n);
-            return new Interval(centre - half, centre + half);
+            return OneSample.ProportionEstimatorWilson.Score(x / n, n, z);
         }
     }
 }
