@@ -335,7 +335,10 @@ namespace IxmeRa.ExcelAddin
 				Verify.Assert(Study != null);
 				if (TaskPaneStudy == null)
 				{
-					TaskPaneStudy = new TaskPane<StudyTaskPane>("Study", new StudyTaskPane(this, null), TaskPane.DefaultWidthWide);
+					// A study has no options of its own to show (the initialisation builds no UI for
+					// it): its pane holds an empty UI bound to it, with its Create and Cancel buttons.
+					var ui = new IxmeRa.UI.Windows.UIContainer(new IxmeRa.UI.Windows.XML.UIDefinition(), null, null, new ValueExpression(null, Study.Study));
+					TaskPaneStudy = new TaskPane<StudyTaskPane>("Study", new StudyTaskPane(this, ui), TaskPane.DefaultWidthWide);
 					TaskPaneStudy.Closing += TaskPaneStudy_Closing;
 					TaskPaneStudy.VisibleChanged += TaskPaneStudy_VisibleChanged;
 				}

@@ -173,6 +173,9 @@ namespace IxmeRa.ExcelAddin
             // The colour picker palette takes the predefined colours of the current style in their
             // given order, so StyleDefinition.Current must be set first.
             ColorSelectorPopupControl.Colors = CollectionHelpers.ToArray(CollectionHelpers.Select(StyleDefinition.Current.PredefinedColors.Colors, specification => specification.Color));
+            // New tasks start with the options the user saved as defaults, kept in the user settings.
+            DefaultSettings.Current = Properties.Settings.Default.Defaults ?? (Properties.Settings.Default.Defaults = new DefaultSettings());
+            DefaultSettings.Saved += defaults => Properties.Settings.Default.Save();
 
             Trace.WriteLine("Fetching ribbon");
             _ribbonApplication = GetRibbon();
@@ -225,7 +228,8 @@ namespace IxmeRa.ExcelAddin
                         this._enableDebug = 0;
                     }
                 }
-                return this._enableDebug == 1;
+                // Disable Debug features (DisableDebug) turns them off for the session.
+                return isDebug && this._enableDebug == 1;
             }
         }
 

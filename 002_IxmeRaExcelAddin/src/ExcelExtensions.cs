@@ -182,14 +182,14 @@ namespace IxmeRa.ExcelAddin
             return null;
         }
 
-        // Get a name by name: the first whose full name ends in "!" plus the name (a sheet's own
-        // name); null when there is none.
+        // Get a name by name: the first whose full name is the name (a workbook's name) or ends in
+        // "!" plus the name (a sheet's own name); null when there is none.
         [return: MarshalAs(UnmanagedType.Interface)]
         public static Microsoft.Office.Interop.Excel.Name GetName([In][MarshalAs(UnmanagedType.Interface)] this Microsoft.Office.Interop.Excel.Names wk,
         [MarshalAs(UnmanagedType.BStr)] string strName)
         {
             foreach (Microsoft.Office.Interop.Excel.Name nm in wk)
-                if (nm.Name.EndsWith("!" + strName))
+                if (nm.Name == strName || nm.Name.EndsWith("!" + strName))
                     return nm;
             return null;
         }

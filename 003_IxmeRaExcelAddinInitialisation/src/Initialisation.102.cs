@@ -76,11 +76,11 @@ RibbonTrace.At(4460);
 RibbonTrace.At(4461);
                 // The three line-style buttons share _11128 and pass the ControlPlotLineStyles
                 // value, mirroring the rule-set buttons.
-                _11125 = (new RibbonButtonControl(_1402, null, null, _11128, ControlPlotLineStyles.Simple) { Id = 1224, Expression = _11049 });
+                _11125 = (new RibbonButtonControl(_1402, null, null, _11128, ControlPlotLineStyles.Point) { Id = 1224, Expression = _11049 });
 RibbonTrace.At(4462);
-                _11132 = (new RibbonButtonControl(_1406, null, null, _11128, ControlPlotLineStyles.Velocity) { Id = 1225, Expression = _11049 });
+                _11132 = (new RibbonButtonControl(_1406, null, null, _11128, ControlPlotLineStyles.Line) { Id = 1225, Expression = _11049 });
 RibbonTrace.At(4463);
-                _11134 = (new RibbonButtonControl(_1410, null, null, _11128, ControlPlotLineStyles.Velocity3d) { Id = 1226, Expression = _11049 });
+                _11134 = (new RibbonButtonControl(_1410, null, null, _11128, ControlPlotLineStyles.Default) { Id = 1226, Expression = _11049 });
 RibbonTrace.At(4464);
                 RibbonBuilder menuOwner = this;
 RibbonMenuControl menu = (new RibbonMenuControl(_1400, null, null, null) { Id = 1222, ChildControls = new RibbonControl[]{_11125, _11132, _11134}, Expression = _11049 });

@@ -400,7 +400,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 var tmp_1592 = new IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonGallery.RibbonGalleryItems.RibbonGalleryItem();
                 // Values are cast to FrequenciesTask.GalleryIds, a different enum from the Pareto
                 // one, so equal integers in the two galleries do not request the same plot.
-                tmp_1592.Value = ((IxmeRa.Analyses.CompareGroups.Tasks.Categorical.FrequenciesTask.GalleryIds)(3));
+                tmp_1592.Value = IxmeRa.Analyses.CompareGroups.Tasks.Categorical.FrequenciesTask.GalleryIds.ClusteredBar;
                 tmp_1592.Label = @"Conditional Distribution - Clustered Bar";
                 tmp_1592.SuperTip = this._1594;
                 tmp_1592.Image = @"FrequencyPlotClustered";
@@ -410,7 +410,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(793);
                 var @this0 = this;
                 var tmp_1596 = new IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonGallery.RibbonGalleryItems.RibbonGalleryItem();
-                tmp_1596.Value = ((IxmeRa.Analyses.CompareGroups.Tasks.Categorical.FrequenciesTask.GalleryIds)(2));
+                tmp_1596.Value = IxmeRa.Analyses.CompareGroups.Tasks.Categorical.FrequenciesTask.GalleryIds.StackedBar;
                 tmp_1596.Label = @"Conditional Distribution - 100% Stacked Bar";
                 tmp_1596.SuperTip = this._1598;
                 tmp_1596.Image = @"FrequencyPlotStacked100";

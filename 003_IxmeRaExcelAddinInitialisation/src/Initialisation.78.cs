@@ -414,9 +414,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			internal void Part468()
 			{
 				RibbonTrace.At(2341);
-				// The tag passed here is LocationTask.TestIds.TTest. Button Id 94 below uses
-				// default(TestIds), the zero member, instead.
-				_4903 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_590, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _4906, (object)IxmeRa.Analyses.Distribution.Tasks.Quantitative.LocationTask.TestIds.TTest){Id = 93, Expression = (IxmeRa.Stdlib.Expression)_4306};
+				// The tag passed here is the member its definition's Value names (Z); button Id 94
+				// below passes StudentT.
+				_4903 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_590, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _4906, (object)IxmeRa.Analyses.Distribution.Tasks.Quantitative.LocationTask.TestIds.Z){Id = 93, Expression = (IxmeRa.Stdlib.Expression)_4306};
 				RibbonTrace.At(2342);
 				_4919 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, typeof(IxmeRa.Analyses.Distribution.DistributionAnalysisController));
 				RibbonTrace.At(2343);
@@ -424,7 +424,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// _4916 wraps a null method.
 				_4916 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_4919, _4911);
 				RibbonTrace.At(2344);
-				_4913 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_594, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _4916, (object)default(IxmeRa.Analyses.Distribution.Tasks.Quantitative.LocationTask.TestIds)){Id = 94, Expression = (IxmeRa.Stdlib.Expression)_4306};
+				_4913 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_594, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _4916, (object)IxmeRa.Analyses.Distribution.Tasks.Quantitative.LocationTask.TestIds.StudentT){Id = 94, Expression = (IxmeRa.Stdlib.Expression)_4306};
 				RibbonTrace.At(2345);
 				_4927 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, typeof(IxmeRa.Analyses.Distribution.DistributionAnalysisController));
 			}

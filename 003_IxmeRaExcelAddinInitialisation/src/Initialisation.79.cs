@@ -34,7 +34,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         // Every control is given _4306 as its Expression, the one condition all entries share to
         // decide when they are enabled. A new entry needs the same value to be enabled together
         // with the others.
-        _4921 = new RibbonButtonControl(_598, (Expression)null, (Expression)null, _4924, (object)(LocationTask.TestIds)3)
+        _4921 = new RibbonButtonControl(_598, (Expression)null, (Expression)null, _4924, (object)LocationTask.TestIds.Wilcoxon)
         {
           Id = 95,
           Expression = (Expression)_4306
@@ -46,7 +46,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(2349);
         _4932 = new MethodExpression((Expression)_4935, _4911);
         RibbonTrace.At(2350);
-        _4929 = new RibbonButtonControl(_602, (Expression)null, (Expression)null, _4932, (object)(LocationTask.TestIds)2)
+        _4929 = new RibbonButtonControl(_602, (Expression)null, (Expression)null, _4932, (object)LocationTask.TestIds.Sign)
         {
           Id = 96,
           Expression = (Expression)_4306
@@ -64,7 +64,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(2352);
         _4940 = new MethodExpression((Expression)_4943, _4945);
         RibbonTrace.At(2353);
-        _4937 = new RibbonButtonControl(_606, (Expression)null, (Expression)null, _4940, (object)(LocationTask.TestIds)0)
+        _4937 = new RibbonButtonControl(_606, (Expression)null, (Expression)null, _4940, (object)LocationTask.TestIds.StudentT)
         {
           Id = 97,
           Expression = (Expression)_4306
@@ -116,7 +116,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
       internal void Part472()
       {
         RibbonTrace.At(2361);
-        _4961 = new RibbonButtonControl(_618, (Expression)null, (Expression)null, _4964, (object)(ProportionsTask.TestIds)0)
+        _4961 = new RibbonButtonControl(_618, (Expression)null, (Expression)null, _4964, (object)ProportionsTask.TestIds.Binomial)
         {
           Id = 101,
           Expression = (Expression)_4306
@@ -126,7 +126,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(2363);
         _4974 = new MethodExpression((Expression)_4977, _4969);
         RibbonTrace.At(2364);
-        _4971 = new RibbonButtonControl(_622, (Expression)null, (Expression)null, _4974, (object)(ProportionsTask.TestIds)1)
+        _4971 = new RibbonButtonControl(_622, (Expression)null, (Expression)null, _4974, (object)ProportionsTask.TestIds.ScoreZ)
         {
           Id = 102,
           Expression = (Expression)_4306
@@ -146,7 +146,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(2367);
         _4984 = new MethodExpression((Expression)_4987, _4969);
         RibbonTrace.At(2368);
-        _4981 = new RibbonButtonControl(_628, (Expression)null, (Expression)null, _4984, (object)(ProportionsTask.TestIds)2)
+        _4981 = new RibbonButtonControl(_628, (Expression)null, (Expression)null, _4984, (object)ProportionsTask.TestIds.ScoreX2)
         {
           Id = 104,
           Expression = (Expression)_4306
@@ -161,7 +161,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
       internal void Part474()
       {
         RibbonTrace.At(2371);
-        _4989 = new RibbonButtonControl(_632, (Expression)null, (Expression)null, _4992, (object)(ProportionsTask.TestIds)3)
+        _4989 = new RibbonButtonControl(_632, (Expression)null, (Expression)null, _4992, (object)ProportionsTask.TestIds.LikelihoodRatioX2)
         {
           Id = 105,
           Expression = (Expression)_4306
@@ -225,7 +225,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         // the number alone sets which estimator runs.
         _5030 = new MethodExpression((Expression)_5033, _5035);
         RibbonTrace.At(2385);
-        _5027 = new RibbonButtonControl(_652, (Expression)null, (Expression)null, _5030, (object)(DispersionTask.Estimators)1)
+        _5027 = new RibbonButtonControl(_652, (Expression)null, (Expression)null, _5030, (object)DispersionTask.Estimators.Variance)
         {
           Id = 111,
           Expression = (Expression)_4306

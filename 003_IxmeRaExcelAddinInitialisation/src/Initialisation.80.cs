@@ -342,7 +342,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2524);
                 _5412 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)(_5415), _5387);
                 RibbonTrace.At(2525);
-                _5409 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1730, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _5412, (((System.Object)(((IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods)(((System.Int32)(((IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods)(6)))))))))){Id = 191,Expression = ((IxmeRa.Stdlib.Expression)(_4306))};
+                _5409 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1730, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _5412, (((System.Object)(IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods.Hsu)))){Id = 191,Expression = ((IxmeRa.Stdlib.Expression)(_4306))};
             }
             
             /// <summary>
@@ -358,7 +358,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(2528);
                 _5422 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)(_5425), _5387);
                 RibbonTrace.At(2529);
-                _5419 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1736, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _5422, (((System.Object)(((IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods)(((System.Int32)(((IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods)(1)))))))))){Id = 193,Expression = ((IxmeRa.Stdlib.Expression)(_4306))};
+                _5419 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1736, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _5422, (((System.Object)(IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods.Dunnett)))){Id = 193,Expression = ((IxmeRa.Stdlib.Expression)(_4306))};
                 RibbonTrace.At(2530);
                 _5433 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, typeof(IxmeRa.Analyses.CompareGroups.CompareGroupsAnalysisController));
             }

@@ -169,7 +169,7 @@ _5523 = new  ValueExpression( null, typeof( ComparePairsAnalysisController));
 _5520 = new  MethodExpression( _5523, _5525);
                 RibbonTrace.At(2568);
 // The last argument is a gallery id from DifferencesTask rather than a test id.
-_5517 = new RibbonButtonControl(_2176, null, null, _5520, ComparePairs.Tasks.Quantitative.DifferencesTask.GalleryIds.A) {Id = 220, Expression =  _4306};
+_5517 = new RibbonButtonControl(_2176, null, null, _5520, ComparePairs.Tasks.Quantitative.DifferencesTask.GalleryIds.Difference) {Id = 220, Expression =  _4306};
                 RibbonTrace.At(2569);
 // Separators take only their first argument and share the same Expression as every other control
 // here.
@@ -206,7 +206,7 @@ _5559 = new  ValueExpression( null, typeof( ComparePairsAnalysisController));
 // apart.
 _5556 = new  MethodExpression( _5559, _5547);
                 RibbonTrace.At(2579);
-_5553 = new RibbonButtonControl(_2198, null, null, _5556, ComparePairs.Tasks.Categorical.FrequenciesTask.GalleryIds.A) {Id = 262, Expression =  _4306};
+_5553 = new RibbonButtonControl(_2198, null, null, _5556, ComparePairs.Tasks.Categorical.FrequenciesTask.GalleryIds.Default) {Id = 262, Expression =  _4306};
                 RibbonTrace.At(2580);
 // _5549, _5551 and _5553 are all assigned before this point, in this part and the one before, so
 // none of the three children is null. Moving the gallery earlier would break that.

@@ -65,7 +65,7 @@ RibbonTrace.At(2893);   _6447 = new Excel.Ribbon.Controls.RibbonButtonControl(
 	_3404,
 	null, null,
 	_6450,
-	YonXFitTask.FitTypes.Quadratic // Model 1, quadratic
+	YonXFitTask.FitTypes.WeightedLeastSquares // Weighted least squares
 	){Id = 377,
 		Expression = _4306};
 

@@ -100,11 +100,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _6986 = new MethodExpression(_6821, _6988);
                 RibbonTrace.At(3087);
                 // The four tests in this group share _6986 and differ only by their test id.
-                _6983 = new RibbonButtonControl(_868, null, null, _6986, LocationTask.TestIds.TTest) {
+                _6983 = new RibbonButtonControl(_868, null, null, _6986, LocationTask.TestIds.Z) {
                     Id = 489, Expression = _6821
                 };
                 RibbonTrace.At(3088);
-                _6990 = new RibbonButtonControl(_872, null, null, _6986, LocationTask.TestIds.ZTest) {
+                _6990 = new RibbonButtonControl(_872, null, null, _6986, LocationTask.TestIds.StudentT) {
                     Id = 490, Expression = _6821
                 };
                 RibbonTrace.At(3089);
@@ -130,7 +130,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // This button passes ZTest, the same test id as _6990, but it reaches a different
                 // method through _6999, so the two entries are told apart by their method rather
                 // than by their argument.
-                _6996 = new RibbonButtonControl(_884, null, null, _6999, LocationTask.TestIds.ZTest) {
+                _6996 = new RibbonButtonControl(_884, null, null, _6999, LocationTask.TestIds.StudentT) {
                     Id = 493, Expression = _6821
                 };
                 RibbonTrace.At(3094);

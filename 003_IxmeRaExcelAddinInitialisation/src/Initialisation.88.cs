@@ -115,13 +115,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3156);
                 _7198 = new MethodExpression(_7139, _7200);
                 RibbonTrace.At(3157);
-                _7195 = new RibbonButtonControl(_986, null, _7180, _7198, ProportionsTask.TestIds.ChiSquare)
+                _7195 = new RibbonButtonControl(_986, null, _7180, _7198, ProportionsTask.TestIds.Binomial)
                 {
                     Id = 523,
                     Expression = _7139
                 };
                 RibbonTrace.At(3158);
-                _7202 = new RibbonButtonControl(_990, null, _7180, _7198, ProportionsTask.TestIds.FishersExact)
+                _7202 = new RibbonButtonControl(_990, null, _7180, _7198, ProportionsTask.TestIds.ScoreZ)
                 {
                     Id = 524,
                     Expression = _7139
@@ -133,7 +133,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = _7139
                 };
                 RibbonTrace.At(3160);
-                _7206 = new RibbonButtonControl(_996, null, null, _7198, ProportionsTask.TestIds.McNemar)
+                _7206 = new RibbonButtonControl(_996, null, null, _7198, ProportionsTask.TestIds.ScoreX2)
                 {
                     Id = 526,
                     Expression = _7139
@@ -147,7 +147,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part632()
             {
                 RibbonTrace.At(3161);
-                _7208 = new RibbonButtonControl(_1000, null, null, _7198, ProportionsTask.TestIds.McNemarExact)
+                _7208 = new RibbonButtonControl(_1000, null, null, _7198, ProportionsTask.TestIds.LikelihoodRatioX2)
                 {
                     Id = 527,
                     Expression = _7139
@@ -490,19 +490,19 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = _7274
                 };
                 RibbonTrace.At(3223);
-                _7375 = new RibbonButtonControl(_1860, null, null, _7369, DispersionTask.TestIds.Welch1Factor)
+                _7375 = new RibbonButtonControl(_1860, null, null, _7369, DispersionTask.TestIds.Bartlett)
                 {
                     Id = 572,
                     Expression = _7274
                 };
                 RibbonTrace.At(3224);
-                _7377 = new RibbonButtonControl(_1864, null, null, _7369, DispersionTask.TestIds.Anova1Factor)
+                _7377 = new RibbonButtonControl(_1864, null, null, _7369, DispersionTask.TestIds.Levene)
                 {
                     Id = 573,
                     Expression = _7274
                 };
                 RibbonTrace.At(3225);
-                _7379 = new RibbonButtonControl(_1868, null, null, _7369, DispersionTask.TestIds.KruskalWallis)
+                _7379 = new RibbonButtonControl(_1868, null, null, _7369, DispersionTask.TestIds.BrownForsythe)
                 {
                     Id = 574,
                     Expression = _7274

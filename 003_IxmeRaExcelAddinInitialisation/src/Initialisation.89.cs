@@ -188,7 +188,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Id = 596,
                     Expression = ((global::IxmeRa.Stdlib.Expression)(_7274)),};
                 RibbonTrace.At(3258);
-                _7465 = new global::IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1956, ((global::IxmeRa.Stdlib.Expression)(null)), ((global::IxmeRa.Stdlib.Expression)(null)), _7451, ((object)((global::IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods)(6)))) {
+                _7465 = new global::IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1956, ((global::IxmeRa.Stdlib.Expression)(null)), ((global::IxmeRa.Stdlib.Expression)(null)), _7451, ((object)(global::IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods.Hsu))) {
                     Id = 597,
                     Expression = ((global::IxmeRa.Stdlib.Expression)(_7274)),};
                 RibbonTrace.At(3259);
@@ -196,7 +196,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Id = 598,
                     Expression = ((global::IxmeRa.Stdlib.Expression)(_7274)),};
                 RibbonTrace.At(3260);
-                _7469 = new global::IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1962, ((global::IxmeRa.Stdlib.Expression)(null)), ((global::IxmeRa.Stdlib.Expression)(null)), _7451, ((object)((global::IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods)(1)))) {
+                _7469 = new global::IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1962, ((global::IxmeRa.Stdlib.Expression)(null)), ((global::IxmeRa.Stdlib.Expression)(null)), _7451, ((object)(global::IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.MultipleComparisonTask.Methods.Dunnett))) {
                     Id = 599,
                     Expression = ((global::IxmeRa.Stdlib.Expression)(_7274)),};
             }

@@ -67,11 +67,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3316);
 				// The three estimator buttons share the same expressions. Only the
 				// ProportionsTask.Estimators value passed last tells them apart.
-				_7635 = new RibbonButtonControl(_2038, null, _7638, _7643, ProportionsTask.Estimators.WaldConfidenceInterval){Id = 626, Expression = _7603};
+				_7635 = new RibbonButtonControl(_2038, null, _7638, _7643, ProportionsTask.Estimators.ProportionDifference){Id = 626, Expression = _7603};
 				RibbonTrace.At(3317);
-				_7647 = new RibbonButtonControl(_2042, null, _7638, _7643, ProportionsTask.Estimators.AgrestiCoullConfidenceInterval){Id = 627, Expression = _7603};
+				_7647 = new RibbonButtonControl(_2042, null, _7638, _7643, ProportionsTask.Estimators.ProportionRatio){Id = 627, Expression = _7603};
 				RibbonTrace.At(3318);
-				_7649 = new RibbonButtonControl(_2046, null, _7638, _7643, ProportionsTask.Estimators.ExactConfidenceInterval){Id = 628, Expression = _7603};
+				_7649 = new RibbonButtonControl(_2046, null, _7638, _7643, ProportionsTask.Estimators.OddsRatio){Id = 628, Expression = _7603};
 				RibbonTrace.At(3319);
 				RibbonMenuControl menu = new RibbonMenuControl(_2036, null, null, null);
 				menu.Id = 624;
@@ -89,20 +89,20 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3322);
 				// The test buttons share _7658. Each one is told apart only by its
 				// ProportionsTask.TestIds value.
-				_7655 = new RibbonButtonControl(_2056, null, _7638, _7658, ProportionsTask.TestIds.Duplicates){Id = 630, Expression = _7603};
+				_7655 = new RibbonButtonControl(_2056, null, _7638, _7658, ProportionsTask.TestIds.Fisher){Id = 630, Expression = _7603};
 				RibbonTrace.At(3323);
-				_7662 = new RibbonButtonControl(_2060, null, _7638, _7658, ProportionsTask.TestIds.Individual){Id = 631, Expression = _7603};
+				_7662 = new RibbonButtonControl(_2060, null, _7638, _7658, ProportionsTask.TestIds.ScoreZ){Id = 631, Expression = _7603};
 				RibbonTrace.At(3324);
 				_7664 = new RibbonSeparatorControl(_2064, null, null){Id = 632, Expression = _7603};
 				RibbonTrace.At(3325);
-				// Unlike Duplicates and Individual, the All and Anomalies buttons get null in
+				// Unlike Fisher and ScoreZ, the PearsonX2 and LikelihoodRatioX2 buttons get null in
 				// place of _7638.
-				_7666 = new RibbonButtonControl(_2066, null, null, _7658, ProportionsTask.TestIds.All){Id = 633, Expression = _7603};
+				_7666 = new RibbonButtonControl(_2066, null, null, _7658, ProportionsTask.TestIds.PearsonX2){Id = 633, Expression = _7603};
 			}
 			internal void Part665()
 			{
 				RibbonTrace.At(3326);
-				_7668 = new RibbonButtonControl(_2070, null, null, _7658, ProportionsTask.TestIds.Anomalies){Id = 634, Expression = _7603};
+				_7668 = new RibbonButtonControl(_2070, null, null, _7658, ProportionsTask.TestIds.LikelihoodRatioX2){Id = 634, Expression = _7603};
 				RibbonTrace.At(3327);
 				RibbonMenuControl menu = new RibbonMenuControl(_2052, null, null, null);
 				menu.Id = 625;

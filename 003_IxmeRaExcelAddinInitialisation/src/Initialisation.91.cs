@@ -59,9 +59,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Id = 674, Expression = _7743
                 };
                 RibbonTrace.At(3383);
-                // This button sits inside the gallery below and carries the Parametric gallery id.
+                // This button sits inside the gallery below and carries the Default gallery id.
                 // The two plain gallery items before it get no id and no action.
-                _7822 = new RibbonButtonControl(_2368, null, null, _7814, DifferencesTask.GalleryIds.Parametric)
+                _7822 = new RibbonButtonControl(_2368, null, null, _7814, DifferencesTask.GalleryIds.Default)
                 {
                     Id = 675, Expression = _7743
                 };
@@ -109,22 +109,22 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3391);
                 // The four one-sample buttons share _7809 and _7842 and differ only in the test id
                 // they pass.
-                _7839 = new RibbonButtonControl(_2386, null, _7809, _7842, LocationTask.TestIds.OneSample)
+                _7839 = new RibbonButtonControl(_2386, null, _7809, _7842, LocationTask.TestIds.Z)
                 {
                     Id = 679, Expression = _7743
                 };
                 RibbonTrace.At(3392);
-                _7846 = new RibbonButtonControl(_2390, null, _7809, _7842, LocationTask.TestIds.OneSampleParametric)
+                _7846 = new RibbonButtonControl(_2390, null, _7809, _7842, LocationTask.TestIds.StudentT)
                 {
                     Id = 680, Expression = _7743
                 };
                 RibbonTrace.At(3393);
-                _7848 = new RibbonButtonControl(_2394, null, _7809, _7842, LocationTask.TestIds.OneSampleSigned)
+                _7848 = new RibbonButtonControl(_2394, null, _7809, _7842, LocationTask.TestIds.Wilcoxon)
                 {
                     Id = 681, Expression = _7743
                 };
                 RibbonTrace.At(3394);
-                _7850 = new RibbonButtonControl(_2398, null, _7809, _7842, LocationTask.TestIds.OneSampleWilcoxon)
+                _7850 = new RibbonButtonControl(_2398, null, _7809, _7842, LocationTask.TestIds.Sign)
                 {
                     Id = 682, Expression = _7743
                 };
@@ -139,7 +139,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3396);
                 // This passes the same test id as _7846 but a different method expression (_7855
                 // rather than _7842). The id alone does not tell the two buttons apart.
-                _7852 = new RibbonButtonControl(_2402, null, _7809, _7855, LocationTask.TestIds.OneSampleParametric)
+                _7852 = new RibbonButtonControl(_2402, null, _7809, _7855, LocationTask.TestIds.StudentT)
                 {
                     Id = 683, Expression = _7743
                 };
@@ -150,12 +150,12 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
                 RibbonTrace.At(3398);
                 // The two-sample buttons pass null where the one-sample buttons pass _7809.
-                _7861 = new RibbonButtonControl(_2408, null, null, _7842, LocationTask.TestIds.TwoSample)
+                _7861 = new RibbonButtonControl(_2408, null, null, _7842, LocationTask.TestIds.ANOVA)
                 {
                     Id = 685, Expression = _7743
                 };
                 RibbonTrace.At(3399);
-                _7863 = new RibbonButtonControl(_2412, null, null, _7842, LocationTask.TestIds.TwoSampleParametric)
+                _7863 = new RibbonButtonControl(_2412, null, null, _7842, LocationTask.TestIds.Friedman)
                 {
                     Id = 686, Expression = _7743
                 };
@@ -173,22 +173,22 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3401);
                 _7870 = new MethodExpression(_7743, _7872);
                 RibbonTrace.At(3402);
-                _7867 = new RibbonButtonControl(_2420, null, _7809, _7870, LocationTask.Estimators.SampleMean)
+                _7867 = new RibbonButtonControl(_2420, null, _7809, _7870, LocationTask.Estimators.MeanDifference)
                 {
                     Id = 687, Expression = _7743
                 };
                 RibbonTrace.At(3403);
-                _7874 = new RibbonButtonControl(_2424, null, _7809, _7870, LocationTask.Estimators.SampleSignedRank)
+                _7874 = new RibbonButtonControl(_2424, null, _7809, _7870, LocationTask.Estimators.StandardizedMeanDifference)
                 {
                     Id = 688, Expression = _7743
                 };
                 RibbonTrace.At(3404);
-                _7876 = new RibbonButtonControl(_2428, null, _7809, _7870, LocationTask.Estimators.DistributionMean)
+                _7876 = new RibbonButtonControl(_2428, null, _7809, _7870, LocationTask.Estimators.MedianDifference)
                 {
                     Id = 689, Expression = _7743
                 };
                 RibbonTrace.At(3405);
-                _7878 = new RibbonButtonControl(_2432, null, _7809, _7870, LocationTask.Estimators.DistributionMedian)
+                _7878 = new RibbonButtonControl(_2432, null, _7809, _7870, LocationTask.Estimators.HodgesLehmannLocationShift)
                 {
                     Id = 690, Expression = _7743
                 };
@@ -330,7 +330,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Id = 705, Expression = _7952
                 };
                 RibbonTrace.At(3434);
-                _7967 = new RibbonButtonControl(_2474, null, null, _7959, FrequenciesTask.GalleryIds.Frequencies)
+                _7967 = new RibbonButtonControl(_2474, null, null, _7959, FrequenciesTask.GalleryIds.Default)
                 {
                     Id = 706, Expression = _7952
                 };

@@ -62,11 +62,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3447);
                 _8005 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_7952, _8007);
                 RibbonTrace.At(3448);
-                // TestIds value 1 sits above value 0 in the menu. The on-screen order follows the
-                // ChildControls array, not the numeric enum order.
-                _8002 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2506, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_7987, _8005, (object)(IxmeRa.Analyses.ComparePairs.Tasks.Categorical.ProportionsTask.TestIds)1){Id = 713, Expression = (IxmeRa.Stdlib.Expression)_7952};
+                // The on-screen order follows the ChildControls array, not the numeric enum order.
+                _8002 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2506, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_7987, _8005, (object)IxmeRa.Analyses.ComparePairs.Tasks.Categorical.ProportionsTask.TestIds.McNemarMostellerExact){Id = 713, Expression = (IxmeRa.Stdlib.Expression)_7952};
                 RibbonTrace.At(3449);
-                _8009 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2510, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_7987, _8005, (object)(IxmeRa.Analyses.ComparePairs.Tasks.Categorical.ProportionsTask.TestIds)0){Id = 714, Expression = (IxmeRa.Stdlib.Expression)_7952};
+                _8009 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2510, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_7987, _8005, (object)IxmeRa.Analyses.ComparePairs.Tasks.Categorical.ProportionsTask.TestIds.ScoreZ){Id = 714, Expression = (IxmeRa.Stdlib.Expression)_7952};
                 RibbonTrace.At(3450);
                 IxmeRa.ExcelAddin.Initialisation.Initialisation.RibbonBuilder builder = this;
                 // Unlike menu 708, this menu passes _7987 in its third slot. That is the same

@@ -233,18 +233,17 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				        		Expression = _8075,
 				        	};
 				RibbonTrace.At( 3542 );
-				// _8285 reads a property two steps down from _8233. Both mode tests (== 1 here and
-				// == 2 in Part709) compare this same expression, so exactly one of the paired
-				// buttons can match any given value. A value other than 1 or 2 matches neither.
+				// _8285 reads the number of score columns (Scores.Columns). Button "2" shows when
+				// there are more than 1 (here) and button "3" when more than 2 (Part709).
 				_8288 = new PropertyExpression( _8233, _8290 );
 				RibbonTrace.At( 3543 );
 				_8285 = new PropertyExpression( _8288, _8292 );
 				RibbonTrace.At( 3544 );
 				_8295 = new ValueExpression( null, 1 );
 				RibbonTrace.At( 3545 );
-				// True only when the mode value equals 1. It is passed as the condition argument
+				// True when there are more than 1 columns. It is passed as the condition argument
 				// of buttons 772 and 778, so Part708 must run before Part709 and Part712.
-				_8282 = new BinaryOperatorExpression( _8075, Expression.Operators.Equality, _8285, _8295 );
+				_8282 = new BinaryOperatorExpression( _8075, Expression.Operators.Greater, _8285, _8295 );
 			}
 
 			internal void Part709()
@@ -260,11 +259,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				        		Expression = _8075,
 				        	};
 				RibbonTrace.At( 3548 );
-				// Partner of the == 1 test above. Buttons 773 and 779 use it, which means Part709
+				// Partner of the > 1 test above. Buttons 773 and 779 use it, which means Part709
 				// must run before Part710 and Part713.
 				_8308 = new ValueExpression( null, 2 );
 				RibbonTrace.At( 3549 );
-				_8305 = new BinaryOperatorExpression( _8075, Expression.Operators.Equality, _8285, _8308 );
+				_8305 = new BinaryOperatorExpression( _8075, Expression.Operators.Greater, _8285, _8308 );
 				RibbonTrace.At( 3550 );
 				_8311 = new MethodExpression( _8233, _8313 );
 			}

@@ -395,9 +395,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3799);
 				_9094 = new ValueExpression(null);
 				RibbonTrace.At(3800);
-				// This null test is shared by buttons 893, 894, 895 and 896. Changing it affects
-				// all four.
-				_9081 = new BinaryOperatorExpression(_9039, Expression.Operators.eq, _9084, _9094);
+				// This non-null test (Fit.FitEstimates != null, as the hazards tab's _9251) is shared
+				// by buttons 893, 894, 895 and 896 and toggle 900. Changing it affects all of them.
+				_9081 = new BinaryOperatorExpression(_9039, Expression.Operators.NotEquals, _9084, _9094);
 			}
 
 			internal void Part760()

@@ -43,15 +43,15 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // another button, not another action.
                 _10865 = new MethodExpression(_10703, _10867);
                 RibbonTrace.At(4375);
-                _10862 = new RibbonButtonControl(_1266, null, null, _10865, ProcessControl.ControlPlotLineStyles.Dotted) { Id = 1182, Expression = _10703 };
+                _10862 = new RibbonButtonControl(_1266, null, null, _10865, ProcessControl.ControlPlotLineStyles.Point) { Id = 1182, Expression = _10703 };
             }
 
             internal void Part875()
             {
                 RibbonTrace.At(4376);
-                _10869 = new RibbonButtonControl(_1270, null, null, _10865, ProcessControl.ControlPlotLineStyles.Dashed) { Id = 1183, Expression = _10703 };
+                _10869 = new RibbonButtonControl(_1270, null, null, _10865, ProcessControl.ControlPlotLineStyles.Line) { Id = 1183, Expression = _10703 };
                 RibbonTrace.At(4377);
-                _10871 = new RibbonButtonControl(_1274, null, null, _10865, ProcessControl.ControlPlotLineStyles.Solid) { Id = 1184, Expression = _10703 };
+                _10871 = new RibbonButtonControl(_1274, null, null, _10865, ProcessControl.ControlPlotLineStyles.Default) { Id = 1184, Expression = _10703 };
                 RibbonTrace.At(4378);
                 // The Dotted, Dashed and Solid buttons must all be assigned before this menu is
                 // built. Their order in the array is the order they show in the menu.
@@ -80,7 +80,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _10887 = new MethodExpression(_10703, _10889);
                 RibbonTrace.At(4384);
                 // This is the only entry in its box. It passes CapabilityGalleryIds.All to _10889.
-                _10884 = new RibbonButtonControl(_1288, null, null, _10887, ProcessVariableAnalysis.CapabilityGalleryIds.All) { Id = 1187, Expression = _10703 };
+                _10884 = new RibbonButtonControl(_1288, null, null, _10887, ProcessVariableAnalysis.CapabilityGalleryIds.Default) { Id = 1187, Expression = _10703 };
                 RibbonTrace.At(4385);
                 _10882 = new RibbonBoxControl(_1286, _10703, null) { Id = 1185, ChildControls = new RibbonControl[] { _10884 }, Expression = _10703 };
             }

@@ -34,6 +34,7 @@ namespace IxmeRa.UI.Windows
         private CollapsiblePanelContainer _panelContainer;
         private bool _creating;
         private bool _queuedLayout;
+        private bool _disposed;
         private readonly Dictionary<Element, ErrorElement> _errors = new Dictionary<Element, ErrorElement>();
         private readonly Dictionary<string, VariableSelectionList> _selectionLists = new Dictionary<string, VariableSelectionList>();
 
@@ -226,7 +227,7 @@ namespace IxmeRa.UI.Windows
         public void DoLayout()
         {
             _queuedLayout = false;
-            if (ContainerControl == null || ContainerControl.IsDisposed)
+            if (ContainerControl == null || ContainerControl.IsDisposed || _disposed)
             {
                 return;
             }
@@ -522,6 +523,9 @@ namespace IxmeRa.UI.Windows
 
         public void Dispose()
         {
+            // Removing the panels' controls changes their fonts, which lays out the grids and asks
+            // this container for a layout of elements already disposed: none is run from now on.
+            _disposed = true;
             if (ContainerControl != null)
             {
                 ContainerControl.Resize -= OnContainerResize;

@@ -81,8 +81,11 @@ namespace IxmeRa.Core
 
         public static implicit operator IValues<double>(Sample y) { return (IValues<double>)y.Iterator; }
 
+        /// <summary>
+        /// The variable's values at its dataset's cases, but for those excluded (Include / Exclude).
+        /// </summary>
         public Sample(Variable var)
-            : this(var.Values, var.Dataset.Hierarchy.Cursors)
+            : this(var.Values, var.ExcludedCases == null || var.ExcludedCases.Count == 0 ? (ICursors)var.Dataset.Hierarchy.Cursors : var.Dataset.Hierarchy.Cursors.Where(c => !var.ExcludedCases.Contains(c)), null, var.ExcludedCases, null)
         {
         }
 

@@ -63,6 +63,9 @@ namespace IxmeRa.Analyses
 
             field = value;
             var task = value as Analysis.TaskBase;
+            // A new task starts with the defaults saved for its type.
+            if (task != null && task.Owner == null && DefaultSettings.Current != null)
+                DefaultSettings.Current.Apply(task);
             if (task != null)
                 Adopt(task);
             OnPropertyChanged(property);
@@ -78,6 +81,16 @@ namespace IxmeRa.Analyses
         {
             if (Analysis != null)
                 Analysis.OnOptionChanged();
+        }
+
+        /// <summary>
+        /// Keeps this part's options as the defaults new parts of its type start with (the task
+        /// pane's "Save as defaults").
+        /// </summary>
+        public void SaveAsDefaults()
+        {
+            if (DefaultSettings.Current != null)
+                DefaultSettings.Current.Save(this);
         }
 
         /// <summary>

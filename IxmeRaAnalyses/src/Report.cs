@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using IxmeRa.Core.Statistics.Inference;
 using IxmeRa.Stdlib;
 
 namespace IxmeRa.Analyses
@@ -184,9 +186,6 @@ namespace IxmeRa.Analyses
         {
             // "RowLabel" is the row's own label.
             object value = column.Value == "RowLabel" ? row.Label : Evaluate(column.Value, scope);
-            // A test's p-value is written as its number.
-            if (value is IxmeRa.Core.Statistics.Inference.PValue)
-                value = ((IxmeRa.Core.Statistics.Inference.PValue)value).p;
             // Format is relative to the row's format, which is relative to the cell's (or the table's).
             Format format = ResolveFormat(column.CellFormat, scope, tableFormat);
             format = ResolveFormat(rowDefinition.Format, scope, format);
@@ -439,11 +438,25 @@ namespace IxmeRa.Analyses
 
         private static string FormatValue(object value, Format format)
         {
+            // A p-value is shown in its own format, whatever the column's.
+            if (value is PValue)
+                return PValueText(((PValue)value).p);
             if (format.HasCustomFormat)
                 return string.Format(format.CustomFormat, value);
             if (value is float)
                 value = (double)(float)value;
             return FormatExtensions.ToString(value, format);
+        }
+
+        /// <summary>
+        /// A p-value to 4 decimal places, "&lt;0.0001" below 0.0001 and "-" for none: the text of
+        /// the add-in's p-value format.
+        /// </summary>
+        private static string PValueText(double p)
+        {
+            if (double.IsNaN(p))
+                return "-";
+            return p < 0.0001 ? "<0" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "0001" : p.ToString("0.0000", CultureInfo.CurrentCulture);
         }
 
         /// <summary>

@@ -70,6 +70,10 @@ namespace IxmeRa.Analyses
 
         public class Cell
         {
+            /// <summary>
+            /// What the column's path gives; a test's p-value stays a PValue, which has a format of
+            /// its own.
+            /// </summary>
             public object Value;
             public Format Format;
             /// <summary>

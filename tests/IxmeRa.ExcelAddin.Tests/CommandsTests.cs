@@ -138,6 +138,24 @@ namespace IxmeRa.ExcelAddin.Tests
             _addin.RemoveSignOff();
             _addin.RefreshReport();
             Assert.Equal("A 2 B 1", Frequencies(report));
+
+            // Delete on the dataset's worksheet, which shows the analysis made from it, deletes the report only.
+            _addin.Active.AssociateAnalysisWithWorksheet(data, _addin.Active.AnalysisWorksheets[0], false);
+            data.Activate();
+            IxmeRa.Stdlib.UI.IxmeRaMessageBox.ScriptedReply = (message, buttons) => System.Windows.Forms.DialogResult.Yes;
+            try { _addin.DeleteReport(); }
+            finally { IxmeRa.Stdlib.UI.IxmeRaMessageBox.ScriptedReply = null; }
+            Assert.Equal(new[] { "signoff" }, data.Workbook.Worksheets.Select(w => w.Name));
+        }
+
+        [Fact]
+        public void SetAsValidationWorkbookMarksTheWorkbookWithAWorkbookLevelName()
+        {
+            var data = _excel.OpenCsv("validationflag", "Defect\nA\n");
+            Activate(data);
+            _addin.SetValidationWorkbookFlag();
+            Assert.True(_addin.ActiveWorksheetState.IsActiveWorkbookValidationTests);
+            Assert.True(data.Workbook.Names.Exists("__ai3_validation"));
         }
 
         [Fact]
@@ -157,13 +175,13 @@ namespace IxmeRa.ExcelAddin.Tests
             _addin.RefreshReport();
             Assert.Equal("A 1 C 1", Frequencies(report));
 
-            // Include / Exclude marks the selected observation; the dataset read again excludes its case.
-            data.Range("A2").Select();
+            // Include / Exclude marks the selected observation; the dataset read again leaves its case out.
+            data.Range("A5").Select();
             _addin.IncludeExcludeObservation();
-            Assert.Equal("[A]", data.Range("A2").Text);
+            Assert.Equal("[C]", data.Range("A5").Text);
             CreatePareto(data);
             _addin.RefreshReport();
-            Assert.Equal(1, _addin.Active.DatasetSource.Dataset[0].ExcludedCases.Count);
+            Assert.Equal("A 1", Frequencies(_addin.Active.AnalysisWorksheets[0].Worksheet));
         }
 
         [Fact]
@@ -175,7 +193,11 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.True(study.IsStudyWorksheet(data.Workbook["Sheet1"]));
             Assert.False(study.Study.HasOutputWorksheet);
 
-            study.Dispose();
+            // Its pane offers Create and Cancel; cancelling it lets the state and the new worksheet go.
+            _addin.CTPFactoryAvailable(new Microsoft.Office.Core.CTPFactory());
+            study.ShowStudyTaskPane();
+            Assert.True(study.HasOpenTaskPane);
+            Assert.True(study.CloseStudyTaskPane());
             Assert.Equal(new[] { "study" }, data.Workbook.Worksheets.Select(w => w.Name));
         }
     }

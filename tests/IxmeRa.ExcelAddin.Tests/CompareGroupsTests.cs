@@ -62,7 +62,7 @@ namespace IxmeRa.ExcelAddin.Tests
                     new[] { 24, 25 }.SelectMany(r => "ABCDFG".Select(c => sheet.Range(c.ToString() + r).Text)));
                 Assert.Equal("Student's t test", sheet.Range("A28").Text);
                 Assert.Equal(new[] { "2.83", "8" }, new[] { "A33", "B33" }.Select(a => sheet.Range(a).Text));
-                Assert.StartsWith("0.02220", sheet.Range("C33").Text);
+                Assert.StartsWith("0.02220", sheet.Range("C33").Value2.ToString());
                 Assert.Equal("a H0: μA − μB = 0 vs H1: μA − μB ≠ 0", sheet.Range("A34").Text);
                 // The default univariate plot (dots and outlier boxes of the two groups).
                 Assert.Single(sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>());

@@ -62,7 +62,7 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal("-2.46 to -0.70", Row(sheet, "95% CI")[1]);
                 Assert.Equal("-4.06", Row(sheet, "t statistic")[1]);
                 Assert.Equal("9", Row(sheet, "DF")[1]);
-                Assert.StartsWith("0.00283289", Row(sheet, "p-value")[1]);
+                Assert.Equal("0.0028 a b", Row(sheet, "p-value")[1]);
                 // The univariate plot of the two drugs.
                 Assert.Single(sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>());
             }
@@ -105,7 +105,7 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal("0.040 a", Row(sheet, "Proportion difference")[1]);
                 Assert.Equal("0.021 to 0.059", Row(sheet, "Tango score 95% CI")[1]);
                 Assert.Equal("17.36", Row(sheet, "X² statistic")[1]);
-                Assert.StartsWith("3.09929", Row(sheet, "Asymptotic p-value")[1]);
+                Assert.Equal("<0.0001 a b", Row(sheet, "Asymptotic p-value")[1]);
                 // The mosaic plot.
                 Assert.Single(sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>());
             }

@@ -48,13 +48,69 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.StartsWith("Correlation: X, Y|", text);
                 Assert.Contains("|Pearson's r|0.829|Fisher 95% CI|0.052 to 0.981|", text);
                 Assert.Contains("|t approximation|2.96|DF|4|", text);
-                Assert.Contains("|p-value|0.04156268", text);
+                Assert.Contains("|p-value|0.0416", text);
                 Assert.Contains("Reject the null hypothesis", text);
                 // The scatter plot of Y by X (the 6 complete cases) and the histograms of X and Y on its edges.
                 var charts = sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().Select(s => s.Chart).ToList();
                 Assert.Equal(3, charts.Count);
                 var series = charts.SelectMany(c => ((Microsoft.Office.Interop.Excel.SeriesCollection)c.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>()).Select(x => x.Values).OfType<Array>().Select(v => new System.Collections.ArrayList(v).ToArray().Select(Convert.ToDouble).ToArray());
                 Assert.Contains(series, v => v.SequenceEqual(new[] { 2.0, 1, 4, 3, 6, 5 }));
+            }
+            finally
+            {
+                Report.GetReportDefinition = previous;
+            }
+        }
+
+        [Fact]
+        public void ReliabilityComponentsAndFactorsAreReportedAndScoresWrittenBack()
+        {
+            StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
+            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            Report.GetReportDefinition = t => initialisation.GetCorrelationAnalysisControllerReportDefinition();
+            try
+            {
+                // Six items, three empty cells: 17 complete cases (the data of /tmp/h25/data.csv).
+                var data = _excel.OpenCsv("corrmultivariate", "A,B,C,D,E,F\n55,51,52,54,52,58\n47,53,53,61,59,54\n54,50,42,48,52,45\n40,,30,56,43,51\n45,53,45,43,52,48\n54,54,62,52,48,64\n59,63,63,42,34,35\n48,43,46,44,28,40\n75,62,67,49,51,47\n61,66,62,63,53,53\n46,52,49,46,41,43\n46,51,47,57,,60\n57,53,53,47,53,48\n45,46,46,50,52,43\n51,46,50,57,42,44\n58,48,71,52,64,53\n,64,57,61,56,53\n53,41,41,58,43,48\n56,48,44,71,60,61\n43,47,38,44,48,50");
+                var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+                // The ribbon's Cronbach's alpha on the dataset, then the PCA biplot and the factors.
+                var controller = CorrelationAnalysisController.CreateCronbachAlpha(dataset);
+                controller.Ys = new Core.Variables { dataset[0], dataset[1], dataset[2], dataset[3], dataset[4], dataset[5] };
+                var analysis = (CorrelationAnalysisController.Analysis)controller._Analyses[0];
+                var tasks = analysis.AnalysisQuantitative;
+                tasks.CreatePCABiplot(PrincipalComponentsTask.BiPlotTask.GalleryIds.PCA);
+                tasks.CreatePCAScreePlot();
+                tasks.CreateEFA();
+                tasks.CommonFactors.NumberOfFactorsToExtract = 2;
+                tasks.CommonFactors.RotationType = CommonFactorsTask.RotationTypes.Orthogonal;
+                var sheet = data.Workbook.AddWorksheetAfter(data);
+                analysis.Report.Renderer = new WorksheetReport(sheet);
+
+                analysis.Compute();
+
+                // Checked with numpy/scipy (/tmp/h25/check.py): alpha k/(k-1)(1 - sum s_i^2/s_T^2);
+                // eigenvalues of R; the ML uniquenesses by direct minimisation of the discrepancy.
+                var cells = Enumerable.Range(1, 300).SelectMany(r => new[] { "A", "B", "C", "D", "E", "F", "G" }.Select(c => sheet.Range(c + r))).ToList();
+                string text = string.Join("|", cells.Select(c => c.Text).Where(t => t != ""));
+                Assert.Contains("|Item Reliability|Cronbach's alpha|0.723|", text);
+                Assert.Contains("|A|0.660|-0.062|0.5405|", text);
+                Assert.Contains("|PC1|2.539|0.423|0.423|PC2|1.952|0.325|0.748|", text);
+                Assert.Contains("|PCA biplot|", text);
+                Assert.Contains("|A|0.370|0.630|", text);
+                Assert.Contains("|Factor loadings (Varimax, orthogonal)|", text);
+                Assert.Contains("|1.17|4|0.88", text);
+                // The scree plot: the components' variances.
+                var series = sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().SelectMany(s => ((Microsoft.Office.Interop.Excel.SeriesCollection)s.Chart.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>()).Select(x => x.Values).OfType<Array>().Select(v => new System.Collections.ArrayList(v).ToArray().Select(Convert.ToDouble).ToArray());
+                Assert.Contains(series, v => v.Length == 6 && Math.Abs(v[0] - 2.53892974) < 1e-6 && Math.Abs(v[5] - 0.24024168) < 1e-6);
+
+                // Save Variable > Scores > 1: the first component's scores beside the data, empty
+                // where a case misses a value.
+                var written = tasks.PrincipalComponents.WriteBackPC1().ToList();
+                Assert.Single(written);
+                Assert.Equal("PC1", data.Range("G1").Text);
+                Assert.Equal(0.73646476, Convert.ToDouble(data.Range("G2").Value2), 8);
+                Assert.Equal("-", data.Range("G5").Text);
             }
             finally
             {

@@ -95,7 +95,7 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Equal("7", sheet.Range(t + 1, 1).Text);
             // The univariate (box and dot) plot and the histogram.
             Assert.Equal(2, sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().Count());
-            Assert.StartsWith("0.22745", sheet.Range(t + 1, 2).Text);
+            Assert.StartsWith("0.22745", sheet.Range(t + 1, 2).Value2.ToString());
             Assert.Equal("a H0: μ = 4 vs H1: μ ≠ 4", sheet.Range(t + 2, 0).Text);
         }
 
@@ -122,7 +122,7 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Equal(new[] { 0.354202, 0.879416 }, new[] { analysis.AnalysisCategorical.Proportions.ParameterEstimate.Estimate.CI.Limits.a, analysis.AnalysisCategorical.Proportions.ParameterEstimate.Estimate.CI.Limits.b }, new Tolerance6());
             Assert.Equal("Wilson 95% CI|0.354 to 0.879", Row(sheet, Find(sheet, "Wilson 95% CI"), 2));
             Assert.Equal("B statistic|6", Row(sheet, Find(sheet, "B statistic"), 2));
-            Assert.Equal("2 x 1-sided p-value|0.5078125 a b", Row(sheet, Find(sheet, "2 x 1-sided p-value"), 2));
+            Assert.Equal("2 x 1-sided p-value|0.5078 a b", Row(sheet, Find(sheet, "2 x 1-sided p-value"), 2));
             Assert.Equal(1, sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().Count());
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using IxmeRa.Analyses;
 using IxmeRa.Analyses.FitModel;
+using IxmeRa.Core;
 using IxmeRa.ExcelAddin.Excel;
 using IxmeRa.Statistics;
 using IxmeRa.Stdlib;
@@ -46,15 +47,79 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal("Response = 2.2 + 0.6*Dose", sheet.Range("B23").Text);
                 Assert.Equal("0.600", sheet.Range("B27").Text);
                 Assert.Equal(new[] { "Dose", "0.6000", "-0.3001 to 1.5", "0.28284", "2.12" }, new[] { "A33", "B33", "C33", "E33", "F33" }.Select(a => sheet.Range(a).Text));
-                Assert.StartsWith("0.1240270626", sheet.Range("G33").Text);
+                Assert.StartsWith("0.1240270626", sheet.Range("G33").Value2.ToString());
                 Assert.Equal(new[] { "Model", "3.6", "1", "4.50", "Error", "2.4", "3" }, new[] { "A39", "B39", "C39", "E39", "A40", "B40", "C40" }.Select(a => sheet.Range(a).Text));
+                // Working-Hotelling band at x = 3 (the mean of x): 4.0 ± √(2 F(0.95; 2, 3)) √(0.8/5) = ± 1.748334.
+                var scatter = analysis.AnalysisLinear.Fit.ScatterPlot;
+                scatter.MeanComputationMethod = IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod.WorkingHotelling;
+                var fit = scatter.Plot.Fits[0];
+                Assert.Equal(5.748334, fit.FitBands[0].Points(fit, 4).ElementAt(2).B.Y, 6);
             }
             finally
             {
                 Report.GetReportDefinition = previous;
             }
         }
-    
+
+        /// <summary>
+        /// Y by A, B and A*B on an unbalanced 2x2 design, cells (A1,B1) 2, 4; (A1,B2) 6, 8, 10;
+        /// (A2,B1) 5; (A2,B2) 11, 13. Hand computation from the cell means (Searle, Linear Models
+        /// for Unbalanced Data, 1987, sect. 4.3): SSE 12 on 4 DF (MSE 3); the Type III SS of an
+        /// effect is L²/c for its contrast of cell means L = Σ cᵢ ȳᵢ, c = Σ cᵢ²/nᵢ: A L = (3 + 8 −
+        /// 5 − 12)/2, c = (1/2 + 1/3 + 1 + 1/2)/4, SS 15.428571; B 61.714286; A*B L = 3 − 8 − 5 +
+        /// 12, SS 1.714286. Type I: SS(A) = Σnᵢ(ȳᵢ − ȳ)² = 25.208333, SS(B|A) = 87.875 − 25.208333 −
+        /// 1.714286 = 60.952381. LS mean of A1 = (3 + 8)/2, SE √(3(1/2 + 1/3)/4) = 0.790569.
+        /// </summary>
+        [Fact]
+        public void TwoWayModelHasTypeIIIAndTypeISumsOfSquaresAndLSMeans()
+        {
+            StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
+            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            Report.GetReportDefinition = t => initialisation.GetFitModelAnalysisControllerReportDefinition();
+            try
+            {
+                // The report's "Comparisons as IndependentSamples..." casts need the TypeLookup keys 003 registers at start.
+                foreach (var t in typeof(IxmeRa.Statistics.IndependentSamples.MCA).Assembly.GetTypes().Where(t => t.Namespace == "IxmeRa.Statistics.IndependentSamples"))
+                    if (TypeLookup.Find("IndependentSamples." + t.Name) == null)
+                        TypeLookup.Types["IndependentSamples." + t.Name] = t;
+                var data = _excel.OpenCsv("fitglm", "Y,A,B\n2,a1,b1\n4,a1,b1\n6,a1,b2\n8,a1,b2\n10,a1,b2\n5,a2,b1\n11,a2,b2\n13,a2,b2\n,a2,b1\n");
+                var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+                var controller = FitModelAnalysisController.CreateGLMModel(dataset);
+                controller.Y = dataset[0];
+                controller.SelectedAvailableVariables = new Variables { dataset[1], dataset[2] };
+                controller.AddFullFactorialTerms();
+                Assert.Equal(new[] { "A", "B", "A*B" }, controller.Terms.Select(t => t.ToString()));
+                var linear = controller.FitAnalysis.AnalysisLinear;
+                linear.CreateTermEffectTests();
+                linear.CreateTermEffectMeans();
+                linear.TermEffectMeans.IndividualTerms.Terms[0].ShowMultipleComparisons = true;
+                var sheet = data.Workbook.AddWorksheetAfter(data);
+                controller.FitAnalysis.Report.Renderer = new WorksheetReport(sheet);
+
+                controller.FitAnalysis.Compute();
+
+                Assert.Equal(new[] { "Error", "12.0", "4", "3.0" }, new[] { "A27", "B27", "C27", "D27" }.Select(c => sheet.Range(c).Text));
+                Assert.Equal(new[] { "A", "15.4", "1", "5.14", "A*B", "1.7" }, new[] { "A34", "B34", "C34", "E34", "A36", "B36" }.Select(c => sheet.Range(c).Text));
+                Assert.Equal(new[] { "a1", "5.5", "0.79" }, new[] { "A44", "B44", "C44" }.Select(c => sheet.Range(c).Text));
+                // Tukey-Kramer of A's LS means: a1 − a2 = −3, SE √(3/4 (1/2 + 1/3 + 1 + 1/2)) = 1.3229; with two
+                // levels it is the t test of A's Type III hypothesis (same p).
+                Assert.Equal(new[] { "a1 − a2", "-3.0", "-6.7 to 0.7", "1.32" }, new[] { "A48", "B48", "C48", "E48" }.Select(c => sheet.Range(c).Text));
+                var contrast = linear.TermEffectMeans.TermDetails[0].Comparisons.Contrasts[0];
+                Assert.Equal(linear.TermEffects.HypothesisTest.Terms[0].Test.p.p, contrast.Test.p.p, 6);
+                Assert.Equal(new[] { 15.428571, 61.714286, 1.714286 }, linear.TermEffects.HypothesisTest.Terms.Select(t => Math.Round(t.Effect.SS, 6)));
+                Assert.Equal(15.428571 / 3, linear.TermEffects.HypothesisTest.Terms[0].Test.F, 5);
+                linear.TermEffects.HypothesisTest.TestId = Analyses.FitModel.Tasks.Linear.TermEffectTask.TestIds.Sequential;
+                Assert.Equal(new[] { 25.208333, 60.952381, 1.714286 }, linear.TermEffects.HypothesisTest.Terms.Select(t => Math.Round(t.Effect.SS, 6)));
+                var a = linear.TermEffectMeans.TermDetails[0].LSMeans[0];
+                Assert.Equal(new object[] { "a1", 5.5, 0.790569 }, new object[] { a.Name, Math.Round(a.Mean, 6), Math.Round(a.MeanSE, 6) });
+            }
+            finally
+            {
+                Report.GetReportDefinition = previous;
+            }
+        }
+
         [Fact]
         public void ValidateNamesTheVariableThatStopsTheFit()
         {
@@ -64,9 +129,10 @@ namespace IxmeRa.ExcelAddin.Tests
             var analysis = controller.FitAnalysis;
             Assert.Equal("Select the response variable (Y).", Assert.Throws<PropertyException>(() => analysis.Compute()).Message);
             controller.Y = dataset[1];
-            controller.X = dataset[2];
-            Assert.True(controller.IsXCategorical && !controller.IsSimpleModel);
-            Assert.Equal("X", Assert.Throws<PropertyException>(() => analysis.Compute()).PropertyName);
+            controller.StartEditTerms();
+            controller.RemoveSelectedTerms();
+            Assert.Equal("Terms", Assert.Throws<PropertyException>(() => analysis.Compute()).PropertyName);
+            controller.ShowXYModel();
             controller.X = dataset[0];
             // The power fit is a line in ln x, ln y: it needs positive values.
             var error = Assert.Throws<PropertyException>(() => analysis.Compute());

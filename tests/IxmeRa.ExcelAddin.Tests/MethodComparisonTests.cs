@@ -23,17 +23,9 @@ namespace IxmeRa.ExcelAddin.Tests
         // Test minus comparative 1, 2, 3, 4, 5 over the five complete rows (one row has a gap).
         const string Csv = "Ref,New\n10,11\n20,22\n30,33\n40,44\n50,55\n60,\n";
 
-        [Fact]
-        public void DifferencePlotAndLimitsOfAgreementWrittenOnTheReport()
+        Worksheet Write(MethodComparisonAnalysisController controller, Worksheet data)
         {
-            var data = _excel.OpenCsv("methodcomparison", Csv);
-            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
-            // The ribbon's Bland-Altman limits of agreement.
-            var controller = MethodComparisonAnalysisController.CreateLoA(dataset, DonZFitTask.LoAEstimators.BlandAltman);
-            controller.Y0 = dataset["Ref"];
-            controller.Y1 = dataset["New"];
             var analysis = (MethodComparisonAnalysisController.Analysis)controller._Analyses[0];
-
             var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
             // The report's "LoA as RelatedSamples..." casts need the TypeLookup keys 003 registers at start.
             foreach (Type t in new[] { typeof(BlandAltmanLoARegress), typeof(BlandAltmanLoAEstimator), typeof(NonParametricLoAEstimator) })
@@ -54,6 +46,20 @@ namespace IxmeRa.ExcelAddin.Tests
                 Report.GetReportDefinition = previous;
             }
 
+            return sheet;
+        }
+
+        [Fact]
+        public void DifferencePlotAndLimitsOfAgreementWrittenOnTheReport()
+        {
+            var data = _excel.OpenCsv("methodcomparison", Csv);
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            // The ribbon's Bland-Altman limits of agreement.
+            var controller = MethodComparisonAnalysisController.CreateLoA(dataset, DonZFitTask.LoAEstimators.BlandAltman);
+            controller.Y0 = dataset["Ref"];
+            controller.Y1 = dataset["New"];
+            var sheet = Write(controller, data);
+
             // d̄ 3, s 1.5811: limits 3 ∓ 1.96 s, SE s √(1/5 + 1.96²/8) (see
             // IxmeRa.Statistics.Tests.MethodComparisonTests); the row with the gap is left out (N 5).
             Func<string, string[]> row = label => Enumerable.Range(0, 60).Where(r => sheet.Range(r, 0).Text == label)
@@ -66,6 +72,29 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.StartsWith("2.478448", row("95% Upper LoA")[2]);
             Assert.StartsWith("1.304015", row("95% Upper LoA")[4]);
             Assert.StartsWith("1.581138", row("SD")[1]);
+        }
+
+        // Binary results of 100 samples, rows the comparative method: Neg 45 agreed of 55, Pos 40 of
+        // 45; Po 0.85, Pe 0.55 × 0.5 + 0.45 × 0.5 = 0.5, κ = 0.35/0.5 = 0.7.
+        [Fact]
+        public void AgreementOfBinaryResultsWrittenOnTheReport()
+        {
+            Func<string, int, string> rows = (pair, n) => string.Concat(Enumerable.Repeat(pair + "\n", n));
+            var data = _excel.OpenCsv("mcbinary", "Old,New\n" + rows("Pos,Pos", 40) + rows("Pos,Neg", 5) + rows("Neg,Pos", 10) + rows("Neg,Neg", 45) + "Pos,\n");
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = MethodComparisonAnalysisController.CreateBinary(dataset);
+            controller.Y0 = dataset["Old"];
+            controller.Y1 = dataset["New"];
+            var sheet = Write(controller, data);
+
+            Func<string, int, string> below = (label, column) => sheet.Range(Enumerable.Range(0, 80).First(r => sheet.Range(r, column).Text == label) + 1, column).Text;
+            // A category's first row is the table's, its last the agreement proportion's.
+            Func<string, int, string[]> row = (label, k) => Enumerable.Range(0, 80).Where(r => sheet.Range(r, 0).Text == label)
+                .Select(r => Enumerable.Range(0, 5).Select(c => sheet.Range(r, c).Text).ToArray()).ElementAt(k);
+            Assert.Equal("45", row("Neg", 0)[1]);
+            Assert.StartsWith("0.889", row("Pos", 1)[1]);
+            Assert.StartsWith("0.85", below("Po", 0));
+            Assert.StartsWith("0.7", below("Kappa", 0));
         }
     }
 }

@@ -71,6 +71,44 @@ namespace IxmeRa.Statistics.Tests
             Assert.Throws<ArgumentException>(() => new LinearFit(twice, Y, new string[3], true));
         }
 
+        /// <summary>
+        /// Durbin-Watson at lags 1 and 2 on a 12-point line fit; the expected exact p-values are an
+        /// independent computation (numpy eigenvalues of M(A - dI)M, scipy quad of Imhof's integral).
+        /// </summary>
+        [Fact]
+        public void DurbinWatsonTestHasTheExactPValueOfTheFitsDesign()
+        {
+            double[] y = { 3.1, 3.9, 5.2, 6.1, 6.8, 8.2, 8.9, 9.7, 11.2, 11.8, 13.1, 13.9 };
+            var x = new double[12, 2];
+            for (int i = 0; i < 12; i++)
+            {
+                x[i, 0] = 1;
+                x[i, 1] = i + 1;
+            }
+            var fit = new LinearFit(x, y, new[] { "Intercept", "x" }, true);
+            var lag1 = new LinearFit.DurbinWatsonTest(fit, 1, IxmeRa.Core.Statistics.Inference.H1.OneTailedLessThan);
+            Assert.Equal(3.20132935, lag1.DW, 7);
+            Assert.Equal(-0.60491909, lag1.rho, 7);
+            Assert.Equal(1 - 0.98024054, lag1.p.p, 5);
+            Assert.Equal(2 * 0.39950271, new LinearFit.DurbinWatsonTest(fit, 2, IxmeRa.Core.Statistics.Inference.H1.TwoTailedNotEqual).p.p, 5);
+        }
+
+        [Fact]
+        public void PureErrorIsTheSpreadWithinRepeatedPredictorValues()
+        {
+            var x = new double[6, 2];
+            for (int i = 0; i < 6; i++)
+            {
+                x[i, 0] = 1;
+                x[i, 1] = 1 + i / 2;
+            }
+            double ss;
+            int df;
+            new LinearFit(x, new double[] { 1, 2, 3, 5, 4, 6 }, new[] { "Intercept", "x" }, true).PureError(out ss, out df);
+            Assert.Equal(4.5, ss, 12);
+            Assert.Equal(3, df);
+        }
+
         class Tolerance : System.Collections.Generic.IEqualityComparer<double>
         {
             readonly double _eps;

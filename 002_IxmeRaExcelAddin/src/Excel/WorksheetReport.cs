@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using IxmeRa.Analyses;
+using IxmeRa.Core.Statistics.Inference;
 using IxmeRa.Statistics;
 using IxmeRa.Stdlib;
+using IxmeRa.Stdlib.GDI;
 using IxmeRa.Stdlib.Geomerty;
 using IxmeRa.Stdlib.Testing;
 using XlBordersIndex = Microsoft.Office.Interop.Excel.XlBordersIndex;
@@ -81,7 +84,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 _row = 1;
                 if (!string.IsNullOrEmpty(document.Title))
                 {
-                    ApplyText(Cell(_row, 1).SetValue(document.Title), Style == null ? null : Style.Header.HeaderTitle.Text);
+                    ApplyText(SetText(Cell(_row, 1), document.Title), Style == null ? null : Style.Header.HeaderTitle.Text);
                     _row += 2;
                 }
                 foreach (Report.Section section in document.Sections)
@@ -136,7 +139,7 @@ namespace IxmeRa.ExcelAddin.Excel
             else
             {
                 if (!string.IsNullOrEmpty(block.Label))
-                    ApplyText(Cell(_row++, 1).SetValue(block.Label), Style == null ? null : Style.Section.SubTitle.Text);
+                    ApplyText(SetText(Cell(_row++, 1), block.Label), Style == null ? null : Style.Section.SubTitle.Text);
                 if (block is Report.Table)
                     WriteTable((Report.Table)block);
                 else if (block is Report.Crosstab)
@@ -151,9 +154,9 @@ namespace IxmeRa.ExcelAddin.Excel
         void WriteSection(Report.Section section)
         {
             if (!string.IsNullOrEmpty(section.Label))
-                ApplyText(Cell(_row++, 1).SetValue(section.Label).SetIndent(section.Depth - 1), Style == null ? null : Style.Section.Title.Text);
+                ApplyText(SetText(Cell(_row++, 1), section.Label).SetIndent(section.Depth - 1), Style == null ? null : Style.Section.Title.Text);
             if (!string.IsNullOrEmpty(section.Subtitle))
-                ApplyText(Cell(_row++, 1).SetValue(section.Subtitle).SetIndent(section.Depth - 1), Style == null ? null : Style.Section.SubTitle.Text);
+                ApplyText(SetText(Cell(_row++, 1), section.Subtitle).SetIndent(section.Depth - 1), Style == null ? null : Style.Section.SubTitle.Text);
             foreach (Report.Block block in section.Blocks)
                 WriteBlock(block);
         }
@@ -195,7 +198,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 {
                     Range cell = at(0, positions[i]);
                     if (!string.IsNullOrEmpty(table.Columns[i].Label))
-                        cell.SetValue(table.Columns[i].Label);
+                        SetText(cell, table.Columns[i].Label);
                     Align(Merge(cell, span(table.Columns[i])), table.Columns[i].Definition.HeaderAlign);
                 }
                 Range headerLine = across(0, width);
@@ -212,7 +215,7 @@ namespace IxmeRa.ExcelAddin.Excel
             {
                 // A row's title heads the rows its definition gives.
                 if (!vertical && !string.IsNullOrEmpty(row.Title) && (previous == null || previous.Definition != row.Definition))
-                    ApplyText(at(line++, 0).SetValue(row.Title), Style == null ? null : Style.Table.TitleRow.Text);
+                    ApplyText(SetText(at(line++, 0), row.Title), Style == null ? null : Style.Table.TitleRow.Text);
                 previous = row;
                 for (int i = 0; i < table.Columns.Count; i++)
                 {
@@ -252,7 +255,7 @@ namespace IxmeRa.ExcelAddin.Excel
 
             _row = top + (vertical ? Math.Max(table.Columns.Count, 1) : line);
             foreach (KeyValuePair<string, string> note in notes.Listed)
-                ApplyText(Cell(_row++, 1).SetValue(string.IsNullOrEmpty(note.Key) ? note.Value : note.Key + " " + note.Value), Style == null ? null : Style.Table.Notes.Text);
+                ApplyText(SetText(Cell(_row++, 1), string.IsNullOrEmpty(note.Key) ? note.Value : note.Key + " " + note.Value), Style == null ? null : Style.Table.Notes.Text);
             _row++;
         }
 
@@ -294,8 +297,18 @@ namespace IxmeRa.ExcelAddin.Excel
         }
 
         /// <summary>
-        /// A number is written as a number in the Excel format of its Format; anything else (and a
-        /// number with a prefix, a custom format or notes) as its text.
+        /// A p-value's Excel format: 4 decimal places, "&lt;0.0001" below 0.0001.
+        /// </summary>
+        static string PValueFormat
+        {
+            get { return "[<0.0001]\"<0" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "0001\";0.0000;0.0000"; }
+        }
+
+        /// <summary>
+        /// A number is written as a number in the Excel format of its Format (a p-value in the
+        /// p-value format, degrees of freedom and counts as numbers too), the column's prefix and
+        /// the cell's note marks shown by the format around it; anything else (and a number with a
+        /// custom format, or none) as its text.
         /// </summary>
         void WriteCell(Range range, Report.Cell cell, string prefix, Notes notes)
         {
@@ -303,17 +316,39 @@ namespace IxmeRa.ExcelAddin.Excel
                 return;
             string marks = notes == null ? "" : notes.Marks(cell);
             object v = cell.Value;
-            bool number = v is double || v is float || v is int || v is long || v is short || v is byte || v is decimal;
-            if (number && marks == "" && string.IsNullOrEmpty(prefix) && !cell.Format.HasCustomFormat)
+            Format cellFormat = cell.Format;
+            if (v is PValue)
+                v = ((PValue)v).p;
+            else if (v is IxmeRa.Core.Distributions.DegreesOfFreedom)
             {
-                double d = Convert.ToDouble(v);
+                // As DegreesOfFreedom.ToString shows them: whole, or to 2 decimal places.
+                if (cellFormat == Format.General)
+                    cellFormat = ((IxmeRa.Core.Distributions.DegreesOfFreedom)v).IsIntegral ? Format.DP0 : Format.DP2;
+                v = (double)(IxmeRa.Core.Distributions.DegreesOfFreedom)v;
+            }
+            else if (v is IxmeRa.Core.Statistics.N)
+            {
+                cellFormat = Format.DP0;
+                v = (double)(IxmeRa.Core.Statistics.N)v;
+            }
+            bool number = v is double || v is float || v is int || v is long || v is short || v is byte || v is decimal;
+            double d = number ? Convert.ToDouble(v) : double.NaN;
+            string format = null;
+            if (number && !cellFormat.HasCustomFormat && !double.IsNaN(d) && !double.IsInfinity(d) && (prefix + marks).IndexOf('"') < 0)
+            {
+                format = cell.Value is PValue ? PValueFormat : cellFormat.ToExcelFormat(d);
+                if (!string.IsNullOrEmpty(prefix) || marks != "")
+                    format = Affix(string.IsNullOrEmpty(format) ? "General" : format, prefix, marks);
+            }
+            // Excel takes number formats of up to 255 characters.
+            if (format != null && format.Length <= 255)
+            {
                 range.SetValue(d);
-                string format = cell.Format.ToExcelFormat(d);
-                if (!string.IsNullOrEmpty(format) && !double.IsNaN(d) && !double.IsInfinity(d))
+                if (format != "")
                     range.SetFormat(format);
             }
             else
-                range.SetValue(cell.Text + marks);
+                SetText(range, cell.Text + marks);
 
             // A styles map colours the text by the cell's selector.
             if (!string.IsNullOrEmpty(cell.StylesMapName) && Style != null && cell.SelectorIndex >= 0)
@@ -323,6 +358,82 @@ namespace IxmeRa.ExcelAddin.Excel
                     using (LCID.Set())
                         range.COMObject.Font.Color = map.Styles[cell.SelectorIndex].Color.ToExcelRGB();
             }
+        }
+
+        /// <summary>
+        /// An Excel format with text before and after the number in each of its sections (as a
+        /// confidence interval's upper limit is written "to" its lower).
+        /// </summary>
+        static string Affix(string format, string prefix, string suffix)
+        {
+            List<string> sections = new List<string>();
+            bool quoted = false;
+            int start = 0;
+            for (int i = 0; i < format.Length; i++)
+                if (format[i] == '"')
+                    quoted = !quoted;
+                else if (format[i] == ';' && !quoted)
+                {
+                    sections.Add(format.Substring(start, i - start));
+                    start = i + 1;
+                }
+            sections.Add(format.Substring(start));
+            string before = string.IsNullOrEmpty(prefix) ? "" : "\"" + prefix + "\"";
+            string after = string.IsNullOrEmpty(suffix) ? "" : "\"" + suffix + "\"";
+            return string.Join(";", sections.Select(section =>
+            {
+                // A section's [colour] and [condition] come first.
+                int number = 0;
+                while (number < section.Length && section[number] == '[' && section.IndexOf(']', number) > 0)
+                    number = section.IndexOf(']', number) + 1;
+                // Text beside the section's own quoted text joins it ("<0.0001 a", not "<0.0001"" a").
+                string body = section.Substring(number), head = before, tail = after;
+                if (head != "" && body.StartsWith("\""))
+                {
+                    head = head.Substring(0, head.Length - 1);
+                    body = body.Substring(1);
+                }
+                if (tail != "" && body.EndsWith("\"") && body.Length > 0)
+                {
+                    body = body.Substring(0, body.Length - 1);
+                    tail = tail.Substring(1);
+                }
+                return section.Substring(0, number) + head + body + tail;
+            }));
+        }
+
+        /// <summary>
+        /// Writes text into a cell as chart titles are written: its FormattedText markup
+        /// (@sub@...@/sub@, @super@...@/super@) taken out and the marked characters set in
+        /// subscript or superscript; a "\n" in the definition's text breaks the line there.
+        /// </summary>
+        static Range SetText(Range range, string text)
+        {
+            bool formatted;
+            text = text.SubstituteEscapeSequences();
+            range.SetValue(FormattedText.StripFormatting(text, out formatted));
+            if (text != null && text.Contains("\n"))
+                range.Wrap = true;
+            if (!formatted)
+                return range;
+            using (LCID.Set())
+            {
+                // Excel's character positions start at 1 and run through the parts in order.
+                int position = 1;
+                foreach (FormattedText.Substring part in FormattedText.Parse(text))
+                {
+                    if (part.Subscript || part.Superscript)
+                    {
+                        Microsoft.Office.Interop.Excel.Font font = range.COMObject.Characters[position, part.Text.Length].Font;
+                        if (part.Subscript)
+                            font.Subscript = true;
+                        else
+                            font.Superscript = true;
+                    }
+                    position += part.Text.Length;
+                }
+            }
+            return range;
         }
 
         /// <summary>
@@ -368,15 +479,15 @@ namespace IxmeRa.ExcelAddin.Excel
 
             if (!string.IsNullOrEmpty(crosstab.ColumnsLabel))
             {
-                Range title = Merge(Cell(_row++, labelColumns + 1).SetValue(crosstab.ColumnsLabel), columns);
+                Range title = Merge(SetText(Cell(_row++, labelColumns + 1), crosstab.ColumnsLabel), columns);
                 ApplyText(title.SetAlignment(XlHAlign.xlHAlignCenter), style == null ? null : style.Crosstab.Dimension.Title);
             }
             if (!string.IsNullOrEmpty(crosstab.RowsLabel))
-                ApplyText(Cell(_row, 1).SetValue(crosstab.RowsLabel), style == null ? null : style.Crosstab.Dimension.Title);
+                ApplyText(SetText(Cell(_row, 1), crosstab.RowsLabel), style == null ? null : style.Crosstab.Dimension.Title);
             for (int j = 0; j < columns; j++)
             {
                 Report.Level level = crosstab.Columns[j];
-                ApplyText(Cell(_row, labelColumns + 1 + j).SetValue(level.Label ?? ""), style == null ? null : level.IsTotal ? style.Crosstab.Total.Level : style.Crosstab.Dimension.Level);
+                ApplyText(SetText(Cell(_row, labelColumns + 1 + j), level.Label ?? ""), style == null ? null : level.IsTotal ? style.Crosstab.Total.Level : style.Crosstab.Dimension.Level);
             }
             Rule(Cell(_row, 1).Resize(1, labelColumns + columns), XlBordersIndex.xlEdgeBottom, style == null ? null : style.Crosstab.Dimension.Separator);
             _row++;
@@ -387,11 +498,11 @@ namespace IxmeRa.ExcelAddin.Excel
                 Range label = Cell(_row, 1);
                 if (values > 1)
                     label.Resize(values, 1).Merge();
-                ApplyText(label.SetValue(level.Label ?? ""), style == null ? null : level.IsTotal ? style.Crosstab.Total.Level : style.Crosstab.Dimension.Level);
+                ApplyText(SetText(label, level.Label ?? ""), style == null ? null : level.IsTotal ? style.Crosstab.Total.Level : style.Crosstab.Dimension.Level);
                 for (int k = 0; k < values; k++)
                 {
                     if (labelColumns > 1 && (!crosstab.LabelsOnFirstOnly || i == 0) && !string.IsNullOrEmpty(crosstab.CellLabels[k]))
-                        Cell(_row, 2).SetValue(crosstab.CellLabels[k]);
+                        SetText(Cell(_row, 2), crosstab.CellLabels[k]);
                     for (int j = 0; j < columns; j++)
                     {
                         List<Report.Cell> cells = crosstab.Cells[i, j];
@@ -450,7 +561,7 @@ namespace IxmeRa.ExcelAddin.Excel
             while (Cell(_row, 1).Top < bottom)
                 _row++;
             foreach (string note in chart.Notes)
-                ApplyText(Cell(_row++, 1).SetValue(note), Style == null ? null : Style.Table.Notes.Text);
+                ApplyText(SetText(Cell(_row++, 1), note), Style == null ? null : Style.Table.Notes.Text);
             if (((ReportDefinition.Chart)chart.Definition).GapAfter)
                 _row++;
         }

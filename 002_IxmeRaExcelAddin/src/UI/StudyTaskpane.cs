@@ -38,8 +38,6 @@ namespace IxmeRa.ExcelAddin.UI
 			_state = state;
 
 			UI = ui;
-			// Needs a non-null ui despite the default; with null this throws before the model
-			// handler is bound.
 			UI.CreateInContainer(_container);
 
 			// bind model

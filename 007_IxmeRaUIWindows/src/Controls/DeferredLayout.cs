@@ -35,7 +35,8 @@ namespace IxmeRa.UI.Windows.Controls
 
         private static void DoLayout(IDeferredLayout control)
         {
-            if (control.QueuedLayout)
+            // A control disposed since the layout was queued (its task pane closed) is not laid out.
+            if (control.QueuedLayout && !(control is Control && ((Control)control).IsDisposed))
             {
                 control.QueuedLayout = false;
                 control.PerformLayout();

@@ -16,6 +16,7 @@ namespace IxmeRa.Analyses.Correlation
             Variables = variables;
             Names = variables.Select(v => v.ToString()).ToList();
             var cursors = variables[0].Dataset.Hierarchy.Cursors.Where(c => variables.All(v => !v.Values.IsMissing(c)));
+            Cursors = cursors.ToList();
             Samples = variables.Select(v => new Sample(v.Values, cursors)).ToList();
             Pairs = new List<Pair>();
             for (int i = 0; i < variables.Count; i++)
@@ -28,6 +29,11 @@ namespace IxmeRa.Analyses.Correlation
         public List<string> Names { get; private set; }
 
         public List<Sample> Samples { get; private set; }
+
+        /// <summary>
+        /// The cases of Samples, in their order.
+        /// </summary>
+        public List<Cursor> Cursors { get; private set; }
 
         public List<Pair> Pairs { get; private set; }
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using IxmeRa.Analyses.FitModel.Tasks;
 using IxmeRa.Core;
 using IxmeRa.Services;
@@ -85,7 +87,7 @@ namespace IxmeRa.Analyses.FitModel
         /// </summary>
         public YByXModel Model
         {
-            get { return Y == null ? null : new YByXModel(Y, X); }
+            get { return Y == null ? null : new YByXModel(Y, X) { _terms = IsAdvancedModel ? string.Join(", ", ModelTerms.Select(t => t.ToString())) : null }; }
         }
 
         public class YByXModel
@@ -99,8 +101,12 @@ namespace IxmeRa.Analyses.FitModel
             public Variable Y { get; private set; }
             public Variable X { get; private set; }
 
+            internal string _terms;
+
             public override string ToString()
             {
+                if (_terms != null)
+                    return _terms.Length == 0 ? Y.ToString() : Y + " by " + _terms;
                 return X == null ? Y.ToString() : Y + " by " + X;
             }
         }
@@ -108,9 +114,12 @@ namespace IxmeRa.Analyses.FitModel
         [PersistMember("Weight")]
         private Variable _weight;
 
-        private Variables _selectedTerms = new Variables();
+        [PersistMember("Terms")]
+        private List<Term> _terms = new List<Term>();
+
+        private List<Term> _selectedTerms = new List<Term>();
         private Variables _selectedAvailableVariables = new Variables();
-        private Variables _selectedFactorCovariateTerms = new Variables();
+        private List<Term> _selectedFactorCovariateTerms = new List<Term>();
 
         /// <summary>
         /// The observations' weights in the least-squares fit (none: every observation weighs 1).
@@ -122,17 +131,26 @@ namespace IxmeRa.Analyses.FitModel
         }
 
         /// <summary>
-        /// The model's terms: one term per X (the terms list of the Model Specification editor).
+        /// The model's terms: the terms list of the Model Specification editor for a model given by
+        /// its terms; otherwise the one term X.
         /// </summary>
-        public System.Collections.Generic.List<Variable> Terms
+        public List<Term> Terms
         {
-            get { return X == null ? new System.Collections.Generic.List<Variable>() : new System.Collections.Generic.List<Variable> { X }; }
+            get { return IsAdvancedModel ? _terms : X == null ? new List<Term>() : new List<Term> { new SimpleTerm(X) }; }
         }
 
-        public Variables SelectedTerms
+        /// <summary>
+        /// The terms the linear model is fitted on (those of Terms whose variables all exist).
+        /// </summary>
+        internal List<Term> ModelTerms
+        {
+            get { return Terms.FindAll(t => t.TermVariables.All(v => v != null)); }
+        }
+
+        public List<Term> SelectedTerms
         {
             get { return _selectedTerms; }
-            set { _selectedTerms = value ?? new Variables(); OnPropertyChanged("HasSelectedTerms"); OnPropertyChanged("HasAtLeastTwoSelectedTerms"); }
+            set { _selectedTerms = value ?? new List<Term>(); OnPropertyChanged("HasSelectedTerms"); OnPropertyChanged("HasAtLeastTwoSelectedTerms"); }
         }
 
         public Variables SelectedAvailableVariables
@@ -141,23 +159,24 @@ namespace IxmeRa.Analyses.FitModel
             set { _selectedAvailableVariables = value ?? new Variables(); OnPropertyChanged("HasSelectedAvailableVariables"); OnPropertyChanged("HasAtLeastTwoSelectedAvailableVariables"); }
         }
 
-        public Variables SelectedFactorCovariateTerms
+        public List<Term> SelectedFactorCovariateTerms
         {
             get { return _selectedFactorCovariateTerms; }
-            set { _selectedFactorCovariateTerms = value ?? new Variables(); }
+            set { _selectedFactorCovariateTerms = value ?? new List<Term>(); }
         }
 
         /// <summary>
-        /// The categorical (factor) and quantitative (covariate) variables among the terms.
+        /// The main effects among the terms that are factors (categorical) and covariates
+        /// (quantitative).
         /// </summary>
-        public System.Collections.Generic.List<Variable> Factors
+        public List<Term> Factors
         {
-            get { return Terms.FindAll(t => !t.IsCompatible(AllowedMeasurementScales.Quantitative)); }
+            get { return Terms.FindAll(t => !t.IsInteraction && t.TermVariables[0] != null && t.IsCategorical); }
         }
 
-        public System.Collections.Generic.List<Variable> Covariates
+        public List<Term> Covariates
         {
-            get { return Terms.FindAll(t => t.IsCompatible(AllowedMeasurementScales.Quantitative)); }
+            get { return Terms.FindAll(t => !t.IsInteraction && t.TermVariables[0] != null && !t.IsCategorical); }
         }
 
         public bool HasSelectedTerms { get { return SelectedTerms.Count > 0; } }
@@ -165,11 +184,7 @@ namespace IxmeRa.Analyses.FitModel
         public bool HasSelectedAvailableVariables { get { return SelectedAvailableVariables.Count > 0; } }
         public bool HasAtLeastTwoSelectedAvailableVariables { get { return SelectedAvailableVariables.Count > 1; } }
         public bool HasFactors { get { return Factors.Count > 0; } }
-
-        /// <summary>
-        /// The terms are one term per X: no crossed (interaction) terms yet.
-        /// </summary>
-        public bool HasInteractionTerms { get { return false; } }
+        public bool HasInteractionTerms { get { return Terms.Exists(t => t.IsInteraction); } }
 
         /// <summary>
         /// The terms list is shown for editing for a model given by its terms.
@@ -177,10 +192,149 @@ namespace IxmeRa.Analyses.FitModel
         public bool IsEditingTerms { get { return IsAdvancedModel; } }
 
         /// <summary>
+        /// Adds terms not in the model yet (at the end), then tells the pane and the analysis.
+        /// </summary>
+        private void AddTerms(IEnumerable<Term> terms)
+        {
+            bool added = false;
+            foreach (var term in terms)
+                if (!_terms.Contains(term))
+                {
+                    _terms.Add(term);
+                    added = true;
+                }
+            if (added)
+                TermsChanged();
+        }
+
+        private void TermsChanged()
+        {
+            Modified = true;
+            foreach (var analysis in _Analyses)
+                analysis.OnOptionChanged();
+            OnPropertyChanged("Terms");
+            OnPropertyChanged("Factors");
+            OnPropertyChanged("Covariates");
+            OnPropertyChanged("HasFactors");
+            OnPropertyChanged("HasInteractionTerms");
+        }
+
+        private IEnumerable<Variable> Selected(AllowedMeasurementScales scales)
+        {
+            return SelectedAvailableVariables.Where(v => v.IsCompatible(scales));
+        }
+
+        /// <summary>
+        /// Add: the selected variables as main effects (factors or covariates by their scale).
+        /// </summary>
+        public void AddTerm() { AddTerms(Selected(AllowedMeasurementScales.Any).Select(v => (Term)new SimpleTerm(v))); }
+
+        /// <summary>
+        /// Add Predictor: the selected variables as main effects.
+        /// </summary>
+        public void AddXTerm() { AddTerm(); }
+
+        /// <summary>
+        /// Add Factor / Add Covariate: the selected categorical / quantitative variables.
+        /// </summary>
+        public void AddFactorTerm() { AddTerms(Selected(AllowedMeasurementScales.Categorical).Select(v => (Term)new SimpleTerm(v))); }
+        public void AddCovariateTerm() { AddTerms(Selected(AllowedMeasurementScales.Quantitative).Select(v => (Term)new SimpleTerm(v))); }
+
+        /// <summary>
+        /// Cross: the interaction of the selected terms (at least two).
+        /// </summary>
+        public void AddCrossedTerms()
+        {
+            if (SelectedTerms.Count > 1)
+                AddTerms(new[] { new CrossedTerms(_terms.Where(t => SelectedTerms.Contains(t))) });
+        }
+
+        /// <summary>
+        /// Polynomial to order k: each selected quantitative variable X with X^2 ... X^k.
+        /// </summary>
+        private void AddPolynomialTerm(int order)
+        {
+            AddTerms(Selected(AllowedMeasurementScales.Quantitative).SelectMany(v =>
+                new[] { (Term)new SimpleTerm(v) }.Concat(Enumerable.Range(2, order - 1).Select(k => (Term)new PolynomialTerms(v, k)))));
+        }
+
+        public void Add2ndOrderPolynomialTerm() { AddPolynomialTerm(2); }
+        public void Add3rdOrderPolynomialTerm() { AddPolynomialTerm(3); }
+        public void Add4thOrderPolynomialTerm() { AddPolynomialTerm(4); }
+        public void Add5thOrderPolynomialTerm() { AddPolynomialTerm(5); }
+        public void Add6thOrderPolynomialTerm() { AddPolynomialTerm(6); }
+
+        /// <summary>
+        /// Factorial to order k: the selected variables' main effects and their crossings of up to
+        /// k variables (full: of all of them), by order.
+        /// </summary>
+        private void AddFactorialTerms(int order)
+        {
+            var variables = SelectedAvailableVariables.ToList();
+            var subsets = new List<List<Variable>>();
+            for (int mask = 1; mask < 1 << variables.Count; mask++)
+            {
+                var subset = variables.Where((v, i) => (mask & (1 << i)) != 0).ToList();
+                if (subset.Count <= order)
+                    subsets.Add(subset);
+            }
+            AddTerms(subsets.OrderBy(s => s.Count).Select(s => s.Count == 1 ? (Term)new SimpleTerm(s[0]) : new CrossedTerms(s.Select(v => (Term)new SimpleTerm(v)))));
+        }
+
+        public void AddFullFactorialTerms() { AddFactorialTerms(int.MaxValue); }
+        public void Add2ndOrderFactorialTerms() { AddFactorialTerms(2); }
+        public void Add3rdOrderFactorialTerms() { AddFactorialTerms(3); }
+        public void Add4thOrderFactorialTerms() { AddFactorialTerms(4); }
+        public void Add5thOrderFactorialTerms() { AddFactorialTerms(5); }
+        public void Add6thOrderFactorialTerms() { AddFactorialTerms(6); }
+
+        public void RemoveSelectedTerms()
+        {
+            if (_terms.RemoveAll(t => SelectedTerms.Contains(t)) > 0)
+            {
+                SelectedTerms = new List<Term>();
+                TermsChanged();
+            }
+        }
+
+        /// <summary>
+        /// Sort: main effects first, then the interactions by their number of variables (a stable
+        /// sort: the order within each keeps).
+        /// </summary>
+        public void SortTerms()
+        {
+            var sorted = _terms.OrderBy(t => t.TermVariables.Count).ToList();
+            if (!sorted.SequenceEqual(_terms))
+            {
+                _terms = sorted;
+                TermsChanged();
+            }
+        }
+
+        /// <summary>
+        /// The pane's model buttons: Y by X (the simple fits) for XY and simple regression; Y by a
+        /// factor for one-way ANOVA; the terms list (started from X) for multiple regression,
+        /// ANCOVA and the advanced model.
+        /// </summary>
+        public void ShowXYModel() { Personality = Personalities.Regression; }
+        public void ShowSimpleRegressionModel() { Personality = Personalities.Regression; }
+        public void ShowANOVAModel() { Personality = Personalities.ANOVA; }
+        public void ShowMultipleRegressionModel() { StartEditTerms(); }
+        public void ShowANCOVAModel() { StartEditTerms(); }
+        public void ShowAdvancedModel() { StartEditTerms(); }
+
+        /// <summary>
         /// Y may be transformed for a least-squares fit; X only for Y by one quantitative X.
         /// </summary>
         public bool AllowYTransform { get { return FitAnalysis.AnalysisLinear != null; } }
         public bool AllowXTransform { get { return IsSimpleModel; } }
+
+        /// <summary>
+        /// The scatter plots' Scaled / Transformed items apply to the log, exponential and power
+        /// fits (the pane's item bindings find these when their own task has no such member).
+        /// </summary>
+        public bool IsSimpleFitScaledXY { get { return IsSimpleModel && FitAnalysis.AnalysisLinear?.Fit?.ScatterPlot?.IsSimpleFitScaledXY == true; } }
+        public bool IsSimpleFitTransformedXY { get { return IsSimpleModel && FitAnalysis.AnalysisLinear?.Fit?.ScatterPlot?.IsSimpleFitTransformedXY == true; } }
 
         public Analysis FitAnalysis
         {
@@ -189,11 +343,15 @@ namespace IxmeRa.Analyses.FitModel
 
         /// <summary>
         /// The ribbon's Model Specification button: the terms are edited in the task pane's terms
-        /// list, shown for a model given by its terms.
+        /// list, shown for a model given by its terms; the model starts from Y by X (X is added to
+        /// the terms when not among them).
         /// </summary>
         public void StartEditTerms()
         {
+            if (X != null && !_terms.Contains(new SimpleTerm(X)))
+                _terms.Add(new SimpleTerm(X));
             Personality = Personalities.ComplexGLM;
+            TermsChanged();
         }
 
         protected override void OnPropertyChanged(string property)
@@ -201,6 +359,8 @@ namespace IxmeRa.Analyses.FitModel
             base.OnPropertyChanged(property);
             if (property == "Y" || property == "X")
                 base.OnPropertyChanged("Model");
+            if (property == "Personality")
+                base.OnPropertyChanged("IsEditingTerms");
             if (property == "X")
             {
                 base.OnPropertyChanged("Terms");
@@ -316,7 +476,7 @@ namespace IxmeRa.Analyses.FitModel
 
             public AllowedMeasurementScales YMeasurementScale
             {
-                get { return AnalysisLinear != null ? AllowedMeasurementScales.Quantitative : AnalysisLogistic != null ? AllowedMeasurementScales.Categorical : AllowedMeasurementScales.Any; }
+                get { return AnalysisLinear != null || AnalysisProportionalHazards != null ? AllowedMeasurementScales.Quantitative : AnalysisLogistic != null ? AllowedMeasurementScales.Categorical : AllowedMeasurementScales.Any; }
             }
 
             public AllowedMeasurementScales XMeasurementScale
@@ -346,6 +506,10 @@ namespace IxmeRa.Analyses.FitModel
             {
                 if (AnalysisLinear != null)
                     AnalysisLinear.Validate();
+                if (AnalysisLogistic != null)
+                    AnalysisLogistic.Validate();
+                if (AnalysisProportionalHazards != null)
+                    AnalysisProportionalHazards.Validate();
             }
         }
 

@@ -18,6 +18,9 @@ namespace IxmeRa.Analyses.MSA
         [PersistMember("ModelType")]
         private ModelTypes _modelType = ModelTypes.Y;
 
+        [PersistMember("YReplicates")]
+        private Variables _yReplicates;
+
         [PersistMember("X3")]
         private Variable _x3;
 
@@ -71,6 +74,20 @@ namespace IxmeRa.Analyses.MSA
         {
             get { return _modelType; }
             set { SetOption(ref _modelType, value); }
+        }
+
+        /// <summary>
+        /// The results: one column, or replicate columns of the same rows (the pane's Y dropdown
+        /// allows replicates, so it binds a Variables). The base's Y holds the first column.
+        /// </summary>
+        public new Variables Y
+        {
+            get { return _yReplicates ?? (base.Y == null ? null : (Variables)base.Y); }
+            set
+            {
+                if (SetOption(ref _yReplicates, value == null || value.Count == 0 ? null : value))
+                    base.Y = _yReplicates == null ? null : _yReplicates[0];
+            }
         }
 
         public Variable X3
@@ -171,7 +188,7 @@ namespace IxmeRa.Analyses.MSA
         /// </summary>
         public MeasurementModel Model
         {
-            get { return Y == null ? null : new MeasurementModel(Y, By, Factors); }
+            get { return base.Y == null ? null : new MeasurementModel(base.Y, By, Factors); }
         }
 
         public class MeasurementModel
@@ -198,7 +215,8 @@ namespace IxmeRa.Analyses.MSA
         }
 
         /// <summary>
-        /// The factors of the model in nesting order (outermost first: X3, X2, X).
+        /// The factors of the model in nesting order, outermost first: the pane's Factor A (X), Factor B
+        /// nested within A (X2), Factor C nested within B (X3).
         /// </summary>
         internal Variable[] Factors
         {
@@ -207,8 +225,8 @@ namespace IxmeRa.Analyses.MSA
                 switch (ModelType)
                 {
                     case ModelTypes.OneFactor: return new[] { X };
-                    case ModelTypes.TwoFactor: return new[] { X2, X };
-                    case ModelTypes.ThreeFactor: return new[] { X3, X2, X };
+                    case ModelTypes.TwoFactor: return new[] { X, X2 };
+                    case ModelTypes.ThreeFactor: return new[] { X, X2, X3 };
                     default: return new Variable[0];
                 }
             }
@@ -227,13 +245,16 @@ namespace IxmeRa.Analyses.MSA
             if (Y == null)
                 return;
             double lo = double.PositiveInfinity, hi = double.NegativeInfinity;
-            var values = (IValues<double>)Y.Values;
-            foreach (Cursor c in Y.Dataset.Hierarchy.Cursors)
+            foreach (Variable y in Y)
             {
-                if (Y.Values.IsMissing(c) || double.IsNaN(values[c]))
-                    continue;
-                lo = Math.Min(lo, values[c]);
-                hi = Math.Max(hi, values[c]);
+                var values = (IValues<double>)y.Values;
+                foreach (Cursor c in y.Dataset.Hierarchy.Cursors)
+                {
+                    if (y.Values.IsMissing(c) || double.IsNaN(values[c]))
+                        continue;
+                    lo = Math.Min(lo, values[c]);
+                    hi = Math.Max(hi, values[c]);
+                }
             }
             if (lo <= hi)
             {
@@ -300,15 +321,22 @@ namespace IxmeRa.Analyses.MSA
                 MeasurementSystemAnalysisController c = Controller;
                 if (c.Y == null)
                     throw new PropertyException(c, "Y", new Exception("Select the measurements (Y)."));
-                if (!c.Y.IsCompatible(AllowedMeasurementScales.Quantitative))
-                    throw new PropertyException(c, "Y", new Exception(string.Format("'{0}' must be quantitative (interval or ratio): change its scale or choose another variable.", c.Y)));
+                foreach (Variable y in c.Y)
+                    if (!y.IsCompatible(AllowedMeasurementScales.Quantitative))
+                        throw new PropertyException(c, "Y", new Exception(string.Format("'{0}' must be quantitative (interval or ratio): change its scale or choose another variable.", y)));
                 string[] roles = { "X", "X2", "X3" };
                 Variable[] factors = c.Factors;
                 for (int i = 0; i < factors.Length; i++)
                     if (factors[i] == null)
-                        throw new PropertyException(c, roles[factors.Length - 1 - i], new Exception("Select the factor (" + roles[factors.Length - 1 - i] + ") of the precision model, e.g. the run."));
+                        throw new PropertyException(c, roles[i], new Exception("Select the factor (" + roles[i] + ") of the precision model, e.g. the run."));
                 if (QuantitativeAnalysis.Precision != null)
                     QuantitativeAnalysis.Precision.Validate();
+                if (QuantitativeAnalysis.Trueness != null)
+                    QuantitativeAnalysis.Trueness.Validate();
+                if (QuantitativeAnalysis.Linearity != null)
+                    QuantitativeAnalysis.Linearity.Validate();
+                if (QuantitativeAnalysis.DetectionCapability != null)
+                    QuantitativeAnalysis.DetectionCapability.Validate();
             }
         }
 

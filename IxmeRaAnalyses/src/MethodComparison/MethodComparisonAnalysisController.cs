@@ -12,12 +12,43 @@ namespace IxmeRa.Analyses.MethodComparison
     [Persist(Name = "MethodComparison")]
     public class MethodComparisonAnalysisController : IxmeRa.Analyses.AnalysisController
     {
-        // The two methods measured on the same samples: Y0 the comparative (X), Y1 the test (Y).
+        // The two methods measured on the same samples: Y0 the comparative (X), Y1 the test (Y);
+        // each a variable, or several (a method's replicates; not read yet).
         [PersistMember("Y0")]
-        private Variable _y0;
+        private Variables _y0;
 
         [PersistMember("Y1")]
-        private Variable _y1;
+        private Variables _y1;
+
+        [PersistMember("Subject")]
+        private Variable _subject;
+
+        [PersistMember("Method")]
+        private Variable _method;
+
+        [PersistMember("LabelBy")]
+        private Variable _labelBy;
+
+        [PersistMember("ModelType")]
+        private ModelTypes _modelType = ModelTypes.orthogonal;
+
+        [PersistMember("ReplicateMethod")]
+        private ReplicateMethods _replicateMethod = ReplicateMethods.empty;
+
+        [PersistMember("FilterOn")]
+        private FilterMethods _filterOn = FilterMethods.both;
+
+        [PersistMember("ShowMeasuringInterval")]
+        private bool _showMeasuringInterval;
+
+        [PersistMember("ShowDataOutsideInterval")]
+        private bool _showDataOutsideInterval;
+
+        [PersistMember("ShowRestrictToGroup")]
+        private bool _showRestrictToGroup;
+
+        [PersistMember("RestrictToGroup")]
+        private string _restrictToGroup;
 
         public MethodComparisonAnalysisController(Dataset dataset) : base(dataset)
         {
@@ -29,19 +60,143 @@ namespace IxmeRa.Analyses.MethodComparison
         }
 
         public override string Title { get { return "Method Comparison"; } }
-        public override string ModelName { get { return "Paired"; } }
+        public override string ModelName { get { return ModelType == ModelTypes.conventional ? "Matched Pairs" : "Paired"; } }
         public override Licence.Features LicenceRequired { get { return Licence.Features.MethodEvaluation; } }
 
-        public Variable Y0
+        public Variables Y0
         {
             get { return _y0; }
             set { SetOption(ref _y0, value); }
         }
 
-        public Variable Y1
+        public Variables Y1
         {
             get { return _y1; }
             set { SetOption(ref _y1, value); }
+        }
+
+        /// <summary>
+        /// The variables' layout: orthogonal (one column per method, Y0 and Y1; "Paired") or
+        /// conventional (the measurements stacked in Y with a Subject and a Method column; "Matched
+        /// Pairs"). Only the orthogonal layout is read.
+        /// </summary>
+        public ModelTypes ModelType
+        {
+            get { return _modelType; }
+            set { SetOption(ref _modelType, value); }
+        }
+
+        public void SelectY0Y1()
+        {
+            ModelType = ModelTypes.orthogonal;
+        }
+
+        public void SelectYSubjectMethod()
+        {
+            ModelType = ModelTypes.conventional;
+        }
+
+        public bool CanChangeVariables
+        {
+            get { return true; }
+        }
+
+        public Variable Subject
+        {
+            get { return _subject; }
+            set { SetOption(ref _subject, value); }
+        }
+
+        public Variable Method
+        {
+            get { return _method; }
+            set { SetOption(ref _method, value); }
+        }
+
+        public Variable LabelBy
+        {
+            get { return _labelBy; }
+            set { SetOption(ref _labelBy, value); }
+        }
+
+        public bool ShowLabelBy
+        {
+            get { return true; }
+        }
+
+        public ReplicateMethods ReplicateMethod
+        {
+            get { return _replicateMethod; }
+            set { SetOption(ref _replicateMethod, value); }
+        }
+
+        public bool Y0HasReplicates
+        {
+            get { return Y0 != null && Y0.Count > 1; }
+        }
+
+        public bool Y1HasReplicates
+        {
+            get { return Y1 != null && Y1.Count > 1; }
+        }
+
+        // The method's (first) variable.
+        internal Variable Method0
+        {
+            get { return Y0 == null || Y0.Count == 0 ? null : Y0[0]; }
+        }
+
+        internal Variable Method1
+        {
+            get { return Y1 == null || Y1.Count == 0 ? null : Y1[0]; }
+        }
+
+        /// <summary>
+        /// The partitions grid (measuring interval) of the pane; partitions are not read yet.
+        /// </summary>
+        public bool ShowMeasuringInterval
+        {
+            get { return _showMeasuringInterval; }
+            set { SetOption(ref _showMeasuringInterval, value); }
+        }
+
+        public FilterMethods FilterOn
+        {
+            get { return _filterOn; }
+            set { SetOption(ref _filterOn, value); }
+        }
+
+        public bool ShowDataOutsideInterval
+        {
+            get { return _showDataOutsideInterval; }
+            set { SetOption(ref _showDataOutsideInterval, value); }
+        }
+
+        public bool ShowRestrictToGroup
+        {
+            get { return _showRestrictToGroup; }
+            set { SetOption(ref _showRestrictToGroup, value); }
+        }
+
+        /// <summary>
+        /// A level of StyleBy that the analysis is restricted to (the dropdown's items are
+        /// StyleByDimension); restriction is not read yet.
+        /// </summary>
+        public string RestrictToGroup
+        {
+            get { return _restrictToGroup; }
+            set { SetOption(ref _restrictToGroup, value); }
+        }
+
+        public string[] StyleByDimension
+        {
+            get
+            {
+                if (StyleBy == null)
+                    return new string[0];
+                var groups = new Sample(StyleBy).Groups;
+                return Enumerable.Range(0, groups.Count).Select(i => groups.GetLevel(i).ToString()).ToArray();
+            }
         }
 
         /// <summary>
@@ -49,15 +204,15 @@ namespace IxmeRa.Analyses.MethodComparison
         /// </summary>
         public string FullDescription
         {
-            get { return Y0 == null || Y1 == null ? "" : string.Format("{0} vs {1}", Y1, Y0); }
+            get { return Method0 == null || Method1 == null ? "" : string.Format("{0} vs {1}", Method1, Method0); }
         }
 
         /// <summary>
-        /// Replicate measurements are not read yet: one value per method and sample.
+        /// Whether a method has replicates (several variables); they are not read yet (see Validate).
         /// </summary>
         public bool HasReplicates
         {
-            get { return false; }
+            get { return Y0HasReplicates || Y1HasReplicates; }
         }
 
         /// <summary>
@@ -67,11 +222,31 @@ namespace IxmeRa.Analyses.MethodComparison
         {
             get
             {
-                if (Y0 == null || Y1 == null)
+                Variable y0 = Method0, y1 = Method1;
+                if (y0 == null || y1 == null)
                     return null;
-                var cursors = Y0.Dataset.Hierarchy.Cursors.Where(c => !Y0.Values.IsMissing(c) && !Y1.Values.IsMissing(c));
-                return new[] { Y0, Y1 }.Select(v => new Sample(v.Values, cursors).Iterator.ToArray()).ToArray();
+                var cursors = y0.Dataset.Hierarchy.Cursors.Where(c => !y0.Values.IsMissing(c) && !y1.Values.IsMissing(c));
+                return new[] { y0, y1 }.Select(v => new Sample(v.Values, cursors).Iterator.ToArray()).ToArray();
             }
+        }
+
+        /// <summary>
+        /// The methods' categorical results counted (qualitative comparison).
+        /// </summary>
+        internal IxmeRa.Analyses.MethodComparison.Tasks.Qualitative.AgreementCounts Counts
+        {
+            get { return Method0 == null || Method1 == null ? null : new IxmeRa.Analyses.MethodComparison.Tasks.Qualitative.AgreementCounts(Method0, Method1); }
+        }
+
+        // The contingency table's dimension labels.
+        public Quantity RowQuantity
+        {
+            get { return Method0 == null ? null : Method0.Values.Quantity; }
+        }
+
+        public Quantity ColumnQuantity
+        {
+            get { return Method1 == null ? null : Method1.Values.Quantity; }
         }
 
         private QuantitativeAnalysis Quantitative
@@ -119,18 +294,26 @@ namespace IxmeRa.Analyses.MethodComparison
 
         /// <summary>
         /// Qualitative and semi-quantitative comparisons (agreement of categorical results): the
-        /// analysis with its qualitative tasks, which are left as declared.
+        /// analysis with its qualitative tasks (frequencies and agreement) in place of the
+        /// quantitative ones.
         /// </summary>
         public static MethodComparisonAnalysisController CreateBinary(Dataset dataset)
         {
             var controller = new MethodComparisonAnalysisController(dataset);
-            ((Analysis)controller._Analyses[0]).TasksQualitative = new QualitativeAnalysis();
+            var analysis = (Analysis)controller._Analyses[0];
+            analysis.TasksQualitative = new QualitativeAnalysis();
+            analysis.TasksQuantitative = null;
             return controller;
         }
 
+        /// <summary>
+        /// Ordered categories (semi-quantitative results): agreement by weighted kappa.
+        /// </summary>
         public static MethodComparisonAnalysisController CreateSemiQuantitative(Dataset dataset)
         {
-            return CreateBinary(dataset);
+            var controller = CreateBinary(dataset);
+            ((Analysis)controller._Analyses[0]).TasksQualitative.CreateParameterEstimate(IxmeRa.Analyses.MethodComparison.Tasks.Qualitative.AgreementTask.Estimators.KappaWeighted);
+            return controller;
         }
 
         // Measuring-interval restriction and partitions of the range are not written yet: the
@@ -215,16 +398,26 @@ namespace IxmeRa.Analyses.MethodComparison
             public override void Validate()
             {
                 MethodComparisonAnalysisController controller = Controller;
+                if (controller.ModelType != ModelTypes.orthogonal)
+                    throw new PropertyException(controller, "Y", new Exception("Stacked measurements (Y by Subject and Method) are not read yet: choose Paired and a variable per method."));
                 foreach (string role in new[] { "Y0", "Y1" })
                 {
-                    Variable v = role == "Y0" ? controller.Y0 : controller.Y1;
+                    Variable v = role == "Y0" ? controller.Method0 : controller.Method1;
                     if (v == null)
                         throw new PropertyException(controller, role, new Exception(string.Format("Select the {0} method's variable ({1}).", role == "Y0" ? "comparative" : "test", role)));
                     if (TasksQualitative == null && !v.IsCompatible(AllowedMeasurementScales.Quantitative))
                         throw new PropertyException(controller, role, new Exception(string.Format("'{0}' must be continuous (interval or ratio): change its scale or choose another variable.", v)));
                 }
+                if (controller.HasReplicates)
+                    throw new PropertyException(controller, controller.Y0HasReplicates ? "Y0" : "Y1", new Exception("Replicate measurements (several variables for a method) are not read yet: choose one variable per method."));
                 if (TasksQualitative == null && controller.Pairs[0].Length < 3)
                     throw new PropertyException(controller, "Y1", new Exception("A method comparison needs at least 3 samples measured by both methods."));
+                if (TasksQualitative != null)
+                {
+                    var counts = controller.Counts;
+                    if (counts.Table.N < 1 || counts.Levels.Count < 2)
+                        throw new PropertyException(controller, "Y1", new Exception("An agreement of categorical results needs samples rated by both methods in at least 2 categories."));
+                }
             }
         }
 
@@ -248,6 +441,7 @@ namespace IxmeRa.Analyses.MethodComparison
             _No,
             _Quintuplicates,
             Mean,
+            MeanFirst,
         }
     }
 }

@@ -16,5 +16,6 @@ namespace IxmeRa.Analyses.ProcessControl
         PointsWithLine = PointsAndLines,
         PointWithLine = PointsAndLines,
         PointAndLine = PointsAndLines,
+        Default = PointsAndLines,
     }
 }

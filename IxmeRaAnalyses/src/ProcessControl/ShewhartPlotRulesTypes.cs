@@ -21,5 +21,6 @@ namespace IxmeRa.Analyses.ProcessControl
         Two = Nelson,
         Three = Montgomery,
         AllPlotRules = Custom,
+        WECO = WesternElectric,
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IxmeRa.Core.Distributions;
 using IxmeRa.Core.LinearAlgebra;
 using IxmeRa.Core.Statistics.Inference;
@@ -207,6 +208,36 @@ namespace IxmeRa.Statistics.FitModel
         }
 
         /// <summary>
+        /// The pure-error SS and its degrees of freedom: the cases grouped by their rows of the
+        /// design (the same value of every predictor), SS = Σ over the groups of Σ(y - ȳ_group)²,
+        /// DF = n - the number of groups.
+        /// </summary>
+        public void PureError(out double ss, out int df)
+        {
+            var groups = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<double>>();
+            for (int i = 0; i < N; i++)
+            {
+                var key = new System.Text.StringBuilder();
+                for (int j = 0; j < P; j++)
+                    key.Append(X[i, j].ToString("R", System.Globalization.CultureInfo.InvariantCulture)).Append(';');
+                System.Collections.Generic.List<double> ys;
+                if (!groups.TryGetValue(key.ToString(), out ys))
+                    groups.Add(key.ToString(), ys = new System.Collections.Generic.List<double>());
+                ys.Add(Y[i]);
+            }
+            ss = 0;
+            foreach (var ys in groups.Values)
+            {
+                double m = 0;
+                foreach (double v in ys)
+                    m += v / ys.Count;
+                foreach (double v in ys)
+                    ss += (v - m) * (v - m);
+            }
+            df = N - groups.Count;
+        }
+
+        /// <summary>
         /// Durbin-Watson statistic d = Σ(e_i - e_(i-1))² / Σe_i² of the residuals in case order.
         /// </summary>
         public double DurbinWatson
@@ -233,8 +264,158 @@ namespace IxmeRa.Statistics.FitModel
             public string[] PredictorNames { get; private set; }
         }
 
+        /// <summary>
+        /// The Durbin-Watson test of the residuals' autocorrelation at lag k: d = Σ(e_t − e_(t−k))²
+        /// / Σe², r = Σe_t e_(t−k) / Σe² (Durbin and Watson 1950, 1971; the lag-k form of
+        /// Vinod 1973). The p-value is exact for the fit's design under normal errors: with M = I −
+        /// X(X'X)⁻¹X' and A_k the matrix of the numerator, P(d ≤ d_obs) = P(Σλ_i z_i² ≤ 0), λ the
+        /// eigenvalues of M(A_k − d_obs I)M, computed by Imhof's (1961) integral. H1 ρ &gt; 0 takes
+        /// P(d ≤ d_obs), ρ &lt; 0 P(d ≥ d_obs), ρ ≠ 0 twice the smaller.
+        /// </summary>
         public class DurbinWatsonTest : IxmeRa.Core.Statistics.Inference.HypothesisTest
         {
+            public DurbinWatsonTest(LinearFit fit, int lag, H1 hypothesis)
+            {
+                int n = fit.N;
+                if (lag < 1 || lag >= n)
+                    throw new ArgumentException(string.Format("The lag must be from 1 to {0}.", n - 1));
+                Lag = lag;
+                double num = 0, cross = 0;
+                for (int t = lag; t < n; t++)
+                {
+                    double d = fit.Residuals[t] - fit.Residuals[t - lag];
+                    num += d * d;
+                    cross += fit.Residuals[t] * fit.Residuals[t - lag];
+                }
+                DW = num / fit.SSE;
+                rho = cross / fit.SSE;
+                double lower = LowerTail(fit, lag, DW);
+                p = hypothesis == H1.OneTailedGreaterThan ? lower : hypothesis == H1.OneTailedLessThan ? 1 - lower : Math.Min(1, 2 * Math.Min(lower, 1 - lower));
+            }
+
+            public int Lag { get; private set; }
+            public double DW { get; private set; }
+            public double rho { get; private set; }
+
+            private static double LowerTail(LinearFit fit, int lag, double d)
+            {
+                int n = fit.N, p = fit.P;
+                // M = I − X(X'X)⁻¹X'.
+                var m = new double[n, n];
+                for (int i = 0; i < n; i++)
+                    for (int j = 0; j < n; j++)
+                    {
+                        double h = 0;
+                        for (int a = 0; a < p; a++)
+                            for (int b = 0; b < p; b++)
+                                h += fit.X[i, a] * fit.XtXInverse[a, b] * fit.X[j, b];
+                        m[i, j] = (i == j ? 1 : 0) - h;
+                    }
+                // B = A_k − d I, then M B M.
+                var bm = new double[n, n];
+                for (int i = 0; i < n; i++)
+                    for (int j = 0; j < n; j++)
+                    {
+                        double v = 0;
+                        for (int c = 0; c < n; c++)
+                        {
+                            double bic = (i == c ? (i >= lag ? 1 : 0) + (i < n - lag ? 1 : 0) - d : Math.Abs(i - c) == lag ? -1 : 0);
+                            v += bic * m[c, j];
+                        }
+                        bm[i, j] = v;
+                    }
+                var q = new double[n, n];
+                for (int i = 0; i < n; i++)
+                    for (int j = 0; j < n; j++)
+                    {
+                        double v = 0;
+                        for (int c = 0; c < n; c++)
+                            v += m[i, c] * bm[c, j];
+                        q[i, j] = v;
+                    }
+                var lambda = new System.Collections.Generic.List<double>();
+                foreach (double l in JacobiEigenvalues(q))
+                    if (Math.Abs(l) > 1e-9)
+                        lambda.Add(l);
+                return Imhof(lambda);
+            }
+
+            /// <summary>
+            /// P(Σλ_i z_i² &lt; 0) = 1/2 − (1/π)∫₀^∞ sin θ(u) / (u ρ(u)) du, θ(u) = ½Σarctan(λ_i u),
+            /// ρ(u) = Π(1 + λ_i²u²)^(1/4) (Imhof 1961), by Simpson's rule on u = t/(1 − t).
+            /// </summary>
+            private static double Imhof(System.Collections.Generic.List<double> lambda)
+            {
+                if (lambda.Count == 0)
+                    return double.NaN;
+                Func<double, double> f = u =>
+                {
+                    if (u == 0)
+                        return 0.5 * Enumerable.Sum(lambda);
+                    double theta = 0, logRho = 0;
+                    foreach (double l in lambda)
+                    {
+                        theta += 0.5 * Math.Atan(l * u);
+                        logRho += 0.25 * Math.Log(1 + l * l * u * u);
+                    }
+                    return Math.Sin(theta) / (u * Math.Exp(logRho));
+                };
+                const int steps = 20000;
+                double sum = 0, h = 1.0 / steps;
+                for (int i = 0; i <= steps; i++)
+                {
+                    double t = i == steps ? 1 - 1e-9 : i * h, u = t / (1 - t);
+                    double g = f(u) / ((1 - t) * (1 - t));
+                    sum += g * (i == 0 || i == steps ? 1 : i % 2 == 1 ? 4 : 2);
+                }
+                double integral = sum * h / 3;
+                return Math.Max(0, Math.Min(1, 0.5 - integral / Math.PI));
+            }
+
+            /// <summary>
+            /// The eigenvalues of a symmetric matrix by cyclic Jacobi rotations.
+            /// </summary>
+            private static double[] JacobiEigenvalues(double[,] a)
+            {
+                int n = a.GetLength(0);
+                a = (double[,])a.Clone();
+                for (int sweep = 0; sweep < 100; sweep++)
+                {
+                    double off = 0;
+                    for (int i = 0; i < n; i++)
+                        for (int j = i + 1; j < n; j++)
+                            off += a[i, j] * a[i, j];
+                    if (off < 1e-22)
+                        break;
+                    for (int pp = 0; pp < n; pp++)
+                        for (int qq = pp + 1; qq < n; qq++)
+                        {
+                            if (Math.Abs(a[pp, qq]) < 1e-300)
+                                continue;
+                            double theta = (a[qq, qq] - a[pp, pp]) / (2 * a[pp, qq]);
+                            double t = Math.Sign(theta) / (Math.Abs(theta) + Math.Sqrt(theta * theta + 1));
+                            if (theta == 0)
+                                t = 1;
+                            double c = 1 / Math.Sqrt(t * t + 1), sn = t * c;
+                            for (int k = 0; k < n; k++)
+                            {
+                                double akp = a[k, pp], akq = a[k, qq];
+                                a[k, pp] = c * akp - sn * akq;
+                                a[k, qq] = sn * akp + c * akq;
+                            }
+                            for (int k = 0; k < n; k++)
+                            {
+                                double apk = a[pp, k], aqk = a[qq, k];
+                                a[pp, k] = c * apk - sn * aqk;
+                                a[qq, k] = sn * apk + c * aqk;
+                            }
+                        }
+                }
+                var values = new double[n];
+                for (int i = 0; i < n; i++)
+                    values[i] = a[i, i];
+                return values;
+            }
         }
 
         public class YPrediction
@@ -243,6 +424,8 @@ namespace IxmeRa.Statistics.FitModel
             {
                 StudentsT,
                 WorkingHotelling,
+                StudentT = StudentsT,
+                ScheffeF = WorkingHotelling,
                 Individual = StudentsT,
                 StudentsTIndividual = StudentsT,
                 Simultaneous = WorkingHotelling,

@@ -55,6 +55,25 @@ namespace IxmeRa.Statistics.IndependentSamples
             Contrasts = new List<Contrast>();
         }
 
+        /// <summary>
+        /// Comparisons of estimated means (e.g. a linear model's least-squares means), each
+        /// difference with its own SE, on the model's error DF.
+        /// </summary>
+        protected MultipleComparisons(IList<string> names, double[] means, Func<int, int, double> se, double df, ConfidenceLevel level)
+        {
+            Groups = new double[names.Count][];
+            Names = names;
+            Level = level;
+            Means = means;
+            N = new double[names.Count];
+            DF = df;
+            MSE = double.NaN;
+            _se = se;
+            Contrasts = new List<Contrast>();
+        }
+
+        private readonly Func<int, int, double> _se;
+
         public double[] Means { get; private set; }
         public double[] N { get; private set; }
         public double MSE { get; private set; }
@@ -64,7 +83,7 @@ namespace IxmeRa.Statistics.IndependentSamples
 
         protected double SE(int i, int j)
         {
-            return Math.Sqrt(MSE * (1 / N[i] + 1 / N[j]));
+            return _se != null ? _se(i, j) : Math.Sqrt(MSE * (1 / N[i] + 1 / N[j]));
         }
 
         /// <summary>

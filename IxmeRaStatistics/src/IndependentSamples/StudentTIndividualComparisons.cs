@@ -17,5 +17,16 @@ namespace IxmeRa.Statistics.IndependentSamples
             foreach (var pair in AllPairs)
                 AddParametric(pair.Item1, pair.Item2, c, x => 2 * t.CCDF(x));
         }
+
+        /// <summary>
+        /// Student's t comparisons of estimated means with their own SEs of the differences.
+        /// </summary>
+        public StudentTIndividualComparisons(IList<string> names, double[] means, System.Func<int, int, double> se, double df, ConfidenceLevel level) : base(names, means, se, df, level)
+        {
+            var t = new TDistribution(DF);
+            double c = t.InverseCDF(1 - level.Alpha / 2);
+            foreach (var pair in AllPairs)
+                AddParametric(pair.Item1, pair.Item2, c, x => 2 * t.CCDF(x));
+        }
     }
 }

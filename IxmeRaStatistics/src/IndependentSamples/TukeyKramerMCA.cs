@@ -18,5 +18,16 @@ namespace IxmeRa.Statistics.IndependentSamples
             foreach (var pair in AllPairs)
                 AddParametric(pair.Item1, pair.Item2, c, x => tukey.CCDF(x));
         }
+
+        /// <summary>
+        /// Tukey-Kramer comparisons of estimated means with their own SEs of the differences.
+        /// </summary>
+        public TukeyKramerMCA(IList<string> names, double[] means, System.Func<int, int, double> se, double df, ConfidenceLevel level) : base(names, means, se, df, level)
+        {
+            var tukey = new TukeyDistribution(names.Count, DF);
+            double c = tukey.InverseCDF(level.Level);
+            foreach (var pair in AllPairs)
+                AddParametric(pair.Item1, pair.Item2, c, x => tukey.CCDF(x));
+        }
     }
 }

@@ -1,8 +1,8 @@
 namespace IxmeRa.Statistics.Survival
 {
-    public class ProportionalHazardFit
+    public partial class ProportionalHazardFit
     {
-        public class HazardRatioEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+        public partial class HazardRatioEstimator : IxmeRa.Core.Statistics.Inference.Estimator
         {
         }
     }

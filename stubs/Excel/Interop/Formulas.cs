@@ -380,7 +380,45 @@ namespace Microsoft.Office.Interop.Excel
 				return Math.Abs(d) < 1e11 && d == Math.Floor(d) ? d.ToString("0", CultureInfo.CurrentCulture) : d.ToString("G10", CultureInfo.CurrentCulture);
 			if (IsDate(format))
 				return DateTime.FromOADate(d).ToString(DatePattern(format), CultureInfo.CurrentCulture);
+			format = Conditional(format, d);
+			// General beside text ("General\" a\"") shows the number as General does.
+			var general = Bare(format).IndexOf(General, StringComparison.OrdinalIgnoreCase);
+			if (general >= 0)
+			{
+				var at = format.IndexOf(General, StringComparison.OrdinalIgnoreCase);
+				format = format.Substring(0, at) + "\"" + Format(Math.Abs(d), General) + "\"" + format.Substring(at + General.Length);
+			}
 			return d.ToString(NumberPattern(format), CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>
+		/// The section of a format with [condition]s (e.g. "[&lt;0.0001]\"&lt;0.0001\";0.0000") that
+		/// shows d: the first whose condition holds, else the first section without one; a format
+		/// without conditions is left as it is.
+		/// </summary>
+		static string Conditional(string format, double d)
+		{
+			var sections = new List<string>();
+			bool quoted = false;
+			int start = 0;
+			for (int i = 0; i < format.Length; i++)
+				if (format[i] == '"') quoted = !quoted;
+				else if (format[i] == ';' && !quoted) { sections.Add(format.Substring(start, i - start)); start = i + 1; }
+			sections.Add(format.Substring(start));
+			var condition = new System.Text.RegularExpressions.Regex(@"^\[(<=|>=|<>|<|>|=)([-0-9.Ee+]+)\]");
+			if (!sections.Any(x => condition.IsMatch(x)))
+				return format;
+			foreach (var section in sections)
+			{
+				var m = condition.Match(section);
+				if (!m.Success)
+					return section;
+				var limit = double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture);
+				var op = m.Groups[1].Value;
+				if (op == "<" ? d < limit : op == "<=" ? d <= limit : op == ">" ? d > limit : op == ">=" ? d >= limit : op == "=" ? d == limit : d != limit)
+					return section.Substring(m.Length);
+			}
+			return sections[sections.Count - 1];
 		}
 
 		// Quoted text and [colour] or [condition] parts say nothing about what the format shows.

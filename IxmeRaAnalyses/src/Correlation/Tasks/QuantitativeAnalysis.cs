@@ -155,6 +155,7 @@ namespace IxmeRa.Analyses.Correlation.Tasks
         public void CreateStandardizedCronbachAlpha()
         {
             CreateCronbachAlpha();
+            ItemReliability.Standardized = true;
         }
 
         public void CreatePCA()
@@ -163,14 +164,40 @@ namespace IxmeRa.Analyses.Correlation.Tasks
                 PrincipalComponents = new PrincipalComponentsTask();
         }
 
+        /// <summary>
+        /// The biplot gallery: Classic the covariance biplot, PCA the distance biplot (scores
+        /// and coefficients), Correlation the variables' monoplot, Scores the cases only.
+        /// </summary>
         public void CreatePCABiplot(PrincipalComponentsTask.BiPlotTask.GalleryIds galleryId)
         {
             CreatePCA();
+            if (PrincipalComponents.BiPlot == null)
+                PrincipalComponents.BiPlot = new PrincipalComponentsTask.BiPlotTask();
+            var biplot = PrincipalComponents.BiPlot;
+            switch (galleryId)
+            {
+                case PrincipalComponentsTask.BiPlotTask.GalleryIds.Classic:
+                case PrincipalComponentsTask.BiPlotTask.GalleryIds.ClassicBiPlot:
+                    biplot.PlotType = PrincipalComponentsTask.BiPlotTask.PlotTypes.Covariance;
+                    break;
+                case PrincipalComponentsTask.BiPlotTask.GalleryIds.Correlation:
+                case PrincipalComponentsTask.BiPlotTask.GalleryIds.CorrelationMonoPlot:
+                    biplot.PlotType = PrincipalComponentsTask.BiPlotTask.PlotTypes.VariablesOnly;
+                    break;
+                case PrincipalComponentsTask.BiPlotTask.GalleryIds.Scores:
+                    biplot.PlotType = PrincipalComponentsTask.BiPlotTask.PlotTypes.ObservationsOnly;
+                    break;
+                default:
+                    biplot.PlotType = PrincipalComponentsTask.BiPlotTask.PlotTypes.Distance;
+                    break;
+            }
         }
 
         public void CreatePCAScreePlot()
         {
             CreatePCA();
+            if (PrincipalComponents.ScreePlot == null)
+                PrincipalComponents.ScreePlot = new PrincipalComponentsTask.ScreePlotTask();
         }
 
         public void CreateEFA()

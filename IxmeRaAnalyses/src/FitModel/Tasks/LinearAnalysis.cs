@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IxmeRa.Analyses.FitModel.Tasks.Linear;
 using IxmeRa.Core;
 using IxmeRa.Stdlib;
@@ -77,7 +78,16 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         /// </summary>
         public IxmeRa.Statistics.FitModel.LinearFit LinearFit
         {
-            get { return Cached(() => ComputeFit()); }
+            get { return Model?.Fit; }
+        }
+
+        /// <summary>
+        /// The model with its terms' sums of squares: Y by one quantitative X (the simple fits, one
+        /// term per power of X), or Y by the model's terms (a factor X, or the terms list).
+        /// </summary>
+        public IxmeRa.Statistics.FitModel.LinearModelFit Model
+        {
+            get { return Cached(() => Controller != null && Controller.IsSimpleModel ? ComputeFit() : ComputeModel()); }
         }
 
         /// <summary>
@@ -86,7 +96,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         /// ln y on [1, x] (y = a e^(bx)); power ln y on [1, ln x] (y = a x^b). The exponential and
         /// power fits are least squares on ln y, so their summary of fit is on that scale.
         /// </summary>
-        private IxmeRa.Statistics.FitModel.LinearFit ComputeFit()
+        private IxmeRa.Statistics.FitModel.LinearModelFit ComputeFit()
         {
             FitModelAnalysisController c = Controller;
             if (c == null || c.Y == null || c.X == null || c.IsXCategorical)
@@ -95,10 +105,12 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             var xs = (IValues<double>)c.X.Values;
             var xList = new System.Collections.Generic.List<double>();
             var yList = new System.Collections.Generic.List<double>();
+            Cases = new System.Collections.Generic.List<Cursor>();
             foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
             {
                 if (c.Y.Values.IsMissing(cursor) || c.X.Values.IsMissing(cursor))
                     continue;
+                Cases.Add(cursor);
                 xList.Add(xs[cursor]);
                 yList.Add(ys[cursor]);
             }
@@ -107,36 +119,175 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             bool logX = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power;
             bool logY = type == SimpleFitTypes.Exponent || type == SimpleFitTypes.Power;
             string xName = logX ? "ln(" + c.X + ")" : c.X.ToString();
-            int k = c.IncludeConstantTerm ? 1 : 0, n = yList.Count, p = degree + k;
-            var names = new string[p];
-            if (k == 1)
-                names[0] = "Intercept";
-            for (int d = 1; d <= degree; d++)
-                names[k + d - 1] = d == 1 ? xName : xName + "^" + d;
-            var design = new double[n, p];
+            int k = c.IncludeConstantTerm ? 1 : 0, n = yList.Count;
+            var terms = new System.Collections.Generic.List<IxmeRa.Statistics.FitModel.LinearModelFit.TermColumns>();
             var y = new double[n];
-            for (int i = 0; i < n; i++)
+            for (int d = 1; d <= degree; d++)
             {
-                if ((logX && xList[i] <= 0) || (logY && yList[i] <= 0))
-                    throw new PropertyException(c, logX && xList[i] <= 0 ? "X" : "Y", new Exception(string.Format("The {0} fit needs positive values of {1}.", type, logX && xList[i] <= 0 ? c.X : c.Y)));
-                double x = logX ? Math.Log(xList[i]) : xList[i];
-                if (k == 1)
-                    design[i, 0] = 1;
-                for (int d = 1; d <= degree; d++)
-                    design[i, k + d - 1] = Math.Pow(x, d);
-                y[i] = logY ? Math.Log(yList[i]) : yList[i];
+                var column = new double[n, 1];
+                for (int i = 0; i < n; i++)
+                {
+                    if ((logX && xList[i] <= 0) || (logY && yList[i] <= 0))
+                        throw new PropertyException(c, logX && xList[i] <= 0 ? "X" : "Y", new Exception(string.Format("The {0} fit needs positive values of {1}.", type, logX && xList[i] <= 0 ? c.X : c.Y)));
+                    column[i, 0] = Math.Pow(logX ? Math.Log(xList[i]) : xList[i], d);
+                    y[i] = logY ? Math.Log(yList[i]) : yList[i];
+                }
+                string name = d == 1 ? xName : xName + "^" + d;
+                terms.Add(new IxmeRa.Statistics.FitModel.LinearModelFit.TermColumns(name, column, new[] { name }));
             }
             RawX = xList.ToArray();
             RawY = yList.ToArray();
+            return NewModel(c, y, terms, k == 1);
+        }
+
+        private static IxmeRa.Statistics.FitModel.LinearModelFit NewModel(FitModelAnalysisController c, double[] y, System.Collections.Generic.List<IxmeRa.Statistics.FitModel.LinearModelFit.TermColumns> terms, bool constant)
+        {
             try
             {
-                return new IxmeRa.Statistics.FitModel.LinearFit(design, y, names, k == 1);
+                return new IxmeRa.Statistics.FitModel.LinearModelFit(y, terms, constant);
             }
             catch (ArgumentException e)
             {
                 throw new PropertyException(c, "Y", e);
             }
         }
+
+        /// <summary>
+        /// Y by the model's terms: the cases with Y and every term's variable present; a factor's
+        /// levels (those among these cases) coded by effect (sum-to-zero) codes, level j of k
+        /// (j &lt; k) +1 in its own column, the last level -1 in every column; a covariate by its
+        /// values; a crossed or polynomial term by the products of its variables' columns.
+        /// </summary>
+        private IxmeRa.Statistics.FitModel.LinearModelFit ComputeModel()
+        {
+            FitModelAnalysisController c = Controller;
+            var modelTerms = c?.ModelTerms;
+            if (c == null || c.Y == null || modelTerms == null || modelTerms.Count == 0)
+                return null;
+            var variables = modelTerms.SelectMany(t => t.TermVariables).Distinct().ToList();
+            // The values are read before the cases are counted (reading them sizes the dataset).
+            var ys = (IValues<double>)c.Y.Values;
+            var values = variables.Select(v => v.Values).ToList();
+            var cases = new System.Collections.Generic.List<Cursor>();
+            foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
+                if (!ys.IsMissing(cursor) && values.All(v => !v.IsMissing(cursor)))
+                    cases.Add(cursor);
+            int n = cases.Count;
+            Cases = cases;
+            var y = cases.Select(cursor => ys[cursor]).ToArray();
+            // Each variable's columns over the cases, with their parameters' names.
+            var columns = new System.Collections.Generic.Dictionary<Variable, System.Tuple<double[][], string[]>>();
+            Levels.Clear();
+            CovariateMeans.Clear();
+            foreach (var v in variables)
+            {
+                if (v.IsCompatible(AllowedMeasurementScales.Quantitative))
+                {
+                    var xs = (IValues<double>)v.Values;
+                    columns[v] = System.Tuple.Create(new[] { cases.Select(cursor => xs[cursor]).ToArray() }, new[] { v.ToString() });
+                    CovariateMeans[v] = n == 0 ? double.NaN : columns[v].Item1[0].Average();
+                    continue;
+                }
+                Dimension groups = new Sample(v).Groups;
+                var index = cases.Select(cursor => groups.IndexOf(v.Values, cursor)).ToArray();
+                var present = index.Distinct().OrderBy(i => i).ToList();
+                int levels = present.Count;
+                var codes = new double[Math.Max(levels - 1, 0)][];
+                var names = new string[codes.Length];
+                for (int j = 0; j < codes.Length; j++)
+                {
+                    codes[j] = index.Select(i => i == present[j] ? 1.0 : i == present[levels - 1] ? -1.0 : 0.0).ToArray();
+                    names[j] = v + "[" + groups.GetLevel(present[j]) + "]";
+                }
+                Levels[v] = present.Select(i => groups.GetLevel(i).ToString()).ToList();
+                columns[v] = System.Tuple.Create(codes, names);
+            }
+            var terms = new System.Collections.Generic.List<IxmeRa.Statistics.FitModel.LinearModelFit.TermColumns>();
+            foreach (var term in modelTerms)
+            {
+                var product = new System.Collections.Generic.List<System.Tuple<double[], string>> { System.Tuple.Create(Enumerable.Repeat(1.0, n).ToArray(), "") };
+                bool allCovariates = term.TermVariables.All(v => v.IsCompatible(AllowedMeasurementScales.Quantitative));
+                foreach (var v in term.TermVariables)
+                    product = product.SelectMany(p => columns[v].Item1.Select((col, j) => System.Tuple.Create(
+                        p.Item1.Select((a, i) => a * col[i]).ToArray(),
+                        p.Item2.Length == 0 ? columns[v].Item2[j] : p.Item2 + "*" + columns[v].Item2[j]))).ToList();
+                if (product.Count == 0)
+                    throw new PropertyException(c, "Terms", new Exception(string.Format("The term {0} has a factor with fewer than two levels among the cases with Y and every term's variable.", term)));
+                var design = new double[n, product.Count];
+                for (int j = 0; j < product.Count; j++)
+                    for (int i = 0; i < n; i++)
+                        design[i, j] = product[j].Item1[i];
+                var names = allCovariates ? new[] { term.ToString() } : product.Select(p => p.Item2).ToArray();
+                terms.Add(new IxmeRa.Statistics.FitModel.LinearModelFit.TermColumns(term.ToString(), design, names));
+            }
+            RawX = null;
+            RawY = y;
+            return NewModel(c, y, terms, c.IncludeConstantTerm);
+        }
+
+        // The levels of the model's factors among the cases of the last fit, in their coded order.
+        internal readonly System.Collections.Generic.Dictionary<Variable, System.Collections.Generic.List<string>> Levels = new System.Collections.Generic.Dictionary<Variable, System.Collections.Generic.List<string>>();
+
+        // The means of the model's covariates over the cases of the last fit.
+        internal readonly System.Collections.Generic.Dictionary<Variable, double> CovariateMeans = new System.Collections.Generic.Dictionary<Variable, double>();
+
+        /// <summary>
+        /// The least-squares means of a categorical term of the model, one per combination of its
+        /// factors' levels (the last factor varying fastest): name, L'b and √(MSE L'(X'X)⁻¹L),
+        /// L the design row with the term's factors at those levels, every other factor's effect
+        /// codes at their average over its levels (0) and every covariate at its mean; with L.
+        /// </summary>
+        internal System.Collections.Generic.List<System.Tuple<string, double, double, double[]>> LSMeans(Term term)
+        {
+            var model = Model;
+            var c = Controller;
+            var result = new System.Collections.Generic.List<System.Tuple<string, double, double, double[]>>();
+            if (model == null || !term.IsCategorical)
+                return result;
+            var factors = term.TermVariables.Distinct().ToList();
+            var cells = new System.Collections.Generic.List<int[]> { new int[0] };
+            foreach (var f in factors)
+                cells = cells.SelectMany(cell => Enumerable.Range(0, Levels[f].Count).Select(l => cell.Concat(new[] { l }).ToArray())).ToList();
+            var fit = model.Fit;
+            foreach (var cell in cells)
+            {
+                var l = new double[fit.P];
+                int j = 0;
+                if (model.HasConstant)
+                    l[j++] = 1;
+                foreach (var modelTerm in c.ModelTerms)
+                {
+                    var product = new System.Collections.Generic.List<double> { 1.0 };
+                    foreach (var v in modelTerm.TermVariables)
+                    {
+                        double[] values;
+                        if (CovariateMeans.ContainsKey(v))
+                            values = new[] { CovariateMeans[v] };
+                        else
+                        {
+                            int k = Levels[v].Count, at = factors.IndexOf(v);
+                            values = Enumerable.Range(0, k - 1).Select(code => at < 0 ? 0.0 : cell[at] == code ? 1.0 : cell[at] == k - 1 ? -1.0 : 0.0).ToArray();
+                        }
+                        product = product.SelectMany(a => values.Select(b => a * b)).ToList();
+                    }
+                    foreach (double value in product)
+                        l[j++] = value;
+                }
+                double mean = 0, variance = 0;
+                for (int a = 0; a < fit.P; a++)
+                {
+                    mean += l[a] * fit.Coefficients[a];
+                    for (int b = 0; b < fit.P; b++)
+                        variance += l[a] * fit.XtXInverse[a, b] * l[b];
+                }
+                string name = string.Join(", ", factors.Select((f, i) => Levels[f][cell[i]]));
+                result.Add(System.Tuple.Create(name, mean, Math.Sqrt(fit.MSe * variance), l));
+            }
+            return result;
+        }
+
+        // The cases of the last fit (the rows of its design).
+        internal System.Collections.Generic.List<Cursor> Cases;
 
         // The cases of the last fit on the variables' own scales (for the scatter plot).
         internal double[] RawX, RawY;
@@ -159,6 +310,40 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             return logY ? Math.Exp(f) : f;
         }
 
+        /// <summary>
+        /// The band about the fitted curve at x (Y by one X): for the mean, ŷ ± c s√(g'(X'X)⁻¹g)
+        /// with g the design row at x and c Student's t(1 − α/2; n − p) pointwise or, simultaneous
+        /// over all x, the Working-Hotelling c = √(p F(1 − α; p, n − p)) (Working and Hotelling
+        /// 1929); for an individual Y, ŷ ± t s√(1 + g'(X'X)⁻¹g). The exponential and power fits'
+        /// bands are back-transformed from ln Y.
+        /// </summary>
+        internal IxmeRa.Stdlib.Maths.Interval Band(double x, double level, bool individual, bool simultaneous)
+        {
+            var fit = LinearFit;
+            SimpleFitTypes type = SimpleFitType;
+            bool logX = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power;
+            bool logY = type == SimpleFitTypes.Exponent || type == SimpleFitTypes.Power;
+            double u = logX ? Math.Log(x) : x;
+            int k = fit.HasConstant ? 1 : 0;
+            var g = new double[fit.P];
+            if (k == 1)
+                g[0] = 1;
+            for (int d = 1; d <= fit.P - k; d++)
+                g[k + d - 1] = Math.Pow(u, d);
+            double f = 0, v = 0;
+            for (int a = 0; a < fit.P; a++)
+            {
+                f += g[a] * fit.Coefficients[a];
+                for (int b = 0; b < fit.P; b++)
+                    v += g[a] * fit.XtXInverse[a, b] * g[b];
+            }
+            double c = simultaneous && !individual
+                ? Math.Sqrt(fit.P * new IxmeRa.Core.Distributions.FDistribution(fit.P, fit.DFE).InverseCDF(level))
+                : new IxmeRa.Core.Distributions.TDistribution(fit.DFE).InverseCDF(1 - (1 - level) / 2);
+            double half = c * Math.Sqrt(fit.MSe * ((individual ? 1 : 0) + v));
+            return logY ? new IxmeRa.Stdlib.Maths.Interval(Math.Exp(f - half), Math.Exp(f + half)) : new IxmeRa.Stdlib.Maths.Interval(f - half, f + half);
+        }
+
         internal void Validate()
         {
             FitModelAnalysisController c = Controller;
@@ -166,10 +351,10 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                 throw new PropertyException(c, "Y", new Exception("Select the response variable (Y)."));
             if (!c.Y.IsCompatible(AllowedMeasurementScales.Quantitative))
                 throw new PropertyException(c, "Y", new Exception(string.Format("'{0}' must be quantitative (interval or ratio) for a least-squares fit.", c.Y)));
-            if (c.X == null)
+            if (c.IsAdvancedModel && c.ModelTerms.Count == 0)
+                throw new PropertyException(c, "Terms", new Exception("Add the model's terms (factors, covariates, interactions)."));
+            if (!c.IsAdvancedModel && c.X == null)
                 throw new PropertyException(c, "X", new Exception("Select the predictor variable (X)."));
-            if (c.IsXCategorical)
-                throw new PropertyException(c, "X", new Exception(string.Format("'{0}' is categorical: fitting Y by a factor is not available yet; choose a quantitative X.", c.X)));
             if (LinearFit == null)
                 throw new PropertyException(c, "Y", new Exception("There is nothing to fit."));
         }
@@ -318,21 +503,54 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         }
 
         /// <summary>
-        /// Writing the fit's case statistics back to the dataset is not written yet.
+        /// The ribbon's Save Variable menu: a case statistic of the fit written to the dataset as a
+        /// new variable (cases left out of the fit get no value), on the scale the fit is made on
+        /// (ln Y for the exponential and power fits). With h the leverage (diagonal of the hat
+        /// matrix), e the residual, s² the MSE and p the parameters: SE of the predicted mean
+        /// s√h; SE of the residual s√(1 − h); standardized residual r = e / (s√(1 − h));
+        /// studentized (deleted) residual r√((n − p − 1)/(n − p − r²)); Cook's D r²h/(p(1 − h))
+        /// (Belsley, Kuh and Welsch, Regression Diagnostics, 1980).
         /// </summary>
-        private static void WriteBack(string statistic)
+        private System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBack(string name, Func<IxmeRa.Statistics.FitModel.LinearFit, int, double> statistic)
         {
-            throw new NotSupportedException("Saving the " + statistic + " to the dataset is not available yet.");
+            var fit = LinearFit;
+            if (fit == null || Cases == null)
+                throw new InvalidOperationException("Calculate the fit first.");
+            object source = Dataset.Source;
+            var writeback = source == null ? null : source.GetType().GetMethod("Writeback", new[] { typeof(Variable) });
+            if (writeback == null)
+                throw new NotSupportedException("Variables cannot be added to this dataset.");
+            string unique = name;
+            for (int i = 2; Dataset[unique] != null; i++)
+                unique = name + " (" + i + ")";
+            var column = Enumerable.Range(0, fit.N).Select(i => statistic(fit, i)).ToArray();
+            var variable = new Variable { Values = new Values<double>(Dataset.Hierarchy, column, Cases, double.NaN) { Scale = MeasurementScale.Interval } };
+            variable.Quantity = new Quantity { Name = unique };
+            return new[] { (Variable.IVariableSource)writeback.Invoke(source, new object[] { variable }) };
         }
 
-        public void WriteBackPredictedY() { WriteBack("predicted Y"); }
-        public void WriteBackPredictedSE() { WriteBack("standard errors of the predicted Y"); }
-        public void WriteBackResidual() { WriteBack("residuals"); }
-        public void WriteBackResidualSE() { WriteBack("standard errors of the residuals"); }
-        public void WriteBackStandardizedResidual() { WriteBack("standardized residuals"); }
-        public void WriteBackStudentizedResidual() { WriteBack("studentized residuals"); }
-        public void WriteBackLeverage() { WriteBack("leverages"); }
-        public void WriteBackCooksDInfluence() { WriteBack("Cook's D influences"); }
+        private static double Standardized(IxmeRa.Statistics.FitModel.LinearFit f, int i)
+        {
+            return f.Residuals[i] / Math.Sqrt(f.MSe * (1 - f.Leverage[i]));
+        }
+
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedY() { return WriteBack("Predicted " + Controller.Y, (f, i) => f.Predicted[i]); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedSE() { return WriteBack("SE of predicted " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * f.Leverage[i])); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidual() { return WriteBack("Residual " + Controller.Y, (f, i) => f.Residuals[i]); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidualSE() { return WriteBack("SE of residual " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * (1 - f.Leverage[i]))); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStandardizedResidual() { return WriteBack("Standardized residual " + Controller.Y, Standardized); }
+
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStudentizedResidual()
+        {
+            return WriteBack("Studentized residual " + Controller.Y, (f, i) => { double r = Standardized(f, i); return r * Math.Sqrt((f.DFE - 1) / (f.DFE - r * r)); });
+        }
+
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackLeverage() { return WriteBack("Leverage", (f, i) => f.Leverage[i]); }
+
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackCooksDInfluence()
+        {
+            return WriteBack("Cook's D", (f, i) => { double r = Standardized(f, i); return r * r * f.Leverage[i] / (f.P * (1 - f.Leverage[i])); });
+        }
 
         public enum SimpleFitTypes
         {

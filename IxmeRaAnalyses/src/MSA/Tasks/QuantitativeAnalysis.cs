@@ -82,8 +82,8 @@ namespace IxmeRa.Analyses.MSA.Tasks
         public void PlotPrecisionProfile() { if (PrecisionProfile == null) PrecisionProfile = new ProfileTask(); }
         public void EstimateBias() { EnsureTrueness(); }
         public void TestBiasEquality() { EnsureTrueness().HypothesisTest = new TruenessTask.HypothesisTestTask(); }
-        public void TestBiasEquivalence() { EnsureTrueness().HypothesisTest = new TruenessTask.HypothesisTestTask(); }
-        public void EstimateLinearity() { if (Linearity == null) Linearity = new LinearityTask(); }
+        public void TestBiasEquivalence() { EnsureTrueness().HypothesisTest = new TruenessTask.HypothesisTestTask() { HypothesesIndex = 1 }; }
+        public void EstimateLinearity() { if (Linearity == null) Linearity = new LinearityTask(); CreateFit(); }
         public void CreateFit() { if (Fit == null) Fit = new FitTask(); }
         public void EstimateLoD() { if (DetectionCapability == null) DetectionCapability = new DetectionCapabilityTask(); }
 

@@ -5,8 +5,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
 {
     /// <summary>
     /// The tasks of a qualitative method comparison (dynamic member TasksQualitative): the
-    /// frequencies and the agreement. Their computation is left as declared; the ribbon's actions
-    /// create and remove the tasks.
+    /// frequencies and the agreement; the ribbon's actions create and remove the tasks.
     /// </summary>
     public class QualitativeAnalysis : IxmeRa.Analyses.Analysis.TaskBase
     {
@@ -33,6 +32,18 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
             set { SetOption(ref _agreement, value); }
         }
 
+        /// <summary>
+        /// Whether the methods' results are binary (two categories).
+        /// </summary>
+        public bool Is2x2
+        {
+            get
+            {
+                var counts = Analysis == null ? null : ((MethodComparisonAnalysisController.Analysis)Analysis).Controller.Counts;
+                return counts != null && counts.Levels.Count == 2;
+            }
+        }
+
         public void ResetDefaultTasks()
         {
             Frequencies = new FrequenciesTask();
@@ -42,6 +53,8 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
         public void CreateAgreementPlot()
         {
             CreateContingencyTable();
+            if (Frequencies.AgreementPlot == null)
+                Frequencies.AgreementPlot = new FrequenciesTask.AgreementPlotTask();
         }
 
         public void CreateContingencyTable()
@@ -68,6 +81,8 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
         {
             if (Agreement == null)
                 Agreement = new AgreementTask();
+            if (Agreement.HypothesisTest == null)
+                Agreement.HypothesisTest = new AgreementTask.HypothesisTestTask();
         }
 
         public void RemoveFrequenciesTask()

@@ -46,6 +46,16 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
             set { SetOption(ref _yonXFit, value); }
         }
 
+        /// <summary>
+        /// The allowable difference (goal) of the scatter/difference plots and comparability.
+        /// </summary>
+        public IxmeRa.Analyses.Common.GoalSpecification Goals
+        {
+            get { return _goals; }
+        }
+
+        private readonly IxmeRa.Analyses.Common.GoalSpecification _goals = new IxmeRa.Analyses.Common.GoalSpecification();
+
         public PredictTask PredictY
         {
             get { return _predictY; }
@@ -152,18 +162,25 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
             YonXFit.FitType = fitType;
         }
 
-        // The residual and linearity (CUSUM) plots and the prediction at decision levels are
-        // left as declared: the fit task is created so that they have a place.
+        // The residual and linearity (CUSUM) plots of the fit (a Deming fit when there is none).
         public void CreateResidualPlot()
         {
             if (YonXFit == null)
                 YonXFit = new YonXFitTask();
+            if (YonXFit.Residuals == null)
+                YonXFit.Residuals = new YonXFitTask.ResidualsTask { ResidualPlot = new YonXFitTask.ResidualsTask.ResidualPlotTask(), Histogram = new YonXFitTask.ResidualsTask.HistogramPlotTask() };
         }
 
         public void CreateLinearityPlot()
         {
-            CreateResidualPlot();
+            if (YonXFit == null)
+                YonXFit = new YonXFitTask();
+            if (YonXFit.Linearity == null)
+                YonXFit.Linearity = new YonXFitTask.LinearityTask { CusumPlot = new YonXFitTask.LinearityTask.CusumPlotTask(), HypothesisTest = new YonXFitTask.LinearityTask.HypothesisTestTask() };
         }
+
+        // The prediction at decision levels is left as declared: the task is created so that it
+        // has a place.
 
         public void CreatePredictY()
         {

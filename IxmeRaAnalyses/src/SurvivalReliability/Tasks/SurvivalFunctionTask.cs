@@ -214,6 +214,7 @@ namespace IxmeRa.Analyses.SurvivalReliability.Tasks
             Wilcoxon,
             TaroneWare,
             FlemingHarrington,
+            LogRank = Logrank,
         }
 
         /// <summary>

@@ -1,6 +1,28 @@
+using System.Collections.Generic;
+using IxmeRa.Core.Distributions;
+using IxmeRa.Core.Statistics.Inference;
+
 namespace IxmeRa.Statistics.FitModel.RandomEffects
 {
-    public class SatterthwaiteVarianceComponentEstimator : IxmeRa.Core.Statistics.Inference.Estimator
+    /// <summary>
+    /// Satterthwaite's interval: γ̂·m/χ²(m) with m = (Σ c_q S_q)² / Σ (c_q S_q)²/n_q, i.e.
+    /// [m·γ̂/χ²(α/2: m), m·γ̂/χ²(1 − α/2: m)]; undefined (NaN) for an estimate ≤ 0.
+    /// </summary>
+    public class SatterthwaiteVarianceComponentEstimator : VarianceComponentEstimator
     {
+        public SatterthwaiteVarianceComponentEstimator(IList<MeanSquare> terms, ConfidenceLevel level, Bounds bounds = Bounds.Both)
+            : base(terms)
+        {
+            double aLower, aUpper;
+            TailProbabilities(level, bounds, out aLower, out aUpper);
+            if (double.IsNaN(DF))
+            {
+                SetInterval(level, double.NaN, double.NaN);
+                return;
+            }
+            var x2 = new ChiSquaredDistribution(DF);
+            SetInterval(level, aLower > 0 ? DF * Estimate / x2.InverseCCDF(aLower) : 0,
+                aUpper > 0 ? DF * Estimate / x2.InverseCDF(aUpper) : double.PositiveInfinity);
+        }
     }
 }

@@ -119,6 +119,7 @@ namespace IxmeRa.Analyses.CompareGroups.Tasks.Categorical
         {
             ClusteredBar,
             StackedBar,
+            Default = ClusteredBar,
         }
 
         [PersistMember("FrequencyPlot")]

@@ -128,6 +128,7 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Categorical
             Frequencies,
             FrequencyPlotClustered = Clustered,
             FrequencyPlotStacked = StackedBarPlot,
+            Default = Clustered,
         }
 
         [PersistMember("FrequencyPlot")]

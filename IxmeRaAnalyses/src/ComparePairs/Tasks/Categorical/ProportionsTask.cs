@@ -33,6 +33,8 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Categorical
             Score_Z,
             ProportionsPaired = McNemar_Mosteller_exact,
             ProportionsIncorrelated = Score_Z,
+            McNemarMostellerExact = McNemar_Mosteller_exact,
+            ScoreZ = Score_Z,
         }
 
         public class HypothesisTestTask : IxmeRa.Analyses.HypothesisTestTaskBase<IxmeRa.Analyses.ComparePairs.Tasks.Categorical.ProportionsTask.TestIds>

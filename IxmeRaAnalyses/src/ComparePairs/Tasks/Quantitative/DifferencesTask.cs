@@ -108,6 +108,8 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Quantitative
             DifferencePlot3Up,
             A,
             Parametric,
+            Difference = DifferencePlot,
+            Default = DifferencePlot,
         }
 
         public class HistogramPlotTask : IxmeRa.Analyses.Common.HistogramPlotTask<IxmeRa.Analyses.ComparePairs.Tasks.Quantitative.DifferencesTask>

@@ -37,6 +37,10 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Quantitative
             MeanSd = StandardizedDifference,
             Hl = MedianOfDifferences,
             MeanCi = HodgesLehmannPseudoMedianOfDifferences,
+            MeanDifference = DifferenceOfMeans,
+            StandardizedMeanDifference = StandardizedDifference,
+            MedianDifference = MedianOfDifferences,
+            HodgesLehmannLocationShift = HodgesLehmannPseudoMedianOfDifferences,
         }
 
         /// <summary>
@@ -62,6 +66,8 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Quantitative
             Quadratic = Wilcoxon,
             Welsh = Sign,
             MannWhitney = ANOVA,
+            Z = ZTest,
+            StudentT = TTest,
         }
 
         public class HypothesisTestTask : IxmeRa.Analyses.HypothesisTestTaskBase<IxmeRa.Analyses.ComparePairs.Tasks.Quantitative.LocationTask.TestIds>

@@ -79,6 +79,7 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Categorical
             Frequency = Bar,
             RelativeFrequenciesStacked = BarStacked100,
             RelativeFrequenciesPie = Pie,
+            Default = Bar,
         }
 
         public enum SortBys

@@ -238,6 +238,10 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Categorical
             Score,
             Pearson,
             LikelihoodRatio,
+            Binomial = Exact,
+            ScoreZ = Score,
+            ScoreX2 = Pearson,
+            LikelihoodRatioX2 = LikelihoodRatio,
         }
 
         [PersistMember("HypothesisTest")]

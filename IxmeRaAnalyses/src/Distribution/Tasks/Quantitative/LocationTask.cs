@@ -179,6 +179,7 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Quantitative
             Wilcoxon,
             Sign,
             TTest = T,
+            StudentT = T,
             ZTest = Z,
             SignTest = Sign,
         }

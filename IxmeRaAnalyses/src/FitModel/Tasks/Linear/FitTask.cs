@@ -114,7 +114,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     if (fit == null)
                         return null;
                     var type = LinearAnalysis.Of(this).SimpleFitType;
-                    bool logY = type == LinearAnalysis.SimpleFitTypes.Exponent || type == LinearAnalysis.SimpleFitTypes.Power;
+                    bool logY = c.IsSimpleModel && (type == LinearAnalysis.SimpleFitTypes.Exponent || type == LinearAnalysis.SimpleFitTypes.Power);
                     var text = new System.Text.StringBuilder((logY ? "ln(" + c.Y + ")" : c.Y.ToString()) + " = ");
                     for (int j = 0; j < fit.P; j++)
                     {
@@ -137,7 +137,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 get
                 {
                     var linear = LinearAnalysis.Of(this);
-                    return linear?.LinearFit == null ? null : linear.SimpleFitType + " by least squares (normal errors)";
+                    return linear?.LinearFit == null ? null : (linear.Controller.IsSimpleModel ? linear.SimpleFitType.ToString() : "Linear model") + " by least squares (normal errors)";
                 }
             }
 
@@ -250,10 +250,16 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             private bool _showIndividual;
 
             [PersistMember("MeanConfidenceLevel")]
-            private double _meanConfidenceLevel = 0.95;
+            private ConfidenceLevel _meanConfidenceLevel = 0.95;
 
             [PersistMember("IndividualConfidenceLevel")]
-            private double _individualConfidenceLevel = 0.95;
+            private ConfidenceLevel _individualConfidenceLevel = 0.95;
+
+            [PersistMember("MeanComputationMethod")]
+            private IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod _meanComputationMethod;
+
+            [PersistMember("MeanConfidenceBounds")]
+            private Bounds _meanConfidenceBounds = Bounds.Both;
 
             [PersistMember("LabelObservations")]
             private bool _labelObservations;
@@ -283,7 +289,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 {
                     var linear = LinearAnalysis.Of(this);
                     var fit = linear?.LinearFit;
-                    if (fit == null)
+                    if (fit == null || linear.RawX == null)
                         return null;
                     var c = linear.Controller;
                     var plot = new IxmeRa.Statistics.Plots.XYPlot(c.X.ToString(), c.Y.ToString());
@@ -291,7 +297,13 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     if (ShowFit)
                     {
                         var range = new IxmeRa.Stdlib.Maths.Interval(linear.RawX);
-                        plot.Fits.Add(new IxmeRa.Statistics.Plots.XYPlot.Fit("Fit", linear.Curve, range, linear.SimpleFitType == LinearAnalysis.SimpleFitTypes.Line));
+                        var curve = new IxmeRa.Statistics.Plots.XYPlot.Fit("Fit", linear.Curve, range, linear.SimpleFitType == LinearAnalysis.SimpleFitTypes.Line);
+                        bool simultaneous = MeanComputationMethod == IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod.WorkingHotelling;
+                        if (ShowMeanConfidence && MeanConfidenceLevel.IsSpecified)
+                            curve.FitBands.Add(new IxmeRa.Statistics.Plots.XYPlot.Fit.FitBand((simultaneous ? "Simultaneous " : "") + MeanConfidenceLevel + " CI for the mean", x => linear.Band(x, MeanConfidenceLevel.Level, false, simultaneous), false));
+                        if (ShowIndividual && IndividualConfidenceLevel.IsSpecified)
+                            curve.FitBands.Add(new IxmeRa.Statistics.Plots.XYPlot.Fit.FitBand(IndividualConfidenceLevel + " prediction interval", x => linear.Band(x, IndividualConfidenceLevel.Level, true, false), false));
+                        plot.Fits.Add(curve);
                     }
                     plot.UpdateAxes();
                     return plot;
@@ -301,8 +313,37 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             public bool ShowFit { get { return _showFit; } set { SetOption(ref _showFit, value); } }
             public bool ShowMeanConfidence { get { return _showMeanConfidence; } set { SetOption(ref _showMeanConfidence, value); } }
             public bool ShowIndividual { get { return _showIndividual; } set { SetOption(ref _showIndividual, value); } }
-            public double MeanConfidenceLevel { get { return _meanConfidenceLevel; } set { SetOption(ref _meanConfidenceLevel, value); } }
-            public double IndividualConfidenceLevel { get { return _individualConfidenceLevel; } set { SetOption(ref _individualConfidenceLevel, value); } }
+            public ConfidenceLevel MeanConfidenceLevel { get { return _meanConfidenceLevel; } set { SetOption(ref _meanConfidenceLevel, value); } }
+            public ConfidenceLevel IndividualConfidenceLevel { get { return _individualConfidenceLevel; } set { SetOption(ref _individualConfidenceLevel, value); } }
+
+            /// <summary>
+            /// The band for the mean: Student's t (pointwise) or Working-Hotelling (simultaneous).
+            /// </summary>
+            public IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod MeanComputationMethod { get { return _meanComputationMethod; } set { SetOption(ref _meanComputationMethod, value); } }
+
+            public ConfidenceBoundsChoice MeanConfidenceBounds
+            {
+                get { return ConfidenceBoundsChoice.Of(_meanConfidenceBounds); }
+                set { SetOption(ref _meanConfidenceBounds, value.Bounds); }
+            }
+
+            public IList<ConfidenceBoundsChoice> MeanConfidenceBoundsList { get { return ConfidenceBoundsChoice.All; } }
+
+            /// <summary>
+            /// The log and power fits may plot on log axes (scaled) or on the fitted scales
+            /// (transformed).
+            /// </summary>
+            public bool IsSimpleFitScaledXY { get { return IsTransformedFit; } }
+            public bool IsSimpleFitTransformedXY { get { return IsTransformedFit; } }
+
+            private bool IsTransformedFit
+            {
+                get
+                {
+                    var type = LinearAnalysis.Of(this)?.SimpleFitType;
+                    return type == LinearAnalysis.SimpleFitTypes.Logarit || type == LinearAnalysis.SimpleFitTypes.Exponent || type == LinearAnalysis.SimpleFitTypes.Power;
+                }
+            }
             public bool LabelObservations { get { return _labelObservations; } set { SetOption(ref _labelObservations, value); } }
             public MatrixForms MatrixForm { get { return _matrixForm; } set { SetOption(ref _matrixForm, value); } }
             public PlotTypes Type { get { return _type; } set { SetOption(ref _type, value); } }

@@ -71,6 +71,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             }
 
             public string Name { get; private set; }
+            public string RowLabel { get { return Name; } }
             public double SS { get; private set; }
             public int DF { get; private set; }
             public double MS { get { return SS / DF; } }
@@ -82,8 +83,29 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             public IxmeRa.Core.Statistics.Inference.FTest ModelTest { get { return Test; } }
         }
 
+        /// <summary>
+        /// The leverage plot's options (the plot itself is not drawn yet: Plots is null).
+        /// </summary>
         public class LeveragePlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            [PersistMember("ConfidenceLevel")]
+            private IxmeRa.Core.Statistics.Inference.ConfidenceLevel _confidenceLevel = 0.95;
+
+            [PersistMember("ShowModel")]
+            private bool _showModel = true;
+
+            [PersistMember("ShowNullModel")]
+            private bool _showNullModel = true;
+
+            [PersistMember("Type")]
+            private Types _type;
+
+            public IxmeRa.Core.Statistics.Inference.ConfidenceLevel ConfidenceLevel { get { return _confidenceLevel; } set { SetOption(ref _confidenceLevel, value); } }
+            public bool ShowModel { get { return _showModel; } set { SetOption(ref _showModel, value); } }
+            public bool ShowNullModel { get { return _showNullModel; } set { SetOption(ref _showNullModel, value); } }
+            public Types Type { get { return _type; } set { SetOption(ref _type, value); } }
+            public object Plots { get { return null; } }
+
             public enum Types
             {
                 Predicted_Y_Actual_Y,

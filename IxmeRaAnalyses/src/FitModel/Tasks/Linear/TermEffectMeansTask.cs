@@ -1,17 +1,285 @@
+using System.Collections.Generic;
+using System.Linq;
+using IxmeRa.Core;
+using IxmeRa.Core.Statistics.Inference;
+using IxmeRa.Statistics.FitModel;
+using IxmeRa.Statistics.IndependentSamples;
+using IxmeRa.Stdlib.Persistence;
+
 namespace IxmeRa.Analyses.FitModel.Tasks.Linear
 {
+    /// <summary>
+    /// The effect means of the model's categorical terms: each level's (cell's) least-squares
+    /// mean, L'b with L the design row at that level, every other factor's effect codes averaged
+    /// over its levels (0 with sum-to-zero codes) and every covariate at its mean, SE =
+    /// √(MSE L'(X'X)⁻¹L) (Searle, Speed and Milliken, "Population marginal means in the linear
+    /// model", The American Statistician 34, 1980). The effect plots and the multiple comparisons
+    /// of the means are not computed yet.
+    /// </summary>
     public class TermEffectMeansTask : IxmeRa.Analyses.Analysis.Task
     {
-        public class HypothesisTestTask : IxmeRa.Analyses.HypothesisTestTaskBase
+        [PersistMember("IndividualTerms")]
+        private IndividualTermsList _individualTerms;
+
+        [PersistMember("HypothesisTest")]
+        private HypothesisTestTask _hypothesisTest;
+
+        [PersistMember("ParameterEstimate")]
+        private ParameterEstimateTask _parameterEstimate;
+
+        [PersistMember("MeanMeanScatterPlot")]
+        private MeanMeanScatterPlotTask _meanMeanScatterPlot;
+
+        [PersistMember("ShowMainEffects")]
+        private bool _showMainEffects = true;
+
+        [PersistMember("ShowInteractionEffects")]
+        private bool _showInteractionEffects;
+
+        [PersistMember("ShowEffectMeans")]
+        private bool _showEffectMeans = true;
+
+        [PersistMember("ShowEffectMeansPlot")]
+        private bool _showEffectMeansPlot;
+
+        private IndividualTermDetails _activeTerm;
+
+        public TermEffectMeansTask()
         {
+            IndividualTerms = new IndividualTermsList();
+            HypothesisTest = new HypothesisTestTask();
+            ParameterEstimate = new ParameterEstimateTask();
         }
 
-        public class IndividualTermDetails
+        public IndividualTermsList IndividualTerms { get { return _individualTerms; } set { SetOption(ref _individualTerms, value); } }
+        public HypothesisTestTask HypothesisTest { get { return _hypothesisTest; } set { SetOption(ref _hypothesisTest, value); } }
+        public ParameterEstimateTask ParameterEstimate { get { return _parameterEstimate; } set { SetOption(ref _parameterEstimate, value); } }
+        public MeanMeanScatterPlotTask MeanMeanScatterPlot { get { return _meanMeanScatterPlot; } set { SetOption(ref _meanMeanScatterPlot, value); } }
+        public bool ShowMainEffects { get { return _showMainEffects; } set { SetOption(ref _showMainEffects, value); } }
+        public bool ShowInteractionEffects { get { return _showInteractionEffects; } set { SetOption(ref _showInteractionEffects, value); } }
+        public bool ShowEffectMeans { get { return _showEffectMeans; } set { SetOption(ref _showEffectMeans, value); } }
+        public bool ShowEffectMeansPlot { get { return _showEffectMeansPlot; } set { SetOption(ref _showEffectMeansPlot, value); } }
+
+        /// <summary>
+        /// The term selected in the pane's terms grid (its comparison options are shown).
+        /// </summary>
+        public IndividualTermDetails ActiveTerm
         {
+            get { return _activeTerm; }
+            set { _activeTerm = value; OnPropertyChanged("ActiveTerm"); }
+        }
+
+        public List<object> MainEffectPlots { get { return null; } }
+        public object Interaction2WayMatrix { get { return null; } }
+        public object Interaction3WayPlot { get { return null; } }
+
+        /// <summary>
+        /// The shown categorical terms with their LS means; null when effect means are hidden.
+        /// </summary>
+        public List<TermMeans> TermDetails
+        {
+            get
+            {
+                var linear = LinearAnalysis.Of(this);
+                var model = linear?.Model;
+                if (model == null || !ShowEffectMeans)
+                    return null;
+                return IndividualTerms.Terms.Where(d => d.Show && d.Term.IsCategorical).Select(d => new TermMeans(linear, d, this)).ToList();
+            }
+        }
+
+        /// <summary>
+        /// A term's section: its name and its levels' LS means.
+        /// </summary>
+        public class TermMeans
+        {
+            internal TermMeans(LinearAnalysis linear, IndividualTermDetails details, TermEffectMeansTask task)
+            {
+                Details = details;
+                Term = new TermName(details.Term);
+                var means = linear.LSMeans(details.Term);
+                LSMeans = means.Select(m => new LSMean(m.Item1, m.Item2, m.Item3)).ToList();
+                if (details.ShowMultipleComparisons && means.Count > 1)
+                    Comparisons = Compare(linear.LinearFit, means, details, task);
+            }
+
+            public IndividualTermDetails Details { get; private set; }
+            public TermName Term { get; private set; }
+            public List<LSMean> LSMeans { get; private set; }
+            public object Plot { get { return null; } }
+
+            /// <summary>
+            /// The LS means' comparisons: all pairs by Tukey-Kramer (the studentized range with
+            /// each difference's own SE, √(MSE (Lᵢ − Lⱼ)'(X'X)⁻¹(Lᵢ − Lⱼ)), on the error DF:
+            /// Kramer 1956, Hayter 1984) or individually by Student's t (the LSD methods and the
+            /// Individual type); the other methods and types are not computed yet (null).
+            /// </summary>
+            public MultipleComparisons Comparisons { get; private set; }
+
+            private static MultipleComparisons Compare(LinearFit fit, List<System.Tuple<string, double, double, double[]>> means, IndividualTermDetails details, TermEffectMeansTask task)
+            {
+                var names = means.Select(m => m.Item1).ToList();
+                var values = means.Select(m => m.Item2).ToArray();
+                System.Func<int, int, double> se = (i, j) =>
+                {
+                    double v = 0;
+                    for (int a = 0; a < fit.P; a++)
+                        for (int b = 0; b < fit.P; b++)
+                            v += (means[i].Item4[a] - means[j].Item4[a]) * fit.XtXInverse[a, b] * (means[i].Item4[b] - means[j].Item4[b]);
+                    return System.Math.Sqrt(fit.MSe * v);
+                };
+                ConfidenceLevel level = task.ParameterEstimate != null && task.ParameterEstimate.ConfidenceLevel.IsSpecified ? task.ParameterEstimate.ConfidenceLevel : (ConfidenceLevel)0.95;
+                MultipleComparisons result;
+                if (details.Type == IndividualTermDetails.Types.INDIVIDUAL || details.Method == Methods.TUKEY_KRAMERLSD)
+                    result = new StudentTIndividualComparisons(names, values, se, fit.DFE, level);
+                else if (details.Type == IndividualTermDetails.Types.ALL_PAIRS && details.Method == Methods.TUKEY_KRAMERHSD)
+                    result = new TukeyKramerMCA(names, values, se, fit.DFE, level);
+                else
+                    return null;
+                // Each row carries its significance at the task's level (the report's selector).
+                for (int k = 0; k < result.Contrasts.Count; k++)
+                    result.Contrasts[k] = new Contrast(result.Contrasts[k], task.HypothesisTest);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// A comparison with its significance at the task's level.
+        /// </summary>
+        public class Contrast : MultipleComparisons.Contrast
+        {
+            internal Contrast(MultipleComparisons.Contrast contrast, HypothesisTestTask test) : base(contrast.Name, contrast.Parameter, contrast.Test)
+            {
+                if (test != null)
+                    HypothesisTest = new Significance(contrast.Test.p.IsSignificant(test.SignificanceLevel), test);
+            }
+
+            public Significance HypothesisTest { get; private set; }
+        }
+
+        public class Significance
+        {
+            internal Significance(bool significant, HypothesisTestTask test)
+            {
+                IsSignificantContrast = significant;
+                SignificanceLevel = test.SignificanceLevel;
+                Hypotheses = test.Hypotheses;
+            }
+
+            public bool IsSignificantContrast { get; private set; }
+            public Probability SignificanceLevel { get; private set; }
+            public Hypotheses Hypotheses { get; private set; }
+        }
+
+        /// <summary>
+        /// The report's "{Term.Quantity.Name}": the term's name.
+        /// </summary>
+        public class TermName
+        {
+            internal TermName(Term term)
+            {
+                Quantity = new Quantity { Name = term.ToString() };
+            }
+
+            public Quantity Quantity { get; private set; }
+        }
+
+        public class LSMean
+        {
+            internal LSMean(string name, double mean, double se)
+            {
+                Name = name;
+                Mean = mean;
+                MeanSE = se;
+            }
+
+            public string Name { get; private set; }
+            public double Mean { get; private set; }
+            public double MeanSE { get; private set; }
+        }
+
+        public class HypothesisTestTask : IxmeRa.Analyses.HypothesisTestTaskBase
+        {
+            static readonly Hypotheses[] Equal =
+            {
+                new Hypotheses(H1.TwoTailedNotEqual, "μᵢ − μⱼ = 0", "μᵢ − μⱼ ≠ 0", "The means of the pair are equal", "The means of the pair differ")
+            };
+
+            public override IList<Hypotheses> HypothesesList
+            {
+                get { return Equal; }
+            }
+        }
+
+        /// <summary>
+        /// A term's row in the pane's terms grid: shown or not, and its comparisons' options.
+        /// </summary>
+        [Persist(Name = "IndividualFitTermDetails")]
+        public class IndividualTermDetails : IxmeRa.Analyses.Analysis.SubTask
+        {
+            [PersistMember("Term")]
+            private Term _term;
+
+            [PersistMember("Show")]
+            private bool _show = true;
+
+            [PersistMember("ShowMultipleComparisons")]
+            private bool _showMultipleComparisons;
+
+            [PersistMember("Type")]
+            private Types _type = Types.ALL_PAIRS;
+
+            [PersistMember("ControlGroup")]
+            private string _controlGroup;
+
+            [PersistMember("Best")]
+            private BestFn _best;
+
+            [PersistMember("Ordered")]
+            private bool _ordered;
+
+            [PersistMember("Method")]
+            private Methods _method = Methods.TUKEY_KRAMERHSD;
+
+            public IndividualTermDetails()
+            {
+            }
+
+            internal IndividualTermDetails(Term term)
+            {
+                _term = term;
+                _show = !term.IsInteraction;
+            }
+
+            public Term Term { get { return _term; } }
+            public string Name { get { return _term == null ? "" : _term.ToString(); } }
+            public bool IsMainEffect { get { return _term != null && !_term.IsInteraction; } }
+            public bool Show { get { return _show; } set { SetOption(ref _show, value); } }
+            public bool ShowMultipleComparisons { get { return _showMultipleComparisons; } set { SetOption(ref _showMultipleComparisons, value); } }
+            public Types Type { get { return _type; } set { SetOption(ref _type, value); } }
+            public string ControlGroup { get { return _controlGroup; } set { SetOption(ref _controlGroup, value); } }
+            public BestFn Best { get { return _best; } set { SetOption(ref _best, value); } }
+            public bool Ordered { get { return _ordered; } set { SetOption(ref _ordered, value); } }
+            public Methods Method { get { return _method; } set { SetOption(ref _method, value); } }
+
+            /// <summary>
+            /// The term's levels (the control group's choices).
+            /// </summary>
+            public List<string> Dimension
+            {
+                get
+                {
+                    var linear = LinearAnalysis.Of(this);
+                    return linear?.Model == null || _term == null || !_term.IsCategorical ? new List<string>() : linear.LSMeans(_term).Select(m => m.Item1).ToList();
+                }
+            }
+
             public enum BestFn
             {
                 LARGEST,
                 SMALLEST,
+                Largest = LARGEST,
+                Smallest = SMALLEST,
             }
 
             public enum Types
@@ -31,12 +299,42 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             }
         }
 
-        public class IndividualTermsList
+        /// <summary>
+        /// The rows of the pane's terms grid: one per term of the model, kept in step with the
+        /// model's terms (a term's options stay while it is in the model).
+        /// </summary>
+        public class IndividualTermsList : IxmeRa.Analyses.Analysis.SubTask
         {
+            [PersistMember("Terms")]
+            private List<IndividualTermDetails> _terms = new List<IndividualTermDetails>();
+
+            public List<IndividualTermDetails> Terms
+            {
+                get
+                {
+                    var c = LinearAnalysis.Of(this)?.Controller;
+                    if (c == null)
+                        return _terms;
+                    var modelTerms = c.ModelTerms;
+                    var rows = modelTerms.Select(t => _terms.FirstOrDefault(d => t.Equals(d.Term)) ?? Adopt(new IndividualTermDetails(t))).ToList();
+                    if (!rows.SequenceEqual(_terms))
+                        _terms = rows;
+                    return _terms;
+                }
+            }
         }
 
         public class MeanMeanScatterPlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            [PersistMember("ShowIdentity")]
+            private bool _showIdentity = true;
+
+            [PersistMember("Type")]
+            private Types _type;
+
+            public bool ShowIdentity { get { return _showIdentity; } set { SetOption(ref _showIdentity, value); } }
+            public Types Type { get { return _type; } set { SetOption(ref _type, value); } }
+
             public enum Types
             {
                 MeanDiffScatterPlot,

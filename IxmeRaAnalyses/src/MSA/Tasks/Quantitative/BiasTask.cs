@@ -1,3 +1,5 @@
+using System;
+
 namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 {
     public class BiasTask : IxmeRa.Analyses.Analysis.Task
@@ -23,12 +25,40 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             private bool _bonferroniCorrection;
             public bool BonferroniCorrection { get { return _bonferroniCorrection; } set { SetOption(ref _bonferroniCorrection, value); } }
 
+            /// <summary>
+            /// The level of each level's interval: Bonferroni-adjusted for the number of levels of By
+            /// when asked for.
+            /// </summary>
+            public IxmeRa.Core.Statistics.Inference.ConfidenceLevel ConfidenceLevelIndividual
+            {
+                get { return BonferroniCorrection ? ConfidenceLevel.BonferroniAdjustment(Math.Max(1, LevelCount(Analysis))) : ConfidenceLevel; }
+            }
+
             public enum ComputationMethods
             {
                 TBased,
                 HsiehLiu,
             }
         }
+
+        /// <summary>
+        /// The number of levels of By (1 without By).
+        /// </summary>
+        internal static int LevelCount(IxmeRa.Analyses.Analysis analysis)
+        {
+            var controller = ((MeasurementSystemAnalysisController.Analysis)analysis)?.Controller;
+            return controller == null || controller.By == null ? 1 : new IxmeRa.Core.Sample(controller.By).Groups.Count;
+        }
+
+        /// <summary>
+        /// The hypotheses of a bias or nonlinearity test: equality (t test of d = 0) and equivalence
+        /// (TOST within ± the allowable difference), in that order (HypothesesIndex 0 and 1).
+        /// </summary>
+        internal static readonly IxmeRa.Analyses.Hypotheses[] DifferenceHypotheses =
+        {
+            new IxmeRa.Analyses.Hypotheses(IxmeRa.Core.Statistics.Inference.H1.TwoTailedNotEqual, "d = 0", "d ≠ 0", "no difference", "a difference"),
+            new IxmeRa.Analyses.Hypotheses(IxmeRa.Core.Statistics.Inference.H1.TwoTailedNotEqual, "|d| ≥ δ", "|d| < δ", "the difference is not within the allowable", "the difference is within the allowable"),
+        };
 
         public enum TestIds
         {

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using IxmeRa.Stdlib.Persistence;
 
 namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
@@ -66,6 +68,106 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             [IxmeRa.Stdlib.Persistence.PersistMember("ExcludeOutliers")]
             private bool _excludeOutliers;
             public bool ExcludeOutliers { get { return _excludeOutliers; } set { SetOption(ref _excludeOutliers, value); } }
+
+            public override System.Collections.Generic.IList<IxmeRa.Analyses.Hypotheses> HypothesesList
+            {
+                get { return new[] { new IxmeRa.Analyses.Hypotheses(IxmeRa.Core.Statistics.Inference.H1.TwoTailedNotEqual, "no outliers", "1 to r outliers") }; }
+            }
+
+            /// <summary>
+            /// The generalized extreme Studentized deviate test (Rosner 1983) for up to r =
+            /// NumberOfOutliersToDetect outliers in each group of results (Combination: each level of
+            /// By, or each level's cells of Factor A, of B within A, or of all the factors), the
+            /// normal-theory test CLSI EP05 names: at step i (i = 1..r) R_i = max|x − x̄|/s over the
+            /// results left, λ_i = (n − i)·t(p, n − i − 1)/√((n − i − 1 + t²)(n − i + 1)),
+            /// p = 1 − α/(2(n − i + 1)); the outliers are the results removed at steps 1..k, k the
+            /// largest i with R_i &gt; λ_i. One row per step; groups of fewer than 3 results are left out.
+            /// </summary>
+            public System.Collections.Generic.List<Outlier> Outliers
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+                        int depth = Combination == Combinations.Level ? 0 : Combination == Combinations.LevelFactorA ? 1 : Combination == Combinations.LevelFactorBinA ? 2 : 3;
+                        var rows = new System.Collections.Generic.List<Outlier>();
+                        foreach (MeasurementData level in MeasurementData.Levels(c, true))
+                        {
+                            var groups = new System.Collections.Generic.SortedDictionary<string, System.Collections.Generic.List<int>>();
+                            for (int i = 0; i < level.Y.Count; i++)
+                            {
+                                string[] keys = level.Keys[i];
+                                string id = string.Join(", ", new[] { c.By == null ? null : level.Level }.Concat(keys.Take(Math.Min(depth, keys.Length))).Where(k => k != null).ToArray());
+                                if (!groups.ContainsKey(id))
+                                    groups[id] = new System.Collections.Generic.List<int>();
+                                groups[id].Add(i);
+                            }
+                            foreach (var group in groups)
+                                rows.AddRange(ESD(group.Key, group.Value.Select(i => level.Y[i]).ToList(), group.Value.Select(i => level.Ids[i]).ToList(), NumberOfOutliersToDetect, SignificanceLevel));
+                        }
+                        return rows;
+                    });
+                }
+            }
+
+            internal System.Collections.Generic.HashSet<int> OutlierIds
+            {
+                get { return new System.Collections.Generic.HashSet<int>(Outliers.Where(o => o.IsOutlier).Select(o => o.ResultId)); }
+            }
+
+            internal static System.Collections.Generic.List<Outlier> ESD(string id, System.Collections.Generic.List<double> x, System.Collections.Generic.List<int> ids, int r, double alpha)
+            {
+                var steps = new System.Collections.Generic.List<Outlier>();
+                x = new System.Collections.Generic.List<double>(x);
+                ids = new System.Collections.Generic.List<int>(ids);
+                int n = x.Count;
+                for (int i = 1; i <= r && n - i - 1 >= 1; i++)
+                {
+                    double mean = x.Average(), sd = Math.Sqrt(x.Sum(v => (v - mean) * (v - mean)) / (x.Count - 1));
+                    int at = 0;
+                    for (int j = 1; j < x.Count; j++)
+                        if (Math.Abs(x[j] - mean) > Math.Abs(x[at] - mean))
+                            at = j;
+                    double p = 1 - alpha / (2.0 * (n - i + 1));
+                    double t = new IxmeRa.Core.Distributions.TDistribution(n - i - 1).InverseCDF(p);
+                    steps.Add(new Outlier
+                    {
+                        Id = id,
+                        NumberOfOutliers = i,
+                        X = x[at],
+                        ResultId = ids[at],
+                        Moments = new Outlier.SampleMoments { N = x.Count, Mean = mean, SD = sd },
+                        R = sd > 0 ? Math.Abs(x[at] - mean) / sd : double.NaN,
+                        CriticalValue = (n - i) * t / Math.Sqrt((n - i - 1 + t * t) * (n - i + 1)),
+                    });
+                    x.RemoveAt(at);
+                    ids.RemoveAt(at);
+                }
+                int k = steps.FindLastIndex(s => s.R > s.CriticalValue);
+                for (int i = 0; i <= k; i++)
+                    steps[i].IsOutlier = true;
+                return steps;
+            }
+
+            public class Outlier
+            {
+                public string Id { get; internal set; }
+                public int NumberOfOutliers { get; internal set; }
+                public double X { get; internal set; }
+                internal int ResultId;
+                public SampleMoments Moments { get; internal set; }
+                public double R { get; internal set; }
+                public double CriticalValue { get; internal set; }
+                public bool IsOutlier { get; internal set; }
+
+                public class SampleMoments
+                {
+                    public int N { get; internal set; }
+                    public double Mean { get; internal set; }
+                    public double SD { get; internal set; }
+                }
+            }
 
             public enum Combinations
             {

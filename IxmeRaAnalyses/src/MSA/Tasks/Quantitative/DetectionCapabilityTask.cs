@@ -1,7 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IxmeRa.Stdlib;
+
 namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 {
     public class DetectionCapabilityTask : IxmeRa.Analyses.Analysis.Task
     {
+        public DetectionCapabilityTask()
+        {
+            Adopt(_loB);
+            Adopt(_loD);
+        }
+
             [IxmeRa.Stdlib.Persistence.PersistMember("LoB")]
             private LoBTask _loB = new LoBTask();
             public LoBTask LoB { get { return _loB; } set { SetOption(ref _loB, value); } }
@@ -18,10 +29,47 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
         {
         }
 
+        /// <summary>
+        /// The pane's items: Normal quantile (0), Quantile (1), Known value (2); its conditions name
+        /// 0 HarmonicMean (the normal quantile's method) and 2 Simple (the known value's field).
+        /// </summary>
         public enum LoBEstimators
         {
-            HarmonicMean,
-            Simple,
+            NormalQuantile,
+            Quantile,
+            KnownValue,
+            HarmonicMean = NormalQuantile,
+            Simple = KnownValue,
+        }
+
+        /// <summary>
+        /// The blank material's results (levels of By assigned 0) and the non-blank ones (the other
+        /// levels with an assigned value).
+        /// </summary>
+        internal static void Materials(IxmeRa.Analyses.Analysis analysis, out List<double> blank, out List<List<double>> nonBlank)
+        {
+            blank = new List<double>();
+            nonBlank = new List<List<double>>();
+            foreach (MeasurementData level in MeasurementData.Levels(((MeasurementSystemAnalysisController.Analysis)analysis).Controller))
+            {
+                if (level.AssignedValue == 0)
+                    blank.AddRange(level.Y);
+                else if (!double.IsNaN(level.AssignedValue) && level.Y.Count > 0)
+                    nonBlank.Add(level.Y);
+            }
+        }
+
+        internal void Validate()
+        {
+            var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+            if (LoB.Estimator != LoBEstimators.KnownValue && LoB.N < 2)
+                throw new PropertyException(c, c.By == null ? "By" : "By2", new Exception("The limit of blank needs at least 2 results of blank material: a level of By with the assigned value 0 (By2, or By holding the known values)."));
+            if (LoB.Estimator == LoBEstimators.KnownValue && double.IsNaN(LoB.KnownLoB))
+                throw new PropertyException(c, "Y", new Exception("Enter the known limit of blank."));
+            if (LoB.Estimator == LoBEstimators.NormalQuantile && LoB.SDEstimator != LoBTask.SDEstimators.Level || LoD.SDEstimator != LoDTask.SDEstimators.Level)
+                throw new PropertyException(c, "Y", new Exception("Detection limits from the precision profile are not available: use the SD of the blank and of the non-blank material."));
+            if (LoD.N - LoD.Materials < 1)
+                throw new PropertyException(c, c.By == null ? "By" : "By2", new Exception("The limit of detection needs replicate results of low-level (non-blank) material: levels of By with a non-zero assigned value."));
         }
 
         public class LoBTask : IxmeRa.Analyses.Analysis.SubTask
@@ -42,13 +90,78 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             private double _knownLoB = double.NaN;
             public double KnownLoB { get { return _knownLoB; } set { SetOption(ref _knownLoB, value); } }
 
+            private List<double> Blank
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        List<double> blank;
+                        List<List<double>> nonBlank;
+                        Materials(Analysis, out blank, out nonBlank);
+                        blank.Sort();
+                        return blank;
+                    });
+                }
+            }
+
+            public int N { get { return Blank.Count; } }
+            public double Mean { get { return Blank.Count == 0 ? double.NaN : Blank.Average(); } }
+            public double SD { get { return SampleSD(Blank); } }
+
+            /// <summary>
+            /// The limit of blank (critical value L_C), CLSI EP17-A2: Normal quantile, the blank
+            /// results' mean + z(1 − α)·SD (e.g. 1.645 SD for α = 5%); Quantile (non-parametric), the
+            /// blank results' value at rank 0.5 + N(1 − α), interpolated between the ranks around it;
+            /// Known value, KnownLoB. From the precision profile: not computed (NaN).
+            /// </summary>
+            public IxmeRa.Core.Statistics.Inference.Estimator LoB
+            {
+                get
+                {
+                    double lob = double.NaN;
+                    if (Estimator == LoBEstimators.KnownValue)
+                        lob = KnownLoB;
+                    else if (Estimator == LoBEstimators.Quantile && N > 0)
+                    {
+                        double rank = 0.5 + N * (1 - Alpha.Value);
+                        int below = Math.Max(1, Math.Min(N, (int)Math.Floor(rank))), above = Math.Max(1, Math.Min(N, (int)Math.Ceiling(rank)));
+                        lob = Blank[below - 1] + (rank - Math.Floor(rank)) * (Blank[above - 1] - Blank[below - 1]);
+                    }
+                    else if (Estimator == LoBEstimators.NormalQuantile && SDEstimator == SDEstimators.Level)
+                        lob = Mean + IxmeRa.Core.Distributions.NormalDistribution.Standard.InverseCDF(1 - Alpha.Value) * SD;
+                    return new IxmeRa.Core.Statistics.Inference.Estimator(lob, null);
+                }
+            }
+
+            /// <summary>
+            /// The pane's items: Blank material (0), Precision profile function at the blank
+            /// material value (2), Extrapolate the precision profile function to 0 (1).
+            /// </summary>
             public enum SDEstimators
             {
+                Level,
+                ExtrapolateVarianceFunction,
+                VarianceFunction,
             }
         }
 
+        /// <summary>
+        /// L_D = L_C + z(1 − β)σ, the pane's only estimator.
+        /// </summary>
         public enum LoDEstimators
         {
+            NormalQuantile,
+        }
+
+        internal static double SampleSD(IList<double> values)
+        {
+            if (values.Count < 2)
+                return double.NaN;
+            double mean = values.Average(), ss = 0;
+            foreach (double v in values)
+                ss += (v - mean) * (v - mean);
+            return Math.Sqrt(ss / (values.Count - 1));
         }
 
         public class LoDTask : IxmeRa.Analyses.Analysis.SubTask
@@ -65,8 +178,69 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             private IxmeRa.Core.Statistics.Inference.Probability _beta = 0.05;
             public IxmeRa.Core.Statistics.Inference.Probability Beta { get { return _beta; } set { SetOption(ref _beta, value); } }
 
+            private List<List<double>> NonBlank
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        List<double> blank;
+                        List<List<double>> nonBlank;
+                        Materials(Analysis, out blank, out nonBlank);
+                        return nonBlank;
+                    });
+                }
+            }
+
+            /// <summary>
+            /// The number of non-blank results (L) and materials (J).
+            /// </summary>
+            public int N { get { return NonBlank.Sum(m => m.Count); } }
+            public int Materials { get { return NonBlank.Count; } }
+
+            /// <summary>
+            /// The pooled SD of the non-blank materials, √(Σ(n_j − 1)s_j² / Σ(n_j − 1)).
+            /// </summary>
+            public double SD
+            {
+                get
+                {
+                    double ss = 0, df = 0;
+                    foreach (List<double> m in NonBlank)
+                        if (m.Count > 1)
+                        {
+                            ss += Math.Pow(SampleSD(m), 2) * (m.Count - 1);
+                            df += m.Count - 1;
+                        }
+                    return df > 0 ? Math.Sqrt(ss / df) : double.NaN;
+                }
+            }
+
+            /// <summary>
+            /// The limit of detection, CLSI EP17-A2 (parametric): LoB + c_p·SD_L with
+            /// c_p = z(1 − β) / (1 − 1/(4(L − J))), SD_L the pooled SD of the non-blank materials.
+            /// From the precision profile: not computed (NaN).
+            /// </summary>
+            public double LoD
+            {
+                get
+                {
+                    if (SDEstimator != SDEstimators.Level || N - Materials < 1)
+                        return double.NaN;
+                    var task = (DetectionCapabilityTask)Parent;
+                    double cp = IxmeRa.Core.Distributions.NormalDistribution.Standard.InverseCDF(1 - Beta.Value) / (1 - 1.0 / (4 * (N - Materials)));
+                    return task.LoB.LoB.Estimate + cp * SD;
+                }
+            }
+
+            /// <summary>
+            /// The pane's items: Pooled SD of non-blank material (0), searching the variance
+            /// function (1).
+            /// </summary>
             public enum SDEstimators
             {
+                Level,
+                VarianceFunction,
             }
         }
     }

@@ -1,7 +1,16 @@
+using System;
+using System.Collections.Generic;
+
 namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 {
     public class ProfileTask : IxmeRa.Analyses.Analysis.Task
     {
+        public ProfileTask()
+        {
+            Adopt(_fit);
+            Adopt(_precisionProfilePlot);
+        }
+
             [IxmeRa.Stdlib.Persistence.PersistMember("Fit")]
             private FitTask _fit = new FitTask();
             public FitTask Fit { get { return _fit; } set { SetOption(ref _fit, value); } }
@@ -64,11 +73,169 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             private bool _constrainParameters;
             public bool ConstrainParameters { get { return _constrainParameters; } set { SetOption(ref _constrainParameters, value); } }
 
+            public string ModelName { get { return VarianceFunction.Name(Type); } }
+            public string ModelFormula { get { return VarianceFunction.Formula(Type); } }
+
+            /// <summary>
+            /// The profile predicted from: the outermost component's function (the last fitted).
+            /// </summary>
+            public string VarianceFnName { get { return Fitted.Names[Fitted.Names.Count - 1]; } }
+
+            /// <summary>
+            /// Why the variance functions could not be fitted (null when they were).
+            /// </summary>
+            public string VarianceFnError { get { return Fitted.Error; } }
+
+            public VarianceFunctions VarianceFn { get { return Fitted.Error == null ? Fitted : null; } }
+
+            public List<Parameter> ParameterEstimates
+            {
+                get
+                {
+                    VarianceFunctions f = Fitted;
+                    var parameters = new List<Parameter>();
+                    if (f.Error != null)
+                        return parameters;
+                    string[] names = VarianceFunction.ParameterNames(Type);
+                    for (int j = 0; j < names.Length; j++)
+                        parameters.Add(new Parameter
+                        {
+                            Name = names[j],
+                            Estimate1 = f.VarianceFn1 == null ? double.NaN : f.VarianceFn1.Parameters[j],
+                            Estimate2 = f.VarianceFn2 == null ? double.NaN : f.VarianceFn2.Parameters[j],
+                            Estimate3 = f.VarianceFn3 == null ? double.NaN : f.VarianceFn3.Parameters[j],
+                        });
+                    return parameters;
+                }
+            }
+
+            /// <summary>
+            /// The value (U) at which the profile's CV is InversePredictAt (a fraction, or a
+            /// percentage when above 1): within the levels' range, or beyond it (a tenth of the
+            /// lowest to ten times the highest) with Extrapolate; NaN when not reached.
+            /// </summary>
+            public double LoQ
+            {
+                get
+                {
+                    VarianceFunction fn = Fitted.Error == null ? Fitted.Last : null;
+                    if (fn == null || double.IsNaN(InversePredictAt))
+                        return double.NaN;
+                    double target = InversePredictAt > 1 ? InversePredictAt / 100 : InversePredictAt;
+                    double lo = Extrapolate ? fn.Umin / 10 : fn.Umin, hi = Extrapolate ? fn.Umax * 10 : fn.Umax;
+                    Func<double, double> f = u => Math.Sqrt(fn.Variance(u)) / u - target;
+                    // The lowest U on a log grid where the CV crosses the target, then bisection.
+                    const int steps = 200;
+                    double previous = lo;
+                    for (int i = 1; i <= steps; i++)
+                    {
+                        double u = lo > 0 ? lo * Math.Pow(hi / lo, (double)i / steps) : lo + (hi - lo) * i / steps;
+                        if (Math.Sign(f(previous)) != Math.Sign(f(u)))
+                        {
+                            double a = previous, b = u;
+                            for (int k = 0; k < 100; k++)
+                            {
+                                double m = (a + b) / 2;
+                                if (Math.Sign(f(m)) == Math.Sign(f(a)))
+                                    a = m;
+                                else
+                                    b = m;
+                            }
+                            return (a + b) / 2;
+                        }
+                        previous = u;
+                    }
+                    return double.NaN;
+                }
+            }
+
+            public List<Prediction> Predicted { get { return new List<Prediction>(); } }
+            public bool PredictC5C95 { get { return false; } }
+            public Prediction C5 { get { return null; } }
+            public Prediction C50 { get { return null; } }
+            public Prediction C95 { get { return null; } }
+
+            /// <summary>
+            /// The variance functions of the repeatability, the intermediate precision (2 or more
+            /// factors) and the within-laboratory precision fitted to the levels' variance components
+            /// (their estimates with their DF; Satterthwaite's for sums) by maximum likelihood:
+            /// df·s²/σ²(U) ~ χ²(df) at each level, U its mean, −log L = Σ df/2·(ln σ²(U) + s²/σ²(U))
+            /// (constant terms left out), minimised by Nelder-Mead (the precision profile of Sadler's
+            /// variance function program).
+            /// </summary>
+            private VarianceFunctions Fitted
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+                        string[] names = Array.ConvertAll(c.Factors, x => x == null ? "" : x.ToString());
+                        var levels = new List<PrecisionTask.VarianceComponents>();
+                        foreach (MeasurementData level in MeasurementData.Levels(c))
+                            if (level.Y.Count > 1)
+                                levels.Add(new PrecisionTask.VarianceComponents(level.Level, level.Y, level.Keys, names,
+                                    PrecisionTask.ParameterEstimateTask.ComputationMethods.Satterthwaite, 0.95, IxmeRa.Core.Statistics.Inference.Bounds.Both));
+                        var f = new VarianceFunctions();
+                        int k = VarianceFunction.ParameterNames(Type).Length;
+                        if (levels.Count <= k)
+                        {
+                            f.Error = string.Format("The {0} variance function needs more than {1} levels with replicates.", ModelName, k);
+                            return f;
+                        }
+                        var plot = ((ProfileTask)Parent).PrecisionProfilePlot;
+                        Func<Func<PrecisionTask.VarianceComponents, PrecisionTask.Component>, VarianceFunction> fit = component =>
+                            new VarianceFunction(Type, levels.ConvertAll(l => l.Mean), levels.ConvertAll(l => component(l) == null ? double.NaN : component(l).Variance.Estimate),
+                                levels.ConvertAll(l => component(l) == null ? double.NaN : component(l).DF));
+                        f.VarianceFn1 = plot == null || plot.ShowWithin ? fit(l => l.Error) : null;
+                        f.VarianceFn2 = c.Factors.Length > 1 && (plot == null || plot.ShowWithinFactorA) ? fit(l => l.Intermediate) : null;
+                        f.VarianceFn3 = plot == null || plot.ShowTotal ? fit(l => l.Total) : null;
+                        f.Names.Add("Repeatability");
+                        if (f.VarianceFn2 != null)
+                            f.Names.Add("Intermediate");
+                        f.Names.Add("Within-laboratory");
+                        f.Last = f.VarianceFn3 ?? f.VarianceFn2 ?? f.VarianceFn1;
+                        if (f.Last == null)
+                            f.Error = "Choose the precision components to profile.";
+                        return f;
+                    });
+                }
+            }
+
+            public class VarianceFunctions
+            {
+                public string Error;
+                internal VarianceFunction Last;
+                internal readonly List<string> Names = new List<string>();
+                public VarianceFunction VarianceFn1 { get; internal set; }
+                public VarianceFunction VarianceFn2 { get; internal set; }
+                public VarianceFunction VarianceFn3 { get; internal set; }
+            }
+
+            public class Parameter
+            {
+                public string Name { get; internal set; }
+                public double Estimate1 { get; internal set; }
+                public double Estimate2 { get; internal set; }
+                public double Estimate3 { get; internal set; }
+            }
+
+            public class Prediction
+            {
+                public string Id { get; internal set; }
+                public double U { get; internal set; }
+                public double Variance { get; internal set; }
+                public double SD { get; internal set; }
+                public double CV { get; internal set; }
+            }
+
             public enum Types
             {
                 Exponential,
                 Power,
                 Polynomial,
+                // The report's name of the quadratic (polynomial) variance function.
+                QuadraticModel = Polynomial,
                 Constant,
                 Constant_CV,
                 Mixed_2Term,
@@ -90,7 +257,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             public bool ScaleXAxisLogarithmic { get { return _scaleXAxisLogarithmic; } set { SetOption(ref _scaleXAxisLogarithmic, value); } }
 
             [IxmeRa.Stdlib.Persistence.PersistMember("ShowTotal")]
-            private bool _showTotal;
+            private bool _showTotal = true;
             public bool ShowTotal { get { return _showTotal; } set { SetOption(ref _showTotal, value); } }
 
             [IxmeRa.Stdlib.Persistence.PersistMember("ShowWithin")]
@@ -101,12 +268,20 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             private bool _showWithinFactorA;
             public bool ShowWithinFactorA { get { return _showWithinFactorA; } set { SetOption(ref _showWithinFactorA, value); } }
 
+            /// <summary>
+            /// The precision profile plot: not drawn (a plot of its own type, not written yet).
+            /// </summary>
+            public object Plot { get { return null; } }
+            public object Plot2 { get { return null; } }
+
             public enum Types
             {
                 Variance,
                 StandardDeviation,
                 CoefficientOfVariation,
                 StandardDeviationAndCoefficientOfVariation,
+                // The report's name of the SD and CV side by side.
+                TwoUp = StandardDeviationAndCoefficientOfVariation,
             }
         }
     }

@@ -7,8 +7,8 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
 {
     /// <summary>
     /// The fit of the differences D = Y1 − Y0 on Z (the average of the methods): the bias and the
-    /// limits of agreement. Written: the constant (Bland-Altman parametric) limits; the
-    /// regression-based and non-parametric limits are left as declared.
+    /// limits of agreement: Bland-Altman's parametric, the non-parametric (quantile) and the
+    /// regression-based limits.
     /// </summary>
     public class DonZFitTask : IxmeRa.Analyses.Analysis.Task
     {
@@ -20,6 +20,15 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
 
         [PersistMember("SDFunction")]
         private RelationshipTypes _sdFunction;
+
+        [PersistMember("TestFunctions")]
+        private bool _testFunctions = true;
+
+        [PersistMember("ShowParameterEstimates")]
+        private bool _showParameterEstimates = true;
+
+        [PersistMember("Z")]
+        private DescriptivesTask.DifferencePlotTask.XAxes _z = DescriptivesTask.DifferencePlotTask.XAxes.Average;
 
         [PersistMember("LoAEstimator")]
         private LoAEstimators _loAEstimator;
@@ -58,17 +67,19 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
-        /// The tests of the mean and SD functions and the fit's parameter table belong to the
-        /// regression-based fit, which is not written.
+        /// Whether the regression-based fit's table shows the tests of its slopes (no proportional
+        /// bias, a constant SD).
         /// </summary>
         public bool TestFunctions
         {
-            get { return false; }
+            get { return _testFunctions; }
+            set { SetOption(ref _testFunctions, value); }
         }
 
         public bool ShowParameterEstimates
         {
-            get { return false; }
+            get { return _showParameterEstimates; }
+            set { SetOption(ref _showParameterEstimates, value); }
         }
 
         public bool ShowLoAEstimates
@@ -101,6 +112,15 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
+        /// What the differences are fitted against: the average of the methods or X (Y0).
+        /// </summary>
+        public DescriptivesTask.DifferencePlotTask.XAxes Z
+        {
+            get { return _z; }
+            set { SetOption(ref _z, value); }
+        }
+
+        /// <summary>
         /// The differences are Y1 − Y0 (the ratio and relative differences are not written).
         /// </summary>
         public DescriptivesTask.DifferencePlotTask.YAxes D
@@ -118,8 +138,9 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
-        /// The limits of agreement: the Bland-Altman parametric limits for a constant mean and SD;
-        /// null (not written) for the regression-based and quantile limits.
+        /// The limits of agreement: non-parametric (quantiles; the median bias) for a constant mean
+        /// and SD, Bland-Altman's parametric limits for a constant mean and SD, else the
+        /// regression-based limits on Z.
         /// </summary>
         public object LoA
         {
@@ -127,21 +148,39 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
             {
                 return Cached<object>(() =>
                 {
-                    if (MeanFunction != RelationshipTypes.Constant || SDFunction != RelationshipTypes.Constant
-                        || (LoAEstimator != LoAEstimators.BlandAltman && LoAEstimator != LoAEstimators.Normal))
-                        return null;
-                    return new BlandAltmanLoAEstimator(Differences, LoALevel.Level, ParameterConfidenceLevel);
+                    bool constant = MeanFunction == RelationshipTypes.Constant && SDFunction == RelationshipTypes.Constant;
+                    if (constant && (LoAEstimator == LoAEstimators.Quantiles || BiasEstimator == FitTypes.Median))
+                        return new NonParametricLoAEstimator(Differences, LoALevel.Level, ParameterConfidenceLevel);
+                    if (constant)
+                        return new BlandAltmanLoAEstimator(Differences, LoALevel.Level, ParameterConfidenceLevel);
+                    return new BlandAltmanLoARegress(ZValues, Differences, MeanFunction == RelationshipTypes.Linear, SDFunction == RelationshipTypes.Linear, LoALevel.Level, ParameterConfidenceLevel);
                 });
             }
         }
+
+        /// <summary>
+        /// Z of each difference: the average of the methods, or X (Y0).
+        /// </summary>
+        public double[] ZValues
+        {
+            get
+            {
+                double[][] p = DescriptivesTask.ControllerOf(Analysis).Pairs;
+                return Z == DescriptivesTask.DifferencePlotTask.XAxes.X ? p[0] : p[1].Select((y, i) => (y + p[0][i]) / 2).ToArray();
+            }
+        }
+        /// <summary>
+        /// The bias as the mean or the median difference; the ribbon passes them as Simple/LINEAR
+        /// and Line/POWER.
+        /// </summary>
         public enum FitTypes
         {
             Mean,
             Median,
-            Simple,
-            Line,
-            LINEAR,
-            POWER,
+            Simple = Mean,
+            LINEAR = Mean,
+            Line = Median,
+            POWER = Median,
         }
 
         public enum LoABetweenMeasurements
@@ -151,16 +190,20 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
             Single = Individual,
         }
 
+        /// <summary>
+        /// Bland-Altman's parametric limits or the quantiles of the differences; the ribbon
+        /// passes them as Normal/Proportional/BLAND_ALTMAN and Qb/Heteroscedastic/REGRESSION.
+        /// </summary>
         public enum LoAEstimators
         {
             BlandAltman,
             Quantiles,
-            Normal,
-            Qb,
-            Proportional,
-            Heteroscedastic,
-            REGRESSION,
+            Normal = BlandAltman,
+            Proportional = BlandAltman,
             BLAND_ALTMAN = BlandAltman,
+            Qb = Quantiles,
+            Heteroscedastic = Quantiles,
+            REGRESSION = Quantiles,
             Percentile = Quantiles,
         }
 

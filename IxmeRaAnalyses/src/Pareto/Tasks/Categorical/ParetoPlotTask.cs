@@ -26,6 +26,7 @@ namespace IxmeRa.Analyses.Pareto.Tasks.Categorical
             Pareto,
             Gallery1,
             GalleryMatrix = 3,
+            Default = Pareto,
         }
 
         public enum Layouts

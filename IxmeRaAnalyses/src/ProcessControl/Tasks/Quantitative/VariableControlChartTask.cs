@@ -191,6 +191,9 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
                 IX = R,
                 RollingStandardDevation = I,
                 RollingVariance = MR,
+                Xbar_R = XbarR,
+                Xbar_S = XbarS,
+                I_MR = IMR,
             }
 
             [PersistMember("Type")]
