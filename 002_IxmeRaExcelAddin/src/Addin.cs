@@ -192,6 +192,13 @@ namespace IxmeRa.ExcelAddin
             // The root ribbon expression is given an empty name.
             Excel.Ribbon.RibbonSet r = _initialisation.GetRibbon(null);
             ((ValueExpression)r.Expression).Name = "";
+            // Its dynamic members (an analysis's AnalysisQuantitative, ...) are those of the bound
+            // worksheet's analysis, as the task pane's are.
+            ((ValueExpression)r.Expression).GetDyanmicMemberValue = (value, expression) =>
+            {
+                var state = value as WorksheetState;
+                return state == null || state.Analysis == null ? null : state.Analysis.GetDyanmicMemberValue(value, expression);
+            };
             return r;
         }
 

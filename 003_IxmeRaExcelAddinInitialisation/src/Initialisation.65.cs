@@ -223,7 +223,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
                 RibbonTrace.At(1310);
                 // This item uses GalleryIds.Default. The "More..." command below passes the string
-                // "Default" as its Value, which is a separate constant from this one.
+                // "Default" as its Value, which names this same id.
                 _2630 =
                     new RibbonGallery.RibbonGalleryItems.RibbonGalleryItem()
                         {

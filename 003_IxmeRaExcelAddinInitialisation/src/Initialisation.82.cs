@@ -482,10 +482,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // controller method through separate value expressions.
                 this._5940 = new MethodExpression((Expression)this._5943, _5929);
                 RibbonTrace.At(2708);
-                // The last constructor argument, DescriptivesTask.GalleryIds.QuantitativeDataSets,
+                // The last constructor argument, DescriptivesTask.GalleryIds.Default,
                 // is extra data passed with the button. Button 305 passes the same value, so both
                 // galleries end with an equivalent button.
-                this._5937 = new RibbonButtonControl(this._2564, null, null, this._5940, (object)DescriptivesTask.GalleryIds.QuantitativeDataSets)
+                this._5937 = new RibbonButtonControl(this._2564, null, null, this._5940, (object)DescriptivesTask.GalleryIds.Default)
                 {
                     Id = 301,
                     Expression = (Expression)this._4306
@@ -546,7 +546,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // uses _5953.
                 this._5964 = new MethodExpression((Expression)this._5967, _5929);
                 RibbonTrace.At(2717);
-                this._5961 = new RibbonButtonControl(this._2586, null, null, this._5964, (object)DescriptivesTask.GalleryIds.QuantitativeDataSets)
+                this._5961 = new RibbonButtonControl(this._2586, null, null, this._5964, (object)DescriptivesTask.GalleryIds.Default)
                 {
                     Id = 305,
                     Expression = (Expression)this._4306

@@ -17,12 +17,12 @@ public partial class Initialisation : Addin.IInitialisation {
 		/// </summary>
 		internal void Part544 () {
 			RibbonTrace.At (2721);
-			// The Kendall, Spearman and Pearson buttons all pass _5979 as the method. They differ
+			// The Pearson, Spearman and Kendall buttons all pass _5979 as the method. They differ
 			// only in the estimator value passed as the last argument, so one handler serves all
 			// three.
 			_5974 = new MethodExpression (_5977, _5979);
 			RibbonTrace.At (2722);
-			_5971 = new RibbonButtonControl (_2594, null, null, _5974, CorrelationTask.Estimators.Kendalls) {
+			_5971 = new RibbonButtonControl (_2594, null, null, _5974, CorrelationTask.Estimators.Pearsons) {
 				Id = 295,
 				Expression = _4306
 			};
@@ -45,7 +45,7 @@ public partial class Initialisation : Addin.IInitialisation {
 			RibbonTrace.At (2727);
 			_5992 = new MethodExpression (_5995, _5979);
 			RibbonTrace.At (2728);
-			_5989 = new RibbonButtonControl (_2602, null, null, _5992, CorrelationTask.Estimators.Pearsons) {
+			_5989 = new RibbonButtonControl (_2602, null, null, _5992, CorrelationTask.Estimators.Kendalls) {
 				Id = 297,
 				Expression = _4306
 			};
@@ -126,9 +126,9 @@ public partial class Initialisation : Addin.IInitialisation {
 			_6036 = new MethodExpression (_6039, _5929);
 			RibbonTrace.At (2744);
 			// The last entry of this gallery is a button, not a gallery item. It calls _5929 with
-			// DescriptivesTask.GalleryIds.Minimal, so it runs separately from the gallery's own
+			// DescriptivesTask.GalleryIds.Default, so it runs separately from the gallery's own
 			// method _6022.
-			_6033 = new RibbonButtonControl (_2634, null, null, _6036, DescriptivesTask.GalleryIds.Minimal) {
+			_6033 = new RibbonButtonControl (_2634, null, null, _6036, DescriptivesTask.GalleryIds.Default) {
 				Id = 319,
 				Expression = _4306
 			};

@@ -224,9 +224,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3478);
                 _8095 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonGalleryItemControl(_2694, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null){Id = 735, Expression = (IxmeRa.Stdlib.Expression)_8075};
                 RibbonTrace.At(3479);
-                // The button inside gallery 731 passes GalleryIds 0 to _8087. The gallery itself
+                // The button inside gallery 731 passes GalleryIds.Default to _8087. The gallery itself
                 // also gets _8087, so both routes end up in the same method.
-                _8097 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2698, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _8087, (object)(IxmeRa.Analyses.Correlation.Tasks.Quantitative.DescriptivesTask.GalleryIds)0){Id = 736, Expression = (IxmeRa.Stdlib.Expression)_8075};
+                _8097 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2698, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _8087, (object)IxmeRa.Analyses.Correlation.Tasks.Quantitative.DescriptivesTask.GalleryIds.Default){Id = 736, Expression = (IxmeRa.Stdlib.Expression)_8075};
                 RibbonTrace.At(3480);
                 IxmeRa.ExcelAddin.Initialisation.Initialisation.RibbonBuilder builder = this;
                 // The item order below (733, 734, 735 and then button 736) is the display order.
@@ -250,9 +250,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3484);
                 _8110 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonGalleryItemControl(_2716, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null){Id = 739, Expression = (IxmeRa.Stdlib.Expression)_8075};
                 RibbonTrace.At(3485);
-                // Button 740 passes the same GalleryIds 0 as button 736, even though it belongs to
+                // Button 740 passes the same GalleryIds.Default as button 736, even though it belongs to
                 // the other gallery.
-                _8112 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2720, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _8087, (object)(IxmeRa.Analyses.Correlation.Tasks.Quantitative.DescriptivesTask.GalleryIds)0){Id = 740, Expression = (IxmeRa.Stdlib.Expression)_8075};
+                _8112 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_2720, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)null, _8087, (object)IxmeRa.Analyses.Correlation.Tasks.Quantitative.DescriptivesTask.GalleryIds.Default){Id = 740, Expression = (IxmeRa.Stdlib.Expression)_8075};
             }
 
             internal void Part697()

@@ -81,9 +81,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			internal void Part703()
 			{
 				RibbonTrace.At( 3516 );
-				// The last constructor argument ties this button to the gallery's Scores id. The
+				// The last constructor argument ties this button to the gallery's Default id. The
 				// three gallery items above pass no such value.
-				_8198 = new RibbonButtonControl( _2794, null, null, _8188, PrincipalComponentsTask.BiPlotTask.GalleryIds.Scores )
+				_8198 = new RibbonButtonControl( _2794, null, null, _8188, PrincipalComponentsTask.BiPlotTask.GalleryIds.Default )
 				        	{
 				        		Id = 759,
 				        		Expression = _8075,

@@ -116,13 +116,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // The same MethodExpression _9719 drives ids 986, 988 and 989. The buttons differ
                 // only in the Estimators value passed as the last argument, so one handler serves
                 // all three estimator choices.
-                _9716 = new RibbonButtonControl(_3648, (Expression)null, (Expression)null, _9719, AgreementTask.Estimators.NonNormalLL) { Id = 986, Expression = (Expression)_9683 };
+                _9716 = new RibbonButtonControl(_3648, (Expression)null, (Expression)null, _9719, AgreementTask.Estimators.PObserved) { Id = 986, Expression = (Expression)_9683 };
                 RibbonTrace.At(4002);
                 _9723 = new RibbonSeparatorControl(_3652, (Expression)null, (Expression)null) { Id = 987, Expression = (Expression)_9683 };
                 RibbonTrace.At(4003);
-                _9725 = new RibbonButtonControl(_3654, (Expression)null, (Expression)null, _9719, AgreementTask.Estimators.PositiveNegative) { Id = 988, Expression = (Expression)_9683 };
+                _9725 = new RibbonButtonControl(_3654, (Expression)null, (Expression)null, _9719, AgreementTask.Estimators.Kappa) { Id = 988, Expression = (Expression)_9683 };
                 RibbonTrace.At(4004);
-                _9727 = new RibbonButtonControl(_3658, (Expression)null, (Expression)null, _9719, AgreementTask.Estimators.SensitivitySpecificity) { Id = 989, Expression = (Expression)_9683 };
+                _9727 = new RibbonButtonControl(_3658, (Expression)null, (Expression)null, _9719, AgreementTask.Estimators.WeightedKappa) { Id = 989, Expression = (Expression)_9683 };
                 RibbonTrace.At(4005);
                 _9714 = new RibbonMenuControl(_3646, (Expression)null, (Expression)null, (MethodExpression)null) { Id = 984, ChildControls = new RibbonControl[] { _9716, _9723, _9725, _9727 }, Expression = (Expression)_9683 };
             }

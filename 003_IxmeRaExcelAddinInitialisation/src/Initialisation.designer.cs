@@ -124,27 +124,27 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			}
 			internal void Part148() {
 				_41894 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationTypes.None);
-				_41891 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.Equal, _41884, _41894);
+				_41891 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.NotEqual, _41884, _41894);
 				_41899 = new PropertyExpression(_41844, _41901);
 				_41896 = new DropdownElement(_40678, null, null, _41899, null);
-				_41909 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.Quartimax);
+				_41909 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.CrawfordFerguson);
 			}
 			internal void Part149() {
-				_41906 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.NotEqual, _41899, _41909);
+				_41906 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.Equal, _41899, _41909);
 				_41912 = new PropertyExpression(_41844, _41914);
 				_41903 = new EditNumericElement(_40708, _41906, null, _41912, null);
-				_41922 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.Varimax);
-				_41919 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.NotEqual, _41899, _41922);
+				_41922 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.Oblimin);
+				_41919 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.Equal, _41899, _41922);
 			}
 			internal void Part150() {
 				_41916 = new EditNumericElement(_40712, _41919, null, _41912, null);
-				_41930 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.Equamax);
-				_41927 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.NotEqual, _41899, _41930);
+				_41930 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.Geomin);
+				_41927 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.Equal, _41899, _41930);
 				_41924 = new EditNumericElement(_40716, _41927, null, _41912, null);
-				_41938 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.Oblimin);
+				_41938 = new ValueExpression(null, AnalysesCorrelationTasksQuantitativeCommonFactorsTask.RotationMethods.Promax);
 			}
 			internal void Part151() {
-				_41935 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.NotEqual, _41899, _41938);
+				_41935 = new BinaryOperatorExpression(_41844, Stdlib.Expression.Operators.Equal, _41899, _41938);
 				_41932 = new EditNumericElement(_40720, _41935, null, _41912, null);
 				_41943 = new PropertyExpression(_41844, _41945);
 				_41940 = new CheckBoxElement(_40724, null, null, null, _41943);

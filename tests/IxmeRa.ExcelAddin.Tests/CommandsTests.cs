@@ -122,6 +122,18 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void TheReportsOwnRibbonCommandsShowOnItsWorksheet()
+        {
+            var data = _excel.OpenCsv("reporttab", "Defect\nA\nB\nA\n");
+            CreatePareto(data);
+            _addin.RefreshReport();
+            _addin.UpdateUIState();
+            // The Pareto plot box of the report's tab is bound to the analysis's AnalysisCategorical, a dynamic member.
+            var ribbon = (IxmeRa.ExcelAddin.Excel.Ribbon.RibbonSet)typeof(Addin).GetField("_ribbonApplication", Private).GetValue(_addin);
+            Assert.True(ribbon.FindControl(1233).IsVisible);
+        }
+
+        [Fact]
         public void ASignedOffReportIsNotRecalculatedUntilItIsUnprotected()
         {
             var data = _excel.OpenCsv("signoff", "Defect\nA\nB\nA\n");

@@ -54,6 +54,13 @@ namespace IxmeRa.ExcelAddin.Tests
                 scatter.MeanComputationMethod = IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod.WorkingHotelling;
                 var fit = scatter.Plot.Fits[0];
                 Assert.Equal(5.748334, fit.FitBands[0].Points(fit, 4).ElementAt(2).B.Y, 6);
+                // Inverse prediction of y = 4: x = (4 - 2.2)/0.6 = 3; the slope is not significant at 5%
+                // (p 0.124), so Fieller's 95% set is unbounded: no CI.
+                analysis.AnalysisLinear.CreateInversePredict();
+                analysis.AnalysisLinear.InversePrediction.InversePredictionValues.Add(new Analyses.FitModel.Tasks.Linear.InversePredictionTask.PredictionValue { Value = 4 });
+                var inverse = analysis.AnalysisLinear.InversePrediction.InversePredictions.Single();
+                Assert.Equal(3, inverse.Prediction.X, 12);
+                Assert.Null(inverse.Prediction.CI);
             }
             finally
             {
@@ -94,6 +101,8 @@ namespace IxmeRa.ExcelAddin.Tests
                 linear.CreateTermEffectTests();
                 linear.CreateTermEffectMeans();
                 linear.TermEffectMeans.IndividualTerms.Terms[0].ShowMultipleComparisons = true;
+                linear.CreateResidualPlot(Analyses.FitModel.Tasks.Linear.ResidualsTask.GalleryIds.Full);
+                linear.CreateNormalityOfResidualsTest();
                 var sheet = data.Workbook.AddWorksheetAfter(data);
                 controller.FitAnalysis.Report.Renderer = new WorksheetReport(sheet);
 
@@ -101,14 +110,41 @@ namespace IxmeRa.ExcelAddin.Tests
 
                 Assert.Equal(new[] { "Error", "12.0", "4", "3.0" }, new[] { "A27", "B27", "C27", "D27" }.Select(c => sheet.Range(c).Text));
                 Assert.Equal(new[] { "A", "15.4", "1", "5.14", "A*B", "1.7" }, new[] { "A34", "B34", "C34", "E34", "A36", "B36" }.Select(c => sheet.Range(c).Text));
-                Assert.Equal(new[] { "a1", "5.5", "0.79" }, new[] { "A44", "B44", "C44" }.Select(c => sheet.Range(c).Text));
+                Assert.Equal(new[] { "a1", "5.5", "0.79" }, new[] { "A61", "B61", "C61" }.Select(c => sheet.Range(c).Text));
                 // Tukey-Kramer of A's LS means: a1 − a2 = −3, SE √(3/4 (1/2 + 1/3 + 1 + 1/2)) = 1.3229; with two
                 // levels it is the t test of A's Type III hypothesis (same p).
-                Assert.Equal(new[] { "a1 − a2", "-3.0", "-6.7 to 0.7", "1.32" }, new[] { "A48", "B48", "C48", "E48" }.Select(c => sheet.Range(c).Text));
+                Assert.Equal(new[] { "a1 − a2", "-3.0", "-6.7 to 0.7", "1.32" }, new[] { "A65", "B65", "C65", "E65" }.Select(c => sheet.Range(c).Text));
+                // Shapiro-Wilk of the residuals -1, 1, -2, 0, 2, 0, -1, 1 (scipy: W 0.965073, p 0.856793).
+                Assert.Equal(0.965073, ((IxmeRa.Statistics.Normality.ShapiroWilkTest)linear.Residuals.NormalityHypothesisTest.Test).W, 5);
+                // The plots' tasks and Predict Y are written too (the charts come before the tables);
+                // the A by B interaction plot's line b1 holds the cell means 3 (a1) and 5 (a2).
+                linear.CreateTermLeveragePlots();
+                linear.CreateModelLeveragePlot();
+                linear.CreateInfluencePlot();
+                linear.CreatePredictY();
+                linear.TermEffectMeans.ShowInteractionEffects = linear.TermEffectMeans.ShowEffectMeansPlot = true;
+                controller.FitAnalysis.Compute();
+                Assert.Equal(new[] { 3, 5.0 }, linear.TermEffectMeans.Interaction2WayMatrix[0][0].Lines[0].Values.Select(v => Math.Round(v, 9)));
+                // Predicted at the first levels (a1, b1): the cell mean 3, SE √(3/2).
+                var predicted = linear.PredictY.PredictedYs.Single().PredictedMean;
+                Assert.Equal(new[] { 3, Math.Round(Math.Sqrt(1.5), 9) }, new[] { predicted.Y, predicted.SE }.Select(v => Math.Round(v, 9)));
                 var contrast = linear.TermEffectMeans.TermDetails[0].Comparisons.Contrasts[0];
                 Assert.Equal(linear.TermEffects.HypothesisTest.Terms[0].Test.p.p, contrast.Test.p.p, 6);
                 Assert.Equal(new[] { 15.428571, 61.714286, 1.714286 }, linear.TermEffects.HypothesisTest.Terms.Select(t => Math.Round(t.Effect.SS, 6)));
                 Assert.Equal(15.428571 / 3, linear.TermEffects.HypothesisTest.Terms[0].Test.F, 5);
+                // Stored with the workbook as the add-in stores it, the model comes back with its terms.
+                using (var storage = ExcelXMLPersistentStorage.Create(sheet, "__ai3_report", "Report", ApplicationBase.PersistVersion))
+                {
+                    storage.Serialize(dataset);
+                    storage.Serialize(controller);
+                    storage.Flush();
+                }
+                using (var storage = ExcelXMLPersistentStorage.Open(sheet, "__ai3_report", "Report"))
+                {
+                    var restored = (FitModelAnalysisController)storage.Deserialize<AnalysisController>(storage.Deserialize<Dataset>());
+                    Assert.Equal(new[] { "A", "B", "A*B" }, restored.Terms.Select(t => t.ToString()));
+                    Assert.Equal(Analyses.FitModel.Tasks.Linear.TermEffectTask.TestIds.Partial, restored.FitAnalysis.AnalysisLinear.TermEffects.HypothesisTest.TestId);
+                }
                 linear.TermEffects.HypothesisTest.TestId = Analyses.FitModel.Tasks.Linear.TermEffectTask.TestIds.Sequential;
                 Assert.Equal(new[] { 25.208333, 60.952381, 1.714286 }, linear.TermEffects.HypothesisTest.Terms.Select(t => Math.Round(t.Effect.SS, 6)));
                 var a = linear.TermEffectMeans.TermDetails[0].LSMeans[0];

@@ -216,7 +216,6 @@ namespace IxmeRa.ExcelAddin.Tests
             // The levels' variances s² (n - 1 DF) at their means U; σ² = β1 + β2·U² minimising
             // Σ df/2 (ln σ² + s²/σ²): β1 0.0063786, β2 0.00018445, CV 5% at U 1.6597 (scipy).
             var a = Levels("msaprofile", FiveLevels, MeasurementSystemAnalysisController.CreatePrecisionProfile);
-            ((MeasurementSystemAnalysisController.Analysis)a.Analysis).Controller.ModelType = MeasurementSystemAnalysisController.ModelTypes.Y;
             var fit = a.PrecisionProfile.Fit;
             fit.Type = ProfileTask.FitTask.Types.Mixed_2Term;
             fit.InversePredictAt = 0.05;

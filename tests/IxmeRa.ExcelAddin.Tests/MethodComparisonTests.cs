@@ -84,6 +84,8 @@ namespace IxmeRa.ExcelAddin.Tests
             var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
             var controller = MethodComparisonAnalysisController.CreateBinary(dataset);
             controller.Y0 = dataset["Old"];
+            var e = Assert.Throws<IxmeRa.Stdlib.PropertyException>(() => controller._Analyses[0].Validate());
+            Assert.Equal("Y1", e.PropertyName);
             controller.Y1 = dataset["New"];
             var sheet = Write(controller, data);
 

@@ -47,6 +47,21 @@ namespace IxmeRa.Statistics.Tests
             Assert.Equal(1, fit.VIF(1), 12);
         }
 
+        /// <summary>
+        /// Weights 1, 2, 1, 2, 1 (numpy: b = (X'WX)⁻¹X'Wy = 2.5 + 0.5x, Σw e² 3, weighted R² 0.5,
+        /// SE(b1) 0.288675, leverage of x = 3 1/7).
+        /// </summary>
+        [Fact]
+        public void WeightedFitSolvesTheWeightedNormalEquations()
+        {
+            var fit = new LinearFit(Design(true, 1), Y, new[] { "Intercept", "x" }, true, new double[] { 1, 2, 1, 2, 1 });
+            Assert.Equal(new[] { 2.5, 0.5 }, fit.Coefficients, new Tolerance(1e-12));
+            Assert.Equal(3, fit.SSE, 12);
+            Assert.Equal(0.5, fit.R2, 12);
+            Assert.Equal(0.28867513, fit.SE(1), 7);
+            Assert.Equal(1 / 7.0, fit.Leverage[2], 12);
+        }
+
         [Fact]
         public void WithoutConstantR2IsAboutZero()
         {

@@ -23,11 +23,15 @@ namespace IxmeRa.Statistics.Tests
         }
 
         // x 1 2 3 4, y 1 3 2 4: Sxx = Syy = 5, Sxy = 4; Deming λ = σ²x/σ²y = 2:
-        // b = (2·5 - 5 + √(25 + 4·2·16))/(2·2·4) = 1.085582 (least squares: 0.8), a = 2.5 - 2.5 b.
-        // The weighted fit of points on a line through 0 is the line itself.
+        // b = (2·5 - 5 + √(25 + 4·2·16))/(2·2·4) = 1.085582, a = 2.5 - 2.5 b; least squares b = 0.8,
+        // weighted by 1/x² b = 25/26, a = 2/13. The weighted Deming fit of points on a line through 0
+        // is the line itself.
         [Fact]
-        public void DemingSlopeFromErrorVarianceRatio()
+        public void LinesOfYOnX()
         {
+            var ols = new SimpleLSFit(new double[] { 1, 2, 3, 4 }, new double[] { 1, 3, 2, 4 }, false, new ConfidenceLevel(0.95));
+            Assert.Equal(0.8, ols.Slope.Estimate.Estimate, 10);
+            Assert.Equal(25 / 26.0, new SimpleLSFit(new double[] { 1, 2, 3, 4 }, new double[] { 1, 3, 2, 4 }, true, new ConfidenceLevel(0.95)).Slope.Estimate.Estimate, 10);
             var fit = new DemingFit(new double[] { 1, 2, 3, 4 }, new double[] { 1, 3, 2, 4 }, 2, new ConfidenceLevel(0.95));
             Assert.Equal(1.085582, fit.Slope.Estimate.Estimate, 5);
             Assert.Equal(2.5 - 2.5 * 1.085582, fit.Intercept.Estimate.Estimate, 5);

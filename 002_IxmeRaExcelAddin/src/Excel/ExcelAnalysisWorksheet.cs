@@ -168,12 +168,16 @@ namespace IxmeRa.ExcelAddin.Excel
 
         /// <summary>
         /// Computes the analysis and writes its report on the output worksheet, which is added
-        /// first when the analysis has none.
+        /// first when the analysis has none (and passes its checks: one that cannot be computed
+        /// leaves no empty worksheet behind).
         /// </summary>
         public void Compute()
         {
             if (!HasOutputWorksheet)
+            {
+                Analysis.Validate();
                 CreateOutputWorksheet();
+            }
             Analysis.Compute();
         }
 

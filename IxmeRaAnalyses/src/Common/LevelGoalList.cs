@@ -1,6 +1,9 @@
 namespace IxmeRa.Analyses.Common
 {
-    public class LevelGoalList
+    /// <summary>
+    /// The rows of a LevelGoals grid (a binding list, so the grid can add and edit rows).
+    /// </summary>
+    public class LevelGoalList : System.ComponentModel.BindingList<LevelGoal>
     {
     }
 }

@@ -238,7 +238,7 @@ namespace IxmeRa.Analyses.Distribution
                     return Cached(() =>
                     {
                         Variable y = Controller.Y, frequency = Controller.Frequency;
-                        ICursors cursors = y.Dataset.Hierarchy.Cursors.Where(c => !y.Values.IsMissing(c) && (frequency == null || !frequency.Values.IsMissing(c)));
+                        ICursors cursors = y.Dataset.Hierarchy.Cursors.Where(c => !y.Values.IsMissing(c) && !y.ExcludedCases.Contains(c) && (frequency == null || !frequency.Values.IsMissing(c)));
                         if (frequency != null)
                             cursors = cursors.WithFrequencies((IValues<double>)frequency.Values);
                         return new Sample(y.Values, cursors);

@@ -265,11 +265,12 @@ namespace IxmeRa.Analyses.MSA
 
         // The ribbon's MSA buttons on a dataset: a new analysis with the tasks the button names.
         public static MeasurementSystemAnalysisController CreateMSA(Dataset dataset) { return Create(dataset, ModelTypes.OneFactor, a => a.ResetDefaultTasks()); }
-        public static MeasurementSystemAnalysisController CreatePrecision(Dataset dataset) { return Create(dataset, ModelTypes.OneFactor, a => a.EstimateVarianceComponents()); }
+        // "Simple" precision: repeatability from replicates alone, no nested factor.
+        public static MeasurementSystemAnalysisController CreatePrecision(Dataset dataset) { return Create(dataset, ModelTypes.Y, a => a.EstimateVarianceComponents()); }
         public static MeasurementSystemAnalysisController CreatePrecision1Factor(Dataset dataset) { return Create(dataset, ModelTypes.OneFactor, a => a.EstimateVarianceComponents()); }
         public static MeasurementSystemAnalysisController CreatePrecision2Factors(Dataset dataset) { return Create(dataset, ModelTypes.TwoFactor, a => a.EstimateVarianceComponents()); }
         public static MeasurementSystemAnalysisController CreatePrecision3Factors(Dataset dataset) { return Create(dataset, ModelTypes.ThreeFactor, a => a.EstimateVarianceComponents()); }
-        public static MeasurementSystemAnalysisController CreatePrecisionProfile(Dataset dataset) { return Create(dataset, ModelTypes.OneFactor, a => a.PlotPrecisionProfile()); }
+        public static MeasurementSystemAnalysisController CreatePrecisionProfile(Dataset dataset) { return Create(dataset, ModelTypes.Y, a => a.PlotPrecisionProfile()); }
         public static MeasurementSystemAnalysisController CreateLoD(Dataset dataset) { return Create(dataset, ModelTypes.Y, a => a.EstimateLoD()); }
         public static MeasurementSystemAnalysisController CreateBias(Dataset dataset) { return Create(dataset, ModelTypes.Y, a => a.EstimateBias()); }
         public static MeasurementSystemAnalysisController CreateLinearity(Dataset dataset) { return Create(dataset, ModelTypes.Y, a => a.EstimateLinearity()); }

@@ -412,6 +412,8 @@ namespace IxmeRa.Analyses.MethodComparison
                     throw new PropertyException(controller, controller.Y0HasReplicates ? "Y0" : "Y1", new Exception("Replicate measurements (several variables for a method) are not read yet: choose one variable per method."));
                 if (TasksQualitative == null && controller.Pairs[0].Length < 3)
                     throw new PropertyException(controller, "Y1", new Exception("A method comparison needs at least 3 samples measured by both methods."));
+                if (TasksQualitative == null && TasksQuantitative != null && TasksQuantitative.PredictY != null)
+                    TasksQuantitative.PredictY.Validate();
                 if (TasksQualitative != null)
                 {
                     var counts = controller.Counts;

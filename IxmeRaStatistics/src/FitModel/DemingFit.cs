@@ -44,6 +44,7 @@ namespace IxmeRa.Statistics.FitModel
             double t = new TDistribution(N - 2).InverseCDF(1 - level.Alpha / 2);
             Intercept = Jackknife(ps[0], intercept, t, level, 0);
             Slope = Jackknife(ps[1], slope, t, level, 1);
+            Covariance = JackknifeCovariance(ps);
             double[] w = Weights(x.ToArray(), y.ToArray(), lambda, weighted, intercept, slope);
             double ss = Enumerable.Range(0, N).Sum(i => w[i] * Math.Pow(y[i] - intercept - slope * x[i], 2));
             Syx = Math.Sqrt(ss / (N - 2));
@@ -60,6 +61,21 @@ namespace IxmeRa.Statistics.FitModel
             double se = Math.Sqrt(pseudo.Sum(p => (p - m) * (p - m)) / (pseudo.Length - 1) / pseudo.Length);
             return new Parameter(new ParameterEstimator(estimate, se, new ConfidenceInterval(level, new IxmeRa.Stdlib.Maths.Interval(estimate - t * se, estimate + t * se))),
                 new TTest(estimate, se, pseudo.Length - 2, H1.TwoTailedNotEqual, hypothesized));
+        }
+
+        /// <summary>
+        /// The jackknife covariance matrix of the intercept and slope: Σ(pᵢ − p̄)(qᵢ − q̄) / ((n − 1)n)
+        /// over the pseudo-values (its diagonal the squared SEs above).
+        /// </summary>
+        internal static double[,] JackknifeCovariance(double[][] pseudo)
+        {
+            int n = pseudo[0].Length;
+            double[] m = { pseudo[0].Average(), pseudo[1].Average() };
+            var c = new double[2, 2];
+            for (int j = 0; j < 2; ++j)
+                for (int k = 0; k < 2; ++k)
+                    c[j, k] = Enumerable.Range(0, n).Sum(i => (pseudo[j][i] - m[j]) * (pseudo[k][i] - m[k])) / ((n - 1.0) * n);
+            return c;
         }
 
         internal static double[] Fit(double[] x, double[] y, double lambda, bool weighted)
@@ -118,6 +134,11 @@ namespace IxmeRa.Statistics.FitModel
         public bool Weighted { get; private set; }
         public Parameter Intercept { get; private set; }
         public Parameter Slope { get; private set; }
+
+        /// <summary>
+        /// The covariance matrix of (intercept, slope), by the jackknife.
+        /// </summary>
+        public double[,] Covariance { get; private set; }
 
         /// <summary>
         /// The SD (weighted fit: the weighted SD) of the vertical residuals y − (a + b x) on

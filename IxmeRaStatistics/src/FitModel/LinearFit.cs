@@ -19,7 +19,16 @@ namespace IxmeRa.Statistics.FitModel
     /// </summary>
     public class LinearFit
     {
-        public LinearFit(double[,] x, double[] y, string[] predictorNames, bool hasConstant)
+        public LinearFit(double[,] x, double[] y, string[] predictorNames, bool hasConstant) : this(x, y, predictorNames, hasConstant, null)
+        {
+        }
+
+        /// <summary>
+        /// Weighted least squares with the cases' weights w (positive; null: all 1): the fit of
+        /// √w y on √w X, so b = (X'WX)⁻¹X'Wy, SSE = Σw e², SST about the weighted mean, the
+        /// leverage h = w x'(X'WX)⁻¹x; Residuals stay y − ŷ, WeightedResiduals are √w e.
+        /// </summary>
+        public LinearFit(double[,] x, double[] y, string[] predictorNames, bool hasConstant, double[] weights)
         {
             int n = y.Length, p = x.GetLength(1);
             if (x.GetLength(0) != n)
@@ -32,7 +41,17 @@ namespace IxmeRa.Statistics.FitModel
             P = p;
             Y = y;
 
-            var qr = new QRHouseholderFactorization(new Matrix(x));
+            Weights = weights;
+            var xw = new double[n, p];
+            var yw = new double[n];
+            for (int i = 0; i < n; i++)
+            {
+                double r = weights == null ? 1 : Math.Sqrt(weights[i]);
+                yw[i] = r * y[i];
+                for (int j = 0; j < p; j++)
+                    xw[i, j] = r * x[i, j];
+            }
+            var qr = new QRHouseholderFactorization(new Matrix(xw));
             if (qr.SingularColumn != 0 || qr.R == null)
                 throw new ArgumentException("The predictors are linearly dependent (a column of the model is a combination of the others).");
             // A diagonal element of R negligible beside the largest is a column (numerically) in
@@ -44,7 +63,7 @@ namespace IxmeRa.Statistics.FitModel
                 if (Math.Abs(qr.R[j, j]) <= 1e-10 * rmax)
                     throw new ArgumentException("The predictors are linearly dependent (a column of the model is a combination of the others).");
             Matrix rinv = qr.Rinv;
-            Matrix qty = qr.QtY(new Matrix(y, n, 1));
+            Matrix qty = qr.QtY(new Matrix(yw, n, 1));
             Coefficients = new double[p];
             for (int i = 0; i < p; i++)
                 for (int j = i; j < p; j++)
@@ -57,10 +76,15 @@ namespace IxmeRa.Statistics.FitModel
 
             Predicted = new double[n];
             Residuals = new double[n];
+            WeightedResiduals = new double[n];
             Leverage = new double[n];
-            double yMean = 0;
+            double yMean = 0, wSum = 0;
             for (int i = 0; i < n; i++)
-                yMean += y[i] / n;
+            {
+                yMean += W(i) * y[i];
+                wSum += W(i);
+            }
+            yMean /= wSum;
             YMean = yMean;
             for (int i = 0; i < n; i++)
             {
@@ -73,15 +97,31 @@ namespace IxmeRa.Statistics.FitModel
                 }
                 Predicted[i] = f;
                 Residuals[i] = y[i] - f;
-                Leverage[i] = h;
-                SSE += Residuals[i] * Residuals[i];
-                SST += hasConstant ? (y[i] - yMean) * (y[i] - yMean) : y[i] * y[i];
+                WeightedResiduals[i] = Math.Sqrt(W(i)) * Residuals[i];
+                Leverage[i] = W(i) * h;
+                SSE += W(i) * Residuals[i] * Residuals[i];
+                SST += W(i) * (hasConstant ? (y[i] - yMean) * (y[i] - yMean) : y[i] * y[i]);
             }
             DFE = n - p;
             DFModel = hasConstant ? p - 1 : p;
             MSe = SSE / DFE;
             X = x;
         }
+
+        private double W(int i)
+        {
+            return Weights == null ? 1 : Weights[i];
+        }
+
+        /// <summary>
+        /// The cases' weights (null: unweighted).
+        /// </summary>
+        public double[] Weights { get; private set; }
+
+        /// <summary>
+        /// √w (y − ŷ): the residuals on the scale of the fit (the raw residuals when unweighted).
+        /// </summary>
+        public double[] WeightedResiduals { get; private set; }
 
         public bool HasConstant { get; private set; }
         public ModelTerms Model { get; private set; }
@@ -214,25 +254,29 @@ namespace IxmeRa.Statistics.FitModel
         /// </summary>
         public void PureError(out double ss, out int df)
         {
-            var groups = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<double>>();
+            var groups = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<int>>();
             for (int i = 0; i < N; i++)
             {
                 var key = new System.Text.StringBuilder();
                 for (int j = 0; j < P; j++)
                     key.Append(X[i, j].ToString("R", System.Globalization.CultureInfo.InvariantCulture)).Append(';');
-                System.Collections.Generic.List<double> ys;
+                System.Collections.Generic.List<int> ys;
                 if (!groups.TryGetValue(key.ToString(), out ys))
-                    groups.Add(key.ToString(), ys = new System.Collections.Generic.List<double>());
-                ys.Add(Y[i]);
+                    groups.Add(key.ToString(), ys = new System.Collections.Generic.List<int>());
+                ys.Add(i);
             }
             ss = 0;
             foreach (var ys in groups.Values)
             {
-                double m = 0;
-                foreach (double v in ys)
-                    m += v / ys.Count;
-                foreach (double v in ys)
-                    ss += (v - m) * (v - m);
+                double m = 0, w = 0;
+                foreach (int i in ys)
+                {
+                    m += W(i) * Y[i];
+                    w += W(i);
+                }
+                m /= w;
+                foreach (int i in ys)
+                    ss += W(i) * (Y[i] - m) * (Y[i] - m);
             }
             df = N - groups.Count;
         }
@@ -283,9 +327,9 @@ namespace IxmeRa.Statistics.FitModel
                 double num = 0, cross = 0;
                 for (int t = lag; t < n; t++)
                 {
-                    double d = fit.Residuals[t] - fit.Residuals[t - lag];
+                    double d = fit.WeightedResiduals[t] - fit.WeightedResiduals[t - lag];
                     num += d * d;
-                    cross += fit.Residuals[t] * fit.Residuals[t - lag];
+                    cross += fit.WeightedResiduals[t] * fit.WeightedResiduals[t - lag];
                 }
                 DW = num / fit.SSE;
                 rho = cross / fit.SSE;
@@ -300,7 +344,7 @@ namespace IxmeRa.Statistics.FitModel
             private static double LowerTail(LinearFit fit, int lag, double d)
             {
                 int n = fit.N, p = fit.P;
-                // M = I − X(X'X)⁻¹X'.
+                // M = I − W^½X(X'WX)⁻¹X'W^½.
                 var m = new double[n, n];
                 for (int i = 0; i < n; i++)
                     for (int j = 0; j < n; j++)
@@ -309,7 +353,7 @@ namespace IxmeRa.Statistics.FitModel
                         for (int a = 0; a < p; a++)
                             for (int b = 0; b < p; b++)
                                 h += fit.X[i, a] * fit.XtXInverse[a, b] * fit.X[j, b];
-                        m[i, j] = (i == j ? 1 : 0) - h;
+                        m[i, j] = (i == j ? 1 : 0) - h * Math.Sqrt(fit.W(i) * fit.W(j));
                     }
                 // B = A_k − d I, then M B M.
                 var bm = new double[n, n];

@@ -57,14 +57,22 @@ namespace IxmeRa.Statistics.FitModel
             public FTest Test { get; private set; }
         }
 
-        public LinearModelFit(double[] y, IList<TermColumns> terms, bool hasConstant)
+        public LinearModelFit(double[] y, IList<TermColumns> terms, bool hasConstant) : this(y, terms, hasConstant, null)
         {
+        }
+
+        /// <summary>
+        /// The model fitted by weighted least squares with the cases' weights (null: unweighted).
+        /// </summary>
+        public LinearModelFit(double[] y, IList<TermColumns> terms, bool hasConstant, double[] weights)
+        {
+            Weights = weights;
             Terms = terms.ToList();
             HasConstant = hasConstant;
             Y = y;
             Fit = FitOf(Enumerable.Range(0, Terms.Count));
             Sequential = new List<TermEffect>();
-            double previous = hasConstant ? SSEConstant : y.Sum(v => v * v);
+            double previous = hasConstant ? SSEConstant : SSEZero;
             for (int t = 0; t < Terms.Count; t++)
             {
                 double sse = t == Terms.Count - 1 ? Fit.SSE : FitOf(Enumerable.Range(0, t + 1)).SSE;
@@ -75,7 +83,7 @@ namespace IxmeRa.Statistics.FitModel
             for (int t = 0; t < Terms.Count; t++)
             {
                 var others = Enumerable.Range(0, Terms.Count).Where(u => u != t).ToList();
-                double sse = others.Count == 0 ? (hasConstant ? SSEConstant : y.Sum(v => v * v)) : FitOf(others).SSE;
+                double sse = others.Count == 0 ? (hasConstant ? SSEConstant : SSEZero) : FitOf(others).SSE;
                 Partial.Add(new TermEffect(Terms[t].Name, sse - Fit.SSE, Terms[t].DF, Fit.MSe, Fit.DFE));
             }
         }
@@ -111,9 +119,38 @@ namespace IxmeRa.Statistics.FitModel
             return j;
         }
 
+        /// <summary>
+        /// The predictions of the model without a term (the constant's mean, or 0, when it is the
+        /// only term).
+        /// </summary>
+        public double[] PredictedWithout(int term)
+        {
+            var others = Enumerable.Range(0, Terms.Count).Where(u => u != term).ToList();
+            if (others.Count == 0)
+                return Enumerable.Repeat(HasConstant ? WeightedMean : 0, Y.Length).ToArray();
+            return FitOf(others).Predicted;
+        }
+
+        public double[] Weights { get; private set; }
+
+        private double Weight(int i)
+        {
+            return Weights == null ? 1 : Weights[i];
+        }
+
+        private double WeightedMean
+        {
+            get { return Enumerable.Range(0, Y.Length).Sum(i => Weight(i) * Y[i]) / Enumerable.Range(0, Y.Length).Sum(i => Weight(i)); }
+        }
+
         private double SSEConstant
         {
-            get { double m = Y.Average(); return Y.Sum(v => (v - m) * (v - m)); }
+            get { double m = WeightedMean; return Enumerable.Range(0, Y.Length).Sum(i => Weight(i) * (Y[i] - m) * (Y[i] - m)); }
+        }
+
+        private double SSEZero
+        {
+            get { return Enumerable.Range(0, Y.Length).Sum(i => Weight(i) * Y[i] * Y[i]); }
         }
 
         private LinearFit FitOf(IEnumerable<int> termIndexes)
@@ -136,7 +173,7 @@ namespace IxmeRa.Statistics.FitModel
                     for (int i = 0; i < n; i++)
                         x[i, j] = term.Columns[i, c];
                 }
-            return new LinearFit(x, Y, names, HasConstant);
+            return new LinearFit(x, Y, names, HasConstant, Weights);
         }
     }
 }

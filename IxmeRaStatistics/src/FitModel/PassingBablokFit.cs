@@ -45,6 +45,13 @@ namespace IxmeRa.Statistics.FitModel
                 }, seed);
                 interceptCI = boot.QuantileCI(v => v[0], level);
                 slopeCI = boot.QuantileCI(v => v[1], level);
+                // The covariance of (intercept, slope) over the resamples.
+                double[][] r = boot.Resampled.Where(v => !double.IsNaN(v[0]) && !double.IsNaN(v[1])).ToArray();
+                double[] m = { r.Average(v => v[0]), r.Average(v => v[1]) };
+                Covariance = new double[2, 2];
+                for (int j = 0; j < 2; ++j)
+                    for (int k = 0; k < 2; ++k)
+                        Covariance[j, k] = r.Sum(v => (v[j] - m[j]) * (v[k] - m[k])) / (r.Length - 1);
             }
             else
             {
@@ -92,6 +99,11 @@ namespace IxmeRa.Statistics.FitModel
 
         public DemingFit.Parameter Intercept { get; private set; }
         public DemingFit.Parameter Slope { get; private set; }
+
+        /// <summary>
+        /// The bootstrap covariance matrix of (intercept, slope); null with the rank intervals.
+        /// </summary>
+        public double[,] Covariance { get; private set; }
 
         /// <summary>
         /// Passing & Bablok's (1983) CUSUM test of linearity of the line a + b x: the L points above

@@ -36,6 +36,9 @@ namespace IxmeRa.Statistics.FitModel
             double t = new TDistribution(n - 2).InverseCDF(1 - level.Alpha / 2);
             Intercept = Parameter(a, Syx * Math.Sqrt(1 / sw + mx * mx / sxx), t, n, level, 0);
             Slope = Parameter(b, Syx / Math.Sqrt(sxx), t, n, level, 1);
+            // Cov(a, b) = −x̄ Sy.x² / Σw(x − x̄)².
+            double se0 = Syx * Math.Sqrt(1 / sw + mx * mx / sxx), se1 = Syx / Math.Sqrt(sxx);
+            Covariance = new double[,] { { se0 * se0, -mx * Syx * Syx / sxx }, { -mx * Syx * Syx / sxx, se1 * se1 } };
         }
 
         private static DemingFit.Parameter Parameter(double estimate, double se, double t, int n, ConfidenceLevel level, double hypothesized)
@@ -47,6 +50,11 @@ namespace IxmeRa.Statistics.FitModel
         public bool Weighted { get; private set; }
         public DemingFit.Parameter Intercept { get; private set; }
         public DemingFit.Parameter Slope { get; private set; }
+
+        /// <summary>
+        /// The covariance matrix of (intercept, slope).
+        /// </summary>
+        public double[,] Covariance { get; private set; }
 
         /// <summary>
         /// The (weighted) SD of the residuals y − (a + b x) on n − 2 DF.

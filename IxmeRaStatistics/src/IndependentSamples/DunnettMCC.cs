@@ -17,5 +17,17 @@ namespace IxmeRa.Statistics.IndependentSamples
             foreach (int i in Others)
                 AddParametric(i, Control, c, x => d.CCDF(x));
         }
+
+        /// <summary>
+        /// Dunnett's comparisons of estimated means with a control, the comparisons correlated
+        /// λᵢλⱼ with the given λ (in the order of the other means).
+        /// </summary>
+        public DunnettMCC(IList<string> names, double[] means, System.Func<int, int, double> se, double df, int control, double[] lambda, ConfidenceLevel level) : base(names, means, se, df, control, level)
+        {
+            var d = new DunnettDistribution(names.Count - 1, DF, lambda);
+            double c = d.InverseCCDF(level.Alpha);
+            foreach (int i in Others)
+                AddParametric(i, Control, c, x => d.CCDF(x));
+        }
     }
 }

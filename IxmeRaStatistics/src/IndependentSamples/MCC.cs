@@ -15,6 +15,11 @@ namespace IxmeRa.Statistics.IndependentSamples
             Control = control;
         }
 
+        protected MCC(IList<string> names, double[] means, Func<int, int, double> se, double df, int control, ConfidenceLevel level) : base(names, means, se, df, level)
+        {
+            Control = control;
+        }
+
         public int Control { get; private set; }
 
         protected IEnumerable<int> Others

@@ -19,5 +19,17 @@ namespace IxmeRa.Statistics.IndependentSamples
             foreach (var pair in AllPairs)
                 AddParametric(pair.Item1, pair.Item2, c, x => f.CCDF(x * x / k1));
         }
+
+        /// <summary>
+        /// Scheffé's comparisons of estimated means with their own SEs of the differences.
+        /// </summary>
+        public ScheffeACC(IList<string> names, double[] means, Func<int, int, double> se, double df, ConfidenceLevel level) : base(names, means, se, df, level)
+        {
+            double k1 = names.Count - 1;
+            var f = new FDistribution(k1, DF);
+            double c = Math.Sqrt(k1 * f.InverseCDF(level.Level));
+            foreach (var pair in AllPairs)
+                AddParametric(pair.Item1, pair.Item2, c, x => f.CCDF(x * x / k1));
+        }
     }
 }

@@ -102,8 +102,7 @@ namespace IxmeRa.Analyses.Correlation.Tasks
         }
 
         /// <summary>
-        /// The scatter plot gallery: the plot with or without edge histograms (and density
-        /// ellipse), or the histograms only.
+        /// The scatter plot gallery: the plot with or without histograms (and density ellipse).
         /// </summary>
         public void CreateScatterPlot(DescriptivesTask.GalleryIds galleryId)
         {
@@ -111,8 +110,8 @@ namespace IxmeRa.Analyses.Correlation.Tasks
             if (d.ScatterPlot == null)
                 d.ScatterPlot = new DescriptivesTask.ScatterPlotWithHistogramsTask();
             var s = d.ScatterPlot;
-            s.ShowHistograms = galleryId != DescriptivesTask.GalleryIds.ScatterPlotOnly && galleryId != DescriptivesTask.GalleryIds.ScatterPlot;
-            s.ShowScatterPlot = galleryId != DescriptivesTask.GalleryIds.HistogramsOnly;
+            s.ShowHistograms = galleryId != DescriptivesTask.GalleryIds.ScatterPlot;
+            s.ShowScatterPlot = true;
             s.DensityConfidenceLevel = galleryId == DescriptivesTask.GalleryIds.ScatterPlotHistogramsEllipse ? 0.95 : double.NaN;
         }
 

@@ -105,10 +105,11 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             var xs = (IValues<double>)c.X.Values;
             var xList = new System.Collections.Generic.List<double>();
             var yList = new System.Collections.Generic.List<double>();
+            var ws = c.Weight == null ? null : (IValues<double>)c.Weight.Values;
             Cases = new System.Collections.Generic.List<Cursor>();
             foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
             {
-                if (c.Y.Values.IsMissing(cursor) || c.X.Values.IsMissing(cursor))
+                if (c.Y.Values.IsMissing(cursor) || c.X.Values.IsMissing(cursor) || !HasWeight(ws, cursor))
                     continue;
                 Cases.Add(cursor);
                 xList.Add(xs[cursor]);
@@ -137,14 +138,22 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             }
             RawX = xList.ToArray();
             RawY = yList.ToArray();
-            return NewModel(c, y, terms, k == 1);
+            return NewModel(c, y, terms, k == 1, ws == null ? null : Cases.Select(cursor => ws[cursor]).ToArray());
         }
 
-        private static IxmeRa.Statistics.FitModel.LinearModelFit NewModel(FitModelAnalysisController c, double[] y, System.Collections.Generic.List<IxmeRa.Statistics.FitModel.LinearModelFit.TermColumns> terms, bool constant)
+        /// <summary>
+        /// A case takes part in a weighted fit only with a positive weight.
+        /// </summary>
+        private static bool HasWeight(IValues<double> weights, Cursor cursor)
+        {
+            return weights == null || !weights.IsMissing(cursor) && weights[cursor] > 0;
+        }
+
+        private static IxmeRa.Statistics.FitModel.LinearModelFit NewModel(FitModelAnalysisController c, double[] y, System.Collections.Generic.List<IxmeRa.Statistics.FitModel.LinearModelFit.TermColumns> terms, bool constant, double[] weights)
         {
             try
             {
-                return new IxmeRa.Statistics.FitModel.LinearModelFit(y, terms, constant);
+                return new IxmeRa.Statistics.FitModel.LinearModelFit(y, terms, constant, weights);
             }
             catch (ArgumentException e)
             {
@@ -168,9 +177,10 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             // The values are read before the cases are counted (reading them sizes the dataset).
             var ys = (IValues<double>)c.Y.Values;
             var values = variables.Select(v => v.Values).ToList();
+            var ws = c.Weight == null ? null : (IValues<double>)c.Weight.Values;
             var cases = new System.Collections.Generic.List<Cursor>();
             foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
-                if (!ys.IsMissing(cursor) && values.All(v => !v.IsMissing(cursor)))
+                if (!ys.IsMissing(cursor) && values.All(v => !v.IsMissing(cursor)) && HasWeight(ws, cursor))
                     cases.Add(cursor);
             int n = cases.Count;
             Cases = cases;
@@ -222,7 +232,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             }
             RawX = null;
             RawY = y;
-            return NewModel(c, y, terms, c.IncludeConstantTerm);
+            return NewModel(c, y, terms, c.IncludeConstantTerm, ws == null ? null : cases.Select(cursor => ws[cursor]).ToArray());
         }
 
         // The levels of the model's factors among the cases of the last fit, in their coded order.
@@ -344,6 +354,123 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             return logY ? new IxmeRa.Stdlib.Maths.Interval(Math.Exp(f - half), Math.Exp(f + half)) : new IxmeRa.Stdlib.Maths.Interval(f - half, f + half);
         }
 
+        /// <summary>
+        /// The design row of the last fit at given values of the model's variables (a factor's
+        /// level by name, a covariate's value as text); null when a value is missing or unknown.
+        /// </summary>
+        internal double[] DesignRow(System.Collections.Generic.Dictionary<Variable, string> values)
+        {
+            var fit = LinearFit;
+            var c = Controller;
+            Func<Variable, double> number = v =>
+            {
+                double x;
+                string text;
+                return values.TryGetValue(v, out text) && double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out x) ? x : double.NaN;
+            };
+            var g = new double[fit.P];
+            int j = 0;
+            if (fit.HasConstant)
+                g[j++] = 1;
+            if (c.IsSimpleModel)
+            {
+                SimpleFitTypes type = SimpleFitType;
+                double x = number(c.X);
+                double u = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power ? Math.Log(x) : x;
+                if (double.IsNaN(u) || double.IsInfinity(u))
+                    return null;
+                for (int d = 1; j < fit.P; d++)
+                    g[j++] = Math.Pow(u, d);
+                return g;
+            }
+            foreach (var term in c.ModelTerms)
+            {
+                var product = new System.Collections.Generic.List<double> { 1.0 };
+                foreach (var v in term.TermVariables)
+                {
+                    double[] columns;
+                    if (Levels.ContainsKey(v))
+                    {
+                        string level;
+                        int k = Levels[v].Count, at = values.TryGetValue(v, out level) ? Levels[v].IndexOf(level) : -1;
+                        if (at < 0)
+                            return null;
+                        columns = Enumerable.Range(0, k - 1).Select(code => at == code ? 1.0 : at == k - 1 ? -1.0 : 0.0).ToArray();
+                    }
+                    else
+                    {
+                        double x = number(v);
+                        if (double.IsNaN(x))
+                            return null;
+                        columns = new[] { x };
+                    }
+                    product = product.SelectMany(a => columns.Select(b => a * b)).ToList();
+                }
+                foreach (double value in product)
+                    g[j++] = value;
+            }
+            return g;
+        }
+
+        /// <summary>
+        /// The expanded estimates: each term's effect at every combination of its factors' levels
+        /// (the last levels included: with sum-to-zero codes the last level's effect is minus the
+        /// sum of the others'), a covariate in the term as its slope; a term without factors as
+        /// its own parameter. Each as its name and L, the estimate being L'b.
+        /// </summary>
+        internal System.Collections.Generic.List<System.Tuple<string, double[]>> ExpandedEstimates()
+        {
+            var fit = LinearFit;
+            var result = new System.Collections.Generic.List<System.Tuple<string, double[]>>();
+            int j = 0;
+            if (fit.HasConstant)
+            {
+                var l = new double[fit.P];
+                l[j++] = 1;
+                result.Add(System.Tuple.Create("Intercept", l));
+            }
+            var terms = Controller.IsSimpleModel ? new System.Collections.Generic.List<Term>() : Controller.ModelTerms;
+            if (terms.Count == 0)
+            {
+                for (; j < fit.P; j++)
+                {
+                    var l = new double[fit.P];
+                    l[j] = 1;
+                    result.Add(System.Tuple.Create(fit.Model.PredictorNames[j], l));
+                }
+                return result;
+            }
+            foreach (var term in terms)
+            {
+                var factors = term.TermVariables.Where(v => Levels.ContainsKey(v)).Distinct().ToList();
+                int width = term.TermVariables.Aggregate(1, (w, v) => w * (Levels.ContainsKey(v) ? Levels[v].Count - 1 : 1));
+                var cells = new System.Collections.Generic.List<int[]> { new int[0] };
+                foreach (var f in factors)
+                    cells = cells.SelectMany(cell => Enumerable.Range(0, Levels[f].Count).Select(level => cell.Concat(new[] { level }).ToArray())).ToList();
+                foreach (var cell in cells)
+                {
+                    var product = new System.Collections.Generic.List<double> { 1.0 };
+                    foreach (var v in term.TermVariables)
+                    {
+                        double[] codes = new[] { 1.0 };
+                        if (Levels.ContainsKey(v))
+                        {
+                            int k = Levels[v].Count, at = cell[factors.IndexOf(v)];
+                            codes = Enumerable.Range(0, k - 1).Select(code => at == code ? 1.0 : at == k - 1 ? -1.0 : 0.0).ToArray();
+                        }
+                        product = product.SelectMany(a => codes.Select(b => a * b)).ToList();
+                    }
+                    var l = new double[fit.P];
+                    for (int c = 0; c < width; c++)
+                        l[j + c] = product[c];
+                    string name = factors.Count == 0 ? term.ToString() : string.Join("*", term.TermVariables.Select(v => Levels.ContainsKey(v) ? v + "[" + Levels[v][cell[factors.IndexOf(v)]] + "]" : v.ToString()));
+                    result.Add(System.Tuple.Create(name, l));
+                }
+                j += width;
+            }
+            return result;
+        }
+
         internal void Validate()
         {
             FitModelAnalysisController c = Controller;
@@ -351,6 +478,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                 throw new PropertyException(c, "Y", new Exception("Select the response variable (Y)."));
             if (!c.Y.IsCompatible(AllowedMeasurementScales.Quantitative))
                 throw new PropertyException(c, "Y", new Exception(string.Format("'{0}' must be quantitative (interval or ratio) for a least-squares fit.", c.Y)));
+            if (c.Weight != null && !c.Weight.IsCompatible(AllowedMeasurementScales.Quantitative))
+                throw new PropertyException(c, "Weight", new Exception(string.Format("The weight '{0}' must be quantitative.", c.Weight)));
             if (c.IsAdvancedModel && c.ModelTerms.Count == 0)
                 throw new PropertyException(c, "Terms", new Exception("Add the model's terms (factors, covariates, interactions)."));
             if (!c.IsAdvancedModel && c.X == null)
@@ -506,8 +635,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         /// The ribbon's Save Variable menu: a case statistic of the fit written to the dataset as a
         /// new variable (cases left out of the fit get no value), on the scale the fit is made on
         /// (ln Y for the exponential and power fits). With h the leverage (diagonal of the hat
-        /// matrix), e the residual, s² the MSE and p the parameters: SE of the predicted mean
-        /// s√h; SE of the residual s√(1 − h); standardized residual r = e / (s√(1 − h));
+        /// matrix), e the residual (√w e when weighted), s² the MSE and p the parameters: SE of the
+        /// predicted mean s√(h/w); SE of the residual s√((1 − h)/w); standardized residual r = e / (s√(1 − h));
         /// studentized (deleted) residual r√((n − p − 1)/(n − p − r²)); Cook's D r²h/(p(1 − h))
         /// (Belsley, Kuh and Welsch, Regression Diagnostics, 1980).
         /// </summary>
@@ -529,15 +658,20 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             return new[] { (Variable.IVariableSource)writeback.Invoke(source, new object[] { variable }) };
         }
 
+        private static double Weight(IxmeRa.Statistics.FitModel.LinearFit f, int i)
+        {
+            return f.Weights == null ? 1 : f.Weights[i];
+        }
+
         private static double Standardized(IxmeRa.Statistics.FitModel.LinearFit f, int i)
         {
-            return f.Residuals[i] / Math.Sqrt(f.MSe * (1 - f.Leverage[i]));
+            return f.WeightedResiduals[i] / Math.Sqrt(f.MSe * (1 - f.Leverage[i]));
         }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedY() { return WriteBack("Predicted " + Controller.Y, (f, i) => f.Predicted[i]); }
-        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedSE() { return WriteBack("SE of predicted " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * f.Leverage[i])); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedSE() { return WriteBack("SE of predicted " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * f.Leverage[i] / Weight(f, i))); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidual() { return WriteBack("Residual " + Controller.Y, (f, i) => f.Residuals[i]); }
-        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidualSE() { return WriteBack("SE of residual " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * (1 - f.Leverage[i]))); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidualSE() { return WriteBack("SE of residual " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * (1 - f.Leverage[i]) / Weight(f, i))); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStandardizedResidual() { return WriteBack("Standardized residual " + Controller.Y, Standardized); }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStudentizedResidual()

@@ -179,8 +179,8 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
                 YonXFit.Linearity = new YonXFitTask.LinearityTask { CusumPlot = new YonXFitTask.LinearityTask.CusumPlotTask(), HypothesisTest = new YonXFitTask.LinearityTask.HypothesisTestTask() };
         }
 
-        // The prediction at decision levels is left as declared: the task is created so that it
-        // has a place.
+        // The prediction at the decision levels of Goals.LevelGoals; Student's t test of no bias
+        // (equality) or the TOST against the allowable difference (equivalence).
 
         public void CreatePredictY()
         {
@@ -190,12 +190,20 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
 
         public void TestEquality()
         {
-            CreatePredictY();
+            TestPredictY(0);
         }
 
         public void TestEquivalence()
         {
+            TestPredictY(1);
+        }
+
+        private void TestPredictY(int hypothesesIndex)
+        {
             CreatePredictY();
+            if (PredictY.HypothesisTest == null)
+                PredictY.HypothesisTest = new PredictTask.HypothesisTestTask();
+            PredictY.HypothesisTest.HypothesesIndex = hypothesesIndex;
         }
 
         public void RemoveDescriptivesTask()

@@ -42,7 +42,7 @@ namespace IxmeRa.Analyses.Pareto.Tasks
         {
             if (variable == null)
                 return 0;
-            return variable.Values.IsMissing(c) ? -1 : levels.IndexOf(variable.Values, c);
+            return variable.Values.IsMissing(c) || variable.ExcludedCases.Contains(c) ? -1 : levels.IndexOf(variable.Values, c);
         }
 
         public int Strata

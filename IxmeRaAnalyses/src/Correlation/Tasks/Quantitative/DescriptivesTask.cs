@@ -21,9 +21,9 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
             ScatterPlot,
             ScatterPlotHistograms,
             ScatterPlotHistogramsEllipse,
-            ScatterPlotOnly,
-            HistogramsOnly,
-            Default,
+            ScatterPlotOnly = ScatterPlot,
+            HistogramsOnly = ScatterPlotHistograms,
+            Default = ScatterPlotHistogramsEllipse,
             QuantitativeDataSets,
             Minimal,
         }

@@ -855,6 +855,7 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
                 Correlation,
                 ScoresAndLoadings,
                 Scores,
+                Default = ScoresAndLoadings,
             }
 
             public enum LambdaScalings

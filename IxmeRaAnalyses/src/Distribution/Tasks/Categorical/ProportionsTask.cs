@@ -283,6 +283,8 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Categorical
             {
                 return Cached(() =>
                 {
+                    if (((DistributionAnalysisController.Analysis)Analysis).Controller.Y == null)
+                        return new double[0];
                     var table = new ContingencyTable(((DistributionAnalysisController.Analysis)Analysis).Y);
                     return Enumerable.Range(0, table.Columns).Select(j => table[0, j].N).ToArray();
                 });

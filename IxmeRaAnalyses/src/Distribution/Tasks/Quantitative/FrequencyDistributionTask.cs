@@ -52,7 +52,7 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Quantitative
             /// </summary>
             public CoreFrequencies.BinSpec Classes
             {
-                get { return _classes ?? Cached(() => CoreFrequencies.ChooseBest(Sample)); }
+                get { return _classes ?? Cached(() => YSamples.Of(this).Controller.Y == null ? new CoreFrequencies.BinSpec(double.NaN, double.NaN, 0) : CoreFrequencies.ChooseBest(Sample)); }
                 set { SetOption(ref _classes, value); }
             }
 

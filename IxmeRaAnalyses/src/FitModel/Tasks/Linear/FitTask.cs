@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using IxmeRa.Core.Statistics.Inference;
 using IxmeRa.Stdlib.Persistence;
 
@@ -21,6 +22,38 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
         public FitEstimatesTask FitEstimates { get { return _fitEstimates; } set { SetOption(ref _fitEstimates, value); } }
         public ScatterPlotTask ScatterPlot { get { return _scatterPlot; } set { SetOption(ref _scatterPlot, value); } }
         public bool ShowUnivariateDescriptives { get { return _showUnivariateDescriptives; } set { SetOption(ref _showUnivariateDescriptives, value); } }
+
+        /// <summary>
+        /// Descriptives of Y and each quantitative predictor over the fit's cases (with
+        /// ShowUnivariateDescriptives).
+        /// </summary>
+        public List<VariableSummary> ByVariable
+        {
+            get
+            {
+                var linear = LinearAnalysis.Of(this);
+                var c = linear?.Controller;
+                if (!ShowUnivariateDescriptives || linear.LinearFit == null)
+                    return null;
+                var cases = new HashSet<IxmeRa.Core.Cursor>(linear.Cases);
+                var cursors = IxmeRa.Core.CursorsFunctions.Where(Dataset.Hierarchy.Cursors, cursor => cases.Contains(cursor));
+                var variables = new[] { c.Y }.Concat(c.ModelTerms.SelectMany(t => t.TermVariables)).Distinct()
+                    .Where(v => v.IsCompatible(IxmeRa.Core.AllowedMeasurementScales.Quantitative));
+                return variables.Select(v => new VariableSummary(v, new IxmeRa.Core.Sample(v.Values, cursors))).ToList();
+            }
+        }
+
+        public class VariableSummary
+        {
+            internal VariableSummary(IxmeRa.Core.Variable variable, IxmeRa.Core.Sample sample)
+            {
+                Quantity = variable.Quantity;
+                Summary = sample.Summary;
+            }
+
+            public IxmeRa.Core.Quantity Quantity { get; private set; }
+            public IxmeRa.Core.Statistics.Summary Summary { get; private set; }
+        }
 
         public FitEstimatesTask CreateFitEstimates()
         {
@@ -127,7 +160,10 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 }
             }
 
-            public object Weight { get { return null; } }
+            /// <summary>
+            /// The weight variable of a weighted least-squares fit (null: unweighted).
+            /// </summary>
+            public IxmeRa.Core.Variable Weight { get { return LinearAnalysis.Of(this)?.Controller?.Weight; } }
 
             /// <summary>
             /// The report's "Fit" row: the fit and its error model (least squares, normal errors).
@@ -158,6 +194,12 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     if (fit == null)
                         return null;
                     var rows = new List<Parameter>();
+                    if (ExpandedParameterEstimates)
+                    {
+                        foreach (var e in LinearAnalysis.Of(this).ExpandedEstimates())
+                            rows.Add(new Parameter(this, fit, e.Item1, e.Item2));
+                        return rows;
+                    }
                     for (int j = 0; j < fit.P; j++)
                         rows.Add(new Parameter(this, fit, j));
                     return rows;
@@ -174,6 +216,25 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     Name = fit.Model.PredictorNames[j];
                     Estimate = new ParameterEstimate(fit, j, task.ParameterConfidenceLevel.IsSpecified ? task.ParameterConfidenceLevel : 0.95);
                     Test = fit.Test(j);
+                }
+
+                /// <summary>
+                /// An expanded estimate L'b with SE √(MSE L'(X'X)⁻¹L) and its t test on the error DF.
+                /// </summary>
+                internal Parameter(FitEstimatesTask task, IxmeRa.Statistics.FitModel.LinearFit fit, string name, double[] l)
+                {
+                    _task = task;
+                    Name = name;
+                    double b = 0, v = 0;
+                    for (int a = 0; a < fit.P; a++)
+                    {
+                        b += l[a] * fit.Coefficients[a];
+                        for (int c = 0; c < fit.P; c++)
+                            v += l[a] * fit.XtXInverse[a, c] * l[c];
+                    }
+                    double se = System.Math.Sqrt(fit.MSe * v);
+                    Estimate = new ParameterEstimate(b, se, fit.DFE, task.ParameterConfidenceLevel.IsSpecified ? task.ParameterConfidenceLevel : 0.95);
+                    Test = new TTest(b, se, fit.DFE, H1.TwoTailedNotEqual, 0);
                 }
 
                 public string Name { get; private set; }
@@ -197,6 +258,16 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     bool constant = fit.HasConstant && j == 0;
                     VIF = constant ? double.NaN : fit.VIF(j);
                     StandardizedEstimate = constant ? double.NaN : Estimate * fit.ColumnSD(j) / fit.ColumnSD(-1);
+                }
+
+                internal ParameterEstimate(double estimate, double se, int df, ConfidenceLevel level)
+                {
+                    double t = new IxmeRa.Core.Distributions.TDistribution(df).InverseCDF(1 - (1 - level.Level) / 2);
+                    Estimate = estimate;
+                    SE = se;
+                    CI = new ConfidenceInterval(level, new IxmeRa.Stdlib.Maths.Interval(estimate - t * se, estimate + t * se));
+                    VIF = double.NaN;
+                    StandardizedEstimate = double.NaN;
                 }
 
                 public double Estimate { get; private set; }
@@ -276,9 +347,47 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             /// <summary>
             /// Y by one X: one plot (a matrix of plots is for several X's).
             /// </summary>
-            public bool HasSinglePlot { get { return true; } }
+            public bool HasSinglePlot
+            {
+                get { var c = LinearAnalysis.Of(this)?.Controller; return c == null || c.IsSimpleModel; }
+            }
 
-            public object MatrixPlots { get { return null; } }
+            /// <summary>
+            /// A model of terms: each pair of Y and the quantitative predictors over the fit's cases,
+            /// row variable on Y, column variable on X (the form's other triangle left as empty
+            /// frames); null with fewer than two such variables.
+            /// </summary>
+            public List<List<IxmeRa.Statistics.Plots.XYPlot>> MatrixPlots
+            {
+                get
+                {
+                    var linear = LinearAnalysis.Of(this);
+                    var c = linear?.Controller;
+                    if (HasSinglePlot || linear.LinearFit == null)
+                        return null;
+                    var variables = new[] { c.Y }.Concat(c.ModelTerms.SelectMany(t => t.TermVariables)).Distinct()
+                        .Where(v => v.IsCompatible(IxmeRa.Core.AllowedMeasurementScales.Quantitative)).ToList();
+                    if (variables.Count < 2)
+                        return null;
+                    var values = variables.Select(v => linear.Cases.Select(cursor => ((IxmeRa.Core.IValues<double>)v.Values)[cursor]).ToArray()).ToList();
+                    var rows = new List<List<IxmeRa.Statistics.Plots.XYPlot>>();
+                    for (int i = 0; i < variables.Count; i++)
+                    {
+                        var row = new List<IxmeRa.Statistics.Plots.XYPlot>();
+                        for (int j = 0; j < variables.Count; j++)
+                        {
+                            var plot = new IxmeRa.Statistics.Plots.XYPlot(variables[j].ToString(), variables[i].ToString());
+                            bool shown = i != j && (MatrixForm == MatrixForms.Square || (MatrixForm == MatrixForms.LowerTriangle ? j < i : j > i));
+                            if (shown)
+                                plot.AddXY(variables[i].ToString(), values[j].Zip(values[i], (x, y) => new IxmeRa.Stdlib.Geomerty.PointD(x, y)));
+                            plot.UpdateAxes();
+                            row.Add(plot);
+                        }
+                        rows.Add(row);
+                    }
+                    return rows;
+                }
+            }
 
             /// <summary>
             /// Y against X with the fitted curve.

@@ -1,3 +1,4 @@
+using System.Linq;
 using IxmeRa.Stdlib.Persistence;
 
 namespace IxmeRa.Analyses.FitModel.Tasks.Linear
@@ -84,7 +85,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
         }
 
         /// <summary>
-        /// The leverage plot's options (the plot itself is not drawn yet: Plots is null).
+        /// The model's leverage plot (actual against predicted Y).
         /// </summary>
         public class LeveragePlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
@@ -105,6 +106,31 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             public bool ShowNullModel { get { return _showNullModel; } set { SetOption(ref _showNullModel, value); } }
             public Types Type { get { return _type; } set { SetOption(ref _type, value); } }
             public object Plots { get { return null; } }
+
+            /// <summary>
+            /// Actual Y against predicted Y, with the fitted model (the line y = x) and the null
+            /// model (the mean of Y).
+            /// </summary>
+            public IxmeRa.Statistics.Plots.XYPlot Plot
+            {
+                get
+                {
+                    var linear = LinearAnalysis.Of(this);
+                    var fit = linear?.LinearFit;
+                    if (fit == null)
+                        return null;
+                    var y = linear.Controller.Y.ToString();
+                    var plot = new IxmeRa.Statistics.Plots.XYPlot("Predicted " + y, y);
+                    plot.AddXY(y, System.Linq.Enumerable.Range(0, fit.N).Select(i => new IxmeRa.Stdlib.Geomerty.PointD(fit.Predicted[i], fit.Y[i])));
+                    var range = new IxmeRa.Stdlib.Maths.Interval(fit.Predicted);
+                    if (ShowModel)
+                        plot.Fits.Add(IxmeRa.Statistics.Plots.XYPlot.Fit.Line("Model", 0, 1, range));
+                    if (ShowNullModel)
+                        plot.Fits.Add(IxmeRa.Statistics.Plots.XYPlot.Fit.Line("Null model", fit.YMean, 0, range));
+                    plot.UpdateAxes();
+                    return plot;
+                }
+            }
 
             public enum Types
             {

@@ -13,8 +13,9 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
     /// mean, L'b with L the design row at that level, every other factor's effect codes averaged
     /// over its levels (0 with sum-to-zero codes) and every covariate at its mean, SE =
     /// √(MSE L'(X'X)⁻¹L) (Searle, Speed and Milliken, "Population marginal means in the linear
-    /// model", The American Statistician 34, 1980). The effect plots and the multiple comparisons
-    /// of the means are not computed yet.
+    /// model", The American Statistician 34, 1980); their plots (main effects, two-factor
+    /// interactions) and multiple comparisons (TermMeans.Comparisons). The three-factor
+    /// interaction plots and the mean-mean scatter plot are not drawn (null).
     /// </summary>
     public class TermEffectMeansTask : IxmeRa.Analyses.Analysis.Task
     {
@@ -69,9 +70,67 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             set { _activeTerm = value; OnPropertyChanged("ActiveTerm"); }
         }
 
-        public List<object> MainEffectPlots { get { return null; } }
-        public object Interaction2WayMatrix { get { return null; } }
+        /// <summary>
+        /// The LS means of each factor of the model (its main effect) against its levels; null
+        /// without ShowMainEffects or factors.
+        /// </summary>
+        public List<object> MainEffectPlots
+        {
+            get
+            {
+                var linear = LinearAnalysis.Of(this);
+                if (!ShowMainEffects || linear?.Model == null)
+                    return null;
+                var plots = linear.Controller.ModelTerms.Where(t => !t.IsInteraction && t.IsCategorical).Select(t => (object)MeansPlot(linear, t)).ToList();
+                return plots.Count == 0 ? null : plots;
+            }
+        }
+
+        /// <summary>
+        /// For each two-factor interaction term of the model, the LS means of its cells: one row
+        /// with the first factor's levels on X and a line per level of the second, and the other
+        /// way round; null without ShowInteractionEffects or such terms.
+        /// </summary>
+        public List<List<IxmeRa.Statistics.Plots.LinePlot>> Interaction2WayMatrix
+        {
+            get
+            {
+                var linear = LinearAnalysis.Of(this);
+                if (!ShowInteractionEffects || linear?.Model == null)
+                    return null;
+                var rows = new List<List<IxmeRa.Statistics.Plots.LinePlot>>();
+                foreach (var term in linear.Controller.ModelTerms.Where(t => t.IsCategorical && t.TermVariables.Distinct().Count() == 2))
+                {
+                    var f = term.TermVariables.Distinct().ToList();
+                    var means = linear.LSMeans(term).Select(m => m.Item2).ToList();
+                    int ka = linear.Levels[f[0]].Count, kb = linear.Levels[f[1]].Count;
+                    rows.Add(new List<IxmeRa.Statistics.Plots.LinePlot>
+                    {
+                        InteractionPlot(linear, f[0], f[1], (a, b) => means[a * kb + b], ka, kb),
+                        InteractionPlot(linear, f[1], f[0], (b, a) => means[a * kb + b], kb, ka),
+                    });
+                }
+                return rows.Count == 0 ? null : rows;
+            }
+        }
+
         public object Interaction3WayPlot { get { return null; } }
+
+        internal static IxmeRa.Statistics.Plots.LinePlot MeansPlot(LinearAnalysis linear, Term term)
+        {
+            var means = linear.LSMeans(term);
+            var plot = new IxmeRa.Statistics.Plots.LinePlot(means.Select(m => m.Item1), term.ToString(), linear.Controller.Y + " LS mean");
+            plot.AddLine(linear.Controller.Y.ToString(), means.Select(m => m.Item2));
+            return plot;
+        }
+
+        private static IxmeRa.Statistics.Plots.LinePlot InteractionPlot(LinearAnalysis linear, Variable x, Variable by, System.Func<int, int, double> mean, int kx, int kby)
+        {
+            var plot = new IxmeRa.Statistics.Plots.LinePlot(linear.Levels[x], x.ToString(), linear.Controller.Y + " LS mean") { LegendQuantity = by.ToString() };
+            for (int b = 0; b < kby; b++)
+                plot.AddLine(linear.Levels[by][b], Enumerable.Range(0, kx).Select(a => mean(a, b)));
+            return plot;
+        }
 
         /// <summary>
         /// The shown categorical terms with their LS means; null when effect means are hidden.
@@ -99,6 +158,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 Term = new TermName(details.Term);
                 var means = linear.LSMeans(details.Term);
                 LSMeans = means.Select(m => new LSMean(m.Item1, m.Item2, m.Item3)).ToList();
+                if (task.ShowEffectMeansPlot)
+                    Plot = MeansPlot(linear, details.Term);
                 if (details.ShowMultipleComparisons && means.Count > 1)
                     Comparisons = Compare(linear.LinearFit, means, details, task);
             }
@@ -106,13 +167,18 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             public IndividualTermDetails Details { get; private set; }
             public TermName Term { get; private set; }
             public List<LSMean> LSMeans { get; private set; }
-            public object Plot { get { return null; } }
+            /// <summary>
+            /// The term's LS means against its levels (with ShowEffectMeansPlot).
+            /// </summary>
+            public IxmeRa.Statistics.Plots.LinePlot Plot { get; private set; }
 
             /// <summary>
             /// The LS means' comparisons: all pairs by Tukey-Kramer (the studentized range with
             /// each difference's own SE, √(MSE (Lᵢ − Lⱼ)'(X'X)⁻¹(Lᵢ − Lⱼ)), on the error DF:
-            /// Kramer 1956, Hayter 1984) or individually by Student's t (the LSD methods and the
-            /// Individual type); the other methods and types are not computed yet (null).
+            /// Kramer 1956, Hayter 1984), individually by Student's t (the LSD methods and the
+            /// Individual type), against the control group by Dunnett, or by Scheffé's method
+            /// (simultaneous over all contrasts, shown for the pairs); Hsu's comparisons with the
+            /// best are not computed (null).
             /// </summary>
             public MultipleComparisons Comparisons { get; private set; }
 
@@ -134,6 +200,16 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     result = new StudentTIndividualComparisons(names, values, se, fit.DFE, level);
                 else if (details.Type == IndividualTermDetails.Types.ALL_PAIRS && details.Method == Methods.TUKEY_KRAMERHSD)
                     result = new TukeyKramerMCA(names, values, se, fit.DFE, level);
+                else if (details.Method == Methods.SCHEFFE && (details.Type == IndividualTermDetails.Types.ALL_PAIRS || details.Type == IndividualTermDetails.Types.CONTRASTS_ONLY))
+                    result = new ScheffeACC(names, values, se, fit.DFE, level);
+                else if (details.Type == IndividualTermDetails.Types.AGAINST_CONTROL && details.Method == Methods.DUNNETT)
+                {
+                    // λᵢ = √(Var(control mean) / Var(meanᵢ − control mean)): exact when the LS means
+                    // are uncorrelated (one-way ANOVA, orthogonal designs), as Dunnett (1955).
+                    int control = System.Math.Max(0, names.IndexOf(details.ControlGroup));
+                    var lambda = Enumerable.Range(0, names.Count).Where(i => i != control).Select(i => means[control].Item3 / se(i, control)).ToArray();
+                    result = new DunnettMCC(names, values, se, fit.DFE, control, lambda, level);
+                }
                 else
                     return null;
                 // Each row carries its significance at the task's level (the report's selector).

@@ -68,7 +68,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
         }
 
         /// <summary>
-        /// The leverage plot's options (the plot itself is not drawn yet: Plots is null).
+        /// The terms' leverage plots.
         /// </summary>
         public class LeveragePlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
@@ -88,7 +88,40 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             public bool ShowModel { get { return _showModel; } set { SetOption(ref _showModel, value); } }
             public bool ShowNullModel { get { return _showNullModel; } set { SetOption(ref _showNullModel, value); } }
             public Types Type { get { return _type; } set { SetOption(ref _type, value); } }
-            public object Plots { get { return null; } }
+            /// <summary>
+            /// Each term's leverage plot (Sall, "Leverage plots for general linear hypotheses",
+            /// The American Statistician 44, 1990): with ŷ and e the full model's predictions and
+            /// residuals and ŷ₀ the predictions without the term, case i at x = ȳ + (ŷ − ŷ₀),
+            /// y = x + e; the line of slope 1 through (ȳ, ȳ) is the model, the horizontal at ȳ the
+            /// model without the term.
+            /// </summary>
+            public List<IxmeRa.Statistics.Plots.XYPlot> Plots
+            {
+                get
+                {
+                    var linear = LinearAnalysis.Of(this);
+                    var model = linear?.Model;
+                    if (model == null)
+                        return null;
+                    var fit = model.Fit;
+                    var plots = new List<IxmeRa.Statistics.Plots.XYPlot>();
+                    for (int t = 0; t < model.Terms.Count; t++)
+                    {
+                        var reduced = model.PredictedWithout(t);
+                        var x = Enumerable.Range(0, fit.N).Select(i => fit.YMean + fit.Predicted[i] - reduced[i]).ToArray();
+                        var plot = new IxmeRa.Statistics.Plots.XYPlot(model.Terms[t].Name + " leverage", linear.Controller.Y + " leverage residual");
+                        plot.AddXY(model.Terms[t].Name, Enumerable.Range(0, fit.N).Select(i => new IxmeRa.Stdlib.Geomerty.PointD(x[i], x[i] + fit.Residuals[i])));
+                        var range = new IxmeRa.Stdlib.Maths.Interval(x);
+                        if (ShowModel)
+                            plot.Fits.Add(IxmeRa.Statistics.Plots.XYPlot.Fit.Line("Model", 0, 1, range));
+                        if (ShowNullModel)
+                            plot.Fits.Add(IxmeRa.Statistics.Plots.XYPlot.Fit.Line("Without " + model.Terms[t].Name, fit.YMean, 0, range));
+                        plot.UpdateAxes();
+                        plots.Add(plot);
+                    }
+                    return plots;
+                }
+            }
 
             public enum Types
             {

@@ -4,8 +4,30 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 {
     public class BiasTask : IxmeRa.Analyses.Analysis.Task
     {
+        /// <summary>
+        /// The trueness (bias) or nonlinearity estimates of the task it belongs to against the
+        /// levels' assigned values, with their confidence intervals and allowable limits.
+        /// </summary>
         public class DifferencePlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            public IxmeRa.Analyses.MSA.Plots.DifferencePlot Plot
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        bool trueness = Parent is TruenessTask;
+                        var estimates = trueness ? ((TruenessTask)Parent).Estimates : Parent is LinearityTask ? ((LinearityTask)Parent).Estimates : null;
+                        if (estimates == null || estimates.Count == 0)
+                            return null;
+                        var plot = new IxmeRa.Analyses.MSA.Plots.DifferencePlot("Assigned value", trueness ? "Bias" : "Nonlinearity");
+                        plot.AddEstimates(trueness ? "Bias" : "Nonlinearity", estimates.ConvertAll(e => e.X), estimates.ConvertAll(e => e.Value.Estimate),
+                            estimates.ConvertAll(e => e.Value.CI.Limits), estimates.ConvertAll(e => e.AllowableValue));
+                        plot.UpdateAxes();
+                        return plot;
+                    });
+                }
+            }
         }
 
         public enum Estimators

@@ -51,8 +51,29 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
         public DifferencePlotTask DifferencePlot { get { return _differencePlot; } set { SetOption(ref _differencePlot, value); } }
         public OutliersTask IdentifyOutliers { get { return _identifyOutliers; } set { SetOption(ref _identifyOutliers, value); } }
 
+        /// <summary>
+        /// Each result minus its level's assigned value, against the assigned value (levels
+        /// without one left out); null when no level has one.
+        /// </summary>
         public class DifferencePlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            public IxmeRa.Analyses.MSA.Plots.DifferencePlot Plot
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+                        var levels = MeasurementData.Levels(c).Where(l => !double.IsNaN(l.AssignedValue) && l.Y.Count > 0).ToList();
+                        if (levels.Count == 0)
+                            return null;
+                        var plot = new IxmeRa.Analyses.MSA.Plots.DifferencePlot("Assigned value", "Difference from assigned value");
+                        plot.AddDifferences(c.Y[0].ToString(), levels.SelectMany(l => l.Y.Select(y => new IxmeRa.Stdlib.Geomerty.PointD(l.AssignedValue, y - l.AssignedValue))));
+                        plot.UpdateAxes();
+                        return plot;
+                    });
+                }
+            }
         }
 
         public class OutliersTask : IxmeRa.Analyses.HypothesisTestTaskBase
@@ -180,8 +201,50 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 
         public class ScatterPlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
-            public class ScatterPlot
+            /// <summary>
+            /// The results against their levels' assigned values, with the identity line, the
+            /// levels' means and the least-squares line as the Descriptives task's options ask;
+            /// null when no level has an assigned value.
+            /// </summary>
+            public ScatterPlot Plot
             {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+                        var options = (DescriptivesTask)Parent;
+                        var levels = MeasurementData.Levels(c).Where(l => !double.IsNaN(l.AssignedValue) && l.Y.Count > 0).ToList();
+                        if (levels.Count == 0)
+                            return null;
+                        var plot = new ScatterPlot("Assigned value", c.Y[0].ToString());
+                        var points = levels.SelectMany(l => l.Y.Select(y => new IxmeRa.Stdlib.Geomerty.PointD(l.AssignedValue, y))).ToList();
+                        plot.AddXY(c.Y[0].ToString(), points);
+                        if (options == null || options.ShowIdentity)
+                            plot.IdentityLine = IxmeRa.Statistics.Plots.XYPlot.IdentityLineTypes.IdentitySquare;
+                        if (options != null && options.ShowMeans)
+                        {
+                            var means = new IxmeRa.Statistics.Plots.XYPlot.SummaryOverlay("Means") { PointStyle = IxmeRa.Statistics.PlotStyle.Current?.XYPlot.Mean.Dot };
+                            foreach (MeasurementData l in levels)
+                                means.XY.Add(new IxmeRa.Statistics.Plots.XYPlot.SummaryOverlay.XYErrorbar { X = l.AssignedValue, Y = l.Mean });
+                            plot.Summaries.Add(means);
+                        }
+                        // Ordinary least squares of the results on the assigned values.
+                        double mx = points.Average(p => p.X), my = points.Average(p => p.Y);
+                        double sxx = points.Sum(p => (p.X - mx) * (p.X - mx)), sxy = points.Sum(p => (p.X - mx) * (p.Y - my));
+                        if (options != null && options.ShowFits && sxx > 0)
+                            plot.Fits.Add(IxmeRa.Statistics.Plots.XYPlot.Fit.Line("Fit", my - sxy / sxx * mx, sxy / sxx, new IxmeRa.Stdlib.Maths.Interval(points.Select(p => p.X))));
+                        plot.UpdateAxes();
+                        return plot;
+                    });
+                }
+            }
+
+            public class ScatterPlot : IxmeRa.Statistics.Plots.XYPlot
+            {
+                public ScatterPlot(string xTitle, string yTitle) : base(xTitle, yTitle)
+                {
+                }
             }
         }
 
@@ -214,6 +277,46 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             [IxmeRa.Stdlib.Persistence.PersistMember("VaryColorSymbol")]
             private bool _varyColorSymbol;
             public bool VaryColorSymbol { get { return _varyColorSymbol; } set { SetOption(ref _varyColorSymbol, value); } }
+
+            /// <summary>
+            /// A variability chart per level of By (one without By), of all the results: those the
+            /// outlier task excludes are left out, or shown apart with ShowExcludedOutliers.
+            /// </summary>
+            public System.Collections.Generic.List<IxmeRa.Analyses.MSA.Plots.VariabilityPlot> Plots
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+                        var descriptives = Parent as DescriptivesTask;
+                        var outliers = descriptives != null && descriptives.IdentifyOutliers != null && descriptives.IdentifyOutliers.ExcludeOutliers
+                            ? descriptives.IdentifyOutliers.OutlierIds : new System.Collections.Generic.HashSet<int>();
+                        string xTitle = string.Join(" / ", Array.ConvertAll(c.Factors, f => f == null ? "" : f.ToString()));
+                        var plots = new System.Collections.Generic.List<IxmeRa.Analyses.MSA.Plots.VariabilityPlot>();
+                        foreach (MeasurementData level in MeasurementData.Levels(c, true))
+                        {
+                            var keys = new System.Collections.Generic.List<string[]>();
+                            var y = new System.Collections.Generic.List<double>();
+                            var excluded = new System.Collections.Generic.List<bool>();
+                            for (int i = 0; i < level.Y.Count; i++)
+                            {
+                                bool outlier = outliers.Contains(level.Ids[i]);
+                                if (outlier && !ShowExcludedOutliers)
+                                    continue;
+                                keys.Add(level.Keys[i]);
+                                y.Add(level.Y[i]);
+                                excluded.Add(outlier);
+                            }
+                            if (y.Count == 0)
+                                continue;
+                            plots.Add(new IxmeRa.Analyses.MSA.Plots.VariabilityPlot(c.By == null ? null : c.By + " = " + level.Level, xTitle, c.Y[0].ToString(),
+                                keys, y, excluded, Layout == Layouts.Sequence, VaryColorSymbol, ShowCellMeans, ShowGroupMeans, ShowGrandMean));
+                        }
+                        return plots;
+                    });
+                }
+            }
 
             public enum Layouts
             {

@@ -163,7 +163,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             /// (constant terms left out), minimised by Nelder-Mead (the precision profile of Sadler's
             /// variance function program).
             /// </summary>
-            private VarianceFunctions Fitted
+            internal VarianceFunctions Fitted
             {
                 get
                 {
@@ -176,7 +176,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                             if (level.Y.Count > 1)
                                 levels.Add(new PrecisionTask.VarianceComponents(level.Level, level.Y, level.Keys, names,
                                     PrecisionTask.ParameterEstimateTask.ComputationMethods.Satterthwaite, 0.95, IxmeRa.Core.Statistics.Inference.Bounds.Both));
-                        var f = new VarianceFunctions();
+                        var f = new VarianceFunctions { Levels = levels };
                         int k = VarianceFunction.ParameterNames(Type).Length;
                         if (levels.Count <= k)
                         {
@@ -206,6 +206,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             {
                 public string Error;
                 internal VarianceFunction Last;
+                internal List<PrecisionTask.VarianceComponents> Levels;
                 internal readonly List<string> Names = new List<string>();
                 public VarianceFunction VarianceFn1 { get; internal set; }
                 public VarianceFunction VarianceFn2 { get; internal set; }
@@ -269,10 +270,51 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             public bool ShowWithinFactorA { get { return _showWithinFactorA; } set { SetOption(ref _showWithinFactorA, value); } }
 
             /// <summary>
-            /// The precision profile plot: not drawn (a plot of its own type, not written yet).
+            /// The precision profile in the units Type names (the SD with TwoUp; Plot2 the CV then):
+            /// the chosen components' estimates at the levels' means and their fitted variance
+            /// functions.
             /// </summary>
-            public object Plot { get { return null; } }
-            public object Plot2 { get { return null; } }
+            public IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot Plot
+            {
+                get
+                {
+                    return Cached(() => CreatePlot(Type == Types.Variance ? IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot.Units.Variance
+                        : Type == Types.CoefficientOfVariation ? IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot.Units.CoefficientOfVariation
+                        : IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot.Units.StandardDeviation));
+                }
+            }
+
+            public IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot Plot2
+            {
+                get { return Type == Types.TwoUp ? Cached(() => CreatePlot(IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot.Units.CoefficientOfVariation)) : null; }
+            }
+
+            private IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot CreatePlot(IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot.Units units)
+            {
+                var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+                var profile = Parent as ProfileTask;
+                if (profile == null || profile.Fit == null || c.Y == null)
+                    return null;
+                FitTask.VarianceFunctions f = profile.Fit.Fitted;
+                if (f.Levels == null || f.Levels.Count == 0)
+                    return null;
+                var plot = new IxmeRa.Analyses.MSA.Plots.PrecisionProfilePlot(c.Y[0].ToString(), units, ScaleXAxisLogarithmic);
+                var style = IxmeRa.Statistics.PlotStyle.Current == null ? null : IxmeRa.Statistics.PlotStyle.Current.PrecisionPlotStyle;
+                var u = f.Levels.ConvertAll(l => l.Mean);
+                Action<string, bool, Func<PrecisionTask.VarianceComponents, PrecisionTask.Component>, VarianceFunction, IxmeRa.Statistics.PlotStyle._DotLineStyle> add = (label, show, component, fn, dotLine) =>
+                {
+                    if (show)
+                        plot.AddComponent(label, u, f.Levels.ConvertAll(l => component(l) == null ? double.NaN : component(l).Variance.Estimate),
+                            fn == null ? null : (Func<double, double>)fn.Variance, fn == null ? 0 : fn.Umin, fn == null ? 0 : fn.Umax, dotLine);
+                };
+                add("Repeatability", ShowWithin, l => l.Error, f.VarianceFn1, style == null ? null : style.Style1);
+                add("Intermediate", ShowWithinFactorA && c.Factors.Length > 1, l => l.Intermediate, f.VarianceFn2, style == null ? null : style.Style2);
+                add("Within-laboratory", ShowTotal, l => l.Total, f.VarianceFn3, style == null ? null : style.Style3);
+                if (plot.XYs.Count == 0)
+                    return null;
+                plot.UpdateAxes();
+                return plot;
+            }
 
             public enum Types
             {

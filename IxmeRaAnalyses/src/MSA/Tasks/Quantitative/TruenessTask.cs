@@ -11,6 +11,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
         public TruenessTask()
         {
             Adopt(_parameterEstimate);
+            Adopt(_differencePlot);
         }
 
             public IxmeRa.Analyses.Common.GoalSpecification Allowable { get { return _allowable; } }
@@ -21,8 +22,13 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             public BiasTask.ParameterEstimateTask ParameterEstimate { get { return _parameterEstimate; } set { SetOption(ref _parameterEstimate, value); } }
 
             [IxmeRa.Stdlib.Persistence.PersistMember("DifferencePlot")]
-            private BiasTask.DifferencePlotTask _differencePlot;
+            private BiasTask.DifferencePlotTask _differencePlot = new BiasTask.DifferencePlotTask();
             public BiasTask.DifferencePlotTask DifferencePlot { get { return _differencePlot; } set { SetOption(ref _differencePlot, value); } }
+
+        /// <summary>
+        /// The bias plot the report's trueness chart shows (with the difference plot option on).
+        /// </summary>
+        public IxmeRa.Analyses.MSA.Plots.DifferencePlot Plot { get { return DifferencePlot == null ? null : DifferencePlot.Plot; } }
 
         [PersistMember("HypothesisTest")]
         private HypothesisTestTask _hypothesisTest;

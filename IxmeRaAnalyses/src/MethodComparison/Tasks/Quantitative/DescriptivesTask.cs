@@ -201,8 +201,9 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
             private bool _showAllowableDifference;
 
             /// <summary>
-            /// Drawn: the differences Y1 − Y0 against the average or X, with the limits of agreement
-            /// (ShowLoA); the other Y axes and plot options are kept for the pane, not drawn yet.
+            /// Drawn: the differences (Y1 − Y0, ratios or relative differences) against the average or
+            /// X, with the limits of agreement when they are of the same differences (ShowLoA); the
+            /// other Y axes and plot options are kept for the pane, not drawn yet.
             /// </summary>
             public XAxes XAxis { get { return _xAxis; } set { SetOption(ref _xAxis, value); } }
             public YAxes YAxis { get { return _yAxis; } set { SetOption(ref _yAxis, value); } }
@@ -237,15 +238,18 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
                         MethodComparisonAnalysisController c = ControllerOf(Analysis);
                         double[][] p = c.Pairs;
                         bool againstX = XAxis == XAxes.X || XAxis == XAxes.Comparative;
-                        var points = p[0].Select((x, i) => new PointD(againstX ? x : (x + p[1][i]) / 2, p[1][i] - x)).ToList();
-                        var plot = new XYPlot(againstX ? c.Method0.ToString() : string.Format("Average of {0} and {1}", c.Method0, c.Method1), string.Format("{0} - {1}", c.Method1, c.Method0));
+                        var points = p[0].Select((x, i) => new PointD(againstX ? x : (x + p[1][i]) / 2, Difference(YAxis, x, p[1][i]))).ToList();
+                        string title = YAxis == YAxes.Ratio ? "{0} / {1}" : YAxis == YAxes.RelativeDifference ? "({0} - {1}) / average" : "{0} - {1}";
+                        var plot = new XYPlot(againstX ? c.Method0.ToString() : string.Format("Average of {0} and {1}", c.Method0, c.Method1), string.Format(title, c.Method1, c.Method0));
                         plot.AddXY("Differences", points);
                         var range = new IxmeRa.Stdlib.Maths.Interval(points.Min(q => q.X), points.Max(q => q.X));
                         var fit = ((MethodComparisonAnalysisController.Analysis)Analysis).TasksQuantitative?.DonZFit;
                         object loa = fit?.LoA;
+                        var regression = loa as IxmeRa.Statistics.RelatedSamples.BlandAltmanLoARegress;
+                        if (fit != null && fit.D != (YAxis == YAxes.Ratio || YAxis == YAxes.RelativeDifference ? YAxis : YAxes.Difference))
+                            loa = regression = null;
                         var parametric = loa as IxmeRa.Statistics.RelatedSamples.BlandAltmanLoAEstimator;
                         var quantiles = loa as IxmeRa.Statistics.RelatedSamples.NonParametricLoAEstimator;
-                        var regression = loa as IxmeRa.Statistics.RelatedSamples.BlandAltmanLoARegress;
                         if (regression != null && (fit.Z == XAxes.X) == againstX)
                         {
                             // The bias and limits are lines in Z: a + b Z ∓ z (c0 + c1 Z).
@@ -278,6 +282,23 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
                         plot.UpdateAxes();
                         return plot;
                     });
+                }
+            }
+
+            /// <summary>
+            /// A pair's difference as the axis has it: Y1 − Y0, Y1 / Y0 or (Y1 − Y0) / average; the
+            /// other axes are the difference.
+            /// </summary>
+            internal static double Difference(YAxes axis, double x, double y)
+            {
+                switch (axis)
+                {
+                    case YAxes.Ratio:
+                        return y / x;
+                    case YAxes.RelativeDifference:
+                        return (y - x) / ((x + y) / 2);
+                    default:
+                        return y - x;
                 }
             }
 

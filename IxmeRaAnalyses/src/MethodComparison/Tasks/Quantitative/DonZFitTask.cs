@@ -27,6 +27,9 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         [PersistMember("ShowParameterEstimates")]
         private bool _showParameterEstimates = true;
 
+        [PersistMember("D")]
+        private DescriptivesTask.DifferencePlotTask.YAxes _d = DescriptivesTask.DifferencePlotTask.YAxes.Difference;
+
         [PersistMember("Z")]
         private DescriptivesTask.DifferencePlotTask.XAxes _z = DescriptivesTask.DifferencePlotTask.XAxes.Average;
 
@@ -121,11 +124,13 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
-        /// The differences are Y1 − Y0 (the ratio and relative differences are not written).
+        /// What is fitted: the differences Y1 − Y0, the ratios Y1 / Y0 or the relative differences
+        /// (Y1 − Y0) / average (the other plot axes fall back to the differences).
         /// </summary>
         public DescriptivesTask.DifferencePlotTask.YAxes D
         {
-            get { return DescriptivesTask.DifferencePlotTask.YAxes.Difference; }
+            get { return _d; }
+            set { SetOption(ref _d, value); }
         }
 
         public double[] Differences
@@ -133,7 +138,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
             get
             {
                 double[][] p = DescriptivesTask.ControllerOf(Analysis).Pairs;
-                return p[1].Select((y, i) => y - p[0][i]).ToArray();
+                return p[1].Select((y, i) => DescriptivesTask.DifferencePlotTask.Difference(D, p[0][i], y)).ToArray();
             }
         }
 

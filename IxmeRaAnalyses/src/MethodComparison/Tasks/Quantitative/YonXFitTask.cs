@@ -303,6 +303,27 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
+        /// The covariance matrix of the fit's (intercept, slope): least squares' formula, Deming's
+        /// jackknife, Passing-Bablok's bootstrap (null with its rank intervals).
+        /// </summary>
+        internal double[,] Covariance
+        {
+            get
+            {
+                object fit = Fit;
+                return fit is DemingFit ? ((DemingFit)fit).Covariance : fit is PassingBablokFit ? ((PassingBablokFit)fit).Covariance : fit is SimpleLSFit ? ((SimpleLSFit)fit).Covariance : null;
+            }
+        }
+
+        /// <summary>
+        /// The SD of the vertical residuals about the line (NaN for Passing-Bablok).
+        /// </summary>
+        internal double Syx
+        {
+            get { return Fit is DemingFit ? ((DemingFit)Fit).Syx : Fit is SimpleLSFit ? ((SimpleLSFit)Fit).Syx : double.NaN; }
+        }
+
+        /// <summary>
         /// The methods' SDs (weighted Deming: CVs) the Deming fit implies.
         /// </summary>
         public double FitImprecisionX
