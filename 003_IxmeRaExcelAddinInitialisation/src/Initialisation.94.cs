@@ -230,14 +230,14 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3689);
                 // Button 846 sets its Id and Expression like every other control, but it passes
                 // null for the enabled condition.
-                this._8730 = new RibbonButtonControl(this._3138, null, null, this._8720, ResidualsTask.GalleryIds.Residuals)
+                this._8730 = new RibbonButtonControl(this._3138, null, null, this._8720, ResidualsTask.GalleryIds.Default)
                 {
                     Id = 846,
                     Expression = this._8530
                 };
                 RibbonTrace.At(3690);
                 // The gallery and its last child, button 846, both run _8720. That button adds
-                // ResidualsTask.GalleryIds.Residuals and has no enabled condition of its own, so
+                // ResidualsTask.GalleryIds.Default and has no enabled condition of its own, so
                 // it follows the gallery.
                 this._8717 = new RibbonGalleryControl(this._3122, null, this._8559, this._8720, null, null)
                 {

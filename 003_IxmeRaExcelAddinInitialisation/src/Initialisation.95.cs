@@ -74,7 +74,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3736);
 				_8879 = new MethodExpression(_8530, _8881);
 				RibbonTrace.At(3737);
-				// Both condition slots take _8559. The buttons that follow take the null
+				// Both condition slots take _8559. The buttons that follow take the non-null
 				// comparison built one part earlier, so only this first button depends on a field
 				// set outside these parts.
 				_8876 = new RibbonPressButtonControl(_3208, null, _8559, _8559, _8879)
@@ -87,10 +87,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3739);
 				_8894 = new ValueExpression(null);
 				RibbonTrace.At(3740);
-				// The same null comparison is passed twice to the next press button in Part748, so
+				// The same non-null comparison is passed twice to the next press button in Part748, so
 				// this field must be assigned before Part748 runs. Each of Part747 to Part754
 				// builds the comparison consumed by the following part in this way.
-				_8886 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _8889, _8894);
+				_8886 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _8889, _8894);
 			}
 
 			internal void Part748()
@@ -108,7 +108,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3744);
 				_8912 = new ValueExpression(null);
 				RibbonTrace.At(3745);
-				_8904 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _8907, _8912);
+				_8904 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _8907, _8912);
 			}
 
 			internal void Part749()
@@ -126,7 +126,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3749);
 				_8930 = new ValueExpression(null);
 				RibbonTrace.At(3750);
-				_8922 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _8925, _8930);
+				_8922 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _8925, _8930);
 			}
 
 			internal void Part750()
@@ -144,7 +144,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3754);
 				_8948 = new ValueExpression(null);
 				RibbonTrace.At(3755);
-				_8940 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _8943, _8948);
+				_8940 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _8943, _8948);
 			}
 
 			internal void Part751()
@@ -162,7 +162,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3759);
 				_8966 = new ValueExpression(null);
 				RibbonTrace.At(3760);
-				_8958 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _8961, _8966);
+				_8958 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _8961, _8966);
 			}
 
 			internal void Part752()
@@ -180,7 +180,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3764);
 				_8984 = new ValueExpression(null);
 				RibbonTrace.At(3765);
-				_8976 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _8979, _8984);
+				_8976 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _8979, _8984);
 			}
 
 			internal void Part753()
@@ -198,7 +198,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3769);
 				_9002 = new ValueExpression(null);
 				RibbonTrace.At(3770);
-				_8994 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _8997, _9002);
+				_8994 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _8997, _9002);
 			}
 
 			internal void Part754()
@@ -216,7 +216,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3774);
 				_9020 = new ValueExpression(null);
 				RibbonTrace.At(3775);
-				_9012 = new BinaryOperatorExpression(_8530, Expression.Operators.eq, _9015, _9020);
+				_9012 = new BinaryOperatorExpression(_8530, Expression.Operators.NotEquals, _9015, _9020);
 			}
 
 			internal void Part755()

@@ -297,10 +297,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part726()
             {
                 RibbonTrace.At(3631);
-                this._8559 = new BinaryOperatorExpression(this._8530, ExpressionType.Equality, this._8562, this._8572);
+                this._8559 = new BinaryOperatorExpression(this._8530, ExpressionType.Inequality, this._8562, this._8572);
                 RibbonTrace.At(3632);
-                // The gallery condition: _8537 is false and _8562 is null. _8590 in Part728 swaps
-                // the null test for a non-null test, so at most one of the gallery and button 810
+                // The gallery condition: _8537 is false and _8562 is not null. _8590 in Part728 swaps
+                // the non-null test for a null test, so at most one of the gallery and button 810
                 // meets its condition at any time.
                 this._8553 = new BinaryOperatorExpression(this._8530, ExpressionType.BitAnd, this._8556, this._8559);
                 RibbonTrace.At(3633);
@@ -328,9 +328,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3637);
-                // Carries GalleryIds.None and shares the gallery's method _8575, so this item runs
-                // the same action as the gallery with the "none" value.
-                this._8585 = new RibbonButtonControl(this._3014, null, null, this._8575, IxmeRa.Analyses.FitModel.Tasks.Linear.FitTask.GalleryIds.None)
+                // Carries GalleryIds.Default and shares the gallery's method _8575, so this item runs
+                // the same action as the gallery with the "default" value.
+                this._8585 = new RibbonButtonControl(this._3014, null, null, this._8575, IxmeRa.Analyses.FitModel.Tasks.Linear.FitTask.GalleryIds.Default)
                 {
                     Id = 817,
                     Expression = this._8530,
@@ -353,8 +353,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3639);
                 this._8596 = new ValueExpression(null, null);
                 RibbonTrace.At(3640);
-                // The inequality counterpart of _8559, built on the same _8562 path.
-                this._8593 = new BinaryOperatorExpression(this._8530, ExpressionType.Inequality, this._8562, this._8596);
+                // The equality counterpart of _8559, built on the same _8562 path.
+                this._8593 = new BinaryOperatorExpression(this._8530, ExpressionType.Equality, this._8562, this._8596);
             }
 
             internal void Part728()
@@ -364,7 +364,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3642);
                 // Passes _8590 in the slot where the gallery passes _8553. Both need _8537 to be
                 // false, and they differ only in whether _8562 is null.
-                this._8587 = new RibbonButtonControl(this._3020, this._8590, null, this._8575, IxmeRa.Analyses.FitModel.Tasks.Linear.FitTask.GalleryIds.None)
+                this._8587 = new RibbonButtonControl(this._3020, this._8590, null, this._8575, IxmeRa.Analyses.FitModel.Tasks.Linear.FitTask.GalleryIds.Default)
                 {
                     Id = 810,
                     Expression = this._8530,
@@ -372,7 +372,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3643);
                 // Uses _8537 directly, so this button follows the opposite state of the controls
                 // tied to _8556.
-                this._8598 = new RibbonButtonControl(this._3024, this._8537, null, this._8575, IxmeRa.Analyses.FitModel.Tasks.Linear.FitTask.GalleryIds.None)
+                this._8598 = new RibbonButtonControl(this._3024, this._8537, null, this._8575, IxmeRa.Analyses.FitModel.Tasks.Linear.FitTask.GalleryIds.Default)
                 {
                     Id = 811,
                     Expression = this._8530,
@@ -400,19 +400,19 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3648);
-                this._8616 = new RibbonButtonControl(this._3038, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Logarithmic)
+                this._8616 = new RibbonButtonControl(this._3038, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Polynomial2)
                 {
                     Id = 819,
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3649);
-                this._8618 = new RibbonButtonControl(this._3042, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Power)
+                this._8618 = new RibbonButtonControl(this._3042, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Polynomial3)
                 {
                     Id = 820,
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3650);
-                this._8620 = new RibbonButtonControl(this._3046, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Exponential)
+                this._8620 = new RibbonButtonControl(this._3046, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Polynomial4)
                 {
                     Id = 821,
                     Expression = this._8530,
@@ -422,31 +422,31 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part730()
             {
                 RibbonTrace.At(3651);
-                this._8622 = new RibbonButtonControl(this._3050, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Multiplicative)
+                this._8622 = new RibbonButtonControl(this._3050, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Polynomial5)
                 {
                     Id = 822,
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3652);
-                this._8624 = new RibbonButtonControl(this._3054, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.PowerSeries2)
+                this._8624 = new RibbonButtonControl(this._3054, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Polynomial6)
                 {
                     Id = 823,
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3653);
-                this._8626 = new RibbonButtonControl(this._3058, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Polynomial2)
+                this._8626 = new RibbonButtonControl(this._3058, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Logarithmic)
                 {
                     Id = 824,
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3654);
-                this._8628 = new RibbonButtonControl(this._3062, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Hyperbolic)
+                this._8628 = new RibbonButtonControl(this._3062, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Exponential)
                 {
                     Id = 825,
                     Expression = this._8530,
                 };
                 RibbonTrace.At(3655);
-                this._8630 = new RibbonButtonControl(this._3066, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Polynomial3)
+                this._8630 = new RibbonButtonControl(this._3066, null, null, this._8612, IxmeRa.Analyses.FitModel.Tasks.LinearAnalysis.SimpleFitTypes.Power)
                 {
                     Id = 826,
                     Expression = this._8530,
@@ -457,7 +457,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             {
                 RibbonTrace.At(3656);
                 // The menu condition is _8556, so the simple-fit menu follows the negation of
-                // _8537. The array order sets the menu order, from Linear to Polynomial3.
+                // _8537. The array order sets the menu order, from Linear to Power.
                 this._8607 = new RibbonMenuControl(this._3032, this._8556, null, null)
                 {
                     Id = 813,
@@ -495,7 +495,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3658);
                 this._8637 = new MethodExpression(this._8530, _8639);
                 RibbonTrace.At(3659);
-                // Its condition is the plain equality _8559, without the _8556 negation used by
+                // Its condition is the plain non-null test _8559, without the _8556 negation used by
                 // the gallery.
                 this._8634 = new RibbonButtonControl(this._3074, null, this._8559, this._8637, null)
                 {

@@ -115,6 +115,11 @@ namespace IxmeRa.UI.Windows
             {
                 return (T)Convert.ChangeType(value, type);
             }
+            // A condition bound to an object (e.g. a task's sub-task) holds while it is not null.
+            if (type == typeof(bool))
+            {
+                return (T)(object)true;
+            }
             return (T)value;
         }
 

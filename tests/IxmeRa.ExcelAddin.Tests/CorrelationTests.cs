@@ -139,5 +139,29 @@ namespace IxmeRa.ExcelAddin.Tests
             var e = Assert.ThrowsAny<Exception>(() => analysis.Compute());
             Assert.Equal("Select two or more variables (Y) to correlate.", (e.InnerException ?? e).Message);
         }
+
+        [Fact]
+        public void TheFactorPaneShowsTheRotationMethodAndTheParameterOfTheChosenRotation()
+        {
+            var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fufactorpane", "A,B,C\n1,2,3\n2,1,4\n3,4,2\n").Range("A1")).Dataset;
+            var controller = CorrelationAnalysisController.CreateEFA(dataset);
+            controller.Ys = new Core.Variables { dataset[0], dataset[1], dataset[2] };
+            var analysis = (CorrelationAnalysisController.Analysis)controller._Analyses[0];
+            analysis.AnalysisQuantitative.CommonFactors.RotationType = CommonFactorsTask.RotationTypes.Oblique;
+            analysis.AnalysisQuantitative.CommonFactors.RotationMethod = CommonFactorsTask.RotationMethods.Promax;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var ui = initialisation.GetUI(analysis, null);
+            ((Stdlib.ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
+            using (var pane = new System.Windows.Forms.Control())
+                ui.CreateInContainer(pane);
+            Func<IxmeRa.UI.Windows.Element, System.Collections.Generic.IEnumerable<IxmeRa.UI.Windows.Element>> all = null;
+            all = e => new[] { e }.Concat((e as IxmeRa.UI.Windows.Layouts.LayoutElement ?? Enumerable.Empty<IxmeRa.UI.Windows.Element>()).SelectMany(all));
+            var elements = ui.Panels.SelectMany(all).ToList();
+            var boxes = elements.OfType<IxmeRa.UI.Windows.Elements.EditNumericElement>().Where(e => new[] { "Kappa", "Gamma", "Delta", "Power" }.Contains(e.Definition.Label)).ToList();
+            // Promax's power alone of the rotation parameters, under the method (shown once rotating).
+            Assert.Equal(new[] { "Power" }, boxes.Where(e => e.Visible).Select(e => e.Definition.Label));
+            Assert.True(elements.OfType<IxmeRa.UI.Windows.Layouts.LayoutElement>().Single(l => l.ChildElements.Contains(boxes[0])).Visible);
+            ui.Dispose();
+        }
     }
 }

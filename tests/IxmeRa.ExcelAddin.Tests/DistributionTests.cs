@@ -147,6 +147,22 @@ namespace IxmeRa.ExcelAddin.Tests
             analysis.Controller.Y = null;
             Assert.Equal("Select the variable to analyse (Y).", message());
         }
+
+        [Fact]
+        public void TheProportionsTestPaneOpensBeforeYIsChosen()
+        {
+            var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fuproportions", Csv).Range("A1")).Dataset;
+            var controller = DistributionAnalysisController.CreateProportionsTest(dataset, ProportionsTask.TestIds.Exact);
+            var analysis = (DistributionAnalysisController.Analysis)controller._Analyses[0];
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            // The pane as 003 builds it: its bindings read the tasks' classes and categories with no Y yet.
+            var ui = initialisation.GetUI(analysis, null);
+            ((Stdlib.ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
+            using (var pane = new System.Windows.Forms.Control())
+                ui.CreateInContainer(pane);
+            Assert.Empty(analysis.AnalysisCategorical.Proportions.HypothesisTest.HypothesizedValues);
+            ui.Dispose();
+        }
     }
 
     class Tolerance6 : System.Collections.Generic.IEqualityComparer<double>

@@ -67,6 +67,36 @@ namespace IxmeRa.ExcelAddin.Tests
             }
         }
 
+        [Fact]
+        public void VariabilityChartShowsTheResultsAndRunMeans()
+        {
+            StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
+            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            Report.GetReportDefinition = t => initialisation.GetMeasurementSystemAnalysisControllerReportDefinition();
+            try
+            {
+                Worksheet data;
+                var analysis = Analyse("msavariability", Runs, out data);
+                analysis.QuantitativeAnalysis.CreateVariabilityPlot();
+                analysis.QuantitativeAnalysis.Descriptives.VariabilityPlot.ShowCellMeans = true;
+                var sheet = data.Workbook.AddWorksheetAfter(data);
+                analysis.Report.Renderer = new WorksheetReport(sheet);
+
+                analysis.Compute();
+
+                var chart = sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().Single().Chart;
+                var series = ((Microsoft.Office.Interop.Excel.SeriesCollection)chart.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>().ToList();
+                Func<string, double[]> values = name => new System.Collections.ArrayList((Array)series.First(x => x.Name == name).Values).ToArray().Select(Convert.ToDouble).ToArray();
+                Assert.Equal(new[] { 10.0, 11, 12, 12, 13, 14, 14, 15, 16 }, values("Results"));
+                Assert.Equal(new[] { 11.0, 13, 15 }, values("Cell means"));
+            }
+            finally
+            {
+                Report.GetReportDefinition = previous;
+            }
+        }
+
         static PrecisionTask.VarianceComponents Nested(double[] y, string[][] keys, string[] factors, PrecisionTask.ParameterEstimateTask.ComputationMethods method)
         {
             return new PrecisionTask.VarianceComponents("All", y, keys, factors, method, 0.95, IxmeRa.Core.Statistics.Inference.Bounds.Both);

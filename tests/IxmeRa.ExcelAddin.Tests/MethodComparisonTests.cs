@@ -28,9 +28,9 @@ namespace IxmeRa.ExcelAddin.Tests
             var analysis = (MethodComparisonAnalysisController.Analysis)controller._Analyses[0];
             var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
             // The report's "LoA as RelatedSamples..." casts need the TypeLookup keys 003 registers at start.
-            foreach (Type t in new[] { typeof(BlandAltmanLoARegress), typeof(BlandAltmanLoAEstimator), typeof(NonParametricLoAEstimator) })
-                if (IxmeRa.Stdlib.TypeLookup.Find("RelatedSamples." + t.Name) == null)
-                    IxmeRa.Stdlib.TypeLookup.Types["RelatedSamples." + t.Name] = t;
+            foreach (Type t in new[] { typeof(BlandAltmanLoARegress), typeof(BlandAltmanLoAEstimator), typeof(NonParametricLoAEstimator), typeof(IxmeRa.Statistics.FitModel.SimpleLSFit), typeof(IxmeRa.Statistics.FitModel.DemingFit), typeof(IxmeRa.Statistics.FitModel.PassingBablokFit) })
+                if (IxmeRa.Stdlib.TypeLookup.Find(t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1) + "." + t.Name) == null)
+                    IxmeRa.Stdlib.TypeLookup.Types[t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1) + "." + t.Name] = t;
             Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
             Report.GetReportDefinition = t => initialisation.GetMethodComparisonAnalysisControllerReportDefinition();
@@ -72,6 +72,38 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.StartsWith("2.478448", row("95% Upper LoA")[2]);
             Assert.StartsWith("1.304015", row("95% Upper LoA")[4]);
             Assert.StartsWith("1.581138", row("SD")[1]);
+        }
+
+        // OLS of New on Ref: b = 12/10 = 1.2, a = 4.4 − 1.2·3 = 0.8, Sy.x² = 0.8/3; at X* = x̄ = 3 the
+        // bias is 4.4 − 3 = 1.4 with SE Sy.x/√5 = 0.2309401; TOST against ±2 on 3 DF: t = 3.4/SE =
+        // 14.72 and −0.6/SE = −2.598, p = P(T3 < −2.598) = 0.0403 (scipy).
+        [Fact]
+        public void PredictionAtDecisionLevelWithEquivalenceTestWrittenOnTheReport()
+        {
+            var data = _excel.OpenCsv("mcpredict", "Ref,New\n1,2\n2,3\n3,5\n4,5\n5,7\n");
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = MethodComparisonAnalysisController.CreateXYFit(dataset, YonXFitTask.FitTypes.OrdinaryLeastSquares);
+            controller.Y0 = dataset["Ref"];
+            controller.Y1 = dataset["New"];
+            var tasks = ((MethodComparisonAnalysisController.Analysis)controller._Analyses[0]).TasksQuantitative;
+            tasks.TestEquivalence();
+            Assert.Throws<IxmeRa.Stdlib.PropertyException>(() => controller._Analyses[0].Validate());
+            tasks.Goals.LevelGoals.Add(new IxmeRa.Analyses.Common.LevelGoal { ID = "Mid", Level = 3 });
+            Assert.Throws<IxmeRa.Stdlib.PropertyException>(() => controller._Analyses[0].Validate());
+            tasks.Goals.Type = IxmeRa.Analyses.Common.GoalTypes.change;
+            tasks.Goals.Goal.Absolute = 2;
+            tasks.PredictY.HypothesisTest.ShowDetail = true;
+            var sheet = Write(controller, data);
+
+            // The TOST detail row: Interval, X, difference, SE, lower t, upper t, DF, max p.
+            string[] row = Enumerable.Range(0, 120).Where(r => sheet.Range(r, 0).Text == "Mid")
+                .Select(r => Enumerable.Range(0, 8).Select(c => sheet.Range(r, c).Text).ToArray()).Last();
+            Assert.Equal("1.4", row[2]);
+            Assert.Equal("0.2", row[3]);
+            Assert.Equal("14.72", row[4]);
+            Assert.Equal("-2.60", row[5]);
+            Assert.Equal("3", row[6]);
+            Assert.Equal("0.0403", row[7]);
         }
 
         // Binary results of 100 samples, rows the comparative method: Neg 45 agreed of 55, Pos 40 of

@@ -205,6 +205,18 @@ namespace IxmeRa.Analyses.MSA
             public readonly Sample Y;
             public readonly Sample By;
 
+            /// <summary>
+            /// The factors' names as the descriptives tables head them: Factor A; A / B; all the factors.
+            /// </summary>
+            public string X1Names { get { return Names(1); } }
+            public string X2Names { get { return Names(2); } }
+            public string CellNames { get { return Names(_factors.Length); } }
+
+            private string Names(int depth)
+            {
+                return string.Join(" / ", Array.ConvertAll(_factors, f => f == null ? "" : f.ToString()), 0, Math.Min(depth, _factors.Length));
+            }
+
             public override string ToString()
             {
                 string s = Y.Quantity.Name;

@@ -706,6 +706,9 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             Exponential = Exponent,
             Polynomial2 = Poly2,
             Polynomial3 = Poly3,
+            Polynomial4 = Poly4,
+            Polynomial5 = Poly5,
+            Polynomial6 = Poly6,
         }
     }
 }

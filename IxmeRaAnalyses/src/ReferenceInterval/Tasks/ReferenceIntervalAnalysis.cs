@@ -202,6 +202,15 @@ namespace IxmeRa.Analyses.ReferenceInterval.Tasks
                 Transform = new TransformTask { Transform = Common.TransformTask<ReferenceIntervalAnalysis>.Transforms.Power };
         }
 
+        /// <summary>
+        /// The transformation task with the transformation a ribbon button names.
+        /// </summary>
+        public void CreateTransform(Common.TransformTask<ReferenceIntervalAnalysis>.Transforms transform)
+        {
+            Transform = Transform ?? new TransformTask();
+            Transform.Transform = transform;
+        }
+
         public void TestNormality()
         {
             Normality = Normality ?? new NormalityTask();

@@ -307,6 +307,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             Line,
             LineWithConfidenceBand,
             LineWithPredictionBand,
+            Default = Line,
         }
 
         public class ScatterPlotTask : IxmeRa.Analyses.Analysis.SubTask

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using IxmeRa.Core;
 using IxmeRa.Stdlib.Persistence;
 
 namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
@@ -45,6 +46,234 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 
         [PersistMember("IdentifyOutliers")]
         private OutliersTask _identifyOutliers;
+
+        private MeasurementSystemAnalysisController Controller
+        {
+            get { return ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller; }
+        }
+
+        /// <summary>
+        /// The results analysed (less the outliers excluded).
+        /// </summary>
+        public int N
+        {
+            get { return Cached(() => MeasurementData.Levels(Controller).Sum(l => l.Y.Count)); }
+        }
+
+        /// <summary>
+        /// The layout of the results: the levels of By, of each factor within the one it is nested
+        /// in, and the replicates per cell (the largest count when they differ).
+        /// </summary>
+        public string Design
+        {
+            get
+            {
+                return Cached(() =>
+                {
+                    var c = Controller;
+                    var levels = MeasurementData.Levels(c).Where(l => l.Y.Count > 0).ToList();
+                    var parts = new System.Collections.Generic.List<string>();
+                    if (c.By != null)
+                        parts.Add(string.Format("{0} levels of {1}", levels.Count, c.By));
+                    Variable[] factors = c.Factors;
+                    for (int j = 0; j <= factors.Length; j++)
+                    {
+                        int[] counts = DesignCounts(levels, j);
+                        string count = counts.Length == 0 ? "0" : counts.Min() == counts.Max() ? counts[0].ToString() : counts.Min() + "-" + counts.Max();
+                        parts.Add(j < factors.Length
+                            ? string.Format("{0} {1}{2}", count, factors[j], j == 0 ? "" : " per " + factors[j - 1])
+                            : string.Format("{0} replicates{1}", count, factors.Length == 0 ? "" : " per " + factors[factors.Length - 1]));
+                    }
+                    return string.Join(" × ", parts);
+                });
+            }
+        }
+
+        /// <summary>
+        /// The number of levels of factor j (the replicates when j is the number of factors) in
+        /// each group of the factor it is nested in, over all the levels of By.
+        /// </summary>
+        private static int[] DesignCounts(System.Collections.Generic.List<MeasurementData> levels, int j)
+        {
+            var counts = new System.Collections.Generic.List<int>();
+            foreach (MeasurementData level in levels)
+            {
+                var groups = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.HashSet<string>>();
+                var sizes = new System.Collections.Generic.Dictionary<string, int>();
+                for (int i = 0; i < level.Y.Count; i++)
+                {
+                    string parent = string.Join("\u0001", level.Keys[i], 0, j);
+                    if (j < level.Keys[i].Length)
+                    {
+                        if (!groups.ContainsKey(parent))
+                            groups[parent] = new System.Collections.Generic.HashSet<string>();
+                        groups[parent].Add(level.Keys[i][j]);
+                    }
+                    else
+                        sizes[parent] = (sizes.ContainsKey(parent) ? sizes[parent] : 0) + 1;
+                }
+                counts.AddRange(groups.Values.Select(g => g.Count));
+                counts.AddRange(sizes.Values);
+            }
+            return counts.ToArray();
+        }
+
+        public bool IsDesignUnbalanced
+        {
+            get
+            {
+                var levels = MeasurementData.Levels(Controller).Where(l => l.Y.Count > 0).ToList();
+                for (int j = 0; j <= Controller.Factors.Length; j++)
+                {
+                    int[] counts = DesignCounts(levels, j);
+                    if (counts.Length > 0 && counts.Min() != counts.Max())
+                        return true;
+                }
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The range of the results (lowest to highest).
+        /// </summary>
+        public IxmeRa.Stdlib.Maths.Interval? MeasuringInterval
+        {
+            get
+            {
+                var y = MeasurementData.Levels(Controller).SelectMany(l => l.Y).ToList();
+                return y.Count == 0 ? (IxmeRa.Stdlib.Maths.Interval?)null : new IxmeRa.Stdlib.Maths.Interval(y.Min(), y.Max());
+            }
+        }
+
+        /// <summary>
+        /// The measuring interval the user set (Adjust measuring interval), when set.
+        /// </summary>
+        public IxmeRa.Stdlib.Maths.Interval? ReducedMeasuringInterval
+        {
+            get
+            {
+                var c = Controller;
+                return double.IsNaN(c.MeasuringIntervalLower) && double.IsNaN(c.MeasuringIntervalUpper) ? (IxmeRa.Stdlib.Maths.Interval?)null
+                    : new IxmeRa.Stdlib.Maths.Interval(c.MeasuringIntervalLower, c.MeasuringIntervalUpper);
+            }
+        }
+
+        /// <summary>
+        /// Per level of By (all the results without By): N, mean, its SE s/√N, SD, CV and, with an
+        /// assigned value, the recovery mean/assigned.
+        /// </summary>
+        public LevelDescriptivesList Levels
+        {
+            get
+            {
+                return Cached(() =>
+                {
+                    var list = new LevelDescriptivesList();
+                    foreach (MeasurementData level in MeasurementData.Levels(Controller))
+                        if (level.Y.Count > 0)
+                            list.Add(new LevelDescriptives(level.Level, level.AssignedValue, Summary.Of(level.Y)));
+                    return list;
+                });
+            }
+        }
+
+        /// <summary>
+        /// Per level of By and of Factor A.
+        /// </summary>
+        public System.Collections.Generic.List<GroupSummary> FactorSummary1 { get { return Cached(() => GroupSummaries(1)); } }
+
+        /// <summary>
+        /// Per level of By and of Factor B within A (two or more factors).
+        /// </summary>
+        public System.Collections.Generic.List<GroupSummary> FactorSummary2 { get { return Cached(() => Controller.Factors.Length < 2 ? null : GroupSummaries(2)); } }
+
+        /// <summary>
+        /// Per level of By and cell of all the factors.
+        /// </summary>
+        public System.Collections.Generic.List<GroupSummary> CellSummary { get { return Cached(() => GroupSummaries(Controller.Factors.Length)); } }
+
+        private System.Collections.Generic.List<GroupSummary> GroupSummaries(int depth)
+        {
+            var rows = new System.Collections.Generic.List<GroupSummary>();
+            if (depth == 0)
+                return rows;
+            foreach (MeasurementData level in MeasurementData.Levels(Controller))
+            {
+                var groups = new System.Collections.Generic.List<string>();
+                var values = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<double>>();
+                for (int i = 0; i < level.Y.Count; i++)
+                {
+                    string id = string.Join(" / ", level.Keys[i], 0, depth);
+                    if (!values.ContainsKey(id))
+                    {
+                        groups.Add(id);
+                        values[id] = new System.Collections.Generic.List<double>();
+                    }
+                    values[id].Add(level.Y[i]);
+                }
+                foreach (string id in groups)
+                    rows.Add(new GroupSummary { Level = level.Level, F1 = id, Summary = Summary.Of(values[id]) });
+            }
+            return rows;
+        }
+
+        public class Summary
+        {
+            public int N { get; internal set; }
+            public double Mean { get; internal set; }
+            public double SD { get; internal set; }
+
+            internal static Summary Of(System.Collections.Generic.IList<double> y)
+            {
+                double mean = y.Average();
+                return new Summary { N = y.Count, Mean = mean, SD = y.Count > 1 ? Math.Sqrt(y.Sum(v => (v - mean) * (v - mean)) / (y.Count - 1)) : double.NaN };
+            }
+        }
+
+        public class GroupSummary
+        {
+            public string Level { get; internal set; }
+            public string F1 { get; internal set; }
+            public Summary Summary { get; internal set; }
+        }
+
+        public class LevelDescriptives
+        {
+            internal LevelDescriptives(string level, double assignedValue, Summary summary)
+            {
+                Level = level;
+                By = new LevelValue { AssignedValue = assignedValue };
+                N = summary.N;
+                Mean = summary.Mean;
+                SD = summary.SD;
+            }
+
+            public string Level { get; private set; }
+            public string ID { get { return Level; } }
+            public string RowLabel { get { return Level; } }
+            public LevelValue By { get; private set; }
+            public double AssignedValue { get { return By.AssignedValue; } }
+            public int N { get; private set; }
+            public double Mean { get; private set; }
+            public double MeanSE { get { return SD / Math.Sqrt(N); } }
+            public double SD { get; private set; }
+            public double CV { get { return SD / Mean; } }
+            public double Recovery { get { return By.AssignedValue == 0 ? double.NaN : Mean / By.AssignedValue; } }
+
+            public class LevelValue
+            {
+                public double AssignedValue { get; internal set; }
+            }
+        }
+
+        /// <summary>
+        /// The levels' descriptives; the levels carry no uncertainty of their assigned values here.
+        /// </summary>
+        public class LevelDescriptivesList : System.Collections.Generic.List<LevelDescriptives>
+        {
+            public bool HasUncertaintySE { get { return false; } }
+            public bool HasUncertaintyDF { get { return false; } }
+        }
 
         public VariabilityPlotTask VariabilityPlot { get { return _variabilityPlot; } set { SetOption(ref _variabilityPlot, value); } }
         public ScatterPlotTask ScatterPlot { get { return _scatterPlot; } set { SetOption(ref _scatterPlot, value); } }

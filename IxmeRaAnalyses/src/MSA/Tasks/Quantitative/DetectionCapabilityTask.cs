@@ -11,6 +11,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
         {
             Adopt(_loB);
             Adopt(_loD);
+            Adopt(_decisionPlot);
         }
 
             [IxmeRa.Stdlib.Persistence.PersistMember("LoB")]
@@ -22,11 +23,68 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             public LoDTask LoD { get { return _loD; } set { SetOption(ref _loD, value); } }
 
             [IxmeRa.Stdlib.Persistence.PersistMember("DecisionPlot")]
-            private DecisionPlotTask _decisionPlot;
+            private DecisionPlotTask _decisionPlot = new DecisionPlotTask();
             public DecisionPlotTask DecisionPlot { get { return _decisionPlot; } set { SetOption(ref _decisionPlot, value); } }
 
+        /// <summary>
+        /// The decision plot: histograms of the blank and the low-level (non-blank) results over
+        /// the same bins (overlaid, not mirrored), with the LoB and the LoD as lines.
+        /// </summary>
         public class DecisionPlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            public IxmeRa.Statistics.Plots.Histogram BiHistogram
+            {
+                get
+                {
+                    return Cached(() =>
+                    {
+                        var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
+                        var task = Parent as DetectionCapabilityTask;
+                        List<double> blank;
+                        List<List<double>> nonBlank;
+                        Materials(Analysis, out blank, out nonBlank);
+                        List<double> low = nonBlank.SelectMany(x => x).ToList();
+                        if (task == null || blank.Count + low.Count < 2)
+                            return null;
+                        var samples = new List<IxmeRa.Core.Sample>();
+                        if (blank.Count > 0)
+                            samples.Add(SampleOf("Blank", blank));
+                        if (low.Count > 0)
+                            samples.Add(SampleOf("Low level", low));
+                        var bins = IxmeRa.Core.Statistics.Frequencies.ChooseBest(SampleOf(c.Y[0].ToString(), blank.Concat(low).ToList()));
+                        var plot = new IxmeRa.Statistics.Plots.Histogram(samples, bins, IxmeRa.Statistics.Plots.Histogram.Types.Frequency);
+                        plot.XAxis.Title = c.Y[0].ToString();
+                        var styles = IxmeRa.Statistics.PlotStyle.Current == null ? null : IxmeRa.Statistics.PlotStyle.Current.DecisionThresholdPlot;
+                        double lob = task.LoB.LoB.Estimate, lod = task.LoD.LoD;
+                        var limits = new List<double> { bins.Start, bins.Start + bins.Width * bins.Count };
+                        if (!double.IsNaN(lob))
+                        {
+                            plot.ReferenceLines.Add(new IxmeRa.Statistics.Plots.Plot.ReferenceLine("LoB", IxmeRa.Statistics.Plots.Plot.PlotOnAxis.XAxis, lob) { LineStyle = styles == null ? null : styles.LoB });
+                            limits.Add(lob);
+                        }
+                        if (!double.IsNaN(lod))
+                        {
+                            plot.ReferenceLines.Add(new IxmeRa.Statistics.Plots.Plot.ReferenceLine("LoD", IxmeRa.Statistics.Plots.Plot.PlotOnAxis.XAxis, lod) { LineStyle = styles == null ? null : styles.LoD });
+                            limits.Add(lod);
+                        }
+                        plot.XAxis.SetScale(limits.Min(), limits.Max());
+                        return plot;
+                    });
+                }
+            }
+
+            /// <summary>
+            /// Results as a sample of a dataset of their own.
+            /// </summary>
+            private static IxmeRa.Core.Sample SampleOf(string name, List<double> values)
+            {
+                var dataset = new IxmeRa.Core.TemporaryDataset("");
+                var variable = dataset.Add(new IxmeRa.Core.Variable { Values = new IxmeRa.Core.Values<double>(dataset.Hierarchy) { Scale = IxmeRa.Core.MeasurementScale.Interval, Quantity = new IxmeRa.Core.Quantity { Name = name } } });
+                dataset.N = values.Count;
+                for (int i = 0; i < values.Count; i++)
+                    ((IxmeRa.Core.IValues<double>)variable.Values)[(IxmeRa.Core.CursorIndex)i] = values[i];
+                return new IxmeRa.Core.Sample(variable);
+            }
         }
 
         /// <summary>

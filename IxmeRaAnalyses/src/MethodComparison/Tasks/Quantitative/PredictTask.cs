@@ -46,6 +46,14 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
+        /// The report tables' "Quantity.Format": the test method's (Y) quantity.
+        /// </summary>
+        public IxmeRa.Core.Quantity Quantity
+        {
+            get { var y = DescriptivesTask.ControllerOf(Analysis).Method1; return y == null ? null : y.Quantity; }
+        }
+
+        /// <summary>
         /// The levels X* (the Goals' LevelGoals with a level given).
         /// </summary>
         private List<LevelGoal> Levels
@@ -59,6 +67,8 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
                 throw new PropertyException(Tasks, "Goals", new Exception("Enter the decision levels (X*) to predict at."));
             if (Tasks.YonXFit == null && Tasks.DonZFit == null)
                 throw new PropertyException(Tasks, "PredictY", new Exception("Predicting at decision levels needs a fit of Y on X (or of D on Z)."));
+            if (Tasks.YonXFit == null && Tasks.DonZFit.D != DescriptivesTask.DifferencePlotTask.YAxes.Difference)
+                throw new PropertyException(Tasks, "PredictY", new Exception("Predicting at decision levels from the fit of D on Z needs D = Y − X: choose Difference, or fit Y on X."));
             if (HypothesisTest != null && HypothesisTest.HypothesesIndex == 1)
                 foreach (LevelGoal level in Levels)
                     if (!(Allowable(level) > 0))
@@ -66,18 +76,17 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
-        /// The allowable difference at a level: its own goal when the goals are given for each
-        /// level (interval), else the common goal's value, or the larger of its absolute part and
-        /// its relative part times |X*| (NaN when none is given).
+        /// The allowable difference at a level: the pane's "Each level" (interval) takes the
+        /// level's own goal; "Across measuring interval" (change) the common goal's value, or the
+        /// larger of its absolute part and its relative part times |X*|; "Not specified"
+        /// (tolerance) none (NaN).
         /// </summary>
         internal double Allowable(LevelGoal level)
         {
             GoalSpecification goals = Tasks.Goals;
-            if (goals.Type == GoalTypes.None)
-                return double.NaN;
             if (goals.Type == GoalTypes.interval)
                 return level.GoalValue;
-            if (goals.Goal == null)
+            if (goals.Type != GoalTypes.change || goals.Goal == null)
                 return double.NaN;
             if (!double.IsNaN(goals.Goal.Value))
                 return goals.Goal.Value;
@@ -129,7 +138,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
                         }
                         estimate += x;
                     }
-                    rows.Add(new PredictedY(this, level, estimate, se, df, syx, tasks.YonXFit != null));
+                    rows.Add(new PredictedY(this, level, estimate, se, df, syx));
                 }
                 return rows;
             }
@@ -137,12 +146,12 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
 
         /// <summary>
         /// The prediction at a level X*: Y* (Mean) with its interval and the individual PI
-        /// (t √(SE² + Sy.x²)), the bias Y* − X* (Value, Difference), relative to X*, against the
+        /// (t √(SE² + Sy.x²), Sy.x the vertical residual SD; for Deming an approximation), the bias Y* − X* (Value, Difference), relative to X*, against the
         /// allowable difference, and its test.
         /// </summary>
         public class PredictedY
         {
-            internal PredictedY(PredictTask task, LevelGoal level, double mean, double se, double df, double syx, bool yOnX)
+            internal PredictedY(PredictTask task, LevelGoal level, double mean, double se, double df, double syx)
             {
                 Level = string.IsNullOrEmpty(level.ID) ? level.Level.ToString() : level.ID;
                 X = level.Level;
