@@ -144,9 +144,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // _10088.
                 _10219 = new ValueExpression(null, (Type)null);
                 RibbonTrace.At(4164);
-                // This is true only while the property read by _10214 is null. It is passed twice
+                // This is true while the property read by _10214 holds a task. It is passed twice
                 // to the press button in Part833, once for each of two of its state arguments.
-                _10211 = new BinaryOperatorExpression(_10088, Expression.Operators.Equal, _10214, _10219);
+                _10211 = new BinaryOperatorExpression(_10088, Expression.Operators.NotEquals, _10214, _10219);
                 RibbonTrace.At(4165);
                 _10222 = new MethodExpression(_10088, _10224);
             }
@@ -154,8 +154,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part833()
             {
                 RibbonTrace.At(4166);
-                // The same equality expression fills both state slots, so both states follow
-                // whether that property is null. Parts 834 to 837 repeat this pattern for their
+                // The same comparison fills both state slots, so both states follow
+                // whether that property holds a task. Parts 834 to 837 repeat this pattern for their
                 // own properties.
                 _10208 = new RibbonPressButtonControl(_4206, null, _10211, _10211, _10222, null) { Id = 1069, Expression = _10088 };
                 RibbonTrace.At(4167);
@@ -163,7 +163,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(4168);
                 _10237 = new ValueExpression(null, (Type)null);
                 RibbonTrace.At(4169);
-                _10229 = new BinaryOperatorExpression(_10088, Expression.Operators.Equal, _10232, _10237);
+                _10229 = new BinaryOperatorExpression(_10088, Expression.Operators.NotEquals, _10232, _10237);
                 RibbonTrace.At(4170);
                 _10240 = new MethodExpression(_10088, _10242);
             }
@@ -172,14 +172,14 @@ namespace IxmeRa.ExcelAddin.Initialisation
             {
                 RibbonTrace.At(4171);
                 // Follows the pattern of _10208: the two state slots hold _10229, which is true
-                // only while the property read by _10232 is null.
+                // while the property read by _10232 holds a task.
                 _10226 = new RibbonPressButtonControl(_4208, null, _10229, _10229, _10240, null) { Id = 1070, Expression = _10088 };
                 RibbonTrace.At(4172);
                 _10250 = new PropertyExpression(_10088, _10252);
                 RibbonTrace.At(4173);
                 _10255 = new ValueExpression(null, (Type)null);
                 RibbonTrace.At(4174);
-                _10247 = new BinaryOperatorExpression(_10088, Expression.Operators.Equal, _10250, _10255);
+                _10247 = new BinaryOperatorExpression(_10088, Expression.Operators.NotEquals, _10250, _10255);
                 RibbonTrace.At(4175);
                 _10258 = new MethodExpression(_10088, _10260);
             }
@@ -193,7 +193,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(4178);
                 _10273 = new ValueExpression(null, (Type)null);
                 RibbonTrace.At(4179);
-                _10265 = new BinaryOperatorExpression(_10088, Expression.Operators.Equal, _10268, _10273);
+                _10265 = new BinaryOperatorExpression(_10088, Expression.Operators.NotEquals, _10268, _10273);
                 RibbonTrace.At(4180);
                 _10276 = new MethodExpression(_10088, _10278);
             }
@@ -207,7 +207,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(4183);
                 _10291 = new ValueExpression(null, (Type)null);
                 RibbonTrace.At(4184);
-                _10283 = new BinaryOperatorExpression(_10088, Expression.Operators.Equal, _10286, _10291);
+                _10283 = new BinaryOperatorExpression(_10088, Expression.Operators.NotEquals, _10286, _10291);
                 RibbonTrace.At(4185);
                 _10294 = new MethodExpression(_10088, _10296);
             }
@@ -295,7 +295,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(4200);
                 // Compares a property of the controller with one of its fields. The result gates
                 // the button built in Part840 through its third argument.
-                _10327 = new BinaryOperatorExpression(_10320, Expression.Operators.NotEqual, _10330, _10335);
+                _10327 = new BinaryOperatorExpression(_10320, Expression.Operators.Equal, _10330, _10335);
             }
 
             internal void Part840()

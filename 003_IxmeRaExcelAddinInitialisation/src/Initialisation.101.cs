@@ -36,10 +36,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(4216);
         _10380 = new RibbonButtonControl(_3940, null, null, _10383, null) { Id = 1094, Expression = _10320 };
         RibbonTrace.At(4217);
-        // This one equality condition is shared by buttons 1095, 1099, 1100 and 1101. It must
+        // This one condition (more than one test) is shared by buttons 1095, 1099, 1100 and 1101. It must
         // exist before Part843 through Part845 build those buttons, and it compares the same two
         // expressions the qualitative group rebuilds in Part857.
-        _10390 = new BinaryOperatorExpression(_10320, Expression.Operators.Equal, _10330, _10335);
+        _10390 = new BinaryOperatorExpression(_10320, Expression.Operators.NotEquals, _10330, _10335);
         RibbonTrace.At(4218);
         _10393 = new MethodExpression(_10320, _10395);
         RibbonTrace.At(4219);
@@ -133,7 +133,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         // Part852.
         _10489 = new ValueExpression(null, (Type)null);
         RibbonTrace.At(4248);
-        _10481 = new BinaryOperatorExpression(_10320, Expression.Operators.Equal, _10484, _10489);
+        _10481 = new BinaryOperatorExpression(_10320, Expression.Operators.NotEquals, _10484, _10489);
         RibbonTrace.At(4249);
         _10492 = new MethodExpression(_10320, _10494);
         RibbonTrace.At(4250);
@@ -149,7 +149,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(4252);
         _10507 = new ValueExpression(null, (Type)null);
         RibbonTrace.At(4253);
-        _10499 = new BinaryOperatorExpression(_10320, Expression.Operators.Equal, _10502, _10507);
+        _10499 = new BinaryOperatorExpression(_10320, Expression.Operators.NotEquals, _10502, _10507);
         RibbonTrace.At(4254);
         _10510 = new MethodExpression(_10320, _10512);
         RibbonTrace.At(4255);
@@ -165,7 +165,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(4257);
         _10525 = new ValueExpression(null, (Type)null);
         RibbonTrace.At(4258);
-        _10517 = new BinaryOperatorExpression(_10320, Expression.Operators.Equal, _10520, _10525);
+        _10517 = new BinaryOperatorExpression(_10320, Expression.Operators.NotEquals, _10520, _10525);
         RibbonTrace.At(4259);
         _10528 = new MethodExpression(_10320, _10530);
         RibbonTrace.At(4260);
@@ -182,7 +182,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(4262);
         _10543 = new ValueExpression(null, (Type)null);
         RibbonTrace.At(4263);
-        _10535 = new BinaryOperatorExpression(_10320, Expression.Operators.Equal, _10538, _10543);
+        _10535 = new BinaryOperatorExpression(_10320, Expression.Operators.NotEquals, _10538, _10543);
         RibbonTrace.At(4264);
         _10546 = new MethodExpression(_10320, _10548);
         RibbonTrace.At(4265);
@@ -265,7 +265,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         RibbonTrace.At(4288);
         // This is the same comparison as _10390, rebuilt with _10562 as its scope so that it is
         // judged in the qualitative context and not under _10320.
-        _10618 = new BinaryOperatorExpression(_10562, Expression.Operators.Equal, _10330, _10335);
+        _10618 = new BinaryOperatorExpression(_10562, Expression.Operators.NotEquals, _10330, _10335);
         RibbonTrace.At(4289);
         _10621 = new MethodExpression(_10562, _10623);
         RibbonTrace.At(4290);

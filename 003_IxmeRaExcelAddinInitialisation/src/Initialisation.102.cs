@@ -182,9 +182,9 @@ RibbonTrace.At(4487);
                 _11201 = new ValueExpression((null), null);
 RibbonTrace.At(4488);
                 // _11193 is the Pareto counterpart of _11089, true when the property read through
-                // _11198 is null, and it is shared by buttons 1241, 1242, 1244 and the press
+                // _11198 is not null, and it is shared by buttons 1241, 1242, 1244 and the press
                 // button 1248.
-                _11193 = new BinaryOperatorExpression((_11169), Expression.Operators.Equal, (_11196), (_11201));
+                _11193 = new BinaryOperatorExpression((_11169), Expression.Operators.NotEquals, (_11196), (_11201));
 RibbonTrace.At(4489);
                 _11204 = new MethodExpression((_11169), _11206);
 RibbonTrace.At(4490);
@@ -237,7 +237,7 @@ RibbonTrace.At(4504);
 RibbonTrace.At(4505);
                 // _11249 applies the same null test to the property read through _11254; nothing
                 // shown here uses it yet, so the controls built on it come in a later part.
-                _11249 = new BinaryOperatorExpression((_11169), Expression.Operators.Equal, (_11252), (_11257));
+                _11249 = new BinaryOperatorExpression((_11169), Expression.Operators.NotEquals, (_11252), (_11257));
             }
         }
         #endregion

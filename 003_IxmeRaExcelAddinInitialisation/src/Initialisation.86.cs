@@ -214,9 +214,9 @@ namespace IxmeRa.ExcelAddin.Initialisation {
                 RibbonTrace.At(3018);
                 _6808 = new ValueExpression(null, typeof(DistributionAnalysisController));
                 RibbonTrace.At(3019);
-                // The quantitative-distribution controls below depend on this Or expression. It
-                // combines _4431 with a ValueExpression of DistributionAnalysisController.
-                _6805 = new BinaryOperatorExpression(_4306, Expression.Operators.Or, _4431, _6808);
+                // The quantitative-distribution controls below depend on this As expression: _4431
+                // as a DistributionAnalysisController (the ValueExpression gives the type).
+                _6805 = new BinaryOperatorExpression(_4306, Expression.Operators.As, _4431, _6808);
                 RibbonTrace.At(3020);
                 _6814 = new FieldExpression(_4306, _6816);
             }

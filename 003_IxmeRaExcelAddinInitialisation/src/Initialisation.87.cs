@@ -172,18 +172,18 @@ namespace IxmeRa.ExcelAddin.Initialisation
             {
                 RibbonTrace.At(3101);
                 // Each result-panel toggle gets its own null value expression instead of sharing
-                // one, so every Equal comparison has operands that belong only to it.
+                // one, so every NotEquals comparison has operands that belong only to it.
                 _7030 = new ValueExpression(null, null);
                 RibbonTrace.At(3102);
                 // The press state compares the property read by _7025 with null. The same
                 // expression is given for both the enabled and pressed arguments below, so
-                // whenever the property is not null the button shows as unpressed and is also
+                // whenever the property is null the button shows as unpressed and is also
                 // disabled.
-                _7022 = new BinaryOperatorExpression(_6821, Expression.Operators.Equal, _7025, _7030);
+                _7022 = new BinaryOperatorExpression(_6821, Expression.Operators.NotEquals, _7025, _7030);
                 RibbonTrace.At(3103);
                 _7033 = new MethodExpression(_6821, _7035);
                 RibbonTrace.At(3104);
-                // The pattern of property, null value, Equal comparison, method and press button
+                // The pattern of property, null value, NotEquals comparison, method and press button
                 // is repeated for ids 496 to 501. To add another panel toggle, copy all five steps
                 // and keep the order, because the comparison reads the property expression created
                 // at the end of the previous part.
@@ -201,7 +201,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3106);
                 _7048 = new ValueExpression(null, null);
                 RibbonTrace.At(3107);
-                _7040 = new BinaryOperatorExpression(_6821, Expression.Operators.Equal, _7043, _7048);
+                _7040 = new BinaryOperatorExpression(_6821, Expression.Operators.NotEquals, _7043, _7048);
                 RibbonTrace.At(3108);
                 _7051 = new MethodExpression(_6821, _7053);
                 RibbonTrace.At(3109);
@@ -217,7 +217,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3111);
                 _7066 = new ValueExpression(null, null);
                 RibbonTrace.At(3112);
-                _7058 = new BinaryOperatorExpression(_6821, Expression.Operators.Equal, _7061, _7066);
+                _7058 = new BinaryOperatorExpression(_6821, Expression.Operators.NotEquals, _7061, _7066);
                 RibbonTrace.At(3113);
                 _7069 = new MethodExpression(_6821, _7071);
                 RibbonTrace.At(3114);
@@ -233,7 +233,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3116);
                 _7084 = new ValueExpression(null, null);
                 RibbonTrace.At(3117);
-                _7076 = new BinaryOperatorExpression(_6821, Expression.Operators.Equal, _7079, _7084);
+                _7076 = new BinaryOperatorExpression(_6821, Expression.Operators.NotEquals, _7079, _7084);
                 RibbonTrace.At(3118);
                 _7087 = new MethodExpression(_6821, _7089);
                 RibbonTrace.At(3119);
@@ -249,7 +249,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3121);
                 _7102 = new ValueExpression(null, null);
                 RibbonTrace.At(3122);
-                _7094 = new BinaryOperatorExpression(_6821, Expression.Operators.Equal, _7097, _7102);
+                _7094 = new BinaryOperatorExpression(_6821, Expression.Operators.NotEquals, _7097, _7102);
                 RibbonTrace.At(3123);
                 _7105 = new MethodExpression(_6821, _7107);
                 RibbonTrace.At(3124);
@@ -265,7 +265,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3126);
                 _7120 = new ValueExpression(null, null);
                 RibbonTrace.At(3127);
-                _7112 = new BinaryOperatorExpression(_6821, Expression.Operators.Equal, _7115, _7120);
+                _7112 = new BinaryOperatorExpression(_6821, Expression.Operators.NotEquals, _7115, _7120);
                 RibbonTrace.At(3128);
                 _7123 = new MethodExpression(_6821, _7125);
                 RibbonTrace.At(3129);

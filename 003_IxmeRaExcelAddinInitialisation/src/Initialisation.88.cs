@@ -193,7 +193,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3166);
                 _7227 = new ValueExpression(null, null);
                 RibbonTrace.At(3167);
-                _7219 = new BinaryOperatorExpression(_7139, Expression.Operators.Equals, _7222, _7227);
+                _7219 = new BinaryOperatorExpression(_7139, Expression.Operators.NotEquals, _7222, _7227);
                 RibbonTrace.At(3168);
                 _7230 = new MethodExpression(_7139, _7232);
                 RibbonTrace.At(3169);
@@ -217,7 +217,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3171);
                 _7245 = new ValueExpression(null, null);
                 RibbonTrace.At(3172);
-                _7237 = new BinaryOperatorExpression(_7139, Expression.Operators.Equals, _7240, _7245);
+                _7237 = new BinaryOperatorExpression(_7139, Expression.Operators.NotEquals, _7240, _7245);
                 RibbonTrace.At(3173);
                 _7248 = new MethodExpression(_7139, _7250);
                 RibbonTrace.At(3174);

@@ -138,7 +138,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// This compares the property against a ValueExpression built from (null, null).
 				_7696 = new ValueExpression(null, null);
 				RibbonTrace.At(3335);
-				_7688 = new BinaryOperatorExpression(_7603, Expression.Operators.Equal, _7691, _7696);
+				_7688 = new BinaryOperatorExpression(_7603, Expression.Operators.NotEquals, _7691, _7696);
 			}
 			internal void Part667()
 			{
@@ -155,7 +155,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				RibbonTrace.At(3340);
 				// This is built the same way as _7688, but over a different property, for the
 				// second press button.
-				_7706 = new BinaryOperatorExpression(_7603, Expression.Operators.Equal, _7709, _7714);
+				_7706 = new BinaryOperatorExpression(_7603, Expression.Operators.NotEquals, _7709, _7714);
 			}
 			internal void Part668()
 			{

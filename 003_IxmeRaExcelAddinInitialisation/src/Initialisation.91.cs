@@ -215,15 +215,15 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3409);
                 _7892 = new PropertyExpression(_7743, _7894);
                 RibbonTrace.At(3410);
-                // _7897 is the right-hand operand of the LogOr made in Part682.
+                // _7897 is the right-hand operand of the NotEquals made in Part682.
                 _7897 = new ValueExpression(null);
             }
 
             internal void Part682()
             {
                 RibbonTrace.At(3411);
-                // The property _7892 combined by LogOr with a null ValueExpression.
-                _7889 = new BinaryOperatorExpression(_7743, Expression.Operators.LogOr, _7892, _7897);
+                // The property _7892 compared (NotEquals) with a null ValueExpression.
+                _7889 = new BinaryOperatorExpression(_7743, Expression.Operators.NotEquals, _7892, _7897);
                 RibbonTrace.At(3412);
                 _7900 = new MethodExpression(_7743, _7902);
                 RibbonTrace.At(3413);
@@ -243,8 +243,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part683()
             {
                 RibbonTrace.At(3416);
-                // Second press button expression, same LogOr shape as _7889 but over _7910.
-                _7907 = new BinaryOperatorExpression(_7743, Expression.Operators.LogOr, _7910, _7915);
+                // Second press button expression, same NotEquals shape as _7889 but over _7910.
+                _7907 = new BinaryOperatorExpression(_7743, Expression.Operators.NotEquals, _7910, _7915);
                 RibbonTrace.At(3417);
                 _7918 = new MethodExpression(_7743, _7920);
                 RibbonTrace.At(3418);
@@ -262,7 +262,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part684()
             {
                 RibbonTrace.At(3421);
-                _7925 = new BinaryOperatorExpression(_7743, Expression.Operators.LogOr, _7928, _7933);
+                _7925 = new BinaryOperatorExpression(_7743, Expression.Operators.NotEquals, _7928, _7933);
                 RibbonTrace.At(3422);
                 _7936 = new MethodExpression(_7743, _7938);
                 RibbonTrace.At(3423);

@@ -144,19 +144,19 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		    internal void Part814()
 		    {
 		        RibbonTrace.At(4071);
-		        // The next three steps build an equality test between the property _9942 on _9825
+		        // The next three steps build a not-equals test (the task is there) between the property _9942 on _9825
 		        // and a value expression built with no inner expression and no type.
 		        _9940 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_9825, _9942);
 		        RibbonTrace.At(4072);
 		        _9945 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (System.Type)null);
 		        RibbonTrace.At(4073);
-		        _9937 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.Equals, (IxmeRa.Stdlib.Expression)_9940, (IxmeRa.Stdlib.Expression)_9945);
+		        _9937 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_9940, (IxmeRa.Stdlib.Expression)_9945);
 		        RibbonTrace.At(4074);
 		        // This command targets _9817, not _9825 like the other commands in this group. The
 		        // button's Expression is still _9825.
 		        _9948 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_9817, _9950);
 		        RibbonTrace.At(4075);
-		        // The equality test _9937 goes in the third slot. Press button 1029 in Part820
+		        // The not-equals test _9937 goes in the third slot. Press button 1029 in Part820
 		        // reuses the same _9937 instance, so both controls follow one condition.
 		        _9934 = new IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_3802, (IxmeRa.Stdlib.Expression)null, (IxmeRa.Stdlib.Expression)_9937, _9948, null)
 		        { Id = 1021, Expression = (IxmeRa.Stdlib.Expression)_9825 };
@@ -204,13 +204,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		        // The group field _9822 becomes a child of the task in Part822.
 		        builder._9822 = group;
 		        RibbonTrace.At(4082);
-		        // The next steps repeat the equality-test pattern from Part814, each with its own
+		        // The next steps repeat the not-equals-test pattern from Part814, each with its own
 		        // property, _9977. The result, _9972, feeds press button 1025 in Part817.
 		        _9975 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_9825, _9977);
 		        RibbonTrace.At(4083);
 		        _9980 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (System.Type)null);
 		        RibbonTrace.At(4084);
-		        _9972 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.Equals, (IxmeRa.Stdlib.Expression)_9975, (IxmeRa.Stdlib.Expression)_9980);
+		        _9972 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_9975, (IxmeRa.Stdlib.Expression)_9980);
 		        RibbonTrace.At(4085);
 		        _9983 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_9825, _9985);
 		    }
@@ -228,7 +228,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		        RibbonTrace.At(4088);
 		        _9998 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (System.Type)null);
 		        RibbonTrace.At(4089);
-		        _9990 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.Equals, (IxmeRa.Stdlib.Expression)_9993, (IxmeRa.Stdlib.Expression)_9998);
+		        _9990 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_9993, (IxmeRa.Stdlib.Expression)_9998);
 		        RibbonTrace.At(4090);
 		        _10001 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_9825, _10003);
 		    }
@@ -243,7 +243,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		        RibbonTrace.At(4093);
 		        _10016 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (System.Type)null);
 		        RibbonTrace.At(4094);
-		        _10008 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.Equals, (IxmeRa.Stdlib.Expression)_10011, (IxmeRa.Stdlib.Expression)_10016);
+		        _10008 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_10011, (IxmeRa.Stdlib.Expression)_10016);
 		        RibbonTrace.At(4095);
 		        _10019 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_9825, _10021);
 		    }
@@ -258,7 +258,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		        RibbonTrace.At(4098);
 		        _10034 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (System.Type)null);
 		        RibbonTrace.At(4099);
-		        _10026 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.Equals, (IxmeRa.Stdlib.Expression)_10029, (IxmeRa.Stdlib.Expression)_10034);
+		        _10026 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_10029, (IxmeRa.Stdlib.Expression)_10034);
 		        RibbonTrace.At(4100);
 		        _10037 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_9825, _10039);
 		    }
@@ -286,7 +286,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		        RibbonTrace.At(4106);
 		        // This completes the condition whose operands Part820 created. Calling this method
 		        // before Part820 would pass null operands.
-		        _10051 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.Equals, (IxmeRa.Stdlib.Expression)_10054, (IxmeRa.Stdlib.Expression)_10059);
+		        _10051 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_9825, IxmeRa.Stdlib.Expression.Operators.NotEquals, (IxmeRa.Stdlib.Expression)_10054, (IxmeRa.Stdlib.Expression)_10059);
 		        RibbonTrace.At(4107);
 		        _10062 = new IxmeRa.Stdlib.MethodExpression((IxmeRa.Stdlib.Expression)_9825, _10064);
 		        RibbonTrace.At(4108);

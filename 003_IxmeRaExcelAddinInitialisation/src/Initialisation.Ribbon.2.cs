@@ -55,7 +55,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
                 RibbonTrace.At(3589);
                 // _8435, _8440 and _8432 together test whether a property read through _8075
-                // equals null. Part718 finishes that test.
+                // does not equal null (the task is there to remove). Part718 finishes that test.
                 this._8435 = new PropertyExpression(this._8075, _8437);
                 RibbonTrace.At(3590);
                 this._8440 = new ValueExpression(null, null);
@@ -66,11 +66,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3591);
                 // The two operands are created at the end of Part717. This line depends on that
                 // part having run first.
-                this._8432 = new BinaryOperatorExpression(this._8075, ExpressionType.Equality, this._8435, this._8440);
+                this._8432 = new BinaryOperatorExpression(this._8075, ExpressionType.Inequality, this._8435, this._8440);
                 RibbonTrace.At(3592);
                 this._8443 = new MethodExpression(this._8075, _8445);
                 RibbonTrace.At(3593);
-                // The same equality result fills both condition arguments of this press button, so
+                // The same inequality result fills both condition arguments of this press button, so
                 // both follow one check.
                 this._8429 = new RibbonPressButtonControl(this._2878, null, this._8432, this._8432, this._8443, null)
                 {
@@ -86,9 +86,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part719()
             {
                 RibbonTrace.At(3596);
-                // Built the same way as _8432: a property of _8075 compared for equality with a
+                // Built the same way as _8432: a property of _8075 compared for inequality with a
                 // null value.
-                this._8450 = new BinaryOperatorExpression(this._8075, ExpressionType.Equality, this._8453, this._8458);
+                this._8450 = new BinaryOperatorExpression(this._8075, ExpressionType.Inequality, this._8453, this._8458);
                 RibbonTrace.At(3597);
                 this._8461 = new MethodExpression(this._8075, _8463);
                 RibbonTrace.At(3598);
@@ -116,8 +116,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3602);
                 this._8483 = new ValueExpression(null, null);
                 RibbonTrace.At(3603);
-                // Repeats the property-equals-null pattern for the next press button.
-                this._8475 = new BinaryOperatorExpression(this._8075, ExpressionType.Equality, this._8478, this._8483);
+                // Repeats the property-not-null pattern for the next press button.
+                this._8475 = new BinaryOperatorExpression(this._8075, ExpressionType.Inequality, this._8478, this._8483);
                 RibbonTrace.At(3604);
                 this._8486 = new MethodExpression(this._8075, _8488);
                 RibbonTrace.At(3605);
@@ -135,8 +135,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3607);
                 this._8501 = new ValueExpression(null, null);
                 RibbonTrace.At(3608);
-                // Repeats the property-equals-null pattern for the next press button.
-                this._8493 = new BinaryOperatorExpression(this._8075, ExpressionType.Equality, this._8496, this._8501);
+                // Repeats the property-not-null pattern for the next press button.
+                this._8493 = new BinaryOperatorExpression(this._8075, ExpressionType.Inequality, this._8496, this._8501);
                 RibbonTrace.At(3609);
                 this._8504 = new MethodExpression(this._8075, _8506);
                 RibbonTrace.At(3610);

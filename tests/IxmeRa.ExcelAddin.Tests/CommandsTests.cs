@@ -112,6 +112,8 @@ namespace IxmeRa.ExcelAddin.Tests
             data.Range("A3").Value = "A";
             Assert.Null(_addin.Active.AnalysisController);
             Activate(report);
+            // Restored with no active dataset, the analysis has the dataset its variables are read into.
+            Assert.Same(_addin.Active.AnalysisController.Dataset, ((ParetoAnalysisController)_addin.Active.AnalysisController).Y.Dataset);
             _addin.RefreshReport();
             Assert.Equal("A 3 C 1", Frequencies(report));
 

@@ -176,6 +176,8 @@ namespace IxmeRa.ExcelAddin.Tests
             analysis.Controller.X = analysis.Dataset["Site"];
             var qualitative = analysis.QualitativeAnalysis;
             qualitative.TestEquality();
+            // Fisher's exact test first (the default): specificity A 1/3, B 2/2, twice P(a ≤ 1) = 2 · 0.3.
+            Assert.Equal(0.6, qualitative.Comparisons.HypothesisTest.SpecificityTest.p.p, 12);
             qualitative.Comparisons.HypothesisTest.TestId = IxmeRa.Analyses.DiagnosticPerformance.Tasks.Qualitative.ComparisonsTask.TestIds.Score;
 
             // By hand: sensitivity A 3/3, B 2/3: δ = 1/3, Newcombe (1998, method 10) -0.2905 to 0.7923;

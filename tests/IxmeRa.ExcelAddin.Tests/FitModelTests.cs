@@ -175,5 +175,31 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Equal("Y", error.PropertyName);
             Assert.Contains("positive values of Response", error.Message);
         }
+
+        [Fact]
+        public void ThePaneShowsALeveragePlotAndEndsTermEditingWhenATaskPanelOpens()
+        {
+            var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fitpane", "Dose,Response\n1,2\n2,4\n3,5\n4,4\n").Range("A1")).Dataset;
+            var controller = FitModelAnalysisController.CreateGLMModel(dataset);
+            controller.Y = dataset[1];
+            controller.X = dataset[0];
+            controller.StartEditTerms();
+            var analysis = controller.FitAnalysis;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var ui = initialisation.GetUI(analysis, null);
+            ((ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
+            var pane = new System.Windows.Forms.Control();
+            ui.CreateInContainer(pane);
+            // The model's hypothesis-test box is shown while its leverage plot is (a condition bound to a task).
+            analysis.AnalysisLinear.CreateModelLeveragePlot();
+            Assert.True(controller.IsEditingTerms);
+            // Opening a task's panel sets the terms panel inactive; Model Specification shows the terms again.
+            ui.Panels.OfType<IxmeRa.UI.Windows.Panels.CollapsiblePanelElement>().Last().Expand();
+            Assert.False(controller.IsEditingTerms);
+            controller.StartEditTerms();
+            Assert.True(controller.IsEditingTerms);
+            ui.Dispose();
+            pane.Dispose();
+        }
 }
 }

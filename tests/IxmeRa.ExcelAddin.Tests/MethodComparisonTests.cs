@@ -106,6 +106,35 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Equal("0.0403", row[7]);
         }
 
+        // The decision levels of the Comparability grid are options: an edit marks the analysis
+        // modified, and the add-in's Store on the report sheet and Restore from it keep them.
+        [Fact]
+        public void DecisionLevelsAreStoredWithTheAnalysisAndRestored()
+        {
+            var data = _excel.OpenCsv("mcstore", "Ref,New\n1,2\n2,3\n3,5\n4,5\n5,7\n");
+            var source = ExcelDatasetSource.Scan(data.Range("A1"));
+            var controller = MethodComparisonAnalysisController.CreateXYFit(source.Dataset, YonXFitTask.FitTypes.OrdinaryLeastSquares);
+            controller.Y0 = source.Dataset["Ref"];
+            controller.Y1 = source.Dataset["New"];
+            var tasks = ((MethodComparisonAnalysisController.Analysis)controller._Analyses[0]).TasksQuantitative;
+            tasks.TestEquivalence();
+            tasks.Goals.Type = IxmeRa.Analyses.Common.GoalTypes.interval;
+            tasks.Goals.LevelGoals.Add(new IxmeRa.Analyses.Common.LevelGoal { ID = "Low", Level = 2, Goal = new IxmeRa.Stdlib.Maths.DoubleOrPercent(0.1, true) });
+            var sheet = Write(controller, data);
+            Assert.False(controller._Analyses[0].Modified);
+            tasks.Goals.LevelGoals[0].Level = 3;
+            Assert.True(controller._Analyses[0].Modified);
+
+            var state = new Addin.State(source) { AnalysisController = controller };
+            state.AnalysisWorksheets.Add(new ExcelAnalysisWorksheet(controller._Analyses[0], sheet));
+            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            typeof(Addin).GetMethod("Store", Static).Invoke(null, new object[] { state });
+            var restored = (Addin.State)typeof(Addin).GetMethod("Restore", Static).Invoke(null, new object[] { sheet.Range("A1"), null });
+            var goals = ((MethodComparisonAnalysisController.Analysis)restored.AnalysisController._Analyses[0]).TasksQuantitative.Goals;
+            Assert.Equal(IxmeRa.Analyses.Common.GoalTypes.interval, goals.Type);
+            Assert.Equal("Low 3 10%", string.Join(";", goals.LevelGoals.Select(l => l.ID + " " + l.Level + " " + l.Goal)));
+        }
+
         // Binary results of 100 samples, rows the comparative method: Neg 45 agreed of 55, Pos 40 of
         // 45; Po 0.85, Pe 0.55 × 0.5 + 0.45 × 0.5 = 0.5, κ = 0.35/0.5 = 0.7.
         [Fact]

@@ -230,5 +230,25 @@ namespace IxmeRa.ExcelAddin.Tests
             analysis.AnalysisVariable.CreateCapability(ProcessVariableAnalysis.CapabilityGalleryIds.All);
             Assert.Equal("Enter a lower or an upper specification limit (or both).", Assert.Throws<PropertyException>(() => analysis.Compute()).Message);
         }
+
+        [Fact]
+        public void TheReportTabsHistogramBindsItsClassesInThePane()
+        {
+            Worksheet sheet;
+            var analysis = Analyse("sw2spcpane", Csv("Diameter", 10, 12, 11, 13, 9), d => ProcessControlAnalysisController.CreateShewhartPlot(d, VariableControlChartTask.ShewhartTask.Types.IMR), out sheet);
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var ui = initialisation.GetUI(analysis, null);
+            ((ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
+            var pane = new System.Windows.Forms.Control();
+            ui.CreateInContainer(pane);
+            // The Histogram button: the pane binds the classes' Start and Count; classes given are the histogram's.
+            analysis.AnalysisVariable.CreateHistogram();
+            var histogram = analysis.AnalysisVariable.Distribution.FrequencyDistribution;
+            histogram.UseScaleForBins();
+            histogram.Classes = new IxmeRa.Core.Statistics.Frequencies.BinSpec(8, 2, 3);
+            Assert.Equal(new[] { 8.0, 2, 3 }, new[] { histogram.Bins.Start, histogram.Bins.Width, histogram.Bins.Count });
+            ui.Dispose();
+            pane.Dispose();
+        }
     }
 }

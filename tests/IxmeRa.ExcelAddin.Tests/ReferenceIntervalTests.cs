@@ -91,8 +91,7 @@ namespace IxmeRa.ExcelAddin.Tests
             var estimate = tasks.ReferenceInterval.ParameterEstimate;
             // Untransformed: x̄ − 1.96·s/c4(120), by hand.
             Assert.Equal(28.34239, tasks.ReferenceInterval.LowerLimit.Estimate, 4);
-            tasks.CreateTransform();
-            tasks.Transform.Transform = Analyses.Common.TransformTask<ReferenceIntervalAnalysis>.Transforms.Log;
+            tasks.CreateTransform(Analyses.Common.TransformTask<ReferenceIntervalAnalysis>.Transforms.Log); // the ribbon's Transform > Logarithm
             estimate.Distribution = ReferenceIntervalTask.ParameterEstimateTask.Distributions.Transformed;
             // exp(mean ln x ∓ 1.96·sd(ln x)/c4(120)), by hand.
             Assert.Equal(33.43270, tasks.ReferenceInterval.LowerLimit.Estimate, 4);

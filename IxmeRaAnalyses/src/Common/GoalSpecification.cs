@@ -1,7 +1,21 @@
+using System.ComponentModel;
+using IxmeRa.Stdlib.Persistence;
+
 namespace IxmeRa.Analyses.Common
 {
-    public class GoalSpecification
+    /// <summary>
+    /// The goals (allowable values) of an analysis: the type, the goal(s) and the goals at levels.
+    /// PropertyChanged is raised when one of them is set and when a level is added, removed or
+    /// edited, so the analysis holding it counts the edit as an option change.
+    /// </summary>
+    [Persist(Name = "Common.GoalSpecification")]
+    public class GoalSpecification : INotifyPropertyChanged
     {
+        private GoalTypes _type;
+        private CombinedGoal _goal;
+        private CombinedGoal _goal2;
+        private LevelGoalList _levelGoals;
+
         public GoalSpecification()
         {
             Type = GoalTypes.None;
@@ -10,10 +24,42 @@ namespace IxmeRa.Analyses.Common
             LevelGoals = new LevelGoalList();
         }
 
-        public GoalTypes Type { get; set; }
-        public CombinedGoal Goal { get; set; }
-        public CombinedGoal Goal2 { get; set; }
-        public LevelGoalList LevelGoals { get; set; }
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        [PersistMember("Type")]
+        public GoalTypes Type { get { return _type; } set { _type = value; OnPropertyChanged("Type"); } }
+
+        [PersistMember("Goal")]
+        public CombinedGoal Goal { get { return _goal; } set { _goal = value; OnPropertyChanged("Goal"); } }
+
+        [PersistMember("Goal2")]
+        public CombinedGoal Goal2 { get { return _goal2; } set { _goal2 = value; OnPropertyChanged("Goal2"); } }
+
+        [PersistMember("LevelGoals")]
+        public LevelGoalList LevelGoals
+        {
+            get { return _levelGoals; }
+            set
+            {
+                if (_levelGoals != null)
+                    _levelGoals.ListChanged -= OnLevelGoalsChanged;
+                _levelGoals = value;
+                if (_levelGoals != null)
+                    _levelGoals.ListChanged += OnLevelGoalsChanged;
+                OnPropertyChanged("LevelGoals");
+            }
+        }
+
+        private void OnLevelGoalsChanged(object sender, ListChangedEventArgs e)
+        {
+            OnPropertyChanged("LevelGoals");
+        }
+
+        private void OnPropertyChanged(string property)
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(property));
+        }
 
         // Whether a goal (allowable value) is specified: a value, an absolute or relative part, or (interval) a level's goal;
         // method comparison's pane labels tolerance "Not specified".

@@ -1,25 +1,45 @@
+using System.ComponentModel;
 using IxmeRa.Stdlib.Maths;
+using IxmeRa.Stdlib.Persistence;
 
 namespace IxmeRa.Analyses.Common
 {
     /// <summary>
     /// A row of a goal specification's LevelGoals grid: the level's name (ID), the level itself
     /// (method comparison: a medical decision level X*) and the goal at it (an allowable value,
-    /// absolute or a percentage of the level; Goal2 a second one, as MSA's grids bind).
+    /// absolute or a percentage of the level; Goal2 a second one, as MSA's grids bind). A change
+    /// raises PropertyChanged, so the list (and the analysis holding it) sees a row edited.
     /// </summary>
-    public class LevelGoal
+    [Persist(Name = "Common.LevelGoal")]
+    public class LevelGoal : INotifyPropertyChanged
     {
-        public LevelGoal()
-        {
-            ID = "";
-            Level = double.NaN;
-            Goal = Goal2 = DoubleOrPercent.None;
-        }
+        [PersistMember("ID")]
+        private string _id = "";
 
-        public string ID { get; set; }
-        public double Level { get; set; }
-        public DoubleOrPercent Goal { get; set; }
-        public DoubleOrPercent Goal2 { get; set; }
+        [PersistMember("Level")]
+        private double _level = double.NaN;
+
+        [PersistMember("Goal")]
+        private DoubleOrPercent _goal = DoubleOrPercent.None;
+
+        [PersistMember("Goal2")]
+        private DoubleOrPercent _goal2 = DoubleOrPercent.None;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public string ID { get { return _id; } set { Set(ref _id, value, "ID"); } }
+        public double Level { get { return _level; } set { Set(ref _level, value, "Level"); } }
+        public DoubleOrPercent Goal { get { return _goal; } set { Set(ref _goal, value, "Goal"); } }
+        public DoubleOrPercent Goal2 { get { return _goal2; } set { Set(ref _goal2, value, "Goal2"); } }
+
+        private void Set<T>(ref T field, T value, string property)
+        {
+            if (System.Collections.Generic.EqualityComparer<T>.Default.Equals(field, value))
+                return;
+            field = value;
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(property));
+        }
 
         /// <summary>
         /// The goal as a value at the level: a percentage is taken of |Level| (NaN when none).

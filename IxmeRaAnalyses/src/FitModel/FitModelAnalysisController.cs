@@ -187,9 +187,16 @@ namespace IxmeRa.Analyses.FitModel
         public bool HasInteractionTerms { get { return Terms.Exists(t => t.IsInteraction); } }
 
         /// <summary>
-        /// The terms list is shown for editing for a model given by its terms.
+        /// The terms list is shown for editing for a model given by its terms, until the pane opens
+        /// a task's panel (which sets it false); StartEditTerms shows it again.
         /// </summary>
-        public bool IsEditingTerms { get { return IsAdvancedModel; } }
+        public bool IsEditingTerms
+        {
+            get { return IsAdvancedModel && _isEditingTerms; }
+            set { if (_isEditingTerms != value) { _isEditingTerms = value; OnPropertyChanged("IsEditingTerms"); } }
+        }
+
+        private bool _isEditingTerms = true;
 
         /// <summary>
         /// Adds terms not in the model yet (at the end), then tells the pane and the analysis.
@@ -351,6 +358,7 @@ namespace IxmeRa.Analyses.FitModel
             if (X != null && !_terms.Contains(new SimpleTerm(X)))
                 _terms.Add(new SimpleTerm(X));
             Personality = Personalities.ComplexGLM;
+            IsEditingTerms = true;
             TermsChanged();
         }
 

@@ -22,6 +22,11 @@ namespace IxmeRa.Statistics.IndependentSamples
             public double SS { get; private set; }
             public double DF { get; private set; }
 
+            /// <summary>
+            /// The F test of this source against the error (the Factor row's); null for the others.
+            /// </summary>
+            public IxmeRa.Core.Statistics.Inference.FTest ModelTest { get; internal set; }
+
             public double MS
             {
                 get { return DF > 0 ? SS / DF : double.NaN; }
@@ -39,6 +44,7 @@ namespace IxmeRa.Statistics.IndependentSamples
             Total = new Source(total, n - 1);
             FTest = new IxmeRa.Core.Statistics.Inference.FTest(Error.MS > 0 ? Factor.MS / Error.MS : double.NaN, Factor.DF, Error.DF, H1.OneTailedGreaterThan);
             p = FTest.p;
+            Factor.ModelTest = FTest;
         }
 
         public Source Factor { get; private set; }

@@ -142,6 +142,8 @@ namespace IxmeRa.Analyses.CompareGroups.Tasks
 
         internal void Validate()
         {
+            // The report tab keeps what it read of Is2x2 until told it changed: it follows Y and X.
+            OnPropertyChanged("Is2x2");
             if (Proportions != null)
                 Proportions.Validate();
         }

@@ -249,6 +249,9 @@ namespace IxmeRa.Analyses.CompareGroups.Tasks
         /// </summary>
         internal void Validate()
         {
+            // The report tab keeps what it read of Is2Groups and IsKGroups until told it changed: it follows Y and X.
+            OnPropertyChanged("Is2Groups");
+            OnPropertyChanged("IsKGroups");
             var model = ((CompareGroupsAnalysisController.Analysis)Analysis)._model;
             for (int i = 0; i < model.Samples.Count; ++i)
                 if (model.Samples[i].Summary.N == 0)

@@ -110,6 +110,8 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks
 
         internal void Validate()
         {
+            // The report tab keeps what it read of Is2x2 until told it changed: it follows Y and X.
+            OnPropertyChanged("Is2x2");
             var analysis = (ComparePairsAnalysisController.Analysis)Analysis;
             if (Counts.N == 0)
                 throw new IxmeRa.Stdlib.PropertyException(analysis.Controller, analysis.Controller.ModelType == ComparePairsAnalysisController.ModelTypes.Unpaired ? "Block" : "Ys",

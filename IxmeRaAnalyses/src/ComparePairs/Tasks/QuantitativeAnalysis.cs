@@ -219,6 +219,8 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks
 
         internal void Validate()
         {
+            // The report tab keeps what it read of Is2Groups until told it changed: it follows Y and X.
+            OnPropertyChanged("Is2Groups");
             var analysis = (ComparePairsAnalysisController.Analysis)Analysis;
             var model = analysis._model;
             if (model.N == 0)

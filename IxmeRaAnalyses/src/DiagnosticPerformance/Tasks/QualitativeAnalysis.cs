@@ -293,6 +293,8 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.Tasks
                     TestId = Controller.ModelType == DiagnosticPerformanceAnalysisController.ModelTypes.PairedYs ? ComparisonsTask.TestIds.McNemarMostellerExact : ComparisonsTask.TestIds.FisherExact
                 };
             Comparisons.HypothesisTest.HypothesesIndex = hypotheses;
+            if (hypotheses != 0)
+                Comparisons.HypothesisTest.TestId = ComparisonsTask.TestIds.Score; // the exact tests are of equality only
         }
 
         public void TestEquality()

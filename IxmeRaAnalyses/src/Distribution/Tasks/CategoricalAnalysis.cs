@@ -103,6 +103,8 @@ namespace IxmeRa.Analyses.Distribution.Tasks
 
         internal void Validate()
         {
+            // The report tab keeps what it read of YHas2Categories until told it changed: it follows Y and X.
+            OnPropertyChanged("YHas2Categories");
             var analysis = (DistributionAnalysisController.Analysis)Analysis;
             if (analysis.Y.Groups.Count == 0)
                 throw new PropertyException(analysis.Controller, "Y", new Exception(string.Format("'{0}' has no observations (every case has a missing value).", analysis.Controller.Y)));

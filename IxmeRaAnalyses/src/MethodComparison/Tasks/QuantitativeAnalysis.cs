@@ -23,6 +23,12 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
         [PersistMember("PredictY")]
         private PredictTask _predictY;
 
+        [PersistMember("Goals")]
+        private IxmeRa.Analyses.Common.GoalSpecification _goals = new IxmeRa.Analyses.Common.GoalSpecification();
+
+        // The goals whose edits (type, allowable values, decision levels) this analysis follows.
+        private IxmeRa.Analyses.Common.GoalSpecification _watchedGoals;
+
         public QuantitativeAnalysis()
         {
             ResetDefaultTasks();
@@ -47,14 +53,31 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks
         }
 
         /// <summary>
-        /// The allowable difference (goal) of the scatter/difference plots and comparability.
+        /// The allowable difference (goal) of the scatter/difference plots and comparability. An
+        /// edit of the goals (a decision level added or changed in the pane's grid) is an option
+        /// change; the goals restored with a stored analysis are followed once read.
         /// </summary>
         public IxmeRa.Analyses.Common.GoalSpecification Goals
         {
-            get { return _goals; }
+            get
+            {
+                if (_watchedGoals != _goals)
+                {
+                    if (_watchedGoals != null)
+                        _watchedGoals.PropertyChanged -= OnGoalsChanged;
+                    _watchedGoals = _goals;
+                    if (_goals != null)
+                        _goals.PropertyChanged += OnGoalsChanged;
+                }
+                return _goals;
+            }
+            set { SetOption(ref _goals, value); }
         }
 
-        private readonly IxmeRa.Analyses.Common.GoalSpecification _goals = new IxmeRa.Analyses.Common.GoalSpecification();
+        private void OnGoalsChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            OptionChanged();
+        }
 
         public PredictTask PredictY
         {

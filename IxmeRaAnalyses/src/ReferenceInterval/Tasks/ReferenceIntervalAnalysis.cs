@@ -194,16 +194,8 @@ namespace IxmeRa.Analyses.ReferenceInterval.Tasks
         }
 
         /// <summary>
-        /// The transformation task, with the Box-Cox power transformation (λ estimated) to start.
-        /// </summary>
-        public void CreateTransform()
-        {
-            if (Transform == null)
-                Transform = new TransformTask { Transform = Common.TransformTask<ReferenceIntervalAnalysis>.Transforms.Power };
-        }
-
-        /// <summary>
-        /// The transformation task with the transformation a ribbon button names.
+        /// The transformation task with the transformation a ribbon button names (Power: Box-Cox, λ
+        /// estimated).
         /// </summary>
         public void CreateTransform(Common.TransformTask<ReferenceIntervalAnalysis>.Transforms transform)
         {

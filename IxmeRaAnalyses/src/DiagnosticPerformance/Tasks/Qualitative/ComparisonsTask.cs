@@ -76,7 +76,9 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.Tasks.Qualitative
                 if (((ComparisonsTask)Parent).Independent)
                 {
                     // [x1, n1, x2, n2]: the score (Pearson) Z; for equivalence and noninferiority the
-                    // Miettinen-Nurminen statistic at ±ε. Fisher's exact test is IndependentSamples'.
+                    // Miettinen-Nurminen statistic at ±ε; Fisher's exact test (IndependentSamples') of equality.
+                    if (TestId == TestIds.FisherExact && HypothesesIndex == 0)
+                        return new IxmeRa.Statistics.IndependentSamples.FisherTest(new[,] { { t[0], t[1] - t[0] }, { t[2], t[3] - t[2] } }, Hypotheses.H1Direction);
                     if (TestId != TestIds.Score)
                         return null;
                     double p = (t[0] + t[2]) / (t[1] + t[3]);
@@ -186,6 +188,11 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.Tasks.Qualitative
             public string X0 { get; private set; }
             public string X1 { get; private set; }
             internal bool Reversed { get; private set; }
+
+            /// <summary>
+            /// The test compared against, as the pane's Standard dropdown names the order.
+            /// </summary>
+            public string X1Label { get { return X1; } }
 
             public override string ToString()
             {

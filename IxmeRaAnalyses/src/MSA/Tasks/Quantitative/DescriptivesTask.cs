@@ -333,7 +333,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             /// p = 1 − α/(2(n − i + 1)); the outliers are the results removed at steps 1..k, k the
             /// largest i with R_i &gt; λ_i. One row per step; groups of fewer than 3 results are left out.
             /// </summary>
-            public System.Collections.Generic.List<Outlier> Outliers
+            public OutlierList Outliers
             {
                 get
                 {
@@ -341,7 +341,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                     {
                         var c = ((MeasurementSystemAnalysisController.Analysis)Analysis).Controller;
                         int depth = Combination == Combinations.Level ? 0 : Combination == Combinations.LevelFactorA ? 1 : Combination == Combinations.LevelFactorBinA ? 2 : 3;
-                        var rows = new System.Collections.Generic.List<Outlier>();
+                        var rows = new OutlierList { Id = string.Join(", ", new[] { c.By }.Concat(c.Factors.Take(depth)).Where(v => v != null).Select(v => v.ToString()).ToArray()) };
                         foreach (MeasurementData level in MeasurementData.Levels(c, true))
                         {
                             var groups = new System.Collections.Generic.SortedDictionary<string, System.Collections.Generic.List<int>>();
@@ -398,6 +398,12 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                 for (int i = 0; i <= k; i++)
                     steps[i].IsOutlier = true;
                 return steps;
+            }
+
+            /// <summary>The ESD rows; Id heads the group column (the By and factor names grouped by).</summary>
+            public class OutlierList : System.Collections.Generic.List<Outlier>
+            {
+                public string Id { get; internal set; }
             }
 
             public class Outlier

@@ -15,7 +15,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
     {
         /// <summary>
         /// The histogram: bins chosen by 010's Frequencies.ChooseBest (AutoDetermineBins), or
-        /// Classes bins over the data's range.
+        /// the Classes the pane gives (start, width, count; the best ones until given).
         /// </summary>
         public class FrequencyDistributionTask : IxmeRa.Analyses.Analysis.SubTask, IxmeRa.Analyses.Common.ISamples, IxmeRa.Analyses.Common.IHistogramBins
         {
@@ -30,7 +30,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
             private bool _autoDetermineBins = true;
 
             [PersistMember("Classes")]
-            private int _classes = 10;
+            private Frequencies.BinSpec? _classes;
 
             public FrequencyDistributionTask()
             {
@@ -49,9 +49,9 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
                 set { SetOption(ref _autoDetermineBins, value); }
             }
 
-            public int Classes
+            public Frequencies.BinSpec Classes
             {
-                get { return _classes; }
+                get { return _classes ?? Frequencies.ChooseBest(DatasetHelpers.CreateSample(Samples.SelectMany(s => s.Iterator).ToArray())); }
                 set { SetOption(ref _classes, value); }
             }
 
@@ -79,10 +79,9 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
                 get
                 {
                     var all = DatasetHelpers.CreateSample(Samples.SelectMany(s => s.Iterator).ToArray());
-                    if (AutoDetermineBins || Classes < 1)
+                    if (AutoDetermineBins || Classes.Count < 1)
                         return Frequencies.ChooseBest(all);
-                    double min = all.Summary.Minimum, max = all.Summary.Maximum;
-                    return new Frequencies.BinSpec(min, (max - min) / Classes, Classes);
+                    return Classes;
                 }
             }
 
