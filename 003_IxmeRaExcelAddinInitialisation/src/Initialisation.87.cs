@@ -122,12 +122,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 RibbonTrace.At(3091);
                 _7002 = new ValueExpression(null, typeof(DistributionAnalysisController));
                 RibbonTrace.At(3092);
-                // The location-test menu button is bound to a method on the
-                // DistributionAnalysisController type itself, not to the analysis in _6821,
-                // because the value expression carries no instance and only the type.
-                _6999 = new MethodExpression(_7002, _4945);
+                // Like the other location-test buttons, the TOST button adds its test to the
+                // report's analysis in _6821 (not through the controller type's creation method).
+                _6999 = new MethodExpression(_6821, Reflection.GetMethod(typeof(QuantitativeAnalysis), "CreateLocationEquivalenceTest", new[] { typeof(LocationTask.TestIds) }));
                 RibbonTrace.At(3093);
-                // This button passes ZTest, the same test id as _6990, but it reaches a different
+                // This button passes StudentT, as the Student's t button does, but it reaches a different
                 // method through _6999, so the two entries are told apart by their method rather
                 // than by their argument.
                 _6996 = new RibbonButtonControl(_884, null, null, _6999, LocationTask.TestIds.StudentT) {

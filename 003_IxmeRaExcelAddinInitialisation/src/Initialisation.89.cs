@@ -99,7 +99,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                         _7418},
                     Expression = ((global::IxmeRa.Stdlib.Expression)(_7274)),};
                 RibbonTrace.At(3242);
-                // _7425 is shared by two estimator buttons, _7422 with Estimators 0 and _7437 with
+                // _7425 is shared by the estimator buttons, _7422 with Estimators 0, _7429 with 2 and _7437 with
                 // Estimators 1. It is built here so that both Part648 and Part649 can use it.
                 _7425 = new global::IxmeRa.Stdlib.MethodExpression(((global::IxmeRa.Stdlib.Expression)(_7274)), _7427);
                 RibbonTrace.At(3243);
@@ -121,10 +121,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
             /// </summary>
             internal void Part649() {
                 RibbonTrace.At(3246);
-                // This estimator button alone invokes a method on a value expression over the
-                // CompareGroupsAnalysisController type, not on _7274. The other two estimator
-                // buttons share _7425.
-                _7429 = new global::IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1922, ((global::IxmeRa.Stdlib.Expression)(null)), ((global::IxmeRa.Stdlib.Expression)(_7390)), _7432, ((object)((global::IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.LocationTask.Estimators)(2)))) {
+                // Like the other two estimator buttons, this one adds its estimate to the report's
+                // analysis through _7425 (not the controller type's creation method in _7432).
+                _7429 = new global::IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonButtonControl(_1922, ((global::IxmeRa.Stdlib.Expression)(null)), ((global::IxmeRa.Stdlib.Expression)(_7390)), _7425, ((object)((global::IxmeRa.Analyses.CompareGroups.Tasks.Quantitative.LocationTask.Estimators)(2)))) {
                     Id = 588,
                     Expression = ((global::IxmeRa.Stdlib.Expression)(_7274)),};
                 RibbonTrace.At(3247);

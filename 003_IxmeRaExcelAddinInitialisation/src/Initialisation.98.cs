@@ -144,12 +144,12 @@ namespace IxmeRa.ExcelAddin.Initialisation
             internal void Part802()
             {
                 RibbonTrace.At(4011);
-                _9759 = new ValueExpression(null, AgreementTask.Estimators.NonNormalLL);
+                _9759 = new ValueExpression(null, AgreementTask.Estimators.PObserved);
                 RibbonTrace.At(4012);
                 _9751 = new BinaryOperatorExpression((Expression)_9683, (Expression.Operators)2081, (Expression)_9754, (Expression)_9759);
                 RibbonTrace.At(4013);
                 // Operator 545 combines the null comparison on _9738 (_9735) with the comparison
-                // of its nested property against NonNormalLL (_9751). The result is the only state
+                // of its nested property against PObserved (_9751). The result is the only state
                 // expression passed to button 985.
                 _9732 = new BinaryOperatorExpression((Expression)_9683, (Expression.Operators)545, (Expression)_9735, (Expression)_9751);
                 RibbonTrace.At(4014);

@@ -113,5 +113,35 @@ namespace IxmeRa.ExcelAddin.Tests
             analysis.Controller.X = null;
             Assert.Equal("Select the variable that forms the groups (X).", Assert.Throws<PropertyException>(() => analysis.Compute()).Message);
         }
+
+        [Fact]
+        public void AnovaAddedFromTheReportTabIsWrittenWithItsFTest()
+        {
+            StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
+            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            Report.GetReportDefinition = t => initialisation.GetCompareGroupsAnalysisControllerReportDefinition();
+            try
+            {
+                Worksheet data;
+                var analysis = Analyse("sw1groups", "Y,G\n1,A\n2,A\n3,A\n4,B\n5,B\n6,B\n7,C\n8,C\n9,C\n", CompareGroupsAnalysisController.CreateMomentsTable, out data);
+                var sheet = data.Workbook.AddWorksheetAfter(data);
+                analysis.Report.Renderer = new WorksheetReport(sheet);
+                // The report tab's ANOVA button, on the report of 3 groups.
+                analysis.AnalysisQuantitative.CreateLocationDifferenceTest(LocationTask.TestIds.ANOVA);
+
+                analysis.Compute();
+
+                // Hand check: means 2, 5, 8; SS(G) = 3·(9 + 0 + 9) = 54 on 2 DF, SS(error) = 6 on 6 DF,
+                // F = 27 / 1 = 27, p = (1 + 2·27/6)^-3 = 0.001.
+                int r = Enumerable.Range(1, 80).First(i => sheet.Range("A" + i).Text == "Source") + 1;
+                Assert.Equal(new[] { "G", "2", "27.00" }, new[] { "A", "C", "E" }.Select(c => sheet.Range(c + r).Text));
+                Assert.Equal(0.001, (double)sheet.Range("F" + r).Value2, 12);
+            }
+            finally
+            {
+                Report.GetReportDefinition = previous;
+            }
+        }
     }
 }

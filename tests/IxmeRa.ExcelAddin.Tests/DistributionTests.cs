@@ -163,6 +163,27 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Empty(analysis.AnalysisCategorical.Proportions.HypothesisTest.HypothesizedValues);
             ui.Dispose();
         }
+
+        [Fact]
+        public void TheReportTabSeesYGetTwoCategoriesWhenYChanges()
+        {
+            Worksheet data = _excel.OpenCsv("sw1colours", "Colour,Grade\nred,A\nblue,B\ngreen,A\nred,B\n");
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = DistributionAnalysisController.CreateDefaultCategoricalTasks(dataset);
+            controller.Y = dataset["Colour"];
+            var analysis = (DistributionAnalysisController.Analysis)controller._Analyses[0];
+            // The flag the report tab's Proportion/Binomial buttons are enabled by, read as the ribbon
+            // reads it: an expression kept up to date by change notifications.
+            var flag = new PropertyExpression(new ValueExpression(null, analysis.AnalysisCategorical), Reflection.GetProperty(typeof(IxmeRa.Analyses.Distribution.Tasks.CategoricalAnalysis), "YHas2Categories"));
+            flag.Changed += delegate { };
+            Compute(analysis, data);
+            Assert.False(flag.ValueIsTrue());
+
+            controller.Y = dataset["Grade"];
+            Compute(analysis, data);
+
+            Assert.True(flag.ValueIsTrue());
+        }
     }
 
     class Tolerance6 : System.Collections.Generic.IEqualityComparer<double>

@@ -350,6 +350,8 @@ namespace IxmeRa.Analyses.MSA
                     QuantitativeAnalysis.Linearity.Validate();
                 if (QuantitativeAnalysis.DetectionCapability != null)
                     QuantitativeAnalysis.DetectionCapability.Validate();
+                if (QuantitativeAnalysis.Fit != null && QuantitativeAnalysis.Fit.Linear == null)
+                    throw new PropertyException(c, c.By == null ? "By" : "By2", new Exception("The fit needs at least 3 levels with different assigned values (and 4 results): choose By, the levels, and By2, their assigned values (or By holding the known values)."));
             }
         }
 

@@ -176,6 +176,12 @@ namespace IxmeRa.Analyses.Distribution.Tasks
                 Location.IsPopulationSDKnown = true;
         }
 
+        public void CreateLocationEquivalenceTest(LocationTask.TestIds id)
+        {
+            CreateLocationTest(id);
+            Location.HypothesisTest.IsEquivalenceTest = true;
+        }
+
         private DispersionTask DispersionOrNew
         {
             get { return Dispersion ?? (Dispersion = new DispersionTask()); }

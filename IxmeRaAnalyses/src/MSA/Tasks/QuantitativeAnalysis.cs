@@ -50,6 +50,7 @@ namespace IxmeRa.Analyses.MSA.Tasks
         {
             Descriptives = new DescriptivesTask();
             Precision = new PrecisionTask();
+            PrecisionProfile = null; Trueness = null; Linearity = null; Fit = null; DetectionCapability = null;
         }
 
         private DescriptivesTask EnsureDescriptives()

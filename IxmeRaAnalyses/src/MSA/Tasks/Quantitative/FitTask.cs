@@ -101,12 +101,13 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                             y.Add(v);
                         }
                 }
-                if (f.Levels.Count < 3 || x.Count < 4)
+                int distinct = new HashSet<double>(x).Count; // the fits need as many different assigned values as coefficients
+                if (distinct < 3 || x.Count < 4)
                     return f;
                 f.Linear = new PolynomialFit(x, y, 1, SignificanceLevel);
                 var fits = new List<PolynomialFit> { f.Linear };
                 for (int order = 2; order <= 3; order++)
-                    fits.Add(f.Levels.Count > order && x.Count > order + 1 ? new PolynomialFit(x, y, order, SignificanceLevel) : null);
+                    fits.Add(distinct > order && x.Count > order + 1 ? new PolynomialFit(x, y, order, SignificanceLevel) : null);
                 switch (FitType)
                 {
                     case FitTypes.Polynomial:
