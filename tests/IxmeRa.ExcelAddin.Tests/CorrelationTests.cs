@@ -163,5 +163,25 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.True(elements.OfType<IxmeRa.UI.Windows.Layouts.LayoutElement>().Single(l => l.ChildElements.Contains(boxes[0])).Visible);
             ui.Dispose();
         }
+        [Fact]
+        public void TheTasksMenuTogglesAreOnWhileTheirTaskIsThere()
+        {
+            var data = _excel.OpenCsv("sw3corrtasks", "A,B\n1,2\n2,1\n3,4\n");
+            var controller = CorrelationAnalysisController.CreatePCA(ExcelDatasetSource.Scan(data.Range("A1")).Dataset);
+            var analysis = (CorrelationAnalysisController.Analysis)controller._Analyses[0];
+            // The ribbon bound to the report's state, as the add-in binds it (Addin.GetRibbon, SetRibbonBinding).
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var ribbon = initialisation.GetRibbon(null);
+            var state = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Addin.WorksheetState));
+            typeof(Addin.WorksheetState).GetField("AnalysisWorksheet").SetValue(state, new ExcelAnalysisWorksheet(analysis, data));
+            ((IxmeRa.Stdlib.ValueExpression)ribbon.Expression).GetDyanmicMemberValue = (value, expression) => analysis.GetDyanmicMemberValue(value, expression);
+            ribbon.Expression.Value = state;
+            // Tasks > Descriptives, Correlation, Item Reliability, Common Factors: pressed (and enabled, to remove it) while the task is there.
+            var toggles = new[] { 787, 788, 790, 791 }.Select(id => ribbon.FindControl(id).EnabledExpression).ToList();
+            Assert.Equal(new[] { true, true, false, false }, toggles.Select(e => e.ValueIsTrue()));
+            analysis.AnalysisQuantitative.RemoveDescriptivesTask();
+            analysis.AnalysisQuantitative.CreateCronbachAlpha();
+            Assert.Equal(new[] { false, true, true, false }, toggles.Select(e => e.ValueIsTrue()));
+        }
     }
 }

@@ -241,6 +241,33 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void OutliersTableIsHeadedByTheGroupingFactor()
+        {
+            // The report tab's Identify Outliers: the ESD table's first column is headed by the factor grouped by ({Id}).
+            StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
+            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            Report.GetReportDefinition = t => initialisation.GetMeasurementSystemAnalysisControllerReportDefinition();
+            try
+            {
+                Worksheet data;
+                var analysis = Analyse("sw3msaoutliers", Runs, out data);
+                analysis.QuantitativeAnalysis.IdentifyOutliers();
+                var sheet = data.Workbook.AddWorksheetAfter(data);
+                analysis.Report.Renderer = new WorksheetReport(sheet);
+
+                analysis.Compute();
+
+                int row = Enumerable.Range(1, 40).First(r => sheet.Range("B" + r).Text == "Outlier #");
+                Assert.Equal("Run R1 R2 R3", string.Join(" ", Enumerable.Range(row, 4).Select(r => sheet.Range("A" + r).Text)));
+            }
+            finally
+            {
+                Report.GetReportDefinition = previous;
+            }
+        }
+
+        [Fact]
         public void PrecisionProfileIsTheMaximumLikelihoodVarianceFunction()
         {
             // The levels' variances s² (n - 1 DF) at their means U; σ² = β1 + β2·U² minimising

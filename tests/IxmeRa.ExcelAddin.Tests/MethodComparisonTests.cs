@@ -159,5 +159,25 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.StartsWith("0.85", below("Po", 0));
             Assert.StartsWith("0.7", below("Kappa", 0));
         }
+
+        [Fact]
+        public void TheKappaTestButtonIsOffWhileOnlyPObservedIsEstimated()
+        {
+            var data = _excel.OpenCsv("sw4kappa", "A,B\nx,x\nx,y\ny,y\ny,y\n");
+            var controller = MethodComparisonAnalysisController.CreateBinary(ExcelDatasetSource.Scan(data.Range("A1")).Dataset);
+            var analysis = (MethodComparisonAnalysisController.Analysis)controller._Analyses[0];
+            // The ribbon bound to the report's state, as the add-in binds it (Addin.GetRibbon, SetRibbonBinding).
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var ribbon = initialisation.GetRibbon(null);
+            var state = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Addin.WorksheetState));
+            typeof(Addin.WorksheetState).GetField("AnalysisWorksheet").SetValue(state, new ExcelAnalysisWorksheet(analysis, data));
+            ((IxmeRa.Stdlib.ValueExpression)ribbon.Expression).GetDyanmicMemberValue = (value, expression) => analysis.GetDyanmicMemberValue(value, expression);
+            ribbon.Expression.Value = state;
+            var test = ribbon.FindControl(985).EnabledExpression; // Test Hypothesis (of kappa)
+            analysis.TasksQualitative.CreateParameterEstimate(IxmeRa.Analyses.MethodComparison.Tasks.Qualitative.AgreementTask.Estimators.PObserved);
+            Assert.False(test.ValueIsTrue());
+            analysis.TasksQualitative.CreateParameterEstimate(IxmeRa.Analyses.MethodComparison.Tasks.Qualitative.AgreementTask.Estimators.Kappa);
+            Assert.True(test.ValueIsTrue());
+        }
     }
 }
