@@ -81,6 +81,9 @@ namespace IxmeRa.ExcelAddin.Tests
                 var tasks = analysis.AnalysisQuantitative;
                 tasks.CreatePCABiplot(PrincipalComponentsTask.BiPlotTask.GalleryIds.PCA);
                 tasks.CreatePCAScreePlot();
+                tasks.PrincipalComponents.ReconstructedPlot = new PrincipalComponentsTask.RecondstructedPlotTask();
+                tasks.PrincipalComponents.ReduceModel = true;
+                tasks.PrincipalComponents.BiPlot.ShowUnitCircle = tasks.PrincipalComponents.BiPlot.LabelPoints = true;
                 tasks.CreateEFA();
                 tasks.CommonFactors.NumberOfFactorsToExtract = 2;
                 tasks.CommonFactors.RotationType = CommonFactorsTask.RotationTypes.Orthogonal;
@@ -103,6 +106,10 @@ namespace IxmeRa.ExcelAddin.Tests
                 // The scree plot: the components' variances.
                 var series = sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().SelectMany(s => ((Microsoft.Office.Interop.Excel.SeriesCollection)s.Chart.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>()).Select(x => x.Values).OfType<Array>().Select(v => new System.Collections.ArrayList(v).ToArray().Select(Convert.ToDouble).ToArray());
                 Assert.Contains(series, v => v.Length == 6 && Math.Abs(v[0] - 2.53892974) < 1e-6 && Math.Abs(v[5] - 0.24024168) < 1e-6);
+                // Reconstructed from PC1-2 (numpy): A, case 1; the biplot's unit circle.
+                Assert.Contains(series, v => v.Length == 17 && Math.Abs(v[0] - 54.105715) < 1e-6);
+                Assert.Contains(series, v => v.Length == 73 && Math.Abs(v[18] - 1) < 1e-9);
+                Assert.Equal("5", tasks.PrincipalComponents.BiPlot.Plot.XYs[0].Iterate().ElementAt(3).Label);
 
                 // Save Variable > Scores > 1: the first component's scores beside the data, empty
                 // where a case misses a value.

@@ -156,6 +156,38 @@ namespace IxmeRa.ExcelAddin.Tests
             }
         }
 
+        /// <summary>
+        /// Balanced one-way Y by A (a 1, 2, 3; b 4, 5, 6; c 5, 7, 9): the LS means are the group means,
+        /// so Hsu's MCB of the LS means equals CompareGroups' on the groups. SSE = 2 + 2 + 8 = 12 on 6
+        /// DF; against σ0 = 2, X² = 12/4 = 3, p = 2 CDF(3; χ²₆) = 2(1 − e^-1.5(1 + 1.5 + 1.125)) = 0.382306.
+        /// </summary>
+        [Fact]
+        public void LSMeansHsuMCBAndTheErrorVarianceX2Test()
+        {
+            var data = _excel.OpenCsv("fithsu", "Y,A\n1,a\n2,a\n3,a\n4,b\n5,b\n6,b\n5,c\n7,c\n9,c\n");
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = FitModelAnalysisController.CreateGLMModel(dataset);
+            controller.Y = dataset[0];
+            controller.SelectedAvailableVariables = new Variables { dataset[1] };
+            controller.AddFullFactorialTerms();
+            var linear = controller.FitAnalysis.AnalysisLinear;
+            linear.CreateTermEffectMeans();
+            var details = linear.TermEffectMeans.IndividualTerms.Terms[0];
+            details.ShowMultipleComparisons = true;
+            details.Type = Analyses.FitModel.Tasks.Linear.TermEffectMeansTask.IndividualTermDetails.Types.WITH_BEST;
+            details.Method = Analyses.FitModel.Tasks.Linear.TermEffectMeansTask.Methods.HSU_MCB;
+            var lsm = linear.TermEffectMeans.TermDetails[0].Comparisons.Contrasts;
+            var groups = new IxmeRa.Statistics.IndependentSamples.HsuMCB(new[] { new double[] { 1, 2, 3 }, new double[] { 4, 5, 6 }, new double[] { 5, 7, 9 } }, new[] { "a", "b", "c" }, true, 0.95).Contrasts;
+            Assert.Equal(groups.Select(c => new[] { c.Parameter.Estimate, c.Parameter.CI.LowerLimit, c.Parameter.CI.UpperLimit, c.Test.p.p }.Select(v => Math.Round(v, 6))),
+                lsm.Select(c => new[] { c.Parameter.Estimate, c.Parameter.CI.LowerLimit, c.Parameter.CI.UpperLimit, c.Test.p.p }.Select(v => Math.Round(v, 6))));
+            linear.CreateLackOfFitTest();
+            var test = linear.LackOfFit.HypothesisTest;
+            test.TestId = Analyses.FitModel.Tasks.Linear.LackOfFitTask.TestIds.ChiSquared;
+            test.HypothesizedParameter = Analyses.FitModel.Tasks.Linear.LackOfFitTask.HypothesisTestTask.HypothesizedParameters.Sd;
+            test.HypothesizedValue = 2;
+            Assert.Equal(new[] { 3, 6, 0.382306 }, new[] { test.Test.X2, (double)test.Test.X2Distribution.DF, test.Test.p.p }.Select(v => Math.Round(v, 6)));
+        }
+
         [Fact]
         public void ValidateNamesTheVariableThatStopsTheFit()
         {

@@ -83,6 +83,10 @@ namespace IxmeRa.Statistics.Tests
             Assert.Equal(0.73646476, pca.Scores[0, 0], 8);
             Assert.Equal(0.74430108, pca.ColumnPredictivities(new[] { 0, 1 })[1], 8);
             Assert.Equal(Math.Sqrt(2.53892974) * 0.46971701, pca.Coefficients(true)[0, 0], 7);
+            // Reconstructed from PC1-2 (numpy: Z V2 V2' by the eigenvectors of R, times SD plus mean); all give the data.
+            double[,] x2 = pca.Reconstructed(new[] { 0, 1 });
+            Assert.Equal(new[] { 54.105715, 53.938007, 68.169626 }, new[] { x2[0, 0], x2[0, 5], x2[7, 0] }.Select(v => Math.Round(v, 6)));
+            Assert.Equal(58.0, pca.Reconstructed(Enumerable.Range(0, 6))[0, 5], 9);
         }
 
         [Fact]

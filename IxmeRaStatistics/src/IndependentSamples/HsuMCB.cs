@@ -20,10 +20,25 @@ namespace IxmeRa.Statistics.IndependentSamples
         public HsuMCB(IList<double[]> groups, IList<string> names, bool largestIsBest, ConfidenceLevel level) : base(groups, names, level)
         {
             int k = groups.Count;
+            Compute(largestIsBest, Enumerable.Range(0, k).Select(i =>
+                Enumerable.Range(0, k).Where(j => j != i).Select(j => Math.Sqrt(N[j] / (N[j] + N[i]))).ToArray()).ToArray(), level);
+        }
+
+        /// <summary>
+        /// Hsu's comparisons of estimated means (e.g. a linear model's LS means), each difference
+        /// with its own SE; lambda[i] the correlations' λⱼ (j ≠ i, in order) with mean i as the control.
+        /// </summary>
+        public HsuMCB(IList<string> names, double[] means, Func<int, int, double> se, double df, bool largestIsBest, double[][] lambda, ConfidenceLevel level) : base(names, means, se, df, level)
+        {
+            Compute(largestIsBest, lambda, level);
+        }
+
+        private void Compute(bool largestIsBest, double[][] lambda, ConfidenceLevel level)
+        {
+            int k = Means.Length;
             double s = largestIsBest ? 1 : -1;
             var m = Means.Select(x => s * x).ToArray();
-            var hsu = Enumerable.Range(0, k).Select(i => new HsuDistribution(k - 1, DF,
-                Enumerable.Range(0, k).Where(j => j != i).Select(j => Math.Sqrt(N[j] / (N[j] + N[i]))).ToArray())).ToArray();
+            var hsu = Enumerable.Range(0, k).Select(i => new HsuDistribution(k - 1, DF, lambda[i])).ToArray();
             var d = hsu.Select(h => h.InverseCDF(level.Level)).ToArray();
             var upper = Enumerable.Range(0, k).Select(i => Math.Max(0, Enumerable.Range(0, k).Where(j => j != i).Min(j => m[i] - m[j] + d[i] * SE(i, j)))).ToArray();
             var best = Enumerable.Range(0, k).Where(i => upper[i] > 0).ToList();

@@ -11,5 +11,9 @@ namespace IxmeRa.Statistics.IndependentSamples
         protected MCB(IList<double[]> groups, IList<string> names, ConfidenceLevel level) : base(groups, names, level)
         {
         }
+
+        protected MCB(IList<string> names, double[] means, System.Func<int, int, double> se, double df, ConfidenceLevel level) : base(names, means, se, df, level)
+        {
+        }
     }
 }

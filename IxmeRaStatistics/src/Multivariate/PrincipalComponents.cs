@@ -19,6 +19,7 @@ namespace IxmeRa.Statistics.Multivariate
     {
         private readonly double[,] _u, _v;
         private readonly double[] _s;
+        private readonly bool _center, _scale;
 
         public PrincipalComponents(IList<double[]> variables, bool center, bool scale)
         {
@@ -28,6 +29,8 @@ namespace IxmeRa.Statistics.Multivariate
                 throw new ArgumentException("Principal components need at least 2 variables.");
             if (N < 3)
                 throw new ArgumentException("Principal components need at least 3 cases with every variable.");
+            _center = center;
+            _scale = scale;
             Means = variables.Select(v => v.Average()).ToArray();
             SDs = variables.Select((v, j) => Math.Sqrt(v.Sum(a => (a - Means[j]) * (a - Means[j])) / (N - 1))).ToArray();
             var x = new Matrix(N, P);
@@ -144,6 +147,26 @@ namespace IxmeRa.Statistics.Multivariate
                 h[j, 1] = scale * _v[j, b] * Math.Pow(_s[b], 1 - alpha);
             }
             return h;
+        }
+
+        /// <summary>
+        /// n x p: the data reconstructed from the chosen components (0-based), U_k S_k V_k' (the
+        /// rank-k approximation of the decomposed matrix), scaled back and the means added back
+        /// as the data were scaled and centred.
+        /// </summary>
+        public double[,] Reconstructed(IEnumerable<int> components)
+        {
+            var x = new double[N, P];
+            var ks = components.ToList();
+            for (int i = 0; i < N; i++)
+                for (int j = 0; j < P; j++)
+                {
+                    double a = 0;
+                    foreach (int k in ks)
+                        a += _u[i, k] * _s[k] * _v[j, k];
+                    x[i, j] = a * (_scale ? SDs[j] : 1.0) + (_center ? Means[j] : 0.0);
+                }
+            return x;
         }
 
         /// <summary>

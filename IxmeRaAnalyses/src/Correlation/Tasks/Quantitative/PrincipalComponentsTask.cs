@@ -60,6 +60,9 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
         [IxmeRa.Stdlib.Persistence.PersistMember("QualityBy")]
         private Bys _qualityBy = Bys.Dimension;
 
+        [IxmeRa.Stdlib.Persistence.PersistMember("ReconstructedPlot")]
+        private RecondstructedPlotTask _reconstructedPlot;
+
         [IxmeRa.Stdlib.Persistence.PersistMember("ShowHeatmap")]
         private bool _showHeatmap;
 
@@ -148,6 +151,12 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
         {
             get { return _qualityBy; }
             set { SetOption(ref _qualityBy, value); }
+        }
+
+        public RecondstructedPlotTask ReconstructedPlot
+        {
+            get { return _reconstructedPlot; }
+            set { SetOption(ref _reconstructedPlot, value); }
         }
 
         public bool ShowHeatmap
@@ -822,6 +831,23 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
                 var plot = new PCABiplot("PC" + xComponent, "PC" + yComponent, markers.Item1, PlotType == PlotTypes.ObservationsOnly || !ShowVariables ? new double[0, 2] : markers.Item2, names);
                 if (PlotType == PlotTypes.VariablesOnly || !ShowObservations)
                     plot.XYs.Clear();
+                else if (LabelPoints)
+                {
+                    // The cases labelled by their row in the dataset.
+                    var model = ((PrincipalComponentsTask)Parent).Model;
+                    var points = plot.XYs[0].Iterate().Select(pt => pt.XY).ToList();
+                    plot.XYs.Clear();
+                    plot.AddXY(null, points, model.Cursors.Select(c => (c[0] + 1).ToString())).ShowDataLabels = true;
+                }
+                if (ShowUnitCircle)
+                {
+                    // The circle of radius 1: with scaled data the variables' vectors of the
+                    // correlation monoplot (their correlations with the components) end within it.
+                    var circle = plot.AddXY("Unit circle", Enumerable.Range(0, 73).Select(t => new IxmeRa.Stdlib.Geomerty.PointD(Math.Cos(t * Math.PI / 36), Math.Sin(t * Math.PI / 36))));
+                    circle.LineStyle = IxmeRa.Statistics.PlotStyle.Current?.XYPlot.Identity;
+                    circle.PointStyle = IxmeRa.Statistics.PointStyle.None;
+                    circle.ShowInLegend = false;
+                }
                 if (!LabelVectors)
                     foreach (var vector in plot.Vectors)
                         vector.Label = null;
@@ -961,6 +987,31 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
 
         public class RecondstructedPlotTask : IxmeRa.Analyses.Analysis.SubTask
         {
+            /// <summary>
+            /// Each variable's observed values against those reconstructed from the components of
+            /// the reduced model (ReducedComponents; all without ReduceModel), with the line y = x.
+            /// </summary>
+            public XYPlot Plot
+            {
+                get
+                {
+                    var task = (PrincipalComponentsTask)Parent;
+                    PrincipalComponents r = task.Result;
+                    if (r == null)
+                        return null;
+                    return Cached(() =>
+                    {
+                        double[,] x = r.Reconstructed(task.ReducedComponents);
+                        var observed = task.Model.Samples.Select(CorrelationModel.Values).ToList();
+                        var plot = new XYPlot("Observed", "Reconstructed");
+                        for (int j = 0; j < r.P; j++)
+                            plot.AddXY(task.Names[j], Enumerable.Range(0, r.N).Select(i => new IxmeRa.Stdlib.Geomerty.PointD(observed[j][i], x[i, j])));
+                        plot.IdentityLine = XYPlot.IdentityLineTypes.IdentitySquare;
+                        plot.UpdateAxes();
+                        return plot;
+                    });
+                }
+            }
         }
 
         public class ScorePlotTask : IxmeRa.Analyses.Analysis.SubTask

@@ -51,15 +51,45 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 }
             }
 
+            public override System.Collections.Generic.IList<IxmeRa.Analyses.Hypotheses> HypothesesList
+            {
+                get { return IxmeRa.Analyses.Hypotheses.Directional(HypothesizedParameter == HypothesizedParameters.Sd ? "σ" : "σ²", HypothesizedValue.ToString()); }
+            }
+
             /// <summary>
-            /// The X² test of the error variance against HypothesizedValue (TestId ChiSquared) is
-            /// not computed yet.
+            /// σ0²: HypothesizedValue, squared when it is an SD.
             /// </summary>
-            public IxmeRa.Core.Statistics.Inference.HypothesisTest Test { get { return null; } }
+            public double HypothesizedVariance
+            {
+                get { return HypothesizedParameter == HypothesizedParameters.Sd ? HypothesizedValue * HypothesizedValue : HypothesizedValue; }
+            }
+
+            /// <summary>
+            /// The X² test of the model's error variance against a known σ0² (TestId ChiSquared):
+            /// X² = SSE / σ0² = DFE·MSE / σ0² on DFE degrees of freedom; null without a fit or a
+            /// positive σ0.
+            /// </summary>
+            public IxmeRa.Core.Statistics.Inference.X2Test Test
+            {
+                get
+                {
+                    var fit = LinearAnalysis.Of(this)?.LinearFit;
+                    if (fit == null || TestId != TestIds.ChiSquared || !(HypothesizedVariance > 0) || fit.DFE < 1)
+                        return null;
+                    var h1 = Hypotheses == null ? IxmeRa.Core.Statistics.Inference.H1.TwoTailedNotEqual : Hypotheses.H1Direction;
+                    return new IxmeRa.Core.Statistics.Inference.X2Test(fit.SSE / HypothesizedVariance, fit.DFE, h1);
+                }
+            }
 
             public bool IsSignificant
             {
-                get { var e = LackOfFit; return e != null && e.Difference.Test.p.IsSignificant(SignificanceLevel); }
+                get
+                {
+                    if (TestId == TestIds.ChiSquared)
+                        return Test != null && Test.p.IsSignificant(SignificanceLevel);
+                    var e = LackOfFit;
+                    return e != null && e.Difference.Test.p.IsSignificant(SignificanceLevel);
+                }
             }
 
             public enum HypothesizedParameters

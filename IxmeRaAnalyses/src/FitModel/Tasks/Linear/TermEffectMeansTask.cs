@@ -177,8 +177,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             /// each difference's own SE, √(MSE (Lᵢ − Lⱼ)'(X'X)⁻¹(Lᵢ − Lⱼ)), on the error DF:
             /// Kramer 1956, Hayter 1984), individually by Student's t (the LSD methods and the
             /// Individual type), against the control group by Dunnett, or by Scheffé's method
-            /// (simultaneous over all contrasts, shown for the pairs); Hsu's comparisons with the
-            /// best are not computed (null).
+            /// (simultaneous over all contrasts, shown for the pairs), or with the best by Hsu's
+            /// constrained MCB (Hsu 1996, 4.1; the one-sided Dunnett value with each mean as control).
             /// </summary>
             public MultipleComparisons Comparisons { get; private set; }
 
@@ -209,6 +209,12 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     int control = System.Math.Max(0, names.IndexOf(details.ControlGroup));
                     var lambda = Enumerable.Range(0, names.Count).Where(i => i != control).Select(i => means[control].Item3 / se(i, control)).ToArray();
                     result = new DunnettMCC(names, values, se, fit.DFE, control, lambda, level);
+                }
+                else if (details.Type == IndividualTermDetails.Types.WITH_BEST)
+                {
+                    // Hsu's MCB: for mean i as the control, λⱼ = SE(meanᵢ) / SE(meanⱼ − meanᵢ), as Dunnett's.
+                    var lambda = Enumerable.Range(0, names.Count).Select(i => Enumerable.Range(0, names.Count).Where(j => j != i).Select(j => means[i].Item3 / se(j, i)).ToArray()).ToArray();
+                    result = new HsuMCB(names, values, se, fit.DFE, details.Best == IndividualTermDetails.BestFn.LARGEST, lambda, level);
                 }
                 else
                     return null;
