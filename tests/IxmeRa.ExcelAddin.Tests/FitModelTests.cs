@@ -186,6 +186,26 @@ namespace IxmeRa.ExcelAddin.Tests
             test.HypothesizedParameter = Analyses.FitModel.Tasks.Linear.LackOfFitTask.HypothesisTestTask.HypothesizedParameters.Sd;
             test.HypothesizedValue = 2;
             Assert.Equal(new[] { 3, 6, 0.382306 }, new[] { test.Test.X2, (double)test.Test.X2Distribution.DF, test.Test.p.p }.Select(v => Math.Round(v, 6)));
+            StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
+            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            Report.GetReportDefinition = t => initialisation.GetFitModelAnalysisControllerReportDefinition();
+            // The report's "... as IndependentSamples/OneSample..." casts need the TypeLookup keys 003 registers at start.
+            foreach (var t in typeof(IxmeRa.Statistics.OneSample.X2VarianceTest).Assembly.GetTypes().Where(t => t.Namespace == "IxmeRa.Statistics.IndependentSamples" || t.Namespace == "IxmeRa.Statistics.OneSample"))
+                if (TypeLookup.Find(t.Namespace.Substring(18) + "." + t.Name) == null)
+                    TypeLookup.Types[t.Namespace.Substring(18) + "." + t.Name] = t;
+            try
+            {
+                var sheet = data.Workbook.AddWorksheetAfter(data);
+                controller.FitAnalysis.Report.Renderer = new WorksheetReport(sheet);
+                controller.FitAnalysis.Compute();
+                // The Lack of Fit section's X² test (bound "Test as OneSample.X2VarianceTest") is written.
+                Assert.Equal(new[] { "X² test", "X² statistic", "3.00", "DF", "6" }, new[] { "A32", "A36", "B36", "A37", "B37" }.Select(a => sheet.Range(a).Text));
+            }
+            finally
+            {
+                Report.GetReportDefinition = previous;
+            }
         }
 
         [Fact]

@@ -18,5 +18,16 @@ namespace IxmeRa.Statistics.OneSample
             double mean = values.Average();
             Compute(values.Sum(x => (x - mean) * (x - mean)) / (hypothesizedSD * hypothesizedSD), n - 1, hypothesis);
         }
+
+        /// <summary>
+        /// The same test from a sum of squared deviations ss on df DF (a model's SSE on DFE):
+        /// X² = ss / σ0².
+        /// </summary>
+        public X2VarianceTest(double ss, int df, H1 hypothesis, double hypothesizedVariance)
+        {
+            if (df < 1 || !(hypothesizedVariance > 0))
+                return;
+            Compute(ss / hypothesizedVariance, df, hypothesis);
+        }
     }
 }

@@ -67,7 +67,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             /// <summary>
             /// The X² test of the model's error variance against a known σ0² (TestId ChiSquared):
             /// X² = SSE / σ0² = DFE·MSE / σ0² on DFE degrees of freedom; null without a fit or a
-            /// positive σ0.
+            /// positive σ0. An X2VarianceTest, as the report's "Test as OneSample.X2VarianceTest" reads it.
             /// </summary>
             public IxmeRa.Core.Statistics.Inference.X2Test Test
             {
@@ -77,7 +77,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     if (fit == null || TestId != TestIds.ChiSquared || !(HypothesizedVariance > 0) || fit.DFE < 1)
                         return null;
                     var h1 = Hypotheses == null ? IxmeRa.Core.Statistics.Inference.H1.TwoTailedNotEqual : Hypotheses.H1Direction;
-                    return new IxmeRa.Core.Statistics.Inference.X2Test(fit.SSE / HypothesizedVariance, fit.DFE, h1);
+                    return new IxmeRa.Statistics.OneSample.X2VarianceTest(fit.SSE, fit.DFE, h1, HypothesizedVariance);
                 }
             }
 
