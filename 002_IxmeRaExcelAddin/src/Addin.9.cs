@@ -289,10 +289,9 @@ namespace IxmeRa.ExcelAddin
         /// </summary>
         public void SwapBetweenOriginalNew()
         {
-            var worksheet = Excel.Application.Instance.ActiveWorksheet;
-            string other = worksheet.Names.Exists("__ai3_originalWorksheet") ? "__ai3_originalWorksheet" : "__ai3_validationWorksheet";
-            if (worksheet.Names.Exists(other))
-                worksheet.Workbook[worksheet.Names[other].Value].Activate();
+            Worksheet validation, original;
+            if (GetValidationPair(out validation, out original))
+                (validation == Excel.Application.Instance.ActiveWorksheet ? original : validation).Activate();
         }
 
         /// <summary>

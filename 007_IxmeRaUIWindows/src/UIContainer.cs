@@ -534,12 +534,6 @@ namespace IxmeRa.UI.Windows
             foreach (PanelElement panel in AllPanels)
             {
                 Control control = panel.ContainerControl;
-                // Unhooked first, as the container's Resize is: a panel removed while disposing
-                // must not lay out the panels already disposed.
-                if (control != null)
-                {
-                    control.Resize -= OnPanelResize;
-                }
                 panel.Dispose();
                 if (control != null)
                 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IxmeRa.Core;
 
 namespace IxmeRa.Analyses.Common
@@ -64,6 +65,20 @@ namespace IxmeRa.Analyses.Common
                 if (ReferenceEquals(variable.Values, sample.Values))
                     return variable;
             return null;
+        }
+
+        /// <summary>
+        /// The chosen quantiles of each sample: [sample, quantile].
+        /// </summary>
+        internal static double[,] QuantileMatrix(IList<Sample> samples, IxmeRa.Core.Statistics.Quantiles.PreDefinedQuantiles which)
+        {
+            var quantiles = samples.Select(s => new IxmeRa.Core.Statistics.Quantiles(which, s).Quantile).ToList();
+            int k = quantiles.Count == 0 ? 0 : quantiles[0].Count;
+            var matrix = new double[quantiles.Count, k];
+            for (int i = 0; i < quantiles.Count; ++i)
+                for (int j = 0; j < k; ++j)
+                    matrix[i, j] = quantiles[i][j].Value;
+            return matrix;
         }
     }
 }

@@ -88,18 +88,11 @@ namespace IxmeRa.Analyses.Common
             }
 
             /// <summary>
-            /// The distribution-free (Thompson-Savur) interval of the median between the order
-            /// statistics x₍ₖ₎ and x₍ₙ₊₁₋ₖ₎, k the largest with P(B ≤ k − 1) ≤ α/2 for B ~
-            /// Binomial(n, ½); unbounded when no k qualifies (too few values).
+            /// The distribution-free interval of the median (OneSample.MedianEstimator's).
             /// </summary>
             internal static ConfidenceInterval MedianCI(Sample sample, ConfidenceLevel level)
             {
-                var x = sample.Iterator.Where(v => !double.IsNaN(v)).OrderBy(v => v).ToArray();
-                int n = x.Length, k = 0;
-                var binomial = new BinomialDistribution(n, 0.5);
-                while (k + 1 <= n / 2 && binomial.CDF(k) <= (1 - level.Level) / 2)
-                    ++k;
-                return new ConfidenceInterval(level, k == 0 ? Interval.AllSet : new Interval(x[k - 1], x[n - k]));
+                return new IxmeRa.Statistics.OneSample.MedianEstimator(sample.Iterator.Where(v => !double.IsNaN(v)).ToArray(), level, IxmeRa.Core.Statistics.Inference.Bounds.Both).CI;
             }
         }
 

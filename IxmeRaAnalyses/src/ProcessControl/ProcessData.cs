@@ -74,14 +74,7 @@ namespace IxmeRa.Analyses.ProcessControl
         public double Mean { get { return Values.Average(); } }
         public double Range { get { return Values.Max() - Values.Min(); } }
 
-        public double SD
-        {
-            get
-            {
-                double mean = Mean;
-                return Values.Length < 2 ? double.NaN : System.Math.Sqrt(Values.Sum(v => (v - mean) * (v - mean)) / (Values.Length - 1));
-            }
-        }
+        public double SD { get { return new IxmeRa.Core.Statistics.SampleMoments(Values).SD; } }
     }
 
     /// <summary>

@@ -27,20 +27,15 @@ namespace IxmeRa.Statistics.Diagnostic
             Estimate = p1 - p2;
             if (!level.IsSpecified || !(n1 > 0 && n2 > 0))
                 return;
-            var one = new ConfidenceLevel(bounds == Bounds.Both ? level.Level : 2 * level.Level - 1);
-            double lower, upper;
             if (method == Methods.Newcombe)
             {
-                Interval w1 = RateEstimator.Wilson(x1, n1, one), w2 = RateEstimator.Wilson(x2, n2, one);
-                lower = Estimate - Math.Sqrt(Math.Pow(p1 - w1.Lower, 2) + Math.Pow(w2.Upper - p2, 2));
-                upper = Estimate + Math.Sqrt(Math.Pow(w1.Upper - p1, 2) + Math.Pow(p2 - w2.Lower, 2));
+                CI = new IndependentSamples.ProportionDifferenceEstimatorNewcombe(x1, n1, x2, n2, level, bounds).CI;
+                return;
             }
-            else
-            {
-                double z = NormalDistribution.Standard.InverseCDF(1 - (1 - one.Level) / 2);
-                lower = Estimate <= -1 ? -1 : ScoreInterval.Root(d => Z(x1, n1, x2, n2, d) - z, -1 + 1e-12, Estimate);
-                upper = Estimate >= 1 ? 1 : ScoreInterval.Root(d => Z(x1, n1, x2, n2, d) + z, Estimate, 1 - 1e-12);
-            }
+            var one = new ConfidenceLevel(bounds == Bounds.Both ? level.Level : 2 * level.Level - 1);
+            double z = NormalDistribution.Standard.InverseCDF(1 - (1 - one.Level) / 2);
+            double lower = Estimate <= -1 ? -1 : ScoreInterval.Root(d => Z(x1, n1, x2, n2, d) - z, -1 + 1e-12, Estimate);
+            double upper = Estimate >= 1 ? 1 : ScoreInterval.Root(d => Z(x1, n1, x2, n2, d) + z, Estimate, 1 - 1e-12);
             CI = new ConfidenceInterval(level, new Interval(bounds == Bounds.Upper ? -1 : lower, bounds == Bounds.Lower ? 1 : upper));
         }
 

@@ -24,7 +24,7 @@ namespace IxmeRa.Statistics.Diagnostic
             this.n = n;
             Estimate = n > 0 ? x / n : double.NaN;
             if (n > 0 && level.IsSpecified)
-                CI = new ConfidenceInterval(level, method == Methods.Wilson ? Wilson(x, n, level) : ClopperPearson(x, n, level));
+                CI = method == Methods.Wilson ? new ConfidenceInterval(level, Wilson(x, n, level)) : new OneSample.ProportionEstimatorExact(x, n, level, Bounds.Both).CI;
         }
 
         public double x { get; private set; }
@@ -43,18 +43,6 @@ namespace IxmeRa.Statistics.Diagnostic
         {
             var score = OneSample.ProportionEstimatorWilson.Score(x / n, n, NormalDistribution.Standard.InverseCDF(1 - (1 - level.Level) / 2));
             return new Interval(Math.Max(0, score.Min), Math.Min(1, score.Max));
-        }
-
-        /// <summary>
-        /// Lower limit the α/2 quantile of Beta(x, n - x + 1) (0 when x = 0), upper the 1 - α/2
-        /// quantile of Beta(x + 1, n - x) (1 when x = n).
-        /// </summary>
-        public static Interval ClopperPearson(double x, double n, ConfidenceLevel level)
-        {
-            double alpha = 1 - level.Level;
-            double lower = x <= 0 ? 0 : new BetaDistribution(x, n - x + 1).InverseCDF(alpha / 2);
-            double upper = x >= n ? 1 : new BetaDistribution(x + 1, n - x).InverseCDF(1 - alpha / 2);
-            return new Interval(lower, upper);
         }
     }
 }

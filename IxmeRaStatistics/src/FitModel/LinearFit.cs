@@ -378,9 +378,10 @@ namespace IxmeRa.Statistics.FitModel
                         q[i, j] = v;
                     }
                 var lambda = new System.Collections.Generic.List<double>();
-                foreach (double l in JacobiEigenvalues(q))
-                    if (Math.Abs(l) > 1e-9)
-                        lambda.Add(l);
+                var eigen = new Eigen(new Matrix(q));
+                for (int i = 0; i < eigen.M; i++)
+                    if (Math.Abs(eigen.Values[i]) > 1e-9)
+                        lambda.Add(eigen.Values[i]);
                 return Imhof(lambda);
             }
 
@@ -414,51 +415,6 @@ namespace IxmeRa.Statistics.FitModel
                 }
                 double integral = sum * h / 3;
                 return Math.Max(0, Math.Min(1, 0.5 - integral / Math.PI));
-            }
-
-            /// <summary>
-            /// The eigenvalues of a symmetric matrix by cyclic Jacobi rotations.
-            /// </summary>
-            private static double[] JacobiEigenvalues(double[,] a)
-            {
-                int n = a.GetLength(0);
-                a = (double[,])a.Clone();
-                for (int sweep = 0; sweep < 100; sweep++)
-                {
-                    double off = 0;
-                    for (int i = 0; i < n; i++)
-                        for (int j = i + 1; j < n; j++)
-                            off += a[i, j] * a[i, j];
-                    if (off < 1e-22)
-                        break;
-                    for (int pp = 0; pp < n; pp++)
-                        for (int qq = pp + 1; qq < n; qq++)
-                        {
-                            if (Math.Abs(a[pp, qq]) < 1e-300)
-                                continue;
-                            double theta = (a[qq, qq] - a[pp, pp]) / (2 * a[pp, qq]);
-                            double t = Math.Sign(theta) / (Math.Abs(theta) + Math.Sqrt(theta * theta + 1));
-                            if (theta == 0)
-                                t = 1;
-                            double c = 1 / Math.Sqrt(t * t + 1), sn = t * c;
-                            for (int k = 0; k < n; k++)
-                            {
-                                double akp = a[k, pp], akq = a[k, qq];
-                                a[k, pp] = c * akp - sn * akq;
-                                a[k, qq] = sn * akp + c * akq;
-                            }
-                            for (int k = 0; k < n; k++)
-                            {
-                                double apk = a[pp, k], aqk = a[qq, k];
-                                a[pp, k] = c * apk - sn * aqk;
-                                a[qq, k] = sn * apk + c * aqk;
-                            }
-                        }
-                }
-                var values = new double[n];
-                for (int i = 0; i < n; i++)
-                    values[i] = a[i, i];
-                return values;
             }
         }
 

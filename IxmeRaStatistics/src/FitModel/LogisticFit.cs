@@ -316,49 +316,26 @@ namespace IxmeRa.Statistics.FitModel
         }
 
         /// <summary>
-        /// The inverse of a symmetric positive definite matrix by its Cholesky factor A = LL'.
+        /// The inverse of a symmetric positive definite matrix by its Cholesky factor A = LL' (010's
+        /// CholeskyFactorization); a pivot negligible beside the largest diagonal is a dependent column.
         /// </summary>
         internal static double[,] InvertSymmetric(double[,] a)
         {
             int p = a.GetLength(0);
-            var l = new double[p, p];
+            var inverse = new double[p, p];
+            if (p == 0)
+                return inverse;
+            var cholesky = new IxmeRa.Stdlib.Numerical.CholeskyFactorization(new IxmeRa.Core.LinearAlgebra.Matrix(a));
             double dmax = 0;
             for (int j = 0; j < p; j++)
                 dmax = Math.Max(dmax, Math.Abs(a[j, j]));
             for (int j = 0; j < p; j++)
-            {
-                double d = a[j, j];
-                for (int k = 0; k < j; k++)
-                    d -= l[j, k] * l[j, k];
-                if (!(d > 1e-12 * dmax))
+                if (cholesky.SingularColumn != 0 || !(cholesky.A[j, j] * cholesky.A[j, j] > 1e-12 * dmax))
                     throw new ArgumentException("The predictors are linearly dependent (a column of the model is a combination of the others).");
-                l[j, j] = Math.Sqrt(d);
-                for (int i = j + 1; i < p; i++)
-                {
-                    double s = a[i, j];
-                    for (int k = 0; k < j; k++)
-                        s -= l[i, k] * l[j, k];
-                    l[i, j] = s / l[j, j];
-                }
-            }
-            // L⁻¹ by forward substitution, then A⁻¹ = L⁻ᵀL⁻¹.
-            var li = new double[p, p];
-            for (int j = 0; j < p; j++)
-            {
-                li[j, j] = 1 / l[j, j];
-                for (int i = j + 1; i < p; i++)
-                {
-                    double s = 0;
-                    for (int k = j; k < i; k++)
-                        s -= l[i, k] * li[k, j];
-                    li[i, j] = s / l[i, i];
-                }
-            }
-            var inverse = new double[p, p];
+            IxmeRa.Core.LinearAlgebra.Matrix li = cholesky.Inverse();
             for (int i = 0; i < p; i++)
                 for (int j = 0; j < p; j++)
-                    for (int k = Math.Max(i, j); k < p; k++)
-                        inverse[i, j] += li[k, i] * li[k, j];
+                    inverse[i, j] = li[i, j];
             return inverse;
         }
 

@@ -34,10 +34,10 @@ namespace IxmeRa.Statistics.FitModel
             double b = sxy / sxx, a = my - b * mx;
             Syx = Math.Sqrt(Enumerable.Range(0, n).Sum(i => w[i] * Math.Pow(y[i] - a - b * x[i], 2)) / (n - 2));
             double t = new TDistribution(n - 2).InverseCDF(1 - level.Alpha / 2);
-            Intercept = Parameter(a, Syx * Math.Sqrt(1 / sw + mx * mx / sxx), t, n, level, 0);
-            Slope = Parameter(b, Syx / Math.Sqrt(sxx), t, n, level, 1);
-            // Cov(a, b) = −x̄ Sy.x² / Σw(x − x̄)².
             double se0 = Syx * Math.Sqrt(1 / sw + mx * mx / sxx), se1 = Syx / Math.Sqrt(sxx);
+            Intercept = Parameter(a, se0, t, n, level, 0);
+            Slope = Parameter(b, se1, t, n, level, 1);
+            // Cov(a, b) = −x̄ Sy.x² / Σw(x − x̄)².
             Covariance = new double[,] { { se0 * se0, -mx * Syx * Syx / sxx }, { -mx * Syx * Syx / sxx, se1 * se1 } };
         }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using IxmeRa.Core.Statistics;
 using IxmeRa.Core.Statistics.Inference;
 
 namespace IxmeRa.Statistics.IndependentSamples
@@ -37,7 +38,7 @@ namespace IxmeRa.Statistics.IndependentSamples
         {
             GroupValues.CheckGroups(groups, 2, 1);
             double n = groups.Sum(g => g.Length), mean = groups.SelectMany(g => g).Average();
-            double within = groups.Sum(g => g.Sum(v => (v - g.Average()) * (v - g.Average())));
+            double within = groups.Sum(g => new SampleMoments(g).SS);
             double total = groups.SelectMany(g => g).Sum(v => (v - mean) * (v - mean));
             Factor = new Source(total - within, groups.Count - 1);
             Error = new Source(within, n - groups.Count);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IxmeRa.Core.Statistics;
 
 namespace IxmeRa.Statistics.IndependentSamples
 {
@@ -20,17 +21,12 @@ namespace IxmeRa.Statistics.IndependentSamples
         /// </summary>
         internal static double Variance(IList<double> x)
         {
-            if (x.Count < 2)
-                return double.NaN;
-            double mean = x.Average();
-            return x.Sum(v => (v - mean) * (v - mean)) / (x.Count - 1);
+            return new SampleMoments(x).Variance;
         }
 
         internal static double Median(IList<double> x)
         {
-            var sorted = x.OrderBy(v => v).ToArray();
-            int n = sorted.Length;
-            return n == 0 ? double.NaN : n % 2 == 1 ? sorted[n / 2] : (sorted[n / 2 - 1] + sorted[n / 2]) / 2;
+            return new Quantile(x.OrderBy(v => v).ToArray(), 0.5).Value;
         }
 
         /// <summary>

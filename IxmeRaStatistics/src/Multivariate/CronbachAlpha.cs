@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IxmeRa.Core.Statistics;
 
 namespace IxmeRa.Statistics.Multivariate
 {
@@ -59,8 +60,7 @@ namespace IxmeRa.Statistics.Multivariate
 
         private static double Variance(double[] v)
         {
-            double m = v.Average();
-            return v.Sum(a => (a - m) * (a - m)) / (v.Length - 1);
+            return new SampleMoments(v).Variance;
         }
 
         private static double[] Standardize(double[] v)

@@ -380,45 +380,12 @@ namespace IxmeRa.Statistics.Multivariate
             return r;
         }
 
-        /// <summary>
-        /// Gauss-Jordan elimination with partial pivoting.
-        /// </summary>
         internal static double[,] Inverse(double[,] a)
         {
-            int n = a.GetLength(0);
-            var w = (double[,])a.Clone();
-            double[,] r = Identity(n);
-            for (int c = 0; c < n; c++)
-            {
-                int pivot = c;
-                for (int i = c + 1; i < n; i++)
-                    if (Math.Abs(w[i, c]) > Math.Abs(w[pivot, c]))
-                        pivot = i;
-                if (w[pivot, c] == 0)
-                    throw new ArithmeticException("The matrix is singular.");
-                for (int j = 0; j < n; j++)
-                {
-                    double t = w[c, j]; w[c, j] = w[pivot, j]; w[pivot, j] = t;
-                    t = r[c, j]; r[c, j] = r[pivot, j]; r[pivot, j] = t;
-                }
-                double d = w[c, c];
-                for (int j = 0; j < n; j++)
-                {
-                    w[c, j] /= d;
-                    r[c, j] /= d;
-                }
-                for (int i = 0; i < n; i++)
-                    if (i != c && w[i, c] != 0)
-                    {
-                        double e = w[i, c];
-                        for (int j = 0; j < n; j++)
-                        {
-                            w[i, j] -= e * w[c, j];
-                            r[i, j] -= e * r[c, j];
-                        }
-                    }
-            }
-            return r;
+            Matrix r = QRHouseholderFactorization.Solve(new Matrix(a));
+            if (r == null)
+                throw new ArithmeticException("The matrix is singular.");
+            return ToArray(r);
         }
 
         private static double[,] ToArray(Matrix x)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IxmeRa.Core.Distributions;
+using IxmeRa.Core.Statistics;
 using IxmeRa.Core.Statistics.Inference;
 
 namespace IxmeRa.Statistics.OneSample
@@ -34,8 +35,8 @@ namespace IxmeRa.Statistics.OneSample
             int n = sorted.Count;
             if (n < 3)
                 return double.NaN;
-            double median = Median(sorted);
-            double mad = Median(sorted.Select(x => Math.Abs(x - median)).OrderBy(x => x).ToList()) / 0.6745;
+            double median = new Quantile(sorted, 0.5).Value;
+            double mad = new Quantile(sorted.Select(x => Math.Abs(x - median)).OrderBy(x => x).ToList(), 0.5).Value / 0.6745;
             if (!(mad > 0))
                 return double.NaN;
             double t = median;
@@ -81,12 +82,6 @@ namespace IxmeRa.Statistics.OneSample
                 }
             }
             return Math.Sqrt(k * num / (d * Math.Max(1, d - 1)));
-        }
-
-        static double Median(IList<double> sorted)
-        {
-            int n = sorted.Count;
-            return n % 2 == 1 ? sorted[n / 2] : (sorted[n / 2 - 1] + sorted[n / 2]) / 2;
         }
     }
 }

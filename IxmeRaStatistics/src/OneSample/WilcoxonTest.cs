@@ -33,19 +33,8 @@ namespace IxmeRa.Statistics.OneSample
         {
             double[] d = values.Select(x => x - hypothesizedValue).Where(x => x != 0).OrderBy(x => Math.Abs(x)).ToArray();
             int n = d.Length;
-            var ranks = new double[n];
-            double ties = 0;
-            for (int i = 0; i < n;)
-            {
-                int j = i;
-                while (j + 1 < n && Math.Abs(d[j + 1]) == Math.Abs(d[i]))
-                    j++;
-                for (int k = i; k <= j; k++)
-                    ranks[k] = (i + j) / 2.0 + 1;
-                double t = j - i + 1;
-                ties += t * t * t - t;
-                i = j + 1;
-            }
+            double ties;
+            var ranks = IndependentSamples.GroupValues.Ranks(new[] { d.Select(Math.Abs).ToArray() }, out ties)[0];
             PositiveRanks = new Ranks { N = d.Count(x => x > 0), Sum = Enumerable.Range(0, n).Where(i => d[i] > 0).Sum(i => ranks[i]) };
             NegativeRanks = new Ranks { N = d.Count(x => x < 0), Sum = Enumerable.Range(0, n).Where(i => d[i] < 0).Sum(i => ranks[i]) };
             Zeros = new Ranks { N = values.Count - n };

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IxmeRa.Core.Distributions;
+using IxmeRa.Core.Statistics;
 using IxmeRa.Core.Statistics.Inference;
 using IxmeRa.Stdlib.Maths;
 
@@ -26,7 +27,7 @@ namespace IxmeRa.Statistics.RelatedSamples
                     w.Add((d[i] + d[j]) / 2);
             w.Sort();
             int m = w.Count;
-            Estimate = PairedValues.Median(w.ToArray());
+            Estimate = new Quantile(w, 0.5).Value;
 
             double ties;
             PairedValues.Ranks(d.Select(Math.Abs).ToArray(), out ties);

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using IxmeRa.Core.Distributions;
+using IxmeRa.Core.Statistics;
 using IxmeRa.Core.Statistics.Inference;
-using IxmeRa.Stdlib.Maths;
 
 namespace IxmeRa.Statistics.RelatedSamples
 {
@@ -16,14 +16,8 @@ namespace IxmeRa.Statistics.RelatedSamples
         public MedianLocationShiftEstimator(IList<double> differences, ConfidenceLevel level, Bounds bounds)
         {
             var d = PairedValues.Check(differences, 1).OrderBy(v => v).ToArray();
-            int n = d.Length, k = 0;
-            Estimate = PairedValues.Median(d);
-            double alpha = bounds == Bounds.Both ? level.Alpha / 2 : level.Alpha;
-            var binomial = new BinomialDistribution(n, 0.5);
-            while (k + 1 <= (n + 1) / 2 && binomial.CDF(k) <= alpha)
-                ++k;
-            double lower = k == 0 ? double.NegativeInfinity : d[k - 1], upper = k == 0 ? double.PositiveInfinity : d[n - k];
-            CI = new ConfidenceInterval(level, new Interval(bounds == Bounds.Upper ? double.NegativeInfinity : lower, bounds == Bounds.Lower ? double.PositiveInfinity : upper));
+            Estimate = new Quantile(d, 0.5).Value;
+            CI = new ConfidenceInterval(level, OneSample.MedianEstimator.OrderStatisticInterval(d, new BinomialDistribution(d.Length, 0.5), level, bounds));
         }
     }
 }

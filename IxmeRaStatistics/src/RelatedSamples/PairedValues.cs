@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IxmeRa.Core.Statistics;
 
 namespace IxmeRa.Statistics.RelatedSamples
 {
@@ -23,14 +24,7 @@ namespace IxmeRa.Statistics.RelatedSamples
 
         internal static double SD(IList<double> d)
         {
-            double mean = d.Average();
-            return d.Count > 1 ? Math.Sqrt(d.Sum(v => (v - mean) * (v - mean)) / (d.Count - 1)) : double.NaN;
-        }
-
-        internal static double Median(double[] sorted)
-        {
-            int n = sorted.Length;
-            return n % 2 == 1 ? sorted[n / 2] : (sorted[n / 2 - 1] + sorted[n / 2]) / 2;
+            return new SampleMoments(d).SD;
         }
 
         /// <summary>
@@ -38,22 +32,7 @@ namespace IxmeRa.Statistics.RelatedSamples
         /// </summary>
         internal static double[] Ranks(IList<double> x, out double ties)
         {
-            int n = x.Count;
-            var order = Enumerable.Range(0, n).OrderBy(i => x[i]).ToArray();
-            var ranks = new double[n];
-            ties = 0;
-            for (int i = 0; i < n;)
-            {
-                int j = i;
-                while (j + 1 < n && x[order[j + 1]] == x[order[i]])
-                    ++j;
-                double t = j - i + 1;
-                for (int k = i; k <= j; ++k)
-                    ranks[order[k]] = (i + j) / 2.0 + 1;
-                ties += t * t * t - t;
-                i = j + 1;
-            }
-            return ranks;
+            return IndependentSamples.GroupValues.Ranks(new[] { x.ToArray() }, out ties)[0];
         }
     }
 }

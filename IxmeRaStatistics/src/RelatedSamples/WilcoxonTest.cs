@@ -38,36 +38,15 @@ namespace IxmeRa.Statistics.RelatedSamples
 
         public WilcoxonTest(IList<double> differences, H1 hypothesis, double hypothesizedValue)
         {
-            var all = PairedValues.Check(differences, 1).Select(v => v - hypothesizedValue).ToArray();
-            var d = all.Where(v => v != 0).ToArray();
-            int n = d.Length;
-            if (n == 0)
+            var test = new OneSample.WilcoxonTest(PairedValues.Check(differences, 1), hypothesis, hypothesizedValue);
+            if (test.PositiveRanks.N + test.NegativeRanks.N == 0)
                 throw new ArgumentException("Every difference equals the hypothesized difference: there is nothing to rank.");
-            double ties;
-            var ranks = PairedValues.Ranks(d.Select(Math.Abs).ToArray(), out ties);
-            double plus = 0;
-            for (int i = 0; i < n; ++i)
-                if (d[i] > 0)
-                    plus += ranks[i];
-            PositiveRanks = new RankSum(d.Count(v => v > 0), plus);
-            NegativeRanks = new RankSum(d.Count(v => v < 0), n * (n + 1) / 2.0 - plus);
-            Zeros = new RankSum(all.Length - n, null);
-            T = plus;
-
-            if (ties == 0 && n <= 50)
-            {
-                var w = new WilcoxonDistribution(n);
-                double lower = w.CDF(T), upper = w.CCDF(T - 1);
-                p = hypothesis == H1.OneTailedLessThan ? lower
-                    : hypothesis == H1.OneTailedGreaterThan ? upper
-                    : Math.Min(1, 2 * Math.Min(lower, upper));
-            }
-            else
-            {
-                double sd = Math.Sqrt(n * (n + 1) * (2 * n + 1) / 24.0 - ties / 48);
-                NormalApproximation = new IxmeRa.Core.Statistics.Inference.ZTest((T - n * (n + 1) / 4.0) / sd, hypothesis);
-                p = NormalApproximation.p;
-            }
+            PositiveRanks = new RankSum(test.PositiveRanks.N, test.PositiveRanks.Sum);
+            NegativeRanks = new RankSum(test.NegativeRanks.N, test.NegativeRanks.Sum);
+            Zeros = new RankSum(test.Zeros.N, null);
+            T = test.T;
+            NormalApproximation = test.NormalApproximation;
+            p = test.p;
         }
 
         public RankSum PositiveRanks { get; private set; }

@@ -663,7 +663,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             return f.Weights == null ? 1 : f.Weights[i];
         }
 
-        private static double Standardized(IxmeRa.Statistics.FitModel.LinearFit f, int i)
+        internal static double Standardized(IxmeRa.Statistics.FitModel.LinearFit f, int i)
         {
             return f.WeightedResiduals[i] / Math.Sqrt(f.MSe * (1 - f.Leverage[i]));
         }

@@ -359,10 +359,7 @@ namespace IxmeRa.Analyses.ReferenceInterval.Tasks
         /// </summary>
         internal static double[] Reflected(double[] sorted)
         {
-            int n = sorted.Length;
-            if (n == 0)
-                return sorted;
-            double median = n % 2 == 1 ? sorted[n / 2] : (sorted[n / 2 - 1] + sorted[n / 2]) / 2;
+            double median = new IxmeRa.Core.Statistics.Quantile(sorted, 0.5).Value;
             var upper = sorted.Where(x => x >= median).ToList();
             return upper.Where(x => x > median).Select(x => 2 * median - x).Concat(upper).OrderBy(x => x).ToArray();
         }

@@ -25,12 +25,12 @@ namespace IxmeRa.Statistics.FitModel.RandomEffects
                 double cs = t.C * t.MS;
                 if (aLower > 0)
                 {
-                    double g = 1 - 1 / FInfinity(aLower, t.DF);
+                    double g = G(aLower, t.DF);
                     vl += g * g * cs * cs;
                 }
                 if (aUpper > 0)
                 {
-                    double h = 1 / FInfinity(1 - aUpper, t.DF) - 1;
+                    double h = H(aUpper, t.DF);
                     vu += h * h * cs * cs;
                 }
             }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using IxmeRa.Core.Distributions;
 using IxmeRa.Core.Statistics.Inference;
 
 namespace IxmeRa.Statistics.FitModel.RandomEffects
@@ -20,9 +19,7 @@ namespace IxmeRa.Statistics.FitModel.RandomEffects
                 SetInterval(level, double.NaN, double.NaN);
                 return;
             }
-            var x2 = new ChiSquaredDistribution(DF);
-            SetInterval(level, aLower > 0 ? DF * Estimate / x2.InverseCCDF(aLower) : 0,
-                aUpper > 0 ? DF * Estimate / x2.InverseCDF(aUpper) : double.PositiveInfinity);
+            SetChiSquaredInterval(level, aLower, aUpper);
         }
     }
 }

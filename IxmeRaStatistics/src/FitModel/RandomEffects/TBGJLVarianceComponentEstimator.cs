@@ -69,7 +69,5 @@ namespace IxmeRa.Statistics.FitModel.RandomEffects
         }
 
         private static double Sq(double x) { return x * x; }
-        private static double G(double a, double n) { return 1 - 1 / FInfinity(a, n); }
-        private static double H(double a, double n) { return 1 / FInfinity(1 - a, n) - 1; }
     }
 }

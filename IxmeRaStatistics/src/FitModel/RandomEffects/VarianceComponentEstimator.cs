@@ -62,6 +62,22 @@ namespace IxmeRa.Statistics.FitModel.RandomEffects
             return new FDistribution(n1, n2).InverseCCDF(delta);
         }
 
+        /// <summary>
+        /// The MLS constants G = 1 − 1/F(α: n, ∞) and H = 1/F(1 − α: n, ∞) − 1.
+        /// </summary>
+        protected static double G(double a, double n) { return 1 - 1 / FInfinity(a, n); }
+        protected static double H(double a, double n) { return 1 / FInfinity(1 - a, n) - 1; }
+
+        /// <summary>
+        /// The χ² interval on DF degrees of freedom, [DF·γ̂/χ²(α_L: DF), DF·γ̂/χ²(1 − α_U: DF)].
+        /// </summary>
+        protected void SetChiSquaredInterval(ConfidenceLevel level, double aLower, double aUpper)
+        {
+            var x2 = new ChiSquaredDistribution(DF);
+            SetInterval(level, aLower > 0 ? DF * Estimate / x2.InverseCCDF(aLower) : 0,
+                aUpper > 0 ? DF * Estimate / x2.InverseCDF(aUpper) : double.PositiveInfinity);
+        }
+
         protected void SetInterval(ConfidenceLevel level, double lower, double upper)
         {
             CI = new ConfidenceInterval(level, new IxmeRa.Stdlib.Maths.Interval(Math.Max(0, lower), upper));

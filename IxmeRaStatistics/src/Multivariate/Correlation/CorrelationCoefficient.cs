@@ -55,18 +55,8 @@ namespace IxmeRa.Statistics.Multivariate.Correlation
         /// </summary>
         public static double[] MidRanks(double[] x)
         {
-            int[] order = Enumerable.Range(0, x.Length).OrderBy(i => x[i]).ToArray();
-            var ranks = new double[x.Length];
-            for (int i = 0; i < order.Length;)
-            {
-                int j = i;
-                while (j + 1 < order.Length && x[order[j + 1]] == x[order[i]])
-                    j++;
-                for (int k = i; k <= j; k++)
-                    ranks[order[k]] = (i + j) / 2.0 + 1.0;
-                i = j + 1;
-            }
-            return ranks;
+            double ties;
+            return IndependentSamples.GroupValues.Ranks(new[] { x }, out ties)[0];
         }
 
         protected static void CheckN(double[] x, int minimum)

@@ -105,7 +105,7 @@ namespace IxmeRa.Analyses.CompareGroups.Tasks.Categorical
                 }
             }
 
-            static ContingencyTable Transposed(ContingencyTable table)
+            internal static ContingencyTable Transposed(ContingencyTable table)
             {
                 var counts = new double[table.Columns, table.Rows];
                 for (int i = 0; i < table.Rows; ++i)

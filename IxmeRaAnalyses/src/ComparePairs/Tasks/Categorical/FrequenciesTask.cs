@@ -1,4 +1,3 @@
-using IxmeRa.Core;
 using IxmeRa.Statistics;
 using IxmeRa.Statistics.Plots;
 using FreqPlot = IxmeRa.Statistics.Plots.FrequencyPlot;
@@ -95,20 +94,7 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Categorical
                             return null;
                         var table = counts.Table;
                         if (By == Bys.Y)
-                        {
-                            int k = counts.Levels.Count;
-                            var t = new double[k, k];
-                            for (int i = 0; i < k; ++i)
-                                for (int j = 0; j < k; ++j)
-                                    t[i, j] = counts.Counts[j, i];
-                            var levels = new Dimension<string>("Levels");
-                            foreach (string level in counts.Levels)
-                                levels.Add(level);
-                            var levels2 = new Dimension<string>("Levels2");
-                            foreach (string level in counts.Levels)
-                                levels2.Add(level);
-                            table = new ContingencyTable(t, levels, levels2, table.ColumnLabel, table.RowLabel);
-                        }
+                            table = CompareGroups.Tasks.Categorical.FrequenciesTask.FrequencyPlotTask.Transposed(table);
                         var plot = new FreqPlot(table, FreqPlot.Styles.Column, Type);
                         plot.UpdateAxes();
                         return plot;

@@ -309,16 +309,7 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Quantitative
         {
             get
             {
-                return Cached(() =>
-                {
-                    var quantiles = Samples.Select(s => new IxmeRa.Core.Statistics.Quantiles(Quantiles, s).Quantile).ToList();
-                    int k = quantiles.Count == 0 ? 0 : quantiles[0].Count;
-                    var matrix = new double[quantiles.Count, k];
-                    for (int i = 0; i < quantiles.Count; ++i)
-                        for (int j = 0; j < k; ++j)
-                            matrix[i, j] = quantiles[i][j].Value;
-                    return matrix;
-                });
+                return Cached(() => Common.SampleSource.QuantileMatrix(Samples, Quantiles));
             }
         }
 

@@ -128,10 +128,7 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
                                 x = pair.X;
                                 y = pair.Y;
                             }
-                            double mx = x.Average(), my = y.Average(), s = 0;
-                            for (int c = 0; c < x.Length; c++)
-                                s += (x[c] - mx) * (y[c] - my);
-                            m[i, j] = s / (x.Length - 1);
+                            m[i, j] = new BivariateSampleProductMoment(x, y, null).Covariance;
                         }
                     return m;
                 });

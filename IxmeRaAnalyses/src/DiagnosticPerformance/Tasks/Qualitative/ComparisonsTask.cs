@@ -77,13 +77,13 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.Tasks.Qualitative
                 {
                     // [x1, n1, x2, n2]: the score (Pearson) Z; for equivalence and noninferiority the
                     // Miettinen-Nurminen statistic at ±ε; Fisher's exact test (IndependentSamples') of equality.
+                    var table = new[,] { { t[0], t[1] - t[0] }, { t[2], t[3] - t[2] } };
                     if (TestId == TestIds.FisherExact && HypothesesIndex == 0)
-                        return new IxmeRa.Statistics.IndependentSamples.FisherTest(new[,] { { t[0], t[1] - t[0] }, { t[2], t[3] - t[2] } }, Hypotheses.H1Direction);
+                        return new IxmeRa.Statistics.IndependentSamples.FisherTest(table, Hypotheses.H1Direction);
                     if (TestId != TestIds.Score)
                         return null;
-                    double p = (t[0] + t[2]) / (t[1] + t[3]);
                     if (HypothesesIndex == 0)
-                        return new ZTest((t[0] / t[1] - t[2] / t[3]) / Math.Sqrt(p * (1 - p) * (1 / t[1] + 1 / t[3])), Hypotheses.H1Direction);
+                        return new IxmeRa.Statistics.IndependentSamples.PearsonCochranZTest(table, Hypotheses.H1Direction);
                     var low = new ZTest(IndependentProportionDifferenceEstimator.Z(t[0], t[1], t[2], t[3], -epsilon), H1.OneTailedGreaterThan);
                     return HypothesesIndex == 2 ? low : (HypothesisTest)new TOSTest<ZTest>(low, new ZTest(IndependentProportionDifferenceEstimator.Z(t[0], t[1], t[2], t[3], epsilon), H1.OneTailedLessThan));
                 }

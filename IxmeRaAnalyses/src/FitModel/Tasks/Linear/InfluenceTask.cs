@@ -50,7 +50,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     if (fit == null)
                         return null;
                     var h = fit.Leverage;
-                    var r = Enumerable.Range(0, fit.N).Select(i => fit.WeightedResiduals[i] / Math.Sqrt(fit.MSe * (1 - h[i]))).ToArray();
+                    var r = Enumerable.Range(0, fit.N).Select(i => LinearAnalysis.Standardized(fit, i)).ToArray();
                     var t = r.Select(v => v * Math.Sqrt((fit.DFE - 1) / (fit.DFE - v * v))).ToArray();
                     var d = Enumerable.Range(0, fit.N).Select(i => r[i] * r[i] * h[i] / (fit.P * (1 - h[i]))).ToArray();
                     var order = new Dictionary<IxmeRa.Core.Cursor, int>();

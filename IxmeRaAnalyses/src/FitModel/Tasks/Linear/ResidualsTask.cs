@@ -57,7 +57,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 if (fit == null)
                     return null;
                 return ResidualType == ResidualTypes.StdErrResiduals
-                    ? Enumerable.Range(0, fit.N).Select(i => fit.WeightedResiduals[i] / System.Math.Sqrt(fit.MSe * (1 - fit.Leverage[i]))).ToArray()
+                    ? Enumerable.Range(0, fit.N).Select(i => LinearAnalysis.Standardized(fit, i)).ToArray()
                     : fit.Residuals;
             }
         }

@@ -226,7 +226,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             internal static Summary Of(System.Collections.Generic.IList<double> y)
             {
                 double mean = y.Average();
-                return new Summary { N = y.Count, Mean = mean, SD = y.Count > 1 ? Math.Sqrt(y.Sum(v => (v - mean) * (v - mean)) / (y.Count - 1)) : double.NaN };
+                return new Summary { N = y.Count, Mean = mean, SD = DetectionCapabilityTask.SampleSD(y) };
             }
         }
 
@@ -374,7 +374,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                 int n = x.Count;
                 for (int i = 1; i <= r && n - i - 1 >= 1; i++)
                 {
-                    double mean = x.Average(), sd = Math.Sqrt(x.Sum(v => (v - mean) * (v - mean)) / (x.Count - 1));
+                    double mean = x.Average(), sd = DetectionCapabilityTask.SampleSD(x);
                     int at = 0;
                     for (int j = 1; j < x.Count; j++)
                         if (Math.Abs(x[j] - mean) > Math.Abs(x[at] - mean))

@@ -78,12 +78,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             /// </summary>
             private static IxmeRa.Core.Sample SampleOf(string name, List<double> values)
             {
-                var dataset = new IxmeRa.Core.TemporaryDataset("");
-                var variable = dataset.Add(new IxmeRa.Core.Variable { Values = new IxmeRa.Core.Values<double>(dataset.Hierarchy) { Scale = IxmeRa.Core.MeasurementScale.Interval, Quantity = new IxmeRa.Core.Quantity { Name = name } } });
-                dataset.N = values.Count;
-                for (int i = 0; i < values.Count; i++)
-                    ((IxmeRa.Core.IValues<double>)variable.Values)[(IxmeRa.Core.CursorIndex)i] = values[i];
-                return new IxmeRa.Core.Sample(variable);
+                return MethodComparison.Tasks.Quantitative.DescriptivesTask.SampleOf(name, values.ToArray());
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IxmeRa.Core.LinearAlgebra;
 using IxmeRa.Core.Optimizer;
 
@@ -29,8 +30,8 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                     vs.Add(variance[i]);
                     dfs.Add(df[i]);
                 }
-            Umin = us.Count == 0 ? double.NaN : Min(us);
-            Umax = us.Count == 0 ? double.NaN : Max(us);
+            Umin = us.Count == 0 ? double.NaN : us.Min();
+            Umax = us.Count == 0 ? double.NaN : us.Max();
             double pooled = 0, n = 0;
             for (int i = 0; i < us.Count; i++)
             {
@@ -179,8 +180,5 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
         public double Uturning { get { return Kind == 6 ? -Parameters[1] / (2 * Parameters[2]) : double.NaN; } }
         public int IsTurningPointNotDetected { get { return Kind == 6 && Parameters[2] > 0 && Uturning >= Umin && Uturning <= Umax ? 0 : 1; } }
         public bool IsTurningPointOutsideUminUlow { get { return false; } }
-
-        private static double Min(List<double> x) { double m = x[0]; foreach (double v in x) m = Math.Min(m, v); return m; }
-        private static double Max(List<double> x) { double m = x[0]; foreach (double v in x) m = Math.Max(m, v); return m; }
     }
 }

@@ -160,7 +160,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
                         double[] x = data.Subgroups.Where(s => s.Phase == data.Phases[i]).SelectMany(s => s.Values).ToArray();
                         double mean = x.Average();
                         double sd = SigmaEstimator == SigmaEstimators.ShortTerm ? shortTerm[i].Sigma
-                            : Math.Sqrt(x.Sum(v => (v - mean) * (v - mean)) / (x.Length - 1));
+                            : new IxmeRa.Core.Statistics.SampleMoments(x).SD;
                         var phase = new PhaseCapability
                         {
                             Phase = data.Phases[i],
@@ -169,6 +169,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
                         };
                         var normal = new NormalDistribution(mean, sd);
                         double below = double.IsNaN(LSL) ? double.NaN : normal.CDF(LSL), above = double.IsNaN(USL) ? double.NaN : normal.CCDF(USL);
+                        double outsideSL = (double.IsNaN(below) ? 0 : below) + (double.IsNaN(above) ? 0 : above);
                         if (ShowNonconformingUnits)
                         {
                             Func<Func<double, bool>, double, Nonconforming> units = (outside, expected) => double.IsNaN(expected) ? null
@@ -177,17 +178,16 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
                             {
                                 BelowLSL = units(v => v < LSL, below),
                                 AboveUSL = units(v => v > USL, above),
-                                OutsideSL = units(v => v < LSL || v > USL, (double.IsNaN(below) ? 0 : below) + (double.IsNaN(above) ? 0 : above))
+                                OutsideSL = units(v => v < LSL || v > USL, outsideSL)
                             };
                         }
                         if (ShowZBenchmark)
                         {
-                            double outside = (double.IsNaN(below) ? 0 : below) + (double.IsNaN(above) ? 0 : above);
                             phase.ZBenchmark = new ZBenchmarks
                             {
                                 ZLSL = double.IsNaN(LSL) ? (double?)null : (mean - LSL) / sd,
                                 ZUSL = double.IsNaN(USL) ? (double?)null : (USL - mean) / sd,
-                                Z = NormalDistribution.Standard.InverseCCDF(outside)
+                                Z = NormalDistribution.Standard.InverseCCDF(outsideSL)
                             };
                         }
                         result.Add(phase);

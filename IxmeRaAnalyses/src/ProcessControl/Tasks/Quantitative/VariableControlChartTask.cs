@@ -73,7 +73,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
             if (ShewhartPlot != null && ShewhartPlot.LeveyJennings)
             {
                 double[] all = subgroups.SelectMany(s => s.Values).ToArray();
-                p.Sigma = Math.Sqrt(all.Sum(v => (v - p.Mean) * (v - p.Mean)) / (all.Length - 1));
+                p.Sigma = new IxmeRa.Core.Statistics.SampleMoments(all).SD;
                 p.SigmaType = "SD";
             }
             else if (ShewhartTask.IsIndividualsType(type) || subgroups.All(s => s.Values.Length == 1))
@@ -83,7 +83,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
                 double[] mr = Enumerable.Range(w - 1, Math.Max(0, x.Length - w + 1)).Select(i => MovingRange(x, i, w)).ToArray();
                 if (ShewhartPlot != null && ShewhartPlot.MMR && w == 2)
                 {
-                    p.Sigma = Median(mr) / (Math.Sqrt(2) * NormalDistribution.Standard.InverseCDF(0.75));
+                    p.Sigma = new IxmeRa.Core.Statistics.Quantile(mr.OrderBy(v => v).ToArray(), 0.5).Value / (Math.Sqrt(2) * NormalDistribution.Standard.InverseCDF(0.75));
                     p.SigmaType = "Median MR/d4";
                 }
                 else
@@ -109,14 +109,6 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
         {
             var window = Enumerable.Range(i - w + 1, w).Select(j => x[j]).ToList();
             return window.Max() - window.Min();
-        }
-
-        static double Median(double[] values)
-        {
-            if (values.Length == 0)
-                return double.NaN;
-            var sorted = values.OrderBy(v => v).ToArray();
-            return (sorted[(sorted.Length - 1) / 2] + sorted[sorted.Length / 2]) / 2;
         }
 
         internal ProcessParameters ParametersOf(Phase phase)
