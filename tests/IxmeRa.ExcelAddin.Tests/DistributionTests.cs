@@ -164,6 +164,56 @@ namespace IxmeRa.ExcelAddin.Tests
             ui.Dispose();
         }
 
+        /// <summary>The analysis' pane as 003 builds it and Addin.GetUI binds it, created in pane (its bindings read the tasks).</summary>
+        static IxmeRa.UI.Windows.UIContainer OpenPane(DistributionAnalysisController.Analysis analysis, System.Windows.Forms.Control pane)
+        {
+            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var ui = initialisation.GetUI(analysis, null);
+            ((Stdlib.ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue;
+            ui.CreateInContainer(pane);
+            return ui;
+        }
+
+        static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
+        {
+            return control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
+        public void TheProportionPaneOpensBeforeYIsChosenAndListsYsCategoriesOnceItIs()
+        {
+            var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fuproportion", Csv).Range("A1")).Dataset;
+            var controller = DistributionAnalysisController.CreateFrequenciesParameterEstimate(dataset, ProportionsTask.Estimators.Proportion);
+            using (var pane = new System.Windows.Forms.Control())
+            using (OpenPane((DistributionAnalysisController.Analysis)controller._Analyses[0], pane))
+            {
+                controller.Y = dataset["Grade"];
+                // The Event dropdown lists Grade's categories.
+                Assert.Contains(Descendants(pane).OfType<IxmeRa.UI.Windows.Controls.DropDownControl>(), d => string.Join(",", d.Items.Cast<IxmeRa.UI.Windows.Controls.DropDownControl.ItemData>().Select(i => i.Value)) == "A,B");
+            }
+        }
+
+        [Fact]
+        public void TheHistogramOfTheYChosenInThePaneIsDrawnOverItsOwnClasses()
+        {
+            Worksheet data = _excel.OpenCsv("fuhistogram", Csv);
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = DistributionAnalysisController.CreateHistogram(dataset, FrequencyDistributionTask.HistogramPlotTask.GalleryIds.Bar);
+            var analysis = (DistributionAnalysisController.Analysis)controller._Analyses[0];
+            // The pane opened with no Y: its Classes control writes back the classes it reads.
+            using (var pane = new System.Windows.Forms.Control())
+                OpenPane(analysis, pane).Dispose();
+            controller.Y = dataset["Weight"];
+
+            var sheet = Compute(analysis, data);
+
+            // Hand check: Weight 2 4 4 4 5 5 7 9, IQR 6 - 4, Freedman-Diaconis width 2·2·8^(-1/3) = 2,
+            // classes 2 to 10 by 2 (as Suggest Classes gives them): 1, 5, 1, 1.
+            var chart = sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().Single().Chart;
+            var bars = ((Microsoft.Office.Interop.Excel.SeriesCollection)chart.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>().Single(x => x.Name == "Weight");
+            Assert.Equal(new double[] { 1, 5, 1, 1 }, new System.Collections.ArrayList((Array)bars.Values).ToArray().Select(Convert.ToDouble));
+        }
+
         [Fact]
         public void TheReportTabSeesYGetTwoCategoriesWhenYChanges()
         {

@@ -74,7 +74,10 @@ namespace IxmeRa.Analyses.Distribution
         {
             base.OnPropertyChanged(property);
             if (property == "Y")
+            {
                 base.OnPropertyChanged("Model");
+                First.AnalysisCategorical?.Proportions?.OnYChanged();
+            }
         }
 
         #region The ribbon's items on a dataset: a new analysis with the task named (and the default tasks of the other scale)

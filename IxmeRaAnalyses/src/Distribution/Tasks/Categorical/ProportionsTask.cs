@@ -267,11 +267,11 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Categorical
         }
 
         /// <summary>
-        /// Y's categories present in the data.
+        /// Y's categories present in the data; none without Y.
         /// </summary>
         internal Dimension Categories
         {
-            get { return ((DistributionAnalysisController.Analysis)Analysis).Y.Groups; }
+            get { var analysis = (DistributionAnalysisController.Analysis)Analysis; return analysis.Controller.Y == null ? new Dimension<object>() : analysis.Y.Groups; }
         }
 
         /// <summary>
@@ -310,6 +310,14 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Categorical
         {
             get { return Categories.Count == 0 ? null : Categories.GetLevel(EventIndex); }
             set { SetOption(ref _yEvent, value?.ToString()); }
+        }
+
+        /// <summary>
+        /// The pane re-reads the estimate: its Event list follows Y's categories.
+        /// </summary>
+        internal void OnYChanged()
+        {
+            OnPropertyChanged("ParameterEstimate");
         }
 
         internal void Validate()

@@ -48,11 +48,12 @@ namespace IxmeRa.Analyses.Distribution.Tasks.Quantitative
             private bool _showAdvancedOptions;
 
             /// <summary>
-            /// The classes: start, width and count.
+            /// The classes: start, width and count; the best for Y until a start and width are chosen
+            /// (the pane writes back the no-Y classes it reads, NaN start and width).
             /// </summary>
             public CoreFrequencies.BinSpec Classes
             {
-                get { return _classes ?? Cached(() => YSamples.Of(this).Controller.Y == null ? new CoreFrequencies.BinSpec(double.NaN, double.NaN, 0) : CoreFrequencies.ChooseBest(Sample)); }
+                get { return _classes?.Width > 0 && !double.IsNaN(_classes.Value.Start) ? _classes.Value : Cached(() => YSamples.Of(this).Controller.Y == null ? new CoreFrequencies.BinSpec(double.NaN, double.NaN, 0) : CoreFrequencies.ChooseBest(Sample)); }
                 set { SetOption(ref _classes, value); }
             }
 
