@@ -110,11 +110,28 @@ namespace IxmeRa.ExcelAddin
                 if (_cachedRibbonState != null && stored == null)
                     _cachedRibbonState.ResetRibbonState(_ribbonApplication);
                 SetRibbonBinding(_ribbonApplication, worksheetState);
+                // The ribbon reads its dynamic members (an analysis's AnalysisCategorical, ...) again
+                // only when its context changes, so each change of the bound analysis (an option set,
+                // a Calculate) is told to it as one.
+                if (_ribbonAnalysis != null)
+                    _ribbonAnalysis.ModifiedChanged -= RibbonAnalysisChanged;
+                if ((_ribbonAnalysis = worksheetState.Analysis) != null)
+                    _ribbonAnalysis.ModifiedChanged += RibbonAnalysisChanged;
                 if (stored != null)
                     stored.ApplyRibbonState(_ribbonApplication, worksheetState.Enabled);
                 _ribbonApplication.InvalidateAll();
             }
             _cachedRibbonState = stored;
+        }
+
+        /// <summary>
+        /// The analysis the ribbon is bound to; a change of it rereads the ribbon's context.
+        /// </summary>
+        Analyses.Analysis _ribbonAnalysis;
+
+        void RibbonAnalysisChanged(object sender, EventArgs e)
+        {
+            _ribbonApplication.Expression.SetValueNotifyChange(_ribbonApplication.Expression.Value, false);
         }
 
         /// <summary>

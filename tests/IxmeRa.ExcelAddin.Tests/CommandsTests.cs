@@ -136,6 +136,40 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ACategoricalReportsOwnCommandsFollowItFromTheFirstCalculate()
+        {
+            var ribbon = (IxmeRa.ExcelAddin.Excel.Ribbon.RibbonSet)typeof(Addin).GetField("_ribbonApplication", Private).GetValue(_addin);
+            // Created with no Y as the ribbon creates it (ai175, ai234) and made active as SetActiveAnalysisController
+            // does (without its licence check); then Y is chosen and the pane's Calculate computes, on the same sheet.
+            Func<string, Func<Core.Dataset, AnalysisController>, Action<AnalysisController>, Worksheet> calculate = (name, create, choose) =>
+            {
+                var data = _excel.OpenCsv(name, "Result,Sex,Post\n" + string.Concat(Enumerable.Range(0, 30).Select(i => (i < 20 ? "Pass," : "Fail,") + (i < 12 || i >= 20 && i < 23 ? "M," : "F,") + (i % 3 == 0 ? "Fail" : "Pass") + "\n")));
+                Activate(data);
+                var controller = create(_addin.Active.DatasetSource.Dataset);
+                _addin.Active.AnalysisController = controller;
+                _addin.Active.SetupAnalysisWorksheets();
+                _addin.Active.AssociateAnalysisWithWorksheet(data, _addin.Active.AnalysisWorksheets[0], false);
+                _addin.UpdateUIState();
+                choose(controller);
+                _addin.Active.AnalysisWorksheets[0].Compute();
+                return _addin.Active.AnalysisWorksheets[0].Worksheet;
+            };
+            var report = calculate("cgtab", d => Analyses.CompareGroups.CompareGroupsAnalysisController.CreateFrequenciesTest(d, Analyses.CompareGroups.Tasks.Categorical.ProportionsTask.TestIds.PearsonX2),
+                c => { c.Y = c.Dataset["Result"]; c.X = c.Dataset["Sex"]; });
+            // Fisher exact (ai630) and proportion difference (ai626); Fisher's action adds its test to the report.
+            Assert.True(ribbon.FindControl(630).IsEnabled && ribbon.FindControl(626).IsEnabled);
+            typeof(IxmeRa.ExcelAddin.Excel.Ribbon.Controls.RibbonControl).GetMethod("OnAction", Private).Invoke(ribbon.FindControl(630), new object[] { null, ribbon.FindControl(630), null });
+            _addin.Active.AnalysisWorksheets[0].Compute();
+            // Hand check: M 12 pass 3 fail, F 8 pass 7 fail; p = 2·P(M passes ≥ 12 | margins 15, 15, 20) = 2·0.1225 = 0.2451.
+            Assert.Contains(Enumerable.Range(1, 80).SelectMany(r => "ABCDEF".Select(c => report.Range(c + r.ToString()).Value2)).OfType<double>(), v => Math.Abs(v - 0.2451) < 5e-5);
+
+            // Compare Pairs of Result and Post, both categorical: its proportion difference (ai710).
+            calculate("cptab", d => Analyses.ComparePairs.ComparePairsAnalysisController.CreateProportionsTest(d, Analyses.ComparePairs.Tasks.Categorical.ProportionsTask.TestIds.ProportionsPaired),
+                c => ((Analyses.ComparePairs.ComparePairsAnalysisController)c).Ys = new Core.Variables { c.Dataset["Result"], c.Dataset["Post"] });
+            Assert.True(ribbon.FindControl(710).IsEnabled);
+        }
+
+        [Fact]
         public void ASignedOffReportIsNotRecalculatedUntilItIsUnprotected()
         {
             var data = _excel.OpenCsv("signoff", "Defect\nA\nB\nA\n");
