@@ -345,6 +345,9 @@ namespace IxmeRa.ExcelAddin
 
             if (_startupSucceeded)
             {
+                // The workbook set with Load this workbook on start-up, when its file is still there.
+                OpenStartupWorkbook(Properties.Settings.Default.OpenWorkbookOnStartup);
+
                 // Show the welcome help, now that the add-in is fully loaded and connected.
                 if (Properties.Settings.Default.ShowWelcomeHelpCount < 3)
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -306,11 +307,15 @@ namespace ExcelHost
 
         static void Click(Control window, string text)
         {
-            // The add-in's own buttons (the UI library's) are clicked as a user would: PerformClick.
+            // The add-in's own buttons (the UI library's) are clicked as a user would: PerformClick;
+            // a link label as a user clicks its link, which raises LinkClicked.
             var target = All(window).FirstOrDefault(c => c.Text == text && c.Visible && IsButton(c));
             if (target == null)
                 throw new ArgumentException("No button " + text);
-            target.GetType().GetMethod("PerformClick", Type.EmptyTypes).Invoke(target, null);
+            if (target is LinkLabel)
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)target).Links[0]) });
+            else
+                target.GetType().GetMethod("PerformClick", Type.EmptyTypes).Invoke(target, null);
         }
 
         static bool IsButton(Control c)

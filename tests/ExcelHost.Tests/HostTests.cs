@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Xml.Linq;
 using Xunit;
 
 namespace ExcelHost.Tests
@@ -17,7 +18,8 @@ namespace ExcelHost.Tests
     {
         readonly string _root = Path.Combine(Path.GetTempPath(), "ixmera-host-" + Guid.NewGuid().ToString("N"));
         readonly StringBuilder _output = new StringBuilder();
-        readonly Process _host;
+        readonly ProcessStartInfo _info;
+        Process _host;
         int _read;
 
         public HostTests()
@@ -26,7 +28,7 @@ namespace ExcelHost.Tests
             Directory.CreateDirectory(_root);
             File.WriteAllText(csv, "Group,Height\na,164\nb,182.9\na,174.9\n");
             var bin = Path.GetDirectoryName(new Uri(typeof(HostTests).Assembly.CodeBase).LocalPath);
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "ExcelHost.exe") + "\" \"" + csv + "\"")
+            var info = _info = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "ExcelHost.exe") + "\" \"" + csv + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -37,8 +39,6 @@ namespace ExcelHost.Tests
                 info.EnvironmentVariables[variable] = Path.Combine(_root, variable);
                 Directory.CreateDirectory(info.EnvironmentVariables[variable]);
             }
-            _host = new Process { StartInfo = info };
-            _host.OutputDataReceived += (sender, e) => { lock (_output) _output.Append(e.Data).Append('\n'); };
         }
 
         public void Dispose()
@@ -49,8 +49,12 @@ namespace ExcelHost.Tests
             Directory.Delete(_root, true);
         }
 
+        /// <summary>Starts the host (again, after the last start has quit: the user's settings are kept).</summary>
         void Start()
         {
+            _host?.Dispose();
+            _host = new Process { StartInfo = _info };
+            _host.OutputDataReceived += (sender, e) => { lock (_output) _output.Append(e.Data).Append('\n'); };
             _host.Start();
             _host.BeginOutputReadLine();
         }
@@ -166,6 +170,43 @@ namespace ExcelHost.Tests
             Assert.Contains("The licence could not be activated: ActivateLicence refused", printed);
             Assert.Contains("> press ai1314\nwindow \"About Ixmera\"", printed);
             Assert.Contains("Licence: none activated", printed);
+        }
+
+        [Fact]
+        public void AWorkbookSetToLoadOnStartUpOpensAtTheNextStart()
+        {
+            // A start writes the user's settings, where Load this workbook on start-up (behind the
+            // licence check) stores the active workbook's path.
+            Start();
+            WaitFor("[Start free trial...]");
+            Send("quit");
+            Assert.True(_host.WaitForExit(60000));
+            var book = Path.Combine(_root, "start.csv");
+            File.WriteAllText(book, "Defect\nA\n");
+            var config = Directory.GetFiles(_root, "user.config", SearchOption.AllDirectories).Single();
+            var settings = XDocument.Load(config);
+            settings.Descendants("setting").Single(s => (string)s.Attribute("name") == "OpenWorkbookOnStartup").Element("value").Value = book;
+            settings.Save(config);
+
+            // The next start opens it beside the workbook Excel was started with.
+            Start();
+            WaitFor("[Start free trial...]");
+            Send("click Remind me later");
+            Send("sheets");
+            Send("quit");
+            Assert.True(_host.WaitForExit(60000));
+            Assert.EndsWith("> sheets\ndata\nGroup\tHeight\na\t164\nb\t182.9\na\t174.9\nstart\nDefect\nA\n> quit", WaitFor("> quit"));
+        }
+
+        [Fact]
+        public void TheNoticesBuyLicenseLinkPrintsThePageItOpens()
+        {
+            Start();
+            WaitFor("[Start free trial...]");
+            Send("click Buy license");
+            Send("quit");
+            Assert.True(_host.WaitForExit(60000));
+            Assert.Contains("> click Buy license\nxdg-open https://www.vendor.example/buy?key=\n", WaitFor("> quit"));
         }
     }
 }
