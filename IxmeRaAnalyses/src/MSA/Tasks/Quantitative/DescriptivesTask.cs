@@ -225,8 +225,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 
             internal static Summary Of(System.Collections.Generic.IList<double> y)
             {
-                double mean = y.Average();
-                return new Summary { N = y.Count, Mean = mean, SD = DetectionCapabilityTask.SampleSD(y) };
+                return new Summary { N = y.Count, Mean = y.Average(), SD = new IxmeRa.Core.Statistics.SampleMoments(y).SD };
             }
         }
 
@@ -374,7 +373,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                 int n = x.Count;
                 for (int i = 1; i <= r && n - i - 1 >= 1; i++)
                 {
-                    double mean = x.Average(), sd = DetectionCapabilityTask.SampleSD(x);
+                    double mean = x.Average(), sd = new IxmeRa.Core.Statistics.SampleMoments(x).SD;
                     int at = 0;
                     for (int j = 1; j < x.Count; j++)
                         if (Math.Abs(x[j] - mean) > Math.Abs(x[at] - mean))

@@ -160,7 +160,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
 
             public int N { get { return Blank.Count; } }
             public double Mean { get { return Blank.Count == 0 ? double.NaN : Blank.Average(); } }
-            public double SD { get { return SampleSD(Blank); } }
+            public double SD { get { return new IxmeRa.Core.Statistics.SampleMoments(Blank).SD; } }
 
             /// <summary>
             /// The limit of blank (critical value L_C), CLSI EP17-A2: Normal quantile, the blank
@@ -176,11 +176,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                     if (Estimator == LoBEstimators.KnownValue)
                         lob = KnownLoB;
                     else if (Estimator == LoBEstimators.Quantile && N > 0)
-                    {
-                        double rank = 0.5 + N * (1 - Alpha.Value);
-                        int below = Math.Max(1, Math.Min(N, (int)Math.Floor(rank))), above = Math.Max(1, Math.Min(N, (int)Math.Ceiling(rank)));
-                        lob = Blank[below - 1] + (rank - Math.Floor(rank)) * (Blank[above - 1] - Blank[below - 1]);
-                    }
+                        lob = new IxmeRa.Core.Statistics.Quantile(Blank, 1 - Alpha.Value, IxmeRa.Core.Statistics.Quantile.ComputationMethod.LinearInterpolationEDFKnot).Value;
                     else if (Estimator == LoBEstimators.NormalQuantile && SDEstimator == SDEstimators.Level)
                         lob = Mean + IxmeRa.Core.Distributions.NormalDistribution.Standard.InverseCDF(1 - Alpha.Value) * SD;
                     return new IxmeRa.Core.Statistics.Inference.Estimator(lob, null);
@@ -205,16 +201,6 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
         public enum LoDEstimators
         {
             NormalQuantile,
-        }
-
-        internal static double SampleSD(IList<double> values)
-        {
-            if (values.Count < 2)
-                return double.NaN;
-            double mean = values.Average(), ss = 0;
-            foreach (double v in values)
-                ss += (v - mean) * (v - mean);
-            return Math.Sqrt(ss / (values.Count - 1));
         }
 
         public class LoDTask : IxmeRa.Analyses.Analysis.SubTask
@@ -262,7 +248,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                     foreach (List<double> m in NonBlank)
                         if (m.Count > 1)
                         {
-                            ss += Math.Pow(SampleSD(m), 2) * (m.Count - 1);
+                            ss += new IxmeRa.Core.Statistics.SampleMoments(m).SS;
                             df += m.Count - 1;
                         }
                     return df > 0 ? Math.Sqrt(ss / df) : double.NaN;

@@ -90,14 +90,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
                 if (!ShowCorrelation)
                     return null;
                 double[][] p = ControllerOf(Analysis).Pairs;
-                double mx = p[0].Average(), my = p[1].Average(), sxy = 0, sxx = 0, syy = 0;
-                for (int i = 0; i < p[0].Length; ++i)
-                {
-                    sxy += (p[0][i] - mx) * (p[1][i] - my);
-                    sxx += (p[0][i] - mx) * (p[0][i] - mx);
-                    syy += (p[1][i] - my) * (p[1][i] - my);
-                }
-                return sxy / System.Math.Sqrt(sxx * syy);
+                return IxmeRa.Statistics.Multivariate.Correlation.CorrelationCoefficient.PearsonR(p[0], p[1]);
             }
         }
 
@@ -146,12 +139,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         /// </summary>
         internal static Sample SampleOf(string name, double[] values)
         {
-            var dataset = new TemporaryDataset("");
-            var variable = dataset.Add(new Variable { Values = new Values<double>(dataset.Hierarchy) { Scale = MeasurementScale.Interval, Quantity = new Quantity { Name = name } } });
-            dataset.N = values.Length;
-            for (int i = 0; i < values.Length; i++)
-                ((IValues<double>)variable.Values)[(CursorIndex)i] = values[i];
-            return new Sample(variable);
+            return ComparePairs.PairedModel.Create(new[] { name }, new Quantity(), new[] { values })[0];
         }
 
         /// <summary>

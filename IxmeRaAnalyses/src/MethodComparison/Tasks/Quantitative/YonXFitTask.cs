@@ -516,7 +516,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
                         double[] r = p[0].Select((x, i) => p[1][i] - a.Estimate.Estimate - b.Estimate.Estimate * x).ToArray();
                         if (ResidualType == ResidualTypes.Standardized)
                         {
-                            double m = r.Average(), sd = System.Math.Sqrt(r.Sum(v => (v - m) * (v - m)) / (r.Length - 1));
+                            double sd = new IxmeRa.Core.Statistics.SampleMoments(r).SD;
                             r = r.Select(v => v / sd).ToArray();
                         }
                         return r;
