@@ -419,8 +419,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             {
                 get
                 {
-                    var controller = ((MeasurementSystemAnalysisController.Analysis)Analysis)?.Controller;
-                    int m = controller == null || controller.By == null ? 1 : new Sample(controller.By).Groups.Count;
+                    int m = BiasTask.LevelCount(Analysis);
                     return BonferroniCorrection && m > 1 ? new Probability(SignificanceLevel / m) : SignificanceLevel;
                 }
             }
@@ -447,8 +446,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
             {
                 get
                 {
-                    var controller = ((MeasurementSystemAnalysisController.Analysis)Analysis)?.Controller;
-                    int m = controller == null || controller.By == null ? 1 : new Sample(controller.By).Groups.Count;
+                    int m = BiasTask.LevelCount(Analysis);
                     return BonferroniCorrection && m > 1 ? ConfidenceLevel.BonferroniAdjustment(m) : ConfidenceLevel;
                 }
             }

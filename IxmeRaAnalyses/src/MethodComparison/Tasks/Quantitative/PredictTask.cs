@@ -86,12 +86,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
             GoalSpecification goals = Tasks.Goals;
             if (goals.Type == GoalTypes.interval)
                 return level.GoalValue;
-            if (goals.Type != GoalTypes.change || goals.Goal == null)
-                return double.NaN;
-            if (!double.IsNaN(goals.Goal.Value))
-                return goals.Goal.Value;
-            double relative = goals.Goal.Relative * Math.Abs(level.Level);
-            return double.IsNaN(goals.Goal.Absolute) ? relative : double.IsNaN(relative) ? goals.Goal.Absolute : Math.Max(goals.Goal.Absolute, relative);
+            return goals.Type != GoalTypes.change ? double.NaN : MSA.Tasks.Quantitative.DifferenceEstimate.Allowable(goals, level.Level);
         }
 
         /// <summary>
