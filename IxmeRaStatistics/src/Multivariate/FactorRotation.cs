@@ -22,9 +22,9 @@ namespace IxmeRa.Statistics.Multivariate
         /// </summary>
         public delegate double Criterion(double[,] l, out double[,] gradient);
 
-        private FactorRotation(double[,] pattern, double[,] phi)
+        private FactorRotation(Matrix pattern, Matrix phi)
         {
-            int p = pattern.GetLength(0), m = pattern.GetLength(1);
+            int p = pattern.Rows, m = pattern.Columns;
             for (int j = 0; j < m; j++)
             {
                 double sum = 0;
@@ -42,9 +42,9 @@ namespace IxmeRa.Statistics.Multivariate
                         }
                 }
             }
-            Pattern = pattern;
-            Phi = phi;
-            Structure = Multiply(pattern, phi);
+            Pattern = ToArray(pattern);
+            Phi = ToArray(phi);
+            Structure = ToArray(pattern * phi);
         }
 
         /// <summary>
@@ -64,11 +64,11 @@ namespace IxmeRa.Statistics.Multivariate
 
         public static FactorRotation Rotate(double[,] a, Criterion criterion, bool oblique, bool normalize)
         {
-            double[] h = RowNorms(a, normalize);
-            double[,] an = ScaleRows(a, h, false);
-            double[,] t = oblique ? Oblique(an, criterion) : Orthogonal(an, criterion);
-            double[,] l = oblique ? Multiply(an, Transpose(Inverse(t))) : Multiply(an, t);
-            return new FactorRotation(ScaleRows(l, h, true), oblique ? Multiply(Transpose(t), t) : Identity(t.GetLength(0)));
+            Matrix an = new Matrix(a), h = normalize ? an.ApplyRow(Norm) : new ColumnVector(an.Rows, 1.0);
+            an = an / h;
+            Matrix t = oblique ? Oblique(an, criterion) : Orthogonal(an, criterion);
+            Matrix l = oblique ? an * Inverse(t).T : an * t;
+            return new FactorRotation(l % h, oblique ? t.T * t : Matrix.IdentityMatrix(t.Rows));
         }
 
         /// <summary>
@@ -77,20 +77,14 @@ namespace IxmeRa.Statistics.Multivariate
         /// </summary>
         public static FactorRotation Promax(double[,] a, double power, bool normalize)
         {
-            double[] h = RowNorms(a, normalize);
-            double[,] x = ScaleRows(Multiply(ScaleRows(a, h, false), Orthogonal(ScaleRows(a, h, false), Varimax)), h, true);
-            int p = x.GetLength(0), m = x.GetLength(1);
-            var q = new double[p, m];
-            for (int i = 0; i < p; i++)
-                for (int j = 0; j < m; j++)
-                    q[i, j] = x[i, j] * Math.Pow(Math.Abs(x[i, j]), power - 1);
-            double[,] u = Multiply(Multiply(Inverse(Multiply(Transpose(x), x)), Transpose(x)), q);
-            double[,] d = Inverse(Multiply(Transpose(u), u));
-            for (int i = 0; i < m; i++)
-                for (int j = 0; j < m; j++)
-                    u[i, j] *= Math.Sqrt(d[j, j]);
-            double[,] ui = Inverse(u);
-            return new FactorRotation(Multiply(x, u), Multiply(ui, Transpose(ui)));
+            Matrix an = new Matrix(a), h = normalize ? an.ApplyRow(Norm) : new ColumnVector(an.Rows, 1.0);
+            an = an / h;
+            Matrix x = an * Orthogonal(an, Varimax) % h;
+            Matrix q = x.Apply(v => v * Math.Pow(Math.Abs(v), power - 1));
+            Matrix u = Inverse(x.T * x) * x.T * q;
+            u = u % Inverse(u.T * u).Diagonal.Apply(Math.Sqrt).T;
+            Matrix ui = Inverse(u);
+            return new FactorRotation(x * u, ui * ui.T);
         }
 
         public static double Varimax(double[,] l, out double[,] g)
@@ -221,40 +215,29 @@ namespace IxmeRa.Statistics.Multivariate
             };
         }
 
-        private static double[,] Orthogonal(double[,] a, Criterion criterion)
+        private static Matrix Orthogonal(Matrix a, Criterion criterion)
         {
-            int m = a.GetLength(1);
-            double[,] t = Identity(m), gq;
-            double f = criterion(Multiply(a, t), out gq);
-            double[,] g = Multiply(Transpose(a), gq);
+            Matrix t = Matrix.IdentityMatrix(a.Columns);
+            double[,] gq;
+            double f = criterion(ToArray(a * t), out gq);
+            Matrix g = a.T * new Matrix(gq);
             double al = 1;
             for (int iteration = 0; iteration < 1000; iteration++)
             {
-                double[,] mt = Multiply(Transpose(t), g);
-                var gp = new double[m, m];
-                for (int i = 0; i < m; i++)
-                    for (int j = 0; j < m; j++)
-                    {
-                        double sij = 0;
-                        for (int k = 0; k < m; k++)
-                            sij += t[i, k] * (mt[k, j] + mt[j, k]) / 2;
-                        gp[i, j] = g[i, j] - sij;
-                    }
+                Matrix mt = t.T * g;
+                Matrix gp = g - t * ((mt + mt.T) / 2);
                 double s = Norm(gp);
                 if (s < 1e-5)
                     break;
                 al *= 2;
-                double[,] tt = t, gqt = gq;
+                Matrix tt = t;
+                double[,] gqt = gq;
                 double ft = f;
                 for (int i = 0; i <= 10; i++)
                 {
-                    var x = new double[m, m];
-                    for (int r = 0; r < m; r++)
-                        for (int c = 0; c < m; c++)
-                            x[r, c] = t[r, c] - al * gp[r, c];
-                    var svd = new ThinSVFactorization(new Matrix(x));
-                    tt = ToArray(svd.u * svd.vt);
-                    ft = criterion(Multiply(a, tt), out gqt);
+                    var svd = new ThinSVFactorization(t - al * gp);
+                    tt = svd.u * svd.vt;
+                    ft = criterion(ToArray(a * tt), out gqt);
                     if (ft < f - 0.5 * s * s * al)
                         break;
                     al /= 2;
@@ -262,51 +245,35 @@ namespace IxmeRa.Statistics.Multivariate
                 t = tt;
                 f = ft;
                 gq = gqt;
-                g = Multiply(Transpose(a), gq);
+                g = a.T * new Matrix(gq);
             }
             return t;
         }
 
-        private static double[,] Oblique(double[,] a, Criterion criterion)
+        private static Matrix Oblique(Matrix a, Criterion criterion)
         {
-            int m = a.GetLength(1);
-            double[,] t = Identity(m), gq;
-            double[,] ti = Inverse(t), l = Multiply(a, Transpose(ti));
-            double f = criterion(l, out gq);
-            double[,] g = Transpose(Multiply(Multiply(Transpose(l), gq), ti));
-            Negate(g);
+            Matrix t = Matrix.IdentityMatrix(a.Columns), ti = Inverse(t), l = a * ti.T;
+            double[,] gq;
+            double f = criterion(ToArray(l), out gq);
+            Matrix g = -(l.T * new Matrix(gq) * ti).T;
             double al = 1;
             for (int iteration = 0; iteration < 1000; iteration++)
             {
-                var gp = new double[m, m];
-                for (int j = 0; j < m; j++)
-                {
-                    double d = 0;
-                    for (int i = 0; i < m; i++)
-                        d += t[i, j] * g[i, j];
-                    for (int i = 0; i < m; i++)
-                        gp[i, j] = g[i, j] - t[i, j] * d;
-                }
+                Matrix gp = g - t * Matrix.DiagonalMatrix((t.T * g).Diagonal);
                 double s = Norm(gp);
                 if (s < 1e-5)
                     break;
                 al *= 2;
-                double[,] tt = t, gqt = gq, lt = l, tit = ti;
+                Matrix tt = t, lt = l, tit = ti;
+                double[,] gqt = gq;
                 double ft = f;
                 for (int i = 0; i <= 10; i++)
                 {
-                    tt = new double[m, m];
-                    for (int c = 0; c < m; c++)
-                    {
-                        double norm = 0;
-                        for (int r = 0; r < m; r++)
-                            norm += Math.Pow(t[r, c] - al * gp[r, c], 2);
-                        for (int r = 0; r < m; r++)
-                            tt[r, c] = (t[r, c] - al * gp[r, c]) / Math.Sqrt(norm);
-                    }
+                    Matrix x = t - al * gp;
+                    tt = x / x.ApplyColumn(Norm);
                     tit = Inverse(tt);
-                    lt = Multiply(a, Transpose(tit));
-                    ft = criterion(lt, out gqt);
+                    lt = a * tit.T;
+                    ft = criterion(ToArray(lt), out gqt);
                     if (ft < f - 0.5 * s * s * al)
                         break;
                     al /= 2;
@@ -316,76 +283,22 @@ namespace IxmeRa.Statistics.Multivariate
                 gq = gqt;
                 l = lt;
                 ti = tit;
-                g = Transpose(Multiply(Multiply(Transpose(l), gq), ti));
-                Negate(g);
+                g = -(l.T * new Matrix(gq) * ti).T;
             }
             return t;
         }
 
-        private static double[] RowNorms(double[,] a, bool normalize)
+        private static double Norm(Matrix a)
         {
-            return Enumerable.Range(0, a.GetLength(0)).Select(i => normalize ? Math.Sqrt(Enumerable.Range(0, a.GetLength(1)).Sum(j => a[i, j] * a[i, j])) : 1.0).ToArray();
+            return Math.Sqrt(a.Sum(v => Math.Pow(v, 2)));
         }
 
-        private static double[,] ScaleRows(double[,] a, double[] h, bool multiply)
+        private static Matrix Inverse(Matrix a)
         {
-            var r = new double[a.GetLength(0), a.GetLength(1)];
-            for (int i = 0; i < a.GetLength(0); i++)
-                for (int j = 0; j < a.GetLength(1); j++)
-                    r[i, j] = multiply ? a[i, j] * h[i] : a[i, j] / h[i];
-            return r;
-        }
-
-        private static double Norm(double[,] a)
-        {
-            return Math.Sqrt(a.Cast<double>().Sum(v => v * v));
-        }
-
-        private static void Negate(double[,] a)
-        {
-            for (int i = 0; i < a.GetLength(0); i++)
-                for (int j = 0; j < a.GetLength(1); j++)
-                    a[i, j] = -a[i, j];
-        }
-
-        private static double[,] Identity(int m)
-        {
-            var r = new double[m, m];
-            for (int i = 0; i < m; i++)
-                r[i, i] = 1;
-            return r;
-        }
-
-        internal static double[,] Multiply(double[,] a, double[,] b)
-        {
-            int n = a.GetLength(0), k = a.GetLength(1), m = b.GetLength(1);
-            var r = new double[n, m];
-            for (int i = 0; i < n; i++)
-                for (int j = 0; j < m; j++)
-                {
-                    double s = 0;
-                    for (int c = 0; c < k; c++)
-                        s += a[i, c] * b[c, j];
-                    r[i, j] = s;
-                }
-            return r;
-        }
-
-        internal static double[,] Transpose(double[,] a)
-        {
-            var r = new double[a.GetLength(1), a.GetLength(0)];
-            for (int i = 0; i < a.GetLength(0); i++)
-                for (int j = 0; j < a.GetLength(1); j++)
-                    r[j, i] = a[i, j];
-            return r;
-        }
-
-        internal static double[,] Inverse(double[,] a)
-        {
-            Matrix r = QRHouseholderFactorization.Solve(new Matrix(a));
+            Matrix r = QRHouseholderFactorization.Solve(a);
             if (r == null)
                 throw new ArithmeticException("The matrix is singular.");
-            return ToArray(r);
+            return r;
         }
 
         private static double[,] ToArray(Matrix x)
