@@ -83,27 +83,20 @@ namespace IxmeRa.Statistics.RelatedSamples
         }
 
         /// <summary>
-        /// The least-squares line of y on x, its parameters scaled by a factor.
+        /// The least-squares line of y on x (FitModel.SimpleLSFit), its parameters scaled by a factor.
         /// </summary>
         private class Line
         {
             internal Line(IList<double> x, IList<double> y, double scale, ConfidenceLevel level)
             {
-                int n = x.Count;
-                double mx = x.Average(), my = y.Average(), sxx = 0, sxy = 0;
-                for (int i = 0; i < n; ++i)
-                {
-                    sxx += (x[i] - mx) * (x[i] - mx);
-                    sxy += (x[i] - mx) * (y[i] - my);
-                }
-                if (!(sxx > 0))
-                    throw new ArgumentException("A line needs Z with different values.");
-                double b = sxy / sxx, a = my - b * mx;
-                Syx = Math.Sqrt(Enumerable.Range(0, n).Sum(i => Math.Pow(y[i] - a - b * x[i], 2)) / (n - 2));
-                double t = new TDistribution(n - 2).InverseCDF(1 - level.Alpha / 2);
-                Intercept = new BlandAltmanLoAEstimator.LoAEstimator(scale * a, scale * Syx * Math.Sqrt(1.0 / n + mx * mx / sxx), t, level);
-                Slope = new BlandAltmanLoAEstimator.LoAEstimator(scale * b, scale * Syx / Math.Sqrt(sxx), t, level);
-                SlopeTest = new TTest(Slope.Estimate, Slope.SE, n - 2, H1.TwoTailedNotEqual, 0);
+                var fit = new FitModel.SimpleLSFit(x, y, false, level);
+                Syx = fit.Syx;
+                double t = new TDistribution(x.Count - 2).InverseCDF(1 - level.Alpha / 2);
+                Func<FitModel.DemingFit.Parameter, BlandAltmanLoAEstimator.LoAEstimator> scaled = p =>
+                    new BlandAltmanLoAEstimator.LoAEstimator(scale * p.Estimate.Estimate, scale * ((FitModel.DemingFit.ParameterEstimator)p.Estimate).SE, t, level);
+                Intercept = scaled(fit.Intercept);
+                Slope = scaled(fit.Slope);
+                SlopeTest = new TTest(Slope.Estimate, Slope.SE, x.Count - 2, H1.TwoTailedNotEqual, 0);
             }
 
             internal BlandAltmanLoAEstimator.LoAEstimator Intercept, Slope;
