@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IxmeRa.Core.LinearAlgebra;
+using IxmeRa.Core.Statistics;
 
 namespace IxmeRa.Statistics.Multivariate
 {
@@ -32,7 +33,7 @@ namespace IxmeRa.Statistics.Multivariate
             _center = center;
             _scale = scale;
             Means = variables.Select(v => v.Average()).ToArray();
-            SDs = variables.Select((v, j) => Math.Sqrt(v.Sum(a => (a - Means[j]) * (a - Means[j])) / (N - 1))).ToArray();
+            SDs = variables.Select(v => new SampleMoments(v).SD).ToArray();
             var x = new Matrix(N, P);
             for (int j = 0; j < P; j++)
                 for (int i = 0; i < N; i++)
