@@ -205,7 +205,7 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
         /// </summary>
         public PrincipalComponents Result
         {
-            get { return Cached(() => Compute().Item1); }
+            get { return Compute().Item1; }
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace IxmeRa.Analyses.Correlation.Tasks.Quantitative
         /// </summary>
         public string Exception
         {
-            get { return Cached(() => Compute().Item2); }
+            get { return Compute().Item2; }
         }
 
         private Tuple<PrincipalComponents, string> Compute()
