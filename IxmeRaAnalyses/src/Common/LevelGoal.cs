@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Maths;
 using IxmeRa.Stdlib.Persistence;
 
@@ -27,19 +28,10 @@ namespace IxmeRa.Analyses.Common
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public string ID { get { return _id; } set { Set(ref _id, value, "ID"); } }
-        public double Level { get { return _level; } set { Set(ref _level, value, "Level"); } }
-        public DoubleOrPercent Goal { get { return _goal; } set { Set(ref _goal, value, "Goal"); } }
-        public DoubleOrPercent Goal2 { get { return _goal2; } set { Set(ref _goal2, value, "Goal2"); } }
-
-        private void Set<T>(ref T field, T value, string property)
-        {
-            if (System.Collections.Generic.EqualityComparer<T>.Default.Equals(field, value))
-                return;
-            field = value;
-            if (PropertyChanged != null)
-                PropertyChanged(this, new PropertyChangedEventArgs(property));
-        }
+        public string ID { get { return _id; } set { this.SetNotifyPropertyChanged(PropertyChanged, ref _id, value, "ID"); } }
+        public double Level { get { return _level; } set { this.SetNotifyPropertyChanged(PropertyChanged, ref _level, value, "Level"); } }
+        public DoubleOrPercent Goal { get { return _goal; } set { this.SetNotifyPropertyChanged(PropertyChanged, ref _goal, value, "Goal"); } }
+        public DoubleOrPercent Goal2 { get { return _goal2; } set { this.SetNotifyPropertyChanged(PropertyChanged, ref _goal2, value, "Goal2"); } }
 
         /// <summary>
         /// The goal as a value at the level: a percentage is taken of |Level| (NaN when none).
