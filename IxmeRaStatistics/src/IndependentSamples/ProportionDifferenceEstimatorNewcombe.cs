@@ -18,16 +18,11 @@ namespace IxmeRa.Statistics.IndependentSamples
             double z = NormalDistribution.Standard.InverseCDF(1 - alpha);
             double p0 = x0 / n0, p1 = x1 / n1;
             Estimate = p0 - p1;
-            var w0 = Wilson(p0, n0, z);
-            var w1 = Wilson(p1, n1, z);
+            var w0 = OneSample.ProportionEstimatorWilson.Score(p0, n0, z);
+            var w1 = OneSample.ProportionEstimatorWilson.Score(p1, n1, z);
             double lower = Estimate - Math.Sqrt((p0 - w0.a) * (p0 - w0.a) + (w1.b - p1) * (w1.b - p1));
             double upper = Estimate + Math.Sqrt((w0.b - p0) * (w0.b - p0) + (p1 - w1.a) * (p1 - w1.a));
             CI = new ConfidenceInterval(level, new Interval(bounds == Bounds.Upper ? -1 : lower, bounds == Bounds.Lower ? 1 : upper));
-        }
-
-        static Interval Wilson(double p, double n, double z)
-        {
-            return OneSample.ProportionEstimatorWilson.Score(p, n, z);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace IxmeRa.Statistics.RelatedSamples
                 throw new ArgumentException("There are no discordant pairs.");
             Estimate = c == 0 ? double.PositiveInfinity : b / c;
             double z = NormalDistribution.Standard.InverseCDF(1 - (bounds == Bounds.Both ? level.Alpha / 2 : level.Alpha));
-            var w = ProportionDifferenceEstimatorNewcombe.Wilson(b, b + c, z);
+            var w = OneSample.ProportionEstimatorWilson.Score(b / (b + c), b + c, z);
             CI = new ConfidenceInterval(level, new Interval(bounds == Bounds.Upper ? 0 : OddsRatioExactEstimator.Odds(Math.Max(0, w.a)), bounds == Bounds.Lower ? double.PositiveInfinity : OddsRatioExactEstimator.Odds(Math.Min(1, w.b))));
         }
     }

@@ -22,8 +22,8 @@ namespace IxmeRa.Statistics.RelatedSamples
             double p1 = (a + b) / n, p2 = (a + c) / n;
             Estimate = p1 - p2;
             double z = NormalDistribution.Standard.InverseCDF(1 - (bounds == Bounds.Both ? level.Alpha / 2 : level.Alpha));
-            var w1 = Wilson(a + b, n, z);
-            var w2 = Wilson(a + c, n, z);
+            var w1 = OneSample.ProportionEstimatorWilson.Score(p1, n, z);
+            var w2 = OneSample.ProportionEstimatorWilson.Score(p2, n, z);
             double margins = (a + b) * (c + d) * (a + c) * (b + d);
             double phi = margins > 0 ? (a * d - b * c) / Math.Sqrt(margins) : 0;
             double lower = Estimate - Math.Sqrt(Sq(p1 - w1.a) - 2 * phi * (p1 - w1.a) * (w2.b - p2) + Sq(w2.b - p2));
@@ -34,14 +34,6 @@ namespace IxmeRa.Statistics.RelatedSamples
         static double Sq(double x)
         {
             return x * x;
-        }
-
-        /// <summary>
-        /// Wilson's score interval of the proportion x/n.
-        /// </summary>
-        internal static Interval Wilson(double x, double n, double z)
-        {
-            return OneSample.ProportionEstimatorWilson.Score(x / n, n, z);
         }
     }
 }
