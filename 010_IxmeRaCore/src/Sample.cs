@@ -85,7 +85,7 @@ namespace IxmeRa.Core
         /// The variable's values at its dataset's cases, but for those excluded (Include / Exclude).
         /// </summary>
         public Sample(Variable var)
-            : this(var.Values, var.ExcludedCases == null || var.ExcludedCases.Count == 0 ? (ICursors)var.Dataset.Hierarchy.Cursors : var.Dataset.Hierarchy.Cursors.Where(c => !var.ExcludedCases.Contains(c)), null, var.ExcludedCases, null)
+            : this(var.Values, var.ExcludedCases.Count == 0 ? (ICursors)var.Dataset.Hierarchy.Cursors : var.Dataset.Hierarchy.Cursors.Where(c => !var.ExcludedCases.Contains(c)), null, var.ExcludedCases, null)
         {
         }
 

@@ -64,7 +64,7 @@ namespace IxmeRa.Analyses
             field = value;
             var task = value as Analysis.TaskBase;
             // A new task starts with the defaults saved for its type.
-            if (task != null && task.Owner == null && DefaultSettings.Current != null)
+            if (task != null && task.Owner == null)
                 DefaultSettings.Current.Apply(task);
             if (task != null)
                 Adopt(task);
@@ -89,8 +89,7 @@ namespace IxmeRa.Analyses
         /// </summary>
         public void SaveAsDefaults()
         {
-            if (DefaultSettings.Current != null)
-                DefaultSettings.Current.Save(this);
+            DefaultSettings.Current.Save(this);
         }
 
         /// <summary>
