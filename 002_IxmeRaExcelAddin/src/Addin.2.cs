@@ -401,8 +401,9 @@ namespace IxmeRa.ExcelAddin
             var ws = Application.Instance.ActiveWorksheet;
             // On the dataset's worksheet (which shows the analysis made from it) the analysis is
             // its output worksheet's: the dataset stays.
-            if (!ExcelAnalysisWorksheet.HasPersistedAnalysis(ws) && Active.GetAnalysisForWorksheet(ws) != null && Active.GetAnalysisForWorksheet(ws).HasOutputWorksheet)
-                ws = Active.GetAnalysisForWorksheet(ws).Worksheet;
+            var shown = Active.GetAnalysisForWorksheet(ws);
+            if (!ExcelAnalysisWorksheet.HasPersistedAnalysis(ws) && shown != null && shown.HasOutputWorksheet)
+                ws = shown.Worksheet;
             var sheets = ExcelAnalysisWorksheet.GetLinkedAnalysisWorksheets(ws);
             // The prompt can be turned off in settings. The extra warning appears only when more
             // than one worksheet is linked to the analysis.
