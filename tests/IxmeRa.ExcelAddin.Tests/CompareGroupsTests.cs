@@ -41,10 +41,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void ReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetCompareGroupsAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetCompareGroupsAnalysisControllerReportDefinition()))
             {
                 // The ribbon's Student's t button (the add-in passes LocationTask.TestIds 0) on the dataset.
                 Worksheet data;
@@ -66,10 +63,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal("a H0: μA − μB = 0 vs H1: μA − μB ≠ 0", sheet.Range("A34").Text);
                 // The default univariate plot (dots and outlier boxes of the two groups).
                 Assert.Single(sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>());
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 
@@ -118,10 +111,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void AnovaAddedFromTheReportTabIsWrittenWithItsFTest()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetCompareGroupsAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetCompareGroupsAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 var analysis = Analyse("sw1groups", "Y,G\n1,A\n2,A\n3,A\n4,B\n5,B\n6,B\n7,C\n8,C\n9,C\n", CompareGroupsAnalysisController.CreateMomentsTable, out data);
@@ -137,10 +127,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 int r = Enumerable.Range(1, 80).First(i => sheet.Range("A" + i).Text == "Source") + 1;
                 Assert.Equal(new[] { "G", "2", "27.00" }, new[] { "A", "C", "E" }.Select(c => sheet.Range(c + r).Text));
                 Assert.Equal(0.001, (double)sheet.Range("F" + r).Value2, 12);
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
     }

@@ -36,10 +36,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void ReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetComparePairsAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetComparePairsAnalysisControllerReportDefinition()))
             {
                 var data = _excel.OpenCsv("cpsleep", Sleep);
                 var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
@@ -66,10 +63,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 // The univariate plot of the two drugs.
                 Assert.Single(sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>());
             }
-            finally
-            {
-                Report.GetReportDefinition = previous;
-            }
         }
         [Fact]
         public void CategoricalReportShowsThePairedTableTheTestTheDifferenceAndTheMosaic()
@@ -80,10 +73,7 @@ namespace IxmeRa.ExcelAddin.Tests
                 Chart = new PlotStyle(),
                 StyleMaps = new StyleMap[0]
             };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetComparePairsAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetComparePairsAnalysisControllerReportDefinition()))
             {
                 // Agresti (2002), presidential approval of 1600 people in two surveys: 794, 150, 86, 570.
                 Func<string, int, string> rows = (row, n) => string.Concat(Enumerable.Repeat(row + "\n", n));
@@ -108,10 +98,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal("<0.0001 a b", Row(sheet, "Asymptotic p-value")[1]);
                 // The mosaic plot.
                 Assert.Single(sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>());
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 

@@ -23,10 +23,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void ReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetCorrelationAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetCorrelationAnalysisControllerReportDefinition()))
             {
                 var data = _excel.OpenCsv("correlated", "X,Y\n1,2\n2,1\n3,4\n4,3\n5,6\n6,5\n7,\n");
                 var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
@@ -56,20 +53,13 @@ namespace IxmeRa.ExcelAddin.Tests
                 var series = charts.SelectMany(c => ((Microsoft.Office.Interop.Excel.SeriesCollection)c.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>()).Select(x => x.Values).OfType<Array>().Select(v => new System.Collections.ArrayList(v).ToArray().Select(Convert.ToDouble).ToArray());
                 Assert.Contains(series, v => v.SequenceEqual(new[] { 2.0, 1, 4, 3, 6, 5 }));
             }
-            finally
-            {
-                Report.GetReportDefinition = previous;
-            }
         }
 
         [Fact]
         public void ReliabilityComponentsAndFactorsAreReportedAndScoresWrittenBack()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetCorrelationAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetCorrelationAnalysisControllerReportDefinition()))
             {
                 // Six items, three empty cells: 17 complete cases (the data of /tmp/h25/data.csv).
                 var data = _excel.OpenCsv("corrmultivariate", "A,B,C,D,E,F\n55,51,52,54,52,58\n47,53,53,61,59,54\n54,50,42,48,52,45\n40,,30,56,43,51\n45,53,45,43,52,48\n54,54,62,52,48,64\n59,63,63,42,34,35\n48,43,46,44,28,40\n75,62,67,49,51,47\n61,66,62,63,53,53\n46,52,49,46,41,43\n46,51,47,57,,60\n57,53,53,47,53,48\n45,46,46,50,52,43\n51,46,50,57,42,44\n58,48,71,52,64,53\n,64,57,61,56,53\n53,41,41,58,43,48\n56,48,44,71,60,61\n43,47,38,44,48,50");
@@ -119,10 +109,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal(0.73646476, Convert.ToDouble(data.Range("G2").Value2), 8);
                 Assert.Equal("-", data.Range("G5").Text);
             }
-            finally
-            {
-                Report.GetReportDefinition = previous;
-            }
         }
 
         [Fact]
@@ -156,11 +142,9 @@ namespace IxmeRa.ExcelAddin.Tests
             var analysis = (CorrelationAnalysisController.Analysis)controller._Analyses[0];
             analysis.AnalysisQuantitative.CommonFactors.RotationType = CommonFactorsTask.RotationTypes.Oblique;
             analysis.AnalysisQuantitative.CommonFactors.RotationMethod = CommonFactorsTask.RotationMethods.Promax;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            var ui = initialisation.GetUI(analysis, null);
-            ((Stdlib.ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
+            IxmeRa.UI.Windows.UIContainer ui;
             using (var pane = new System.Windows.Forms.Control())
-                ui.CreateInContainer(pane);
+                ui = AddinParts.OpenPane(analysis, pane);
             Func<IxmeRa.UI.Windows.Element, System.Collections.Generic.IEnumerable<IxmeRa.UI.Windows.Element>> all = null;
             all = e => new[] { e }.Concat((e as IxmeRa.UI.Windows.Layouts.LayoutElement ?? Enumerable.Empty<IxmeRa.UI.Windows.Element>()).SelectMany(all));
             var elements = ui.Panels.SelectMany(all).ToList();
@@ -176,13 +160,7 @@ namespace IxmeRa.ExcelAddin.Tests
             var data = _excel.OpenCsv("sw3corrtasks", "A,B\n1,2\n2,1\n3,4\n");
             var controller = CorrelationAnalysisController.CreatePCA(ExcelDatasetSource.Scan(data.Range("A1")).Dataset);
             var analysis = (CorrelationAnalysisController.Analysis)controller._Analyses[0];
-            // The ribbon bound to the report's state, as the add-in binds it (Addin.GetRibbon, SetRibbonBinding).
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            var ribbon = initialisation.GetRibbon(null);
-            var state = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Addin.WorksheetState));
-            typeof(Addin.WorksheetState).GetField("AnalysisWorksheet").SetValue(state, new ExcelAnalysisWorksheet(analysis, data));
-            ((IxmeRa.Stdlib.ValueExpression)ribbon.Expression).GetDyanmicMemberValue = (value, expression) => analysis.GetDyanmicMemberValue(value, expression);
-            ribbon.Expression.Value = state;
+            var ribbon = AddinParts.Ribbon(analysis, data);
             // Tasks > Descriptives, Correlation, Item Reliability, Common Factors: pressed (and enabled, to remove it) while the task is there.
             var toggles = new[] { 787, 788, 790, 791 }.Select(id => ribbon.FindControl(id).EnabledExpression).ToList();
             Assert.Equal(new[] { true, true, false, false }, toggles.Select(e => e.ValueIsTrue()));

@@ -41,16 +41,9 @@ namespace IxmeRa.ExcelAddin.Tests
         static void Compute(DiagnosticPerformanceAnalysisController.Analysis analysis)
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetDiagnosticPerformanceAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetDiagnosticPerformanceAnalysisControllerReportDefinition()))
             {
                 analysis.Compute();
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 

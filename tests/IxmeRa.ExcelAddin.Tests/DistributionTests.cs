@@ -27,20 +27,13 @@ namespace IxmeRa.ExcelAddin.Tests
         /// <summary>The report of an analysis the ribbon's item made on the CSV, with Y chosen, written on a new sheet.</summary>
         static Worksheet Compute(DistributionAnalysisController.Analysis analysis, Worksheet data)
         {
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Report.GetReportDefinition = t => initialisation.GetDistributionAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetDistributionAnalysisControllerReportDefinition()))
             {
                 var sheet = data.Workbook.AddWorksheetAfter(data);
                 analysis.Report.Renderer = new WorksheetReport(sheet);
                 analysis.Compute();
                 return sheet;
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 
@@ -154,24 +147,12 @@ namespace IxmeRa.ExcelAddin.Tests
             var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fuproportions", Csv).Range("A1")).Dataset;
             var controller = DistributionAnalysisController.CreateProportionsTest(dataset, ProportionsTask.TestIds.Exact);
             var analysis = (DistributionAnalysisController.Analysis)controller._Analyses[0];
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
             // The pane as 003 builds it: its bindings read the tasks' classes and categories with no Y yet.
-            var ui = initialisation.GetUI(analysis, null);
-            ((Stdlib.ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
+            IxmeRa.UI.Windows.UIContainer ui;
             using (var pane = new System.Windows.Forms.Control())
-                ui.CreateInContainer(pane);
+                ui = AddinParts.OpenPane(analysis, pane);
             Assert.Empty(analysis.AnalysisCategorical.Proportions.HypothesisTest.HypothesizedValues);
             ui.Dispose();
-        }
-
-        /// <summary>The analysis' pane as 003 builds it and Addin.GetUI binds it, created in pane (its bindings read the tasks).</summary>
-        static IxmeRa.UI.Windows.UIContainer OpenPane(DistributionAnalysisController.Analysis analysis, System.Windows.Forms.Control pane)
-        {
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            var ui = initialisation.GetUI(analysis, null);
-            ((Stdlib.ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue;
-            ui.CreateInContainer(pane);
-            return ui;
         }
 
         static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
@@ -185,7 +166,7 @@ namespace IxmeRa.ExcelAddin.Tests
             var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fuproportion", Csv).Range("A1")).Dataset;
             var controller = DistributionAnalysisController.CreateFrequenciesParameterEstimate(dataset, ProportionsTask.Estimators.Proportion);
             using (var pane = new System.Windows.Forms.Control())
-            using (OpenPane((DistributionAnalysisController.Analysis)controller._Analyses[0], pane))
+            using (AddinParts.OpenPane((DistributionAnalysisController.Analysis)controller._Analyses[0], pane))
             {
                 controller.Y = dataset["Grade"];
                 // The Event dropdown lists Grade's categories.
@@ -202,7 +183,7 @@ namespace IxmeRa.ExcelAddin.Tests
             var analysis = (DistributionAnalysisController.Analysis)controller._Analyses[0];
             // The pane opened with no Y: its Classes control writes back the classes it reads.
             using (var pane = new System.Windows.Forms.Control())
-                OpenPane(analysis, pane).Dispose();
+                AddinParts.OpenPane(analysis, pane).Dispose();
             controller.Y = dataset["Weight"];
 
             var sheet = Compute(analysis, data);

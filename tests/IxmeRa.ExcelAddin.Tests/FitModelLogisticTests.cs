@@ -27,10 +27,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void LogisticReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetFitModelAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetFitModelAnalysisControllerReportDefinition()))
             {
                 var data = _excel.OpenCsv("fmlchallenger", Challenger);
                 var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
@@ -62,20 +59,13 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal(new[] { "10.158", "14.134" }, new[] { "B28", "B29" }.Select(a => sheet.Range(a).Text));
                 Assert.Equal(new[] { "Temp", "14.134", "1", "7.95" }, new[] { "A35", "B35", "C35", "D35" }.Select(a => sheet.Range(a).Text));
             }
-            finally
-            {
-                Report.GetReportDefinition = previous;
-            }
         }
 
         [Fact]
         public void ProportionalHazardsReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetFitModelAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetFitModelAnalysisControllerReportDefinition()))
             {
                 // The Gehan leukaemia remission times (weeks): 21 patients on 6-MP, 12 censored ("c"), and 21 on placebo.
                 string csv = "Weeks,Status,Drug\n" + string.Concat("6r 6r 6r 6c 7r 9c 10r 10c 11c 13r 16r 17c 19c 20c 22r 23r 25c 32c 32c 34c 35c".Split(' ').Select(v => v.TrimEnd('r', 'c') + "," + (v.EndsWith("c") ? "censored" : "relapse") + ",6-MP\n"))
@@ -118,10 +108,6 @@ namespace IxmeRa.ExcelAddin.Tests
                     Assert.NotNull(restoredHazards.HazardRatios);
                     Assert.Same(restored.FitAnalysis, restoredHazards.Fit.SurvivalFunctionPlot.Analysis);
                 }
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 

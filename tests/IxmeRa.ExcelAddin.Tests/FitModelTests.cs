@@ -24,10 +24,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void LineFitReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetFitModelAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetFitModelAnalysisControllerReportDefinition()))
             {
                 var data = _excel.OpenCsv("fit", "Dose,Response\n1,2\n2,4\n3,5\n4,4\n5,5\n6,\n");
                 var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
@@ -62,10 +59,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal(3, inverse.Prediction.X, 12);
                 Assert.Null(inverse.Prediction.CI);
             }
-            finally
-            {
-                Report.GetReportDefinition = previous;
-            }
         }
 
         /// <summary>
@@ -81,10 +74,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void TwoWayModelHasTypeIIIAndTypeISumsOfSquaresAndLSMeans()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetFitModelAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetFitModelAnalysisControllerReportDefinition()))
             {
                 // The report's "Comparisons as IndependentSamples..." casts need the TypeLookup keys 003 registers at start.
                 foreach (var t in typeof(IxmeRa.Statistics.IndependentSamples.MCA).Assembly.GetTypes().Where(t => t.Namespace == "IxmeRa.Statistics.IndependentSamples"))
@@ -150,10 +140,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 var a = linear.TermEffectMeans.TermDetails[0].LSMeans[0];
                 Assert.Equal(new object[] { "a1", 5.5, 0.790569 }, new object[] { a.Name, Math.Round(a.Mean, 6), Math.Round(a.MeanSE, 6) });
             }
-            finally
-            {
-                Report.GetReportDefinition = previous;
-            }
         }
 
         /// <summary>
@@ -187,24 +173,17 @@ namespace IxmeRa.ExcelAddin.Tests
             test.HypothesizedValue = 2;
             Assert.Equal(new[] { 3, 6, 0.382306 }, new[] { test.Test.X2, (double)test.Test.X2Distribution.DF, test.Test.p.p }.Select(v => Math.Round(v, 6)));
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetFitModelAnalysisControllerReportDefinition();
             // The report's "... as IndependentSamples/OneSample..." casts need the TypeLookup keys 003 registers at start.
             foreach (var t in typeof(IxmeRa.Statistics.OneSample.X2VarianceTest).Assembly.GetTypes().Where(t => t.Namespace == "IxmeRa.Statistics.IndependentSamples" || t.Namespace == "IxmeRa.Statistics.OneSample"))
                 if (TypeLookup.Find(t.Namespace.Substring(18) + "." + t.Name) == null)
                     TypeLookup.Types[t.Namespace.Substring(18) + "." + t.Name] = t;
-            try
+            using (AddinParts.ReportDefinition(i => i.GetFitModelAnalysisControllerReportDefinition()))
             {
                 var sheet = data.Workbook.AddWorksheetAfter(data);
                 controller.FitAnalysis.Report.Renderer = new WorksheetReport(sheet);
                 controller.FitAnalysis.Compute();
                 // The Lack of Fit section's X² test (bound "Test as OneSample.X2VarianceTest") is written.
                 Assert.Equal(new[] { "X² test", "X² statistic", "3.00", "DF", "6" }, new[] { "A32", "A36", "B36", "A37", "B37" }.Select(a => sheet.Range(a).Text));
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 
@@ -237,11 +216,8 @@ namespace IxmeRa.ExcelAddin.Tests
             controller.X = dataset[0];
             controller.StartEditTerms();
             var analysis = controller.FitAnalysis;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            var ui = initialisation.GetUI(analysis, null);
-            ((ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
             var pane = new System.Windows.Forms.Control();
-            ui.CreateInContainer(pane);
+            var ui = AddinParts.OpenPane(analysis, pane);
             // The model's hypothesis-test box is shown while its leverage plot is (a condition bound to a task).
             analysis.AnalysisLinear.CreateModelLeveragePlot();
             Assert.True(controller.IsEditingTerms);

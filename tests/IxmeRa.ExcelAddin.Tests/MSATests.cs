@@ -38,10 +38,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void ReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetMeasurementSystemAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetMeasurementSystemAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 var analysis = Analyse("msaprecision", Runs, out data);
@@ -61,20 +58,13 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal(0.6444, levels[0].Error.SD.CI.LowerLimit, 4);
                 Assert.Equal(2.2021, levels[0].Error.SD.CI.UpperLimit, 4);
             }
-            finally
-            {
-                Report.GetReportDefinition = previous;
-            }
         }
 
         [Fact]
         public void VariabilityChartShowsTheResultsAndRunMeans()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetMeasurementSystemAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetMeasurementSystemAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 var analysis = Analyse("msavariability", Runs, out data);
@@ -90,10 +80,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 Func<string, double[]> values = name => new System.Collections.ArrayList((Array)series.First(x => x.Name == name).Values).ToArray().Select(Convert.ToDouble).ToArray();
                 Assert.Equal(new[] { 10.0, 11, 12, 12, 13, 14, 14, 15, 16 }, values("Results"));
                 Assert.Equal(new[] { 11.0, 13, 15 }, values("Cell means"));
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 
@@ -245,10 +231,7 @@ namespace IxmeRa.ExcelAddin.Tests
         {
             // The report tab's Identify Outliers: the ESD table's first column is headed by the factor grouped by ({Id}).
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetMeasurementSystemAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetMeasurementSystemAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 var analysis = Analyse("sw3msaoutliers", Runs, out data);
@@ -260,10 +243,6 @@ namespace IxmeRa.ExcelAddin.Tests
 
                 int row = Enumerable.Range(1, 40).First(r => sheet.Range("B" + r).Text == "Outlier #");
                 Assert.Equal("Run R1 R2 R3", string.Join(" ", Enumerable.Range(row, 4).Select(r => sheet.Range("A" + r).Text)));
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 

@@ -26,24 +26,17 @@ namespace IxmeRa.ExcelAddin.Tests
         Worksheet Write(MethodComparisonAnalysisController controller, Worksheet data)
         {
             var analysis = (MethodComparisonAnalysisController.Analysis)controller._Analyses[0];
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
             // The report's "LoA as RelatedSamples..." casts need the TypeLookup keys 003 registers at start.
             foreach (Type t in new[] { typeof(BlandAltmanLoARegress), typeof(BlandAltmanLoAEstimator), typeof(NonParametricLoAEstimator), typeof(IxmeRa.Statistics.FitModel.SimpleLSFit), typeof(IxmeRa.Statistics.FitModel.DemingFit), typeof(IxmeRa.Statistics.FitModel.PassingBablokFit) })
                 if (IxmeRa.Stdlib.TypeLookup.Find(t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1) + "." + t.Name) == null)
                     IxmeRa.Stdlib.TypeLookup.Types[t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1) + "." + t.Name] = t;
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Report.GetReportDefinition = t => initialisation.GetMethodComparisonAnalysisControllerReportDefinition();
             Worksheet sheet;
-            try
+            using (AddinParts.ReportDefinition(i => i.GetMethodComparisonAnalysisControllerReportDefinition()))
             {
                 sheet = data.Workbook.AddWorksheetAfter(data);
                 analysis.Report.Renderer = new WorksheetReport(sheet);
                 analysis.Compute();
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
 
             return sheet;
@@ -166,13 +159,7 @@ namespace IxmeRa.ExcelAddin.Tests
             var data = _excel.OpenCsv("sw4kappa", "A,B\nx,x\nx,y\ny,y\ny,y\n");
             var controller = MethodComparisonAnalysisController.CreateBinary(ExcelDatasetSource.Scan(data.Range("A1")).Dataset);
             var analysis = (MethodComparisonAnalysisController.Analysis)controller._Analyses[0];
-            // The ribbon bound to the report's state, as the add-in binds it (Addin.GetRibbon, SetRibbonBinding).
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            var ribbon = initialisation.GetRibbon(null);
-            var state = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Addin.WorksheetState));
-            typeof(Addin.WorksheetState).GetField("AnalysisWorksheet").SetValue(state, new ExcelAnalysisWorksheet(analysis, data));
-            ((IxmeRa.Stdlib.ValueExpression)ribbon.Expression).GetDyanmicMemberValue = (value, expression) => analysis.GetDyanmicMemberValue(value, expression);
-            ribbon.Expression.Value = state;
+            var ribbon = AddinParts.Ribbon(analysis, data);
             var test = ribbon.FindControl(985).EnabledExpression; // Test Hypothesis (of kappa)
             analysis.TasksQualitative.CreateParameterEstimate(IxmeRa.Analyses.MethodComparison.Tasks.Qualitative.AgreementTask.Estimators.PObserved);
             Assert.False(test.ValueIsTrue());

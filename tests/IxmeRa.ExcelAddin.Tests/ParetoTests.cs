@@ -52,12 +52,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void ReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            // The add-in's definition of the report (003's builder; Initialisation's constructor, which
-            // registers the add-in's types once per process, is not needed for it).
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetParetoAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetParetoAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 var analysis = Analyse("defects", "Defect,Line\nScratch,A\nDent,A\nScratch,B\nCrack,A\nScratch,A\nDent,B\n,A\nScratch,B\nStain,A\nDent,A\nScratch,B\nChip,B\nDent,\nCrack,B\nScratch,A\n", out data);
@@ -82,10 +77,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 var series = ((Microsoft.Office.Interop.Excel.SeriesCollection)chart.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>().Select(x => x.Values).OfType<Array>().Select(v => new System.Collections.ArrayList(v).ToArray().Select(Convert.ToDouble).ToArray()).ToList();
                 Assert.Contains(series, v => v.SequenceEqual(new[] { 6.0, 4, 2, 2 }));
                 Assert.Contains(series, v => v.SequenceEqual(new[] { 6.0 / 14, 10.0 / 14, 12.0 / 14, 1 }, new Tolerance()));
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 

@@ -51,10 +51,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void XbarRChartAndCapabilityAreComputedAndWrittenOnTheWorksheet()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle() };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetProcessControlAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetProcessControlAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 // Four subgroups of 3 (the ribbon's Xbar-R): means 11, 12, 10, 13, every range 2.
@@ -89,10 +86,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 var series = ((Microsoft.Office.Interop.Excel.SeriesCollection)charts[0].SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>().Select(x => x.Values).OfType<Array>().Select(v => new System.Collections.ArrayList(v).ToArray().Select(Convert.ToDouble).ToArray()).ToList();
                 Assert.Contains(series, v => v.SequenceEqual(new[] { 11.0, 12, 10, 13 }));
                 Assert.Contains(series, v => v.SequenceEqual(new[] { 11.5, 11.5, 11.5, 11.5 }));
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
     
@@ -236,11 +229,8 @@ namespace IxmeRa.ExcelAddin.Tests
         {
             Worksheet sheet;
             var analysis = Analyse("sw2spcpane", Csv("Diameter", 10, 12, 11, 13, 9), d => ProcessControlAnalysisController.CreateShewhartPlot(d, VariableControlChartTask.ShewhartTask.Types.IMR), out sheet);
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            var ui = initialisation.GetUI(analysis, null);
-            ((ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue; // as Addin.GetUI does
             var pane = new System.Windows.Forms.Control();
-            ui.CreateInContainer(pane);
+            var ui = AddinParts.OpenPane(analysis, pane);
             // The Histogram button: the pane binds the classes' Start and Count; classes given are the histogram's.
             analysis.AnalysisVariable.CreateHistogram();
             var histogram = analysis.AnalysisVariable.Distribution.FrequencyDistribution;

@@ -52,11 +52,8 @@ namespace IxmeRa.ExcelAddin.Tests
         [Fact]
         public void ReportIsComputedFromTheDatasetAndWrittenOnItsWorksheet()
         {
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
-            Report.GetReportDefinition = t => initialisation.GetReferenceIntervalAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetReferenceIntervalAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 var analysis = Analyse("glucose", Values, ReferenceIntervalTask.Estimators.Quantile, out data);
@@ -75,10 +72,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal("120", sheet.Range("A" + (RowOf(sheet, "A", "N") + 1)).Text);
                 Assert.Equal("0.97", sheet.Range("B" + (RowOf(sheet, "B", "W statistic") + 1)).Text);
                 Assert.True(sheet.COMObject.Shapes.Cast<Microsoft.Office.Interop.Excel.Shape>().Count() >= 2);
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
 
@@ -137,7 +130,7 @@ namespace IxmeRa.ExcelAddin.Tests
 
         static string initialisationReport(ReferenceIntervalAnalysisController.Analysis analysis)
         {
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var initialisation = AddinParts.Initialisation();
             var document = analysis.Report.Evaluate(initialisation.GetReferenceIntervalAnalysisControllerReportDefinition());
             return string.Join(" ", Flatten(document.Sections.Cast<Report.Block>()));
         }

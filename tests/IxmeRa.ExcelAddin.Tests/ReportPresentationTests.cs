@@ -21,7 +21,7 @@ namespace IxmeRa.ExcelAddin.Tests
             _excel = excel;
         }
 
-        static readonly Initialisation.Initialisation Init = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+        static readonly Initialisation.Initialisation Init = AddinParts.Initialisation();
 
         static Worksheet Write(Worksheet data, Analysis analysis, Func<Definition> definition)
         {

@@ -35,7 +35,7 @@ namespace IxmeRa.ExcelAddin.Tests
         public void TheStudentsTButtonCreatesAStudentsTTest()
         {
             // The ribbon as the add-in builds it: a button passes its action the value 003 built it with.
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
+            var initialisation = AddinParts.Initialisation();
             RibbonSet ribbon = initialisation.GetRibbon(null);
             var button = ribbon.Tabs.SelectMany(Descendants).OfType<RibbonButtonControl>()
                 .Single(b => b.Definition.Action == "Distribution.CreateLocationTest" && b.Definition.Label == "Student's t");

@@ -57,10 +57,7 @@ namespace IxmeRa.ExcelAddin.Tests
                 Chart = new PlotStyle(),
                 StyleMaps = new StyleMap[0]
             };
-            Func<Type, ReportDefinition> previous = Report.GetReportDefinition;
-            var initialisation = (Initialisation.Initialisation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Initialisation.Initialisation));
-            Report.GetReportDefinition = t => initialisation.GetSurvivalReliabilityAnalysisControllerReportDefinition();
-            try
+            using (AddinParts.ReportDefinition(i => i.GetSurvivalReliabilityAnalysisControllerReportDefinition()))
             {
                 Worksheet data;
                 var analysis = Analyse("remission", Remission, out data);
@@ -87,10 +84,6 @@ namespace IxmeRa.ExcelAddin.Tests
                 var names = ((Microsoft.Office.Interop.Excel.SeriesCollection)chart.SeriesCollection()).Cast<Microsoft.Office.Interop.Excel.Series>().Select(x => x.Name).ToList();
                 Assert.Contains("6-MP", names);
                 Assert.Contains("Placebo", names);
-            }
-            finally
-            {
-                Report.GetReportDefinition = previous;
             }
         }
         [Fact]
