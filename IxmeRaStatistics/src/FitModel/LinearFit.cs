@@ -208,6 +208,23 @@ namespace IxmeRa.Statistics.FitModel
         }
 
         /// <summary>
+        /// The estimate L'b of a combination L of the parameters (the fit at a design row L), with
+        /// h = L'(X'X)⁻¹L: its variance is MSE·h.
+        /// </summary>
+        public double Predict(double[] l, out double h)
+        {
+            double f = 0;
+            h = 0;
+            for (int a = 0; a < P; a++)
+            {
+                f += l[a] * Coefficients[a];
+                for (int b = 0; b < P; b++)
+                    h += l[a] * XtXInverse[a, b] * l[b];
+            }
+            return f;
+        }
+
+        /// <summary>
         /// t = b / SE(b) on n - p degrees of freedom against β = 0.
         /// </summary>
         public TTest Test(int j)

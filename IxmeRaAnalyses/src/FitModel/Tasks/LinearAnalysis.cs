@@ -283,13 +283,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                     foreach (double value in product)
                         l[j++] = value;
                 }
-                double mean = 0, variance = 0;
-                for (int a = 0; a < fit.P; a++)
-                {
-                    mean += l[a] * fit.Coefficients[a];
-                    for (int b = 0; b < fit.P; b++)
-                        variance += l[a] * fit.XtXInverse[a, b] * l[b];
-                }
+                double variance, mean = fit.Predict(l, out variance);
                 string name = string.Join(", ", factors.Select((f, i) => Levels[f][cell[i]]));
                 result.Add(System.Tuple.Create(name, mean, Math.Sqrt(fit.MSe * variance), l));
             }
@@ -340,13 +334,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                 g[0] = 1;
             for (int d = 1; d <= fit.P - k; d++)
                 g[k + d - 1] = Math.Pow(u, d);
-            double f = 0, v = 0;
-            for (int a = 0; a < fit.P; a++)
-            {
-                f += g[a] * fit.Coefficients[a];
-                for (int b = 0; b < fit.P; b++)
-                    v += g[a] * fit.XtXInverse[a, b] * g[b];
-            }
+            double v, f = fit.Predict(g, out v);
             double c = simultaneous && !individual
                 ? Math.Sqrt(fit.P * new IxmeRa.Core.Distributions.FDistribution(fit.P, fit.DFE).InverseCDF(level))
                 : new IxmeRa.Core.Distributions.TDistribution(fit.DFE).InverseCDF(1 - (1 - level) / 2);

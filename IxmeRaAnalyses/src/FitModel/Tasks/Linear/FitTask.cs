@@ -225,13 +225,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 {
                     _task = task;
                     Name = name;
-                    double b = 0, v = 0;
-                    for (int a = 0; a < fit.P; a++)
-                    {
-                        b += l[a] * fit.Coefficients[a];
-                        for (int c = 0; c < fit.P; c++)
-                            v += l[a] * fit.XtXInverse[a, c] * l[c];
-                    }
+                    double v, b = fit.Predict(l, out v);
                     double se = System.Math.Sqrt(fit.MSe * v);
                     Estimate = new ParameterEstimate(b, se, fit.DFE, task.ParameterConfidenceLevel.IsSpecified ? task.ParameterConfidenceLevel : 0.95);
                     Test = new TTest(b, se, fit.DFE, H1.TwoTailedNotEqual, 0);

@@ -91,13 +91,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
             internal Prediction(PredictYTask task, LinearAnalysis linear, IxmeRa.Statistics.FitModel.LinearFit fit, double[] g, string xs)
             {
                 Xs = xs;
-                double f = 0, v = 0;
-                for (int a = 0; a < fit.P; a++)
-                {
-                    f += g[a] * fit.Coefficients[a];
-                    for (int b = 0; b < fit.P; b++)
-                        v += g[a] * fit.XtXInverse[a, b] * g[b];
-                }
+                double v, f = fit.Predict(g, out v);
                 bool logY = linear.Controller.IsSimpleModel && (linear.SimpleFitType == LinearAnalysis.SimpleFitTypes.Exponent || linear.SimpleFitType == LinearAnalysis.SimpleFitTypes.Power);
                 bool simultaneous = task.MeanComputationMethod == IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod.WorkingHotelling;
                 PredictedMean = new Predicted(f, Math.Sqrt(fit.MSe * v), task.MeanConfidenceLevel, task.MeanConfidenceBounds.Bounds, simultaneous, fit, logY);

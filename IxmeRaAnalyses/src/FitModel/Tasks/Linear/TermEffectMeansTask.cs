@@ -188,10 +188,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 var values = means.Select(m => m.Item2).ToArray();
                 System.Func<int, int, double> se = (i, j) =>
                 {
-                    double v = 0;
-                    for (int a = 0; a < fit.P; a++)
-                        for (int b = 0; b < fit.P; b++)
-                            v += (means[i].Item4[a] - means[j].Item4[a]) * fit.XtXInverse[a, b] * (means[i].Item4[b] - means[j].Item4[b]);
+                    double v;
+                    fit.Predict(means[i].Item4.Select((l, a) => l - means[j].Item4[a]).ToArray(), out v);
                     return System.Math.Sqrt(fit.MSe * v);
                 };
                 ConfidenceLevel level = task.ParameterEstimate != null && task.ParameterEstimate.ConfidenceLevel.IsSpecified ? task.ParameterEstimate.ConfidenceLevel : (ConfidenceLevel)0.95;
