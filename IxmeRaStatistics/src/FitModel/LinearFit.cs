@@ -225,6 +225,28 @@ namespace IxmeRa.Statistics.FitModel
         }
 
         /// <summary>
+        /// Case i's standardized residual r = e / (s√(1 − h)) (e the weighted residual), its
+        /// studentized (deleted) residual r√((n − p − 1)/(n − p − r²)) and Cook's D r²h/(p(1 − h))
+        /// (Belsley, Kuh and Welsch, Regression Diagnostics, 1980; Cook 1977).
+        /// </summary>
+        public double StandardizedResidual(int i)
+        {
+            return WeightedResiduals[i] / Math.Sqrt(MSe * (1 - Leverage[i]));
+        }
+
+        public double StudentizedResidual(int i)
+        {
+            double r = StandardizedResidual(i);
+            return r * Math.Sqrt((DFE - 1) / (DFE - r * r));
+        }
+
+        public double CooksD(int i)
+        {
+            double r = StandardizedResidual(i);
+            return r * r * Leverage[i] / (P * (1 - Leverage[i]));
+        }
+
+        /// <summary>
         /// t = b / SE(b) on n - p degrees of freedom against β = 0.
         /// </summary>
         public TTest Test(int j)

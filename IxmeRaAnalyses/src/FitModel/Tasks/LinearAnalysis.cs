@@ -651,27 +651,22 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             return f.Weights == null ? 1 : f.Weights[i];
         }
 
-        internal static double Standardized(IxmeRa.Statistics.FitModel.LinearFit f, int i)
-        {
-            return f.WeightedResiduals[i] / Math.Sqrt(f.MSe * (1 - f.Leverage[i]));
-        }
-
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedY() { return WriteBack("Predicted " + Controller.Y, (f, i) => f.Predicted[i]); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedSE() { return WriteBack("SE of predicted " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * f.Leverage[i] / Weight(f, i))); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidual() { return WriteBack("Residual " + Controller.Y, (f, i) => f.Residuals[i]); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidualSE() { return WriteBack("SE of residual " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * (1 - f.Leverage[i]) / Weight(f, i))); }
-        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStandardizedResidual() { return WriteBack("Standardized residual " + Controller.Y, Standardized); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStandardizedResidual() { return WriteBack("Standardized residual " + Controller.Y, (f, i) => f.StandardizedResidual(i)); }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStudentizedResidual()
         {
-            return WriteBack("Studentized residual " + Controller.Y, (f, i) => { double r = Standardized(f, i); return r * Math.Sqrt((f.DFE - 1) / (f.DFE - r * r)); });
+            return WriteBack("Studentized residual " + Controller.Y, (f, i) => f.StudentizedResidual(i));
         }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackLeverage() { return WriteBack("Leverage", (f, i) => f.Leverage[i]); }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackCooksDInfluence()
         {
-            return WriteBack("Cook's D", (f, i) => { double r = Standardized(f, i); return r * r * f.Leverage[i] / (f.P * (1 - f.Leverage[i])); });
+            return WriteBack("Cook's D", (f, i) => f.CooksD(i));
         }
 
         public enum SimpleFitTypes

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using IxmeRa.Stdlib.Persistence;
@@ -50,9 +49,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                     if (fit == null)
                         return null;
                     var h = fit.Leverage;
-                    var r = Enumerable.Range(0, fit.N).Select(i => LinearAnalysis.Standardized(fit, i)).ToArray();
-                    var t = r.Select(v => v * Math.Sqrt((fit.DFE - 1) / (fit.DFE - v * v))).ToArray();
-                    var d = Enumerable.Range(0, fit.N).Select(i => r[i] * r[i] * h[i] / (fit.P * (1 - h[i]))).ToArray();
+                    var t = Enumerable.Range(0, fit.N).Select(fit.StudentizedResidual).ToArray();
+                    var d = Enumerable.Range(0, fit.N).Select(fit.CooksD).ToArray();
                     var order = new Dictionary<IxmeRa.Core.Cursor, int>();
                     int k = 0;
                     foreach (IxmeRa.Core.Cursor cursor in Dataset.Hierarchy.Cursors)

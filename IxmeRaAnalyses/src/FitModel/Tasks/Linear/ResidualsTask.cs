@@ -57,7 +57,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 if (fit == null)
                     return null;
                 return ResidualType == ResidualTypes.StdErrResiduals
-                    ? Enumerable.Range(0, fit.N).Select(i => LinearAnalysis.Standardized(fit, i)).ToArray()
+                    ? Enumerable.Range(0, fit.N).Select(i => fit.StandardizedResidual(i)).ToArray()
                     : fit.Residuals;
             }
         }
