@@ -384,7 +384,7 @@ namespace IxmeRa.Statistics.FitModel
             {
                 int n = fit.N, p = fit.P;
                 // M = I − W^½X(X'WX)⁻¹X'W^½.
-                var m = new double[n, n];
+                var m = new Matrix(n, n);
                 for (int i = 0; i < n; i++)
                     for (int j = 0; j < n; j++)
                     {
@@ -395,29 +395,12 @@ namespace IxmeRa.Statistics.FitModel
                         m[i, j] = (i == j ? 1 : 0) - h * Math.Sqrt(fit.W(i) * fit.W(j));
                     }
                 // B = A_k − d I, then M B M.
-                var bm = new double[n, n];
+                var shifted = new Matrix(n, n);
                 for (int i = 0; i < n; i++)
-                    for (int j = 0; j < n; j++)
-                    {
-                        double v = 0;
-                        for (int c = 0; c < n; c++)
-                        {
-                            double bic = (i == c ? (i >= lag ? 1 : 0) + (i < n - lag ? 1 : 0) - d : Math.Abs(i - c) == lag ? -1 : 0);
-                            v += bic * m[c, j];
-                        }
-                        bm[i, j] = v;
-                    }
-                var q = new double[n, n];
-                for (int i = 0; i < n; i++)
-                    for (int j = 0; j < n; j++)
-                    {
-                        double v = 0;
-                        for (int c = 0; c < n; c++)
-                            v += m[i, c] * bm[c, j];
-                        q[i, j] = v;
-                    }
+                    for (int c = 0; c < n; c++)
+                        shifted[i, c] = i == c ? (i >= lag ? 1 : 0) + (i < n - lag ? 1 : 0) - d : Math.Abs(i - c) == lag ? -1 : 0;
                 var lambda = new System.Collections.Generic.List<double>();
-                var eigen = new Eigen(new Matrix(q));
+                var eigen = new Eigen(m * (shifted * m));
                 for (int i = 0; i < eigen.M; i++)
                     if (Math.Abs(eigen.Values[i]) > 1e-9)
                         lambda.Add(eigen.Values[i]);
