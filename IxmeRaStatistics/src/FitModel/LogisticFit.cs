@@ -236,21 +236,31 @@ namespace IxmeRa.Statistics.FitModel
         /// </summary>
         public LogisticFit Without(int[] columns)
         {
-            int q = P - columns.Length;
-            if (q <= 0)
+            if (P - columns.Length <= 0)
                 return null;
-            var x = new double[N, q];
-            var names = new string[q];
-            for (int j = 0, c = 0; j < P; j++)
+            string[] names;
+            double[,] x = WithoutColumns(X, Model.PredictorNames, columns, out names);
+            return new LogisticFit(x, Y, names, HasConstant && Array.IndexOf(columns, 0) < 0, Link);
+        }
+
+        /// <summary>
+        /// The design x without the given columns, with the names of the columns left.
+        /// </summary>
+        internal static double[,] WithoutColumns(double[,] x, string[] names, int[] columns, out string[] kept)
+        {
+            int n = x.GetLength(0), p = x.GetLength(1);
+            var reduced = new double[n, p - columns.Length];
+            kept = new string[p - columns.Length];
+            for (int j = 0, c = 0; j < p; j++)
             {
                 if (Array.IndexOf(columns, j) >= 0)
                     continue;
-                names[c] = Model.PredictorNames[j];
-                for (int i = 0; i < N; i++)
-                    x[i, c] = X[i, j];
+                kept[c] = names[j];
+                for (int i = 0; i < n; i++)
+                    reduced[i, c] = x[i, j];
                 c++;
             }
-            return new LogisticFit(x, Y, names, HasConstant && Array.IndexOf(columns, 0) < 0, Link);
+            return reduced;
         }
 
         /// <summary>

@@ -155,20 +155,10 @@ namespace IxmeRa.Statistics.Survival
         /// </summary>
         public double LogLikelihoodWithout(int[] columns)
         {
-            int q = P - columns.Length;
-            if (q <= 0)
+            if (P - columns.Length <= 0)
                 return NullLogLikelihood;
-            var x = new double[N, q];
-            var names = new string[q];
-            for (int j = 0, c = 0; j < P; j++)
-            {
-                if (Array.IndexOf(columns, j) >= 0)
-                    continue;
-                names[c] = Model.PredictorNames[j];
-                for (int i = 0; i < N; i++)
-                    x[i, c] = X[i, j];
-                c++;
-            }
+            string[] names;
+            double[,] x = LogisticFit.WithoutColumns(X, Model.PredictorNames, columns, out names);
             return new ProportionalHazardFit(x, Time, IsEvent, names).LogLikelihood;
         }
 
