@@ -301,17 +301,27 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         /// </summary>
         internal double Curve(double x)
         {
-            var fit = LinearFit;
             SimpleFitTypes type = SimpleFitType;
-            bool logX = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power;
             bool logY = type == SimpleFitTypes.Exponent || type == SimpleFitTypes.Power;
-            double u = logX ? Math.Log(x) : x, f = 0;
-            int k = fit.HasConstant ? 1 : 0;
-            if (k == 1)
-                f = fit.Coefficients[0];
-            for (int d = 1; d <= fit.P - k; d++)
-                f += fit.Coefficients[k + d - 1] * Math.Pow(u, d);
+            double h, f = LinearFit.Predict(SimpleRow(x), out h);
             return logY ? Math.Exp(f) : f;
+        }
+
+        /// <summary>
+        /// The simple fit's design row at x: 1 (with the constant term), then u, u², ... with u = x,
+        /// or ln x for the logarithmic and power fits.
+        /// </summary>
+        private double[] SimpleRow(double x)
+        {
+            var fit = LinearFit;
+            double u = SimpleFitType == SimpleFitTypes.Logarit || SimpleFitType == SimpleFitTypes.Power ? Math.Log(x) : x;
+            int k = fit.HasConstant ? 1 : 0;
+            var g = new double[fit.P];
+            if (k == 1)
+                g[0] = 1;
+            for (int d = 1; d <= fit.P - k; d++)
+                g[k + d - 1] = Math.Pow(u, d);
+            return g;
         }
 
         /// <summary>
@@ -325,16 +335,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         {
             var fit = LinearFit;
             SimpleFitTypes type = SimpleFitType;
-            bool logX = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power;
             bool logY = type == SimpleFitTypes.Exponent || type == SimpleFitTypes.Power;
-            double u = logX ? Math.Log(x) : x;
-            int k = fit.HasConstant ? 1 : 0;
-            var g = new double[fit.P];
-            if (k == 1)
-                g[0] = 1;
-            for (int d = 1; d <= fit.P - k; d++)
-                g[k + d - 1] = Math.Pow(u, d);
-            double v, f = fit.Predict(g, out v);
+            double v, f = fit.Predict(SimpleRow(x), out v);
             double c = simultaneous && !individual
                 ? Math.Sqrt(fit.P * new IxmeRa.Core.Distributions.FDistribution(fit.P, fit.DFE).InverseCDF(level))
                 : new IxmeRa.Core.Distributions.TDistribution(fit.DFE).InverseCDF(1 - (1 - level) / 2);
@@ -362,14 +364,9 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                 g[j++] = 1;
             if (c.IsSimpleModel)
             {
-                SimpleFitTypes type = SimpleFitType;
-                double x = number(c.X);
-                double u = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power ? Math.Log(x) : x;
-                if (double.IsNaN(u) || double.IsInfinity(u))
-                    return null;
-                for (int d = 1; j < fit.P; d++)
-                    g[j++] = Math.Pow(u, d);
-                return g;
+                // g[j] is u itself (x or ln x).
+                g = SimpleRow(number(c.X));
+                return double.IsNaN(g[j]) || double.IsInfinity(g[j]) ? null : g;
             }
             foreach (var term in c.ModelTerms)
             {
