@@ -44,7 +44,7 @@ namespace IxmeRa.Statistics.FitModel
             double t = new TDistribution(N - 2).InverseCDF(1 - level.Alpha / 2);
             Intercept = Jackknife(ps[0], intercept, t, level, 0);
             Slope = Jackknife(ps[1], slope, t, level, 1);
-            Covariance = JackknifeCovariance(ps);
+            Covariance = Covariance2(ps[0], ps[1], N);
             double[] w = Weights(x.ToArray(), y.ToArray(), lambda, weighted, intercept, slope);
             double ss = Enumerable.Range(0, N).Sum(i => w[i] * Math.Pow(y[i] - intercept - slope * x[i], 2));
             Syx = Math.Sqrt(ss / (N - 2));
@@ -64,18 +64,14 @@ namespace IxmeRa.Statistics.FitModel
         }
 
         /// <summary>
-        /// The jackknife covariance matrix of the intercept and slope: Σ(pᵢ − p̄)(qᵢ − q̄) / ((n − 1)n)
-        /// over the pseudo-values (its diagonal the squared SEs above).
+        /// The covariance matrix of paired values, Σ(pᵢ − p̄)(qᵢ − q̄) / (n − 1) (010's
+        /// BivariateSampleProductMoment), over d: the jackknife's of the intercept and slope is that
+        /// of their pseudo-values over n (its diagonal the squared SEs above).
         /// </summary>
-        internal static double[,] JackknifeCovariance(double[][] pseudo)
+        internal static double[,] Covariance2(IEnumerable<double> p, IEnumerable<double> q, double d)
         {
-            int n = pseudo[0].Length;
-            double[] m = { pseudo[0].Average(), pseudo[1].Average() };
-            var c = new double[2, 2];
-            for (int j = 0; j < 2; ++j)
-                for (int k = 0; k < 2; ++k)
-                    c[j, k] = Enumerable.Range(0, n).Sum(i => (pseudo[j][i] - m[j]) * (pseudo[k][i] - m[k])) / ((n - 1.0) * n);
-            return c;
+            var v = new IxmeRa.Core.Statistics.BivariateSampleProductMoment(p, q, null).V / d;
+            return new double[,] { { v[0, 0], v[0, 1] }, { v[1, 0], v[1, 1] } };
         }
 
         internal static double[] Fit(double[] x, double[] y, double lambda, bool weighted)

@@ -47,11 +47,7 @@ namespace IxmeRa.Statistics.FitModel
                 slopeCI = boot.QuantileCI(v => v[1], level);
                 // The covariance of (intercept, slope) over the resamples.
                 double[][] r = boot.Resampled.Where(v => !double.IsNaN(v[0]) && !double.IsNaN(v[1])).ToArray();
-                double[] m = { r.Average(v => v[0]), r.Average(v => v[1]) };
-                Covariance = new double[2, 2];
-                for (int j = 0; j < 2; ++j)
-                    for (int k = 0; k < 2; ++k)
-                        Covariance[j, k] = r.Sum(v => (v[j] - m[j]) * (v[k] - m[k])) / (r.Length - 1);
+                Covariance = DemingFit.Covariance2(r.Select(v => v[0]), r.Select(v => v[1]), 1);
             }
             else
             {
