@@ -72,7 +72,8 @@ namespace IxmeRa.Statistics.FitModel
             Y = y;
             Fit = FitOf(Enumerable.Range(0, Terms.Count));
             Sequential = new List<TermEffect>();
-            double previous = hasConstant ? SSEConstant : SSEZero;
+            // With no term the model is the constant alone (or nothing): its SSE is the fit's SST.
+            double previous = Fit.SST;
             for (int t = 0; t < Terms.Count; t++)
             {
                 double sse = t == Terms.Count - 1 ? Fit.SSE : FitOf(Enumerable.Range(0, t + 1)).SSE;
@@ -83,7 +84,7 @@ namespace IxmeRa.Statistics.FitModel
             for (int t = 0; t < Terms.Count; t++)
             {
                 var others = Enumerable.Range(0, Terms.Count).Where(u => u != t).ToList();
-                double sse = others.Count == 0 ? (hasConstant ? SSEConstant : SSEZero) : FitOf(others).SSE;
+                double sse = others.Count == 0 ? Fit.SST : FitOf(others).SSE;
                 Partial.Add(new TermEffect(Terms[t].Name, sse - Fit.SSE, Terms[t].DF, Fit.MSe, Fit.DFE));
             }
         }
@@ -127,31 +128,11 @@ namespace IxmeRa.Statistics.FitModel
         {
             var others = Enumerable.Range(0, Terms.Count).Where(u => u != term).ToList();
             if (others.Count == 0)
-                return Enumerable.Repeat(HasConstant ? WeightedMean : 0, Y.Length).ToArray();
+                return Enumerable.Repeat(HasConstant ? Fit.YMean : 0, Y.Length).ToArray();
             return FitOf(others).Predicted;
         }
 
         public double[] Weights { get; private set; }
-
-        private double Weight(int i)
-        {
-            return Weights == null ? 1 : Weights[i];
-        }
-
-        private double WeightedMean
-        {
-            get { return Enumerable.Range(0, Y.Length).Sum(i => Weight(i) * Y[i]) / Enumerable.Range(0, Y.Length).Sum(i => Weight(i)); }
-        }
-
-        private double SSEConstant
-        {
-            get { double m = WeightedMean; return Enumerable.Range(0, Y.Length).Sum(i => Weight(i) * (Y[i] - m) * (Y[i] - m)); }
-        }
-
-        private double SSEZero
-        {
-            get { return Enumerable.Range(0, Y.Length).Sum(i => Weight(i) * Y[i] * Y[i]); }
-        }
 
         private LinearFit FitOf(IEnumerable<int> termIndexes)
         {
