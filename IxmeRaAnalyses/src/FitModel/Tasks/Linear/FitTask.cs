@@ -27,7 +27,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
         /// Descriptives of Y and each quantitative predictor over the fit's cases (with
         /// ShowUnivariateDescriptives).
         /// </summary>
-        public List<VariableSummary> ByVariable
+        public List<Logistic.FitTask.VariableDescriptives> ByVariable
         {
             get
             {
@@ -39,20 +39,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 var cursors = IxmeRa.Core.CursorsFunctions.Where(Dataset.Hierarchy.Cursors, cursor => cases.Contains(cursor));
                 var variables = new[] { c.Y }.Concat(c.ModelTerms.SelectMany(t => t.TermVariables)).Distinct()
                     .Where(v => v.IsCompatible(IxmeRa.Core.AllowedMeasurementScales.Quantitative));
-                return variables.Select(v => new VariableSummary(v, new IxmeRa.Core.Sample(v.Values, cursors))).ToList();
+                return variables.Select(v => new Logistic.FitTask.VariableDescriptives(v, cursors)).ToList();
             }
-        }
-
-        public class VariableSummary
-        {
-            internal VariableSummary(IxmeRa.Core.Variable variable, IxmeRa.Core.Sample sample)
-            {
-                Quantity = variable.Quantity;
-                Summary = sample.Summary;
-            }
-
-            public IxmeRa.Core.Quantity Quantity { get; private set; }
-            public IxmeRa.Core.Statistics.Summary Summary { get; private set; }
         }
 
         public FitEstimatesTask CreateFitEstimates()

@@ -56,7 +56,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Logistic
                 return variables.Distinct().Select(v => new VariableDescriptives(v, data.CaseCursors)).ToList();
             }
 
-            private VariableDescriptives(Variable variable, ICursors cases)
+            internal VariableDescriptives(Variable variable, ICursors cases)
             {
                 Quantity = variable.Values.Quantity;
                 Summary = new Sample(variable.Values, cases).Summary;
