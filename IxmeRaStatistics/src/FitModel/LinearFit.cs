@@ -208,6 +208,45 @@ namespace IxmeRa.Statistics.FitModel
         }
 
         /// <summary>
+        /// The estimate L'b of a combination L of the parameters (the fit at a design row L), with
+        /// h = L'(X'X)⁻¹L: its variance is MSE·h.
+        /// </summary>
+        public double Predict(double[] l, out double h)
+        {
+            double f = 0;
+            h = 0;
+            for (int a = 0; a < P; a++)
+            {
+                f += l[a] * Coefficients[a];
+                for (int b = 0; b < P; b++)
+                    h += l[a] * XtXInverse[a, b] * l[b];
+            }
+            return f;
+        }
+
+        /// <summary>
+        /// Case i's standardized residual r = e / (s√(1 − h)) (e the weighted residual), its
+        /// studentized (deleted) residual r√((n − p − 1)/(n − p − r²)) and Cook's D r²h/(p(1 − h))
+        /// (Belsley, Kuh and Welsch, Regression Diagnostics, 1980; Cook 1977).
+        /// </summary>
+        public double StandardizedResidual(int i)
+        {
+            return WeightedResiduals[i] / Math.Sqrt(MSe * (1 - Leverage[i]));
+        }
+
+        public double StudentizedResidual(int i)
+        {
+            double r = StandardizedResidual(i);
+            return r * Math.Sqrt((DFE - 1) / (DFE - r * r));
+        }
+
+        public double CooksD(int i)
+        {
+            double r = StandardizedResidual(i);
+            return r * r * Leverage[i] / (P * (1 - Leverage[i]));
+        }
+
+        /// <summary>
         /// t = b / SE(b) on n - p degrees of freedom against β = 0.
         /// </summary>
         public TTest Test(int j)
@@ -345,7 +384,7 @@ namespace IxmeRa.Statistics.FitModel
             {
                 int n = fit.N, p = fit.P;
                 // M = I − W^½X(X'WX)⁻¹X'W^½.
-                var m = new double[n, n];
+                var m = new Matrix(n, n);
                 for (int i = 0; i < n; i++)
                     for (int j = 0; j < n; j++)
                     {
@@ -356,29 +395,12 @@ namespace IxmeRa.Statistics.FitModel
                         m[i, j] = (i == j ? 1 : 0) - h * Math.Sqrt(fit.W(i) * fit.W(j));
                     }
                 // B = A_k − d I, then M B M.
-                var bm = new double[n, n];
+                var shifted = new Matrix(n, n);
                 for (int i = 0; i < n; i++)
-                    for (int j = 0; j < n; j++)
-                    {
-                        double v = 0;
-                        for (int c = 0; c < n; c++)
-                        {
-                            double bic = (i == c ? (i >= lag ? 1 : 0) + (i < n - lag ? 1 : 0) - d : Math.Abs(i - c) == lag ? -1 : 0);
-                            v += bic * m[c, j];
-                        }
-                        bm[i, j] = v;
-                    }
-                var q = new double[n, n];
-                for (int i = 0; i < n; i++)
-                    for (int j = 0; j < n; j++)
-                    {
-                        double v = 0;
-                        for (int c = 0; c < n; c++)
-                            v += m[i, c] * bm[c, j];
-                        q[i, j] = v;
-                    }
+                    for (int c = 0; c < n; c++)
+                        shifted[i, c] = i == c ? (i >= lag ? 1 : 0) + (i < n - lag ? 1 : 0) - d : Math.Abs(i - c) == lag ? -1 : 0;
                 var lambda = new System.Collections.Generic.List<double>();
-                var eigen = new Eigen(new Matrix(q));
+                var eigen = new Eigen(m * (shifted * m));
                 for (int i = 0; i < eigen.M; i++)
                     if (Math.Abs(eigen.Values[i]) > 1e-9)
                         lambda.Add(eigen.Values[i]);

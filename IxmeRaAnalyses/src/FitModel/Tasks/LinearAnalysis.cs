@@ -283,13 +283,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                     foreach (double value in product)
                         l[j++] = value;
                 }
-                double mean = 0, variance = 0;
-                for (int a = 0; a < fit.P; a++)
-                {
-                    mean += l[a] * fit.Coefficients[a];
-                    for (int b = 0; b < fit.P; b++)
-                        variance += l[a] * fit.XtXInverse[a, b] * l[b];
-                }
+                double variance, mean = fit.Predict(l, out variance);
                 string name = string.Join(", ", factors.Select((f, i) => Levels[f][cell[i]]));
                 result.Add(System.Tuple.Create(name, mean, Math.Sqrt(fit.MSe * variance), l));
             }
@@ -307,17 +301,27 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         /// </summary>
         internal double Curve(double x)
         {
-            var fit = LinearFit;
             SimpleFitTypes type = SimpleFitType;
-            bool logX = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power;
             bool logY = type == SimpleFitTypes.Exponent || type == SimpleFitTypes.Power;
-            double u = logX ? Math.Log(x) : x, f = 0;
-            int k = fit.HasConstant ? 1 : 0;
-            if (k == 1)
-                f = fit.Coefficients[0];
-            for (int d = 1; d <= fit.P - k; d++)
-                f += fit.Coefficients[k + d - 1] * Math.Pow(u, d);
+            double h, f = LinearFit.Predict(SimpleRow(x), out h);
             return logY ? Math.Exp(f) : f;
+        }
+
+        /// <summary>
+        /// The simple fit's design row at x: 1 (with the constant term), then u, u², ... with u = x,
+        /// or ln x for the logarithmic and power fits.
+        /// </summary>
+        private double[] SimpleRow(double x)
+        {
+            var fit = LinearFit;
+            double u = SimpleFitType == SimpleFitTypes.Logarit || SimpleFitType == SimpleFitTypes.Power ? Math.Log(x) : x;
+            int k = fit.HasConstant ? 1 : 0;
+            var g = new double[fit.P];
+            if (k == 1)
+                g[0] = 1;
+            for (int d = 1; d <= fit.P - k; d++)
+                g[k + d - 1] = Math.Pow(u, d);
+            return g;
         }
 
         /// <summary>
@@ -331,22 +335,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks
         {
             var fit = LinearFit;
             SimpleFitTypes type = SimpleFitType;
-            bool logX = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power;
             bool logY = type == SimpleFitTypes.Exponent || type == SimpleFitTypes.Power;
-            double u = logX ? Math.Log(x) : x;
-            int k = fit.HasConstant ? 1 : 0;
-            var g = new double[fit.P];
-            if (k == 1)
-                g[0] = 1;
-            for (int d = 1; d <= fit.P - k; d++)
-                g[k + d - 1] = Math.Pow(u, d);
-            double f = 0, v = 0;
-            for (int a = 0; a < fit.P; a++)
-            {
-                f += g[a] * fit.Coefficients[a];
-                for (int b = 0; b < fit.P; b++)
-                    v += g[a] * fit.XtXInverse[a, b] * g[b];
-            }
+            double v, f = fit.Predict(SimpleRow(x), out v);
             double c = simultaneous && !individual
                 ? Math.Sqrt(fit.P * new IxmeRa.Core.Distributions.FDistribution(fit.P, fit.DFE).InverseCDF(level))
                 : new IxmeRa.Core.Distributions.TDistribution(fit.DFE).InverseCDF(1 - (1 - level) / 2);
@@ -374,14 +364,9 @@ namespace IxmeRa.Analyses.FitModel.Tasks
                 g[j++] = 1;
             if (c.IsSimpleModel)
             {
-                SimpleFitTypes type = SimpleFitType;
-                double x = number(c.X);
-                double u = type == SimpleFitTypes.Logarit || type == SimpleFitTypes.Power ? Math.Log(x) : x;
-                if (double.IsNaN(u) || double.IsInfinity(u))
-                    return null;
-                for (int d = 1; j < fit.P; d++)
-                    g[j++] = Math.Pow(u, d);
-                return g;
+                // g[j] is u itself (x or ln x).
+                g = SimpleRow(number(c.X));
+                return double.IsNaN(g[j]) || double.IsInfinity(g[j]) ? null : g;
             }
             foreach (var term in c.ModelTerms)
             {
@@ -663,27 +648,22 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             return f.Weights == null ? 1 : f.Weights[i];
         }
 
-        internal static double Standardized(IxmeRa.Statistics.FitModel.LinearFit f, int i)
-        {
-            return f.WeightedResiduals[i] / Math.Sqrt(f.MSe * (1 - f.Leverage[i]));
-        }
-
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedY() { return WriteBack("Predicted " + Controller.Y, (f, i) => f.Predicted[i]); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedSE() { return WriteBack("SE of predicted " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * f.Leverage[i] / Weight(f, i))); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidual() { return WriteBack("Residual " + Controller.Y, (f, i) => f.Residuals[i]); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidualSE() { return WriteBack("SE of residual " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * (1 - f.Leverage[i]) / Weight(f, i))); }
-        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStandardizedResidual() { return WriteBack("Standardized residual " + Controller.Y, Standardized); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStandardizedResidual() { return WriteBack("Standardized residual " + Controller.Y, (f, i) => f.StandardizedResidual(i)); }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStudentizedResidual()
         {
-            return WriteBack("Studentized residual " + Controller.Y, (f, i) => { double r = Standardized(f, i); return r * Math.Sqrt((f.DFE - 1) / (f.DFE - r * r)); });
+            return WriteBack("Studentized residual " + Controller.Y, (f, i) => f.StudentizedResidual(i));
         }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackLeverage() { return WriteBack("Leverage", (f, i) => f.Leverage[i]); }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackCooksDInfluence()
         {
-            return WriteBack("Cook's D", (f, i) => { double r = Standardized(f, i); return r * r * f.Leverage[i] / (f.P * (1 - f.Leverage[i])); });
+            return WriteBack("Cook's D", (f, i) => f.CooksD(i));
         }
 
         public enum SimpleFitTypes

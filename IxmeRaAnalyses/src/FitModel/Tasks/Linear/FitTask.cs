@@ -27,7 +27,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
         /// Descriptives of Y and each quantitative predictor over the fit's cases (with
         /// ShowUnivariateDescriptives).
         /// </summary>
-        public List<VariableSummary> ByVariable
+        public List<Logistic.FitTask.VariableDescriptives> ByVariable
         {
             get
             {
@@ -39,20 +39,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 var cursors = IxmeRa.Core.CursorsFunctions.Where(Dataset.Hierarchy.Cursors, cursor => cases.Contains(cursor));
                 var variables = new[] { c.Y }.Concat(c.ModelTerms.SelectMany(t => t.TermVariables)).Distinct()
                     .Where(v => v.IsCompatible(IxmeRa.Core.AllowedMeasurementScales.Quantitative));
-                return variables.Select(v => new VariableSummary(v, new IxmeRa.Core.Sample(v.Values, cursors))).ToList();
+                return variables.Select(v => new Logistic.FitTask.VariableDescriptives(v, cursors)).ToList();
             }
-        }
-
-        public class VariableSummary
-        {
-            internal VariableSummary(IxmeRa.Core.Variable variable, IxmeRa.Core.Sample sample)
-            {
-                Quantity = variable.Quantity;
-                Summary = sample.Summary;
-            }
-
-            public IxmeRa.Core.Quantity Quantity { get; private set; }
-            public IxmeRa.Core.Statistics.Summary Summary { get; private set; }
         }
 
         public FitEstimatesTask CreateFitEstimates()
@@ -225,13 +213,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 {
                     _task = task;
                     Name = name;
-                    double b = 0, v = 0;
-                    for (int a = 0; a < fit.P; a++)
-                    {
-                        b += l[a] * fit.Coefficients[a];
-                        for (int c = 0; c < fit.P; c++)
-                            v += l[a] * fit.XtXInverse[a, c] * l[c];
-                    }
+                    double v, b = fit.Predict(l, out v);
                     double se = System.Math.Sqrt(fit.MSe * v);
                     Estimate = new ParameterEstimate(b, se, fit.DFE, task.ParameterConfidenceLevel.IsSpecified ? task.ParameterConfidenceLevel : 0.95);
                     Test = new TTest(b, se, fit.DFE, H1.TwoTailedNotEqual, 0);
