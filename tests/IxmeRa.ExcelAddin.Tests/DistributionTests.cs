@@ -93,6 +93,24 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void AnExcludedFrequencyLeavesItsRowOutAsAnEmptyOneDoes()
+        {
+            // Include / Exclude writes the excluded cell in brackets: 4's count of 5 counts no more than 8's empty one.
+            var data = _excel.OpenCsv("excludedfrequency", "Weight,Count\n2,1\n4,[5]\n6,2\n8,\n");
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = DistributionAnalysisController.CreateMomentsTable(dataset);
+            controller.Y = dataset["Weight"];
+            controller.Frequency = dataset["Count"];
+            controller.Frequency.Scale = IxmeRa.Core.MeasurementScale.Absolute;
+
+            var sheet = Compute((DistributionAnalysisController.Analysis)controller._Analyses[0], data);
+
+            // 2 once and 6 twice: N 3, mean 14/3.
+            Assert.Equal("3", sheet.Range(Find(sheet, "N") + 1, 0).Text);
+            Assert.Equal("Weight|4.7", Row(sheet, Find(sheet, "Weight"), 2));
+        }
+
+        [Fact]
         public void ACategoricalYIsCountedAndItsProportionTested()
         {
             Worksheet data;

@@ -137,6 +137,16 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void AnExcludedCountLeavesItsRowOutAsAnEmptyOneDoes()
+        {
+            Worksheet sheet;
+            // Include / Exclude writes the excluded cell in brackets: B's row of 3 counts no more, as C's empty count counts nothing.
+            var analysis = Analyse("excludedcount", "Defect,Count\nA,4\nB,[3]\nB,1\nC,\n", out sheet);
+            analysis.Controller.Frequency = analysis.Dataset["Count"];
+            Assert.Equal("A:4 B:1 C:0", Frequencies(analysis));
+        }
+
+        [Fact]
         public void ByFactorEachStratumHasItsOwnOrderOrTheKeyPlots()
         {
             Worksheet sheet;

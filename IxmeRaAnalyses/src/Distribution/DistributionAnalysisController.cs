@@ -231,7 +231,7 @@ namespace IxmeRa.Analyses.Distribution
             }
 
             /// <summary>
-            /// The cases with Y (and the frequency, when there is one) not missing, each repeated
+            /// The cases with Y (and the frequency, when there is one) not missing or excluded, each repeated
             /// by its frequency.
             /// </summary>
             internal Sample Y
@@ -241,7 +241,7 @@ namespace IxmeRa.Analyses.Distribution
                     return Cached(() =>
                     {
                         Variable y = Controller.Y, frequency = Controller.Frequency;
-                        ICursors cursors = y.Dataset.Hierarchy.Cursors.Where(c => !y.Values.IsMissing(c) && !y.ExcludedCases.Contains(c) && (frequency == null || !frequency.Values.IsMissing(c)));
+                        ICursors cursors = y.Dataset.Hierarchy.Cursors.Where(c => !y.Values.IsMissing(c) && !y.ExcludedCases.Contains(c) && (frequency == null || !frequency.Values.IsMissing(c) && !frequency.ExcludedCases.Contains(c)));
                         if (frequency != null)
                             cursors = cursors.WithFrequencies((IValues<double>)frequency.Values);
                         return new Sample(y.Values, cursors);

@@ -6,7 +6,7 @@ namespace IxmeRa.Analyses.Pareto.Tasks
     /// <summary>
     /// The counts a Pareto analysis rests on: each case counted under its Y category and its
     /// stratum, once or by its Frequency value; a case with Y, a factor or the frequency missing
-    /// is left out. The strata are the combinations of the levels of X and X2 (X2 major:
+    /// or excluded is left out. The strata are the combinations of the levels of X and X2 (X2 major:
     /// stratum i2 * XLevels.Count + i); one stratum, "All", without factors.
     /// </summary>
     internal class ParetoCounts
@@ -32,7 +32,7 @@ namespace IxmeRa.Analyses.Pareto.Tasks
             foreach (Cursor c in y.Dataset.Hierarchy.Cursors)
             {
                 int j = Level(Categories, y, c), i = Level(XLevels, x, c), i2 = Level(X2Levels, x2, c);
-                double weight = weights == null ? 1 : weights[c];
+                double weight = weights == null ? 1 : frequency.ExcludedCases.Contains(c) ? double.NaN : weights[c];
                 if (j >= 0 && i >= 0 && i2 >= 0 && !double.IsNaN(weight))
                     Counts[i2 * nx + i, j] += weight;
             }
