@@ -62,6 +62,25 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         /// <summary>
+        /// A weighted line's X given Y is the set of x whose individual band MSE(1 + x'(X'WX)⁻¹x) holds
+        /// y₀ = 7 (python3 on x 1..6, w 4, 4, 1, 1, 1, 1: b = −0.046774 + 2.038710x, MSE 0.125887, t(0.975; 4)).
+        /// </summary>
+        [Fact]
+        public void WeightedLineInversePredictionUsesTheWeightedBand()
+        {
+            var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fitwinv", "X,Y,W\n1,1.9,4\n2,4.2,4\n3,5.8,1\n4,8.3,1\n5,9.7,1\n6,12.4,1\n").Range("A1")).Dataset;
+            var controller = FitModelAnalysisController.CreateFitLine(dataset);
+            controller.Y = dataset[1];
+            controller.X = dataset[0];
+            controller.Weight = dataset[2];
+            var linear = controller.FitAnalysis.AnalysisLinear;
+            linear.CreateInversePredict();
+            linear.InversePrediction.InversePredictionValues.Add(new Analyses.FitModel.Tasks.Linear.InversePredictionTask.PredictionValue { Value = 7 });
+            var ci = linear.InversePrediction.InversePredictions.Single().Prediction.CI;
+            Assert.Equal(new[] { 2.952032, 3.975460 }, new[] { ci.LowerLimit, ci.UpperLimit }.Select(v => Math.Round(v, 6)));
+        }
+
+        /// <summary>
         /// Y by A, B and A*B on an unbalanced 2x2 design, cells (A1,B1) 2, 4; (A1,B2) 6, 8, 10;
         /// (A2,B1) 5; (A2,B2) 11, 13. Hand computation from the cell means (Searle, Linear Models
         /// for Unbalanced Data, 1987, sect. 4.3): SSE 12 on 4 DF (MSE 3); the Type III SS of an

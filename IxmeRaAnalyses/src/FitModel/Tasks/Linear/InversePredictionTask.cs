@@ -43,9 +43,11 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
         /// X for each value y₀ of InversePredictionValues on a fitted straight line (Y by one X,
         /// with a constant): x̂ = (y₀ − b₀)/b₁, and the set of x whose band about the line holds y₀
         /// (Fieller; Draper and Smith, Applied Regression Analysis, 3rd ed., 1998, sect. 3.2):
-        /// (y₀ − b₀ − b₁x)² ≤ c² s² (k + 1/n + (x − x̄)²/Sxx), k = 1 with c = t(1 − α/2; n − 2)
+        /// (y₀ − b₀ − b₁x)² ≤ c² s² (k + 1/n + (x − x̄)²/Sxx), with the fit's weights w (all 1 when
+        /// unweighted) n = Σw, x̄ = Σwx/Σw and Sxx = Σw(x − x̄)², so that 1/n + (x − x̄)²/Sxx is the
+        /// x'(X'WX)⁻¹x of Predict Y's bands at x' = [1, x]; k = 1 with c = t(1 − α/2; DFE)
         /// for an individual Y (Individual), k = 0 with the Working-Hotelling c = √(2F(1 − α; 2,
-        /// n − 2)) for the mean (Simultaneous). Null for other fits; an unbounded set gives no CI.
+        /// DFE)) for the mean (Simultaneous). Null for other fits; an unbounded set gives no CI.
         /// </summary>
         public List<InversePredictionRow> InversePredictions
         {
@@ -55,8 +57,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 var fit = linear?.LinearFit;
                 if (fit == null || !linear.Controller.IsSimpleModel || linear.SimpleFitType != LinearAnalysis.SimpleFitTypes.Line || !fit.HasConstant)
                     return null;
-                int n = fit.N;
-                double xbar = linear.RawX.Average(), sxx = linear.RawX.Sum(x => (x - xbar) * (x - xbar));
+                double[] w = fit.Weights ?? linear.RawX.Select(x => 1.0).ToArray();
+                double n = w.Sum(), xbar = linear.RawX.Select((x, i) => w[i] * x).Sum() / n, sxx = linear.RawX.Select((x, i) => w[i] * (x - xbar) * (x - xbar)).Sum();
                 double b0 = fit.Coefficients[0], b1 = fit.Coefficients[1];
                 bool simultaneous = ComputationMethod == IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod.WorkingHotelling;
                 var rows = new List<InversePredictionRow>();
