@@ -19,7 +19,7 @@ namespace IxmeRa.Statistics
             Y = new Sample(y);
             X = new Sample(x);
             XDimension = X.Groups;
-            var cursors = y.Dataset.Hierarchy.Cursors;
+            var cursors = y.Dataset.Hierarchy.Cursors.ExcludeAny(y.ExcludedCases, x.ExcludedCases);
             Samples = Enumerable.Range(0, XDimension.Count)
                 .Select(i => new Sample(y.Values, cursors.Where(c => !y.Values.IsMissing(c) && !x.Values.IsMissing(c) && XDimension.IndexOf(x.Values, c) == i)))
                 .ToList();

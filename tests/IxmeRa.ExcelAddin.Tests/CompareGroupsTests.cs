@@ -108,6 +108,19 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ExcludedValuesAreLeftOutAsMissingOnes()
+        {
+            Worksheet sheet;
+            var analysis = Analyse("excluded", "Weight,Sex,Smoker\n60,F,y\n[99],F,n\n62,F,[n]\n64,F,y\n80,M,n\n[10],M,y\n82,M,n\n87,M,y\n,F,n\n70,,y\n", CompareGroupsAnalysisController.CreateMomentsTable, out sheet);
+            // Weight of one F and one M excluded: F 60 62 64 (mean 62), M 80 82 87 (mean 83), by hand.
+            var groups = analysis.AnalysisQuantitative.Descriptives.DescriptivesByGroup;
+            Assert.Equal(new[] { "F 3 62", "M 3 83" }, groups.Select(g => g.Name + " " + g.Descriptives.N + " " + g.Descriptives.Mean));
+            // Smoker by Sex: the 8 cases with both, row 3's excluded Smoker left out.
+            analysis.Controller.Y = analysis.Dataset["Smoker"];
+            Assert.Equal(8, analysis.AnalysisCategorical.Frequencies.N);
+        }
+
+        [Fact]
         public void AnovaAddedFromTheReportTabIsWrittenWithItsFTest()
         {
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };

@@ -134,6 +134,23 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ExcludedValuesAreLeftOutAsMissingOnes()
+        {
+            var data = _excel.OpenCsv("correxcluded", "X,Y\n1,2\n[2],1\n3,4\n4,[3]\n5,6\n6,5\n7,\n");
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = CorrelationAnalysisController.CreateScatterPlot(dataset, DescriptivesTask.GalleryIds.ScatterPlot);
+            controller.X = dataset[0];
+            controller.Y = dataset[1];
+            var tasks = ((CorrelationAnalysisController.Analysis)controller._Analyses[0]).AnalysisQuantitative;
+            // X of row 2 and Y of row 4 excluded: (1,2) (3,4) (5,6) (6,5), r = 10.25/√(14.75·8.75) by hand; the plot's 4 points.
+            Assert.Equal(4, tasks.Correlation.ByPair.Single().N);
+            Assert.Equal(10.25 / Math.Sqrt(14.75 * 8.75), tasks.Correlation.ByPair.Single().Estimate.Estimate, 12);
+            Assert.Equal(4, tasks.Descriptives.ScatterPlot.MatrixPlots[0][0].XYs[0].Iterate().Count());
+            controller.ExcludeMethod = MultivariateModel.ExcludeMethods.Pairwise;
+            Assert.Equal(4, tasks.Correlation.ByPair.Single().N);
+        }
+
+        [Fact]
         public void TheFactorPaneShowsTheRotationMethodAndTheParameterOfTheChosenRotation()
         {
             var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fufactorpane", "A,B,C\n1,2,3\n2,1,4\n3,4,2\n").Range("A1")).Dataset;

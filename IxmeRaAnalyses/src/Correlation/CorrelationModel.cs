@@ -15,7 +15,7 @@ namespace IxmeRa.Analyses.Correlation
         {
             Variables = variables;
             Names = variables.Select(v => v.ToString()).ToList();
-            var cursors = variables[0].Dataset.Hierarchy.Cursors.Where(c => variables.All(v => !v.Values.IsMissing(c)));
+            var cursors = variables[0].Dataset.Hierarchy.Cursors.Where(c => variables.All(v => !v.Values.IsMissing(c) && !v.ExcludedCases.Contains(c)));
             Cursors = cursors.ToList();
             Samples = variables.Select(v => new Sample(v.Values, cursors)).ToList();
             Pairs = new List<Pair>();
@@ -82,7 +82,7 @@ namespace IxmeRa.Analyses.Correlation
             internal Pair(Variable x, Variable y)
                 : this(x.ToString(), y.ToString(), null, null)
             {
-                var cursors = x.Dataset.Hierarchy.Cursors.Where(c => !x.Values.IsMissing(c) && !y.Values.IsMissing(c));
+                var cursors = x.Dataset.Hierarchy.Cursors.ExcludeAny(x.ExcludedCases, y.ExcludedCases).Where(c => !x.Values.IsMissing(c) && !y.Values.IsMissing(c));
                 X = Values(new Sample(x.Values, cursors));
                 Y = Values(new Sample(y.Values, cursors));
             }

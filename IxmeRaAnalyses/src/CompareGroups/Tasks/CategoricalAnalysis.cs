@@ -51,7 +51,7 @@ namespace IxmeRa.Analyses.CompareGroups.Tasks
                     Dimension rows = new Sample(c.X).Groups, columns = new Sample(c.Y).Groups;
                     var counts = new double[rows.Count, columns.Count];
                     var weights = c.Frequency == null ? null : (IValues<double>)c.Frequency.Values;
-                    foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
+                    foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors.ExcludeAny(c.X.ExcludedCases, c.Y.ExcludedCases, c.Frequency?.ExcludedCases))
                     {
                         if (c.X.Values.IsMissing(cursor) || c.Y.Values.IsMissing(cursor))
                             continue;

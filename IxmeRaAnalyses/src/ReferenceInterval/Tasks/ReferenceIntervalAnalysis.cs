@@ -92,7 +92,7 @@ namespace IxmeRa.Analyses.ReferenceInterval.Tasks
                 return Cached(() =>
                 {
                     Variable y = Controller == null ? null : Controller.Y;
-                    return y == null ? null : new Sample(y.Values, y.Dataset.Hierarchy.Cursors.Where(c => !y.Values.IsMissing(c)));
+                    return y == null ? null : new Sample(y.Values, y.Dataset.Hierarchy.Cursors.Where(c => !y.Values.IsMissing(c) && !y.ExcludedCases.Contains(c)));
                 });
             }
         }
