@@ -123,5 +123,19 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Equal("Y", error.PropertyName);
             Assert.Contains("'Grade' has 3 levels", error.Message);
         }
+
+        [Fact]
+        public void ExcludedValuesAreLeftOutOfTheLogisticFit()
+        {
+            // Two more launches, one with its temperature and one with its damage excluded: the published fit of the 23.
+            var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fmlexcluded", Challenger + "[30],no\n31,[no]\n").Range("A1")).Dataset;
+            var controller = FitModelAnalysisController.CreateFitLogit(dataset);
+            controller.Y = dataset[1];
+            controller.X = dataset[0];
+            var logistic = controller.FitAnalysis.AnalysisLogistic;
+            logistic.YEvent = "yes";
+            Assert.Equal(23, logistic.N);
+            Assert.Equal(-0.2322, logistic.LogisticFit.Coefficients[1], 4);
+        }
     }
 }

@@ -229,5 +229,22 @@ namespace IxmeRa.ExcelAddin.Tests
             ui.Dispose();
             pane.Dispose();
         }
+
+        [Fact]
+        public void ExcludedValuesAreLeftOutOfTheLineFitAndTheModel()
+        {
+            // The line test's data with a Response and a Dose excluded: both fits are of the five cases left, 2.2 + 0.6x.
+            var dataset = ExcelDatasetSource.Scan(_excel.OpenCsv("fitexcluded", "Dose,Response\n1,2\n2,4\n3,5\n4,4\n5,5\n6,\n7,[40]\n[8],1\n").Range("A1")).Dataset;
+            var glm = FitModelAnalysisController.CreateGLMModel(dataset);
+            glm.SelectedAvailableVariables = new Variables { dataset[0] };
+            glm.AddFullFactorialTerms();
+            foreach (var controller in new[] { FitModelAnalysisController.CreateFitLine(dataset), glm })
+            {
+                controller.Y = dataset[1];
+                controller.X = dataset[0];
+                var fit = controller.FitAnalysis.AnalysisLinear.LinearFit;
+                Assert.Equal(new[] { 5, 2.2, 0.6 }, new[] { fit.N, fit.Coefficients[0], fit.Coefficients[1] }.Select(v => Math.Round(v, 9)));
+            }
+        }
 }
 }

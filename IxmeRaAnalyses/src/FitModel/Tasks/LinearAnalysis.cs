@@ -107,7 +107,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             var yList = new System.Collections.Generic.List<double>();
             var ws = c.Weight == null ? null : (IValues<double>)c.Weight.Values;
             Cases = new System.Collections.Generic.List<Cursor>();
-            foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
+            foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors.ExcludeAny(c.Y.ExcludedCases, c.X.ExcludedCases, c.Weight?.ExcludedCases))
             {
                 if (c.Y.Values.IsMissing(cursor) || c.X.Values.IsMissing(cursor) || !HasWeight(ws, cursor))
                     continue;
@@ -179,7 +179,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             var values = variables.Select(v => v.Values).ToList();
             var ws = c.Weight == null ? null : (IValues<double>)c.Weight.Values;
             var cases = new System.Collections.Generic.List<Cursor>();
-            foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
+            foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors.ExcludeAny(variables.Concat(new[] { c.Y, c.Weight }).Select(v => v?.ExcludedCases).ToArray()))
                 if (!ys.IsMissing(cursor) && values.All(v => !v.IsMissing(cursor)) && HasWeight(ws, cursor))
                     cases.Add(cursor);
             int n = cases.Count;

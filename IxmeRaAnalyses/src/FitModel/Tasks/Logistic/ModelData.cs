@@ -7,7 +7,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Logistic
     /// <summary>
     /// The cases and the design of a logistic or proportional hazards fit on the controller's
     /// terms: a case is left out where Y, a term's variable or another required variable (the
-    /// censor) is missing. A covariate gives its values; a factor one indicator column per level
+    /// censor) is missing or excluded. A covariate gives its values; a factor one indicator column per level
     /// but its first (the reference, so each estimate compares a level with the first); a crossed
     /// term the products of its variables' columns. The constant term comes first when included.
     /// </summary>
@@ -74,7 +74,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Logistic
             var terms = TermVariables(c);
             var variables = terms.SelectMany(t => t.Value).Concat(required).Where(v => v != null).Distinct().ToList();
             var levels = variables.Where(IsCategorical).ToDictionary(v => v, v => new Sample(v).Groups);
-            data.CaseCursors = c.Dataset.Hierarchy.Cursors.Where(cursor => variables.All(v => !v.Values.IsMissing(cursor) && (!levels.ContainsKey(v) || levels[v].IndexOf(v.Values, cursor) >= 0)));
+            data.CaseCursors = c.Dataset.Hierarchy.Cursors.Where(cursor => variables.All(v => !v.Values.IsMissing(cursor) && !v.ExcludedCases.Contains(cursor) && (!levels.ContainsKey(v) || levels[v].IndexOf(v.Values, cursor) >= 0)));
             foreach (Cursor cursor in data.CaseCursors)
                 data.Cases.Add(cursor);
 
