@@ -125,18 +125,22 @@ namespace IxmeRa.ExcelAddin.Tests
                 Assert.Equal(new[] { "a1 − a2", "-3.0", "-6.7 to 0.7", "1.32" }, new[] { "A65", "B65", "C65", "E65" }.Select(c => sheet.Range(c).Text));
                 // Shapiro-Wilk of the residuals -1, 1, -2, 0, 2, 0, -1, 1 (scipy: W 0.965073, p 0.856793).
                 Assert.Equal(0.965073, ((IxmeRa.Statistics.Normality.ShapiroWilkTest)linear.Residuals.NormalityHypothesisTest.Test).W, 5);
-                // The plots' tasks and Predict Y are written too (the charts come before the tables);
+                // The plots' tasks and Predict Y (with its individual interval) are written too (the charts come before the tables);
                 // the A by B interaction plot's line b1 holds the cell means 3 (a1) and 5 (a2).
                 linear.CreateTermLeveragePlots();
                 linear.CreateModelLeveragePlot();
                 linear.CreateInfluencePlot();
                 linear.CreatePredictY();
+                linear.PredictY.ShowIndividual = true;
                 linear.TermEffectMeans.ShowInteractionEffects = linear.TermEffectMeans.ShowEffectMeansPlot = true;
                 controller.FitAnalysis.Compute();
                 Assert.Equal(new[] { 3, 5.0 }, linear.TermEffectMeans.Interaction2WayMatrix[0][0].Lines[0].Values.Select(v => Math.Round(v, 9)));
                 // Predicted at the first levels (a1, b1): the cell mean 3, SE √(3/2).
                 var predicted = linear.PredictY.PredictedYs.Single().PredictedMean;
                 Assert.Equal(new[] { 3, Math.Round(Math.Sqrt(1.5), 9) }, new[] { predicted.Y, predicted.SE }.Select(v => Math.Round(v, 9)));
+                // An individual's SE √(MSE + 1.5) with MSE 12/4, shown as the fit is unweighted.
+                Assert.Equal(Math.Sqrt(4.5), linear.PredictY.PredictedYs.Single().PredictedIndividual.SE, 9);
+                Assert.Contains(Enumerable.Range(0, 400).SelectMany(r => Enumerable.Range(0, 12).Select(c => sheet.Range(r, c).Text)), t => t == "Individual SE");
                 var contrast = linear.TermEffectMeans.TermDetails[0].Comparisons.Contrasts[0];
                 Assert.Equal(linear.TermEffects.HypothesisTest.Terms[0].Test.p.p, contrast.Test.p.p, 6);
                 Assert.Equal(new[] { 15.428571, 61.714286, 1.714286 }, linear.TermEffects.HypothesisTest.Terms.Select(t => Math.Round(t.Effect.SS, 6)));
