@@ -262,6 +262,18 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ExcludedResultsAndRunsAreLeftOut()
+        {
+            // Runs with a result 30 and a run of a 40 excluded ([30], [R2]): the 9 results of Runs, mean 13, s² 1.
+            Worksheet data;
+            var analysis = Analyse("msaexcluded", "Result,Run\n10,R1\n11,R1\n12,R1\n[30],R1\n12,R2\n13,R2\n14,R2\n40,[R2]\n14,R3\n15,R3\n16,R3\n", out data);
+            var level = analysis.QuantitativeAnalysis.Precision.Levels[0];
+            Assert.Equal(9, level.N);
+            Assert.Equal(13, level.Mean, 12);
+            Assert.Equal(1, level.Error.Variance.Estimate, 12);
+        }
+
+        [Fact]
         public void RunsWithoutReplicatesAreRefused()
         {
             Worksheet data;

@@ -139,6 +139,18 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ExcludedObservationsAreNotCharted()
+        {
+            Worksheet sheet;
+            // [9] and [7] excluded: 1, 3, 2, 4 as in the individuals chart above; centre 2.5, I limit 2.5 + 3·MR̄/d2(2).
+            var analysis = Analyse("spcexcluded", "Weight\n1\n3\n[9]\n2\n[7]\n4\n", d => ProcessControlAnalysisController.CreateShewhartPlot(d, VariableControlChartTask.ShewhartTask.Types.IMR), out sheet);
+            var individuals = analysis.AnalysisVariable.Control.ShewhartPlot.ProcessControlStatistics.Cast<ControlStatistic>().First().Subgroup;
+            Assert.Equal(4, analysis.AnalysisVariable.Samples[0].Summary.N);
+            Assert.Equal(2.5, individuals.Centre, 12);
+            Assert.Equal(2.5 + 3 * 5 / 3.0 / 1.1284, individuals.ControlLimits.b, 3);
+        }
+
+        [Fact]
         public void SubgroupSDsByPhaseWithTheFirstPhasesParameters()
         {
             Worksheet sheet;

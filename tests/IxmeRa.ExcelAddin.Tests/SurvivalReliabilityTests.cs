@@ -135,6 +135,19 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ExcludedTimesAndGroupsAreLeftOut()
+        {
+            Worksheet sheet;
+            // A time [0.5] and an arm [B] excluded: A 1, 3+, 4 and B 2, 5, 6+ as above.
+            var analysis = Analyse("armsexcluded", "Time,Status,Arm\n1,Event,A\n[0.5],Event,A\n3,Censored,A\n4,Event,A\n2,Event,B\n5,Event,B\n7,Event,[B]\n6,Censored,B\n", out sheet);
+            analysis.Controller.Censor = analysis.Dataset["Status"];
+            analysis.Controller.X = analysis.Dataset["Arm"];
+            var fns = analysis.SurvivalReliabilityAnalysis.SurvivalFunction.SurvivalFns;
+            Assert.Equal(new[] { 3, 3 }, fns.Select(f => f.Fn.N));
+            Assert.Equal(new[] { 1.0, 3, 4 }, fns[0].Table.Select(r => r.T));
+        }
+
+        [Fact]
         public void WhatStopsTheAnalysisIsNamedInTheMessage()
         {
             Worksheet sheet;

@@ -262,7 +262,7 @@ namespace IxmeRa.Analyses.MSA
                 var values = (IValues<double>)y.Values;
                 foreach (Cursor c in y.Dataset.Hierarchy.Cursors)
                 {
-                    if (y.Values.IsMissing(c) || double.IsNaN(values[c]))
+                    if (y.Values.IsMissing(c) || y.ExcludedCases.Contains(c) || double.IsNaN(values[c]))
                         continue;
                     lo = Math.Min(lo, values[c]);
                     hi = Math.Max(hi, values[c]);

@@ -109,13 +109,13 @@ namespace IxmeRa.Analyses.ProcessControl
             string id = null;
             var values = new List<double>();
             var cases = new List<Cursor>();
-            foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors)
+            foreach (Cursor cursor in c.Dataset.Hierarchy.Cursors.ExcludeAny(c.Y.ExcludedCases, size == null ? null : c.VariableSize.ExcludedCases, phases == null ? null : c.Phase.ExcludedCases, byId ? c.Id.ExcludedCases : null))
             {
                 if (c.Y.Values.IsMissing(cursor) || size != null && (c.VariableSize.Values.IsMissing(cursor) || size[cursor] <= 0)
                     || phases != null && c.Phase.Values.IsMissing(cursor) || byId && c.Id.Values.IsMissing(cursor))
                     continue;
                 string phaseLabel = phases == null ? null : phases.GetLevel(phases.IndexOf(c.Phase.Values, cursor)).ToString();
-                string caseId = ids == null || c.Id.Values.IsMissing(cursor) ? null : ids.GetLevel(ids.IndexOf(c.Id.Values, cursor)).ToString();
+                string caseId = ids == null || c.Id.Values.IsMissing(cursor) || c.Id.ExcludedCases.Contains(cursor) ? null : ids.GetLevel(ids.IndexOf(c.Id.Values, cursor)).ToString();
                 bool newPhase = phase == null || phases != null && phaseLabel != phase.Label;
                 if (newPhase || (byId ? caseId != id : values.Count == n))
                 {

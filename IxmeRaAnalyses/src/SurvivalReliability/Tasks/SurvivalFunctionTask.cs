@@ -390,7 +390,7 @@ namespace IxmeRa.Analyses.SurvivalReliability.Tasks
 
         /// <summary>
         /// The survival function of each group of X (its levels in the variable's order; "All"
-        /// without X). A case with the time, the censor or the factor missing is left out; a time
+        /// without X). A case with the time, the censor or the factor missing or excluded is left out; a time
         /// is censored where Censor has the CensorState level.
         /// </summary>
         internal List<Tuple<string, SurvivalFn>> Groups
@@ -411,7 +411,7 @@ namespace IxmeRa.Analyses.SurvivalReliability.Tasks
                     var times = Enumerable.Range(0, groups).Select(i => new List<double>()).ToArray();
                     var events = Enumerable.Range(0, groups).Select(i => new List<bool>()).ToArray();
                     var values = (IValues<double>)c.Y.Values;
-                    foreach (Cursor cursor in c.Y.Dataset.Hierarchy.Cursors)
+                    foreach (Cursor cursor in c.Y.Dataset.Hierarchy.Cursors.ExcludeAny(c.Y.ExcludedCases, c.X?.ExcludedCases, c.Censor?.ExcludedCases))
                     {
                         int g = Level(xLevels, c.X, cursor), s = Level(censorLevels, c.Censor, cursor);
                         if (values.IsMissing(cursor) || g < 0 || s < 0)

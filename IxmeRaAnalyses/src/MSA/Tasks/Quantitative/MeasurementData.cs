@@ -65,7 +65,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                 int b = 0;
                 if (byLevels != null)
                 {
-                    if (c.By.Values.IsMissing(cursor))
+                    if (c.By.Values.IsMissing(cursor) || c.By.ExcludedCases.Contains(cursor))
                         continue;
                     b = byLevels.IndexOf(c.By.Values, cursor);
                 }
@@ -73,7 +73,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                 bool missing = false;
                 for (int i = 0; i < factors.Length && !missing; i++)
                 {
-                    missing = factors[i] == null || factors[i].Values.IsMissing(cursor);
+                    missing = factors[i] == null || factors[i].Values.IsMissing(cursor) || factors[i].ExcludedCases.Contains(cursor);
                     if (!missing)
                         keys[i] = Convert.ToString(factorLevels[i].GetLevel(factorLevels[i].IndexOf(factors[i].Values, cursor)), CultureInfo.InvariantCulture);
                 }
@@ -82,7 +82,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                 MeasurementData level = levels[b];
                 if (double.IsNaN(level.AssignedValue))
                 {
-                    if (by2Levels != null && !c.By2.Values.IsMissing(cursor))
+                    if (by2Levels != null && !c.By2.Values.IsMissing(cursor) && !c.By2.ExcludedCases.Contains(cursor))
                         level.AssignedValue = Number(by2Levels.GetLevel(by2Levels.IndexOf(c.By2.Values, cursor)));
                     else if (by2Levels == null && byLevels != null && c.ByValue == MeasurementSystemAnalysisController.ByValues.Known)
                         level.AssignedValue = Number(byLevels.GetLevel(b));
@@ -90,7 +90,7 @@ namespace IxmeRa.Analyses.MSA.Tasks.Quantitative
                 foreach (Variable y in c.Y)
                 {
                     id++;
-                    if (y.Values.IsMissing(cursor))
+                    if (y.Values.IsMissing(cursor) || y.ExcludedCases.Contains(cursor))
                         continue;
                     double v = ((IValues<double>)y.Values)[cursor];
                     if (double.IsNaN(v))
