@@ -148,6 +148,40 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ExcludedValuesAreLeftOutAsMissingOnesAre()
+        {
+            // Drug1 of patient 1 and Drug2 of patient 3 excluded: 8 pairs, mean difference -13.3 / 8.
+            var sleep = Data("cpexcluded", Sleep.Replace("0.7,1.9", "[0.7],1.9").Replace("-0.2,1.1", "-0.2,[1.1]"));
+            var columns = ComparePairsAnalysisController.CreateLocationDifferenceTest(sleep, LocationTask.TestIds.TTest);
+            columns.Ys = new IxmeRa.Core.Variables { sleep[0], sleep[1] };
+            First(columns).Compute();
+            Assert.Equal(8, First(columns)._model.N);
+            Assert.Equal(-1.6625, First(columns)._model.Values[0].Zip(First(columns)._model.Values[1], (a, b) => a - b).Average(), 10);
+            // Stacked, quantitative and categorical: subject 2's second measurement excluded leaves subjects 1 and 3.
+            const string stacked = "Y,T,S\n{0},a,s1\n{1},b,s1\n{1},a,s2\n[{0}],b,s2\n{0},a,s3\n{1},b,s3\n";
+            var quantitative = ComparePairsAnalysisController.CreateLocationDifferenceTest(Data("cpexstackedq", string.Format(stacked, 1, 2)), LocationTask.TestIds.TTest);
+            var categorical = ComparePairsAnalysisController.CreateProportionsTest(Data("cpexstackedc", string.Format(stacked, "No", "Yes")), ProportionsTask.TestIds.ProportionsPaired);
+            foreach (var c in new[] { quantitative, categorical })
+            {
+                c.SelectYSubjectGroup();
+                c.Y = c.Dataset["Y"];
+                c.Factor = c.Dataset["T"];
+                c.Block = c.Dataset["S"];
+                First(c).Compute();
+            }
+            Assert.Equal(2, First(quantitative)._model.N);
+            Assert.Equal(2, First(categorical).AnalysisCategorical.Frequencies.PairedContingencyTable.N);
+            // Categorical columns: the Yes-No pair whose Before is excluded drops out (3, 4, 1, 2).
+            var approval = Data("cpexapproval", "Before,After\n" + string.Concat(Enumerable.Repeat("Yes,Yes\n", 3)) + string.Concat(Enumerable.Repeat("Yes,No\n", 4)) + "[Yes],No\nNo,Yes\nNo,No\nNo,No\n");
+            var pairs = ComparePairsAnalysisController.CreateProportionsTest(approval, ProportionsTask.TestIds.ProportionsPaired);
+            pairs.ModelType = ComparePairsAnalysisController.ModelTypes.Matched;
+            pairs.Y0 = approval["Before"];
+            pairs.Y1 = approval["After"];
+            First(pairs).Compute();
+            Assert.Equal(new[] { 3.0, 4, 1, 2 }, Enumerable.Range(0, 4).Select(i => First(pairs).AnalysisCategorical.Frequencies.PairedContingencyTable[i / 2, i % 2].N));
+        }
+
+        [Fact]
         public void WhatStopsTheAnalysisIsNamedInTheMessage()
         {
             var analysis = First(new ComparePairsAnalysisController(Data("cpmistakes", "A,B,Colour\n1,2,red\n2,4,blue\n")));

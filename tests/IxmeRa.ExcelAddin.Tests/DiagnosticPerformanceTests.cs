@@ -25,9 +25,9 @@ namespace IxmeRa.ExcelAddin.Tests
         const string Scores = "Score,Score2,Disease,Rapid,Site\n1,2,No,Neg,A\n2,1,No,Neg,B\n2,3,No,Pos,A\n3,2,No,Neg,B\n4,5,No,Pos,A\n3,4,Yes,Pos,B\n4,3,Yes,Pos,A\n5,6,Yes,Neg,B\n5,4,Yes,Pos,A\n6,5,Yes,Pos,B\n,6,Yes,Pos,A\n2,2,,Neg,B\n";
 
         /// <summary>An analysis of the scores as a ribbon button creates it, its report written on a new sheet.</summary>
-        DiagnosticPerformanceAnalysisController.Analysis Analyse(Func<IxmeRa.Core.Dataset, DiagnosticPerformanceAnalysisController> create, string name, string y, out Worksheet sheet)
+        DiagnosticPerformanceAnalysisController.Analysis Analyse(Func<IxmeRa.Core.Dataset, DiagnosticPerformanceAnalysisController> create, string name, string y, out Worksheet sheet, string csv = Scores)
         {
-            var data = _excel.OpenCsv(name, Scores);
+            var data = _excel.OpenCsv(name, csv);
             var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
             var controller = create(dataset);
             controller.TrueState = dataset["Disease"];
@@ -183,6 +183,26 @@ namespace IxmeRa.ExcelAddin.Tests
             qualitative.Comparisons.ParameterEstimate.ComputationMethod = IxmeRa.Analyses.DiagnosticPerformance.Tasks.Qualitative.ComparisonsTask.ParameterEstimateTask.ComputationMethods.MiettinenNurminenScore;
             estimate = qualitative.Comparisons.ParameterEstimate.SensitivityEstimate;
             Assert.Equal(new[] { -0.4033, 0.8148 }, new[] { estimate.CI.LowerLimit, estimate.CI.UpperLimit }.Select(v => Math.Round(v, 4)));
+        }
+
+        [Fact]
+        public void ExcludedValuesAreLeftOutAsMissingOnesAre()
+        {
+            Worksheet sheet;
+            // The 4th case's Score (3, negative), the 6th's Disease (Score 3, Rapid Pos) and the 8th's Site (B) excluded.
+            string csv = Scores.Replace("3,2,No", "[3],2,No").Replace("3,4,Yes,Pos,B", "3,4,[Yes],Pos,B").Replace("5,6,Yes,Neg,B", "5,6,Yes,Neg,[B]");
+            var roc = Analyse(DiagnosticPerformanceAnalysisController.CreateDefaultROCTasks, "rocexcluded", "Score", out sheet, csv);
+            roc.ROCAnalysis.CreateAUCParameterEstimate();
+            Compute(roc);
+            // Negatives 1, 2, 2, 4, positives 4, 5, 5, 6: 15 of the 16 pairs ordered, 1 tied: AUC 15.5/16.
+            Assert.Equal(0.96875, roc.ROCAnalysis.AUC.AUCs.Single().Estimate.Estimate, 12);
+            // Rapid: TP 4, FN 1 (Se 0.8); at site B the positive case 10 alone (Se 1).
+            var binary = Analyse(DiagnosticPerformanceAnalysisController.CreateDefaultBinaryTasks, "binexcluded", "Rapid", out sheet, csv);
+            Compute(binary);
+            Assert.Equal(0.8, binary.QualitativeAnalysis.Descriptives.Descriptives[0].Accuracy.TP.Estimate, 12);
+            binary.Controller.SelectIndependentYs();
+            binary.Controller.X = binary.Dataset["Site"];
+            Assert.Equal(1, binary.QualitativeAnalysis.Descriptives.Descriptives[1].Accuracy.TP.Estimate, 12);
         }
 
         [Fact]

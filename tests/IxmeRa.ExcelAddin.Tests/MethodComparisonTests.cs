@@ -153,6 +153,31 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.StartsWith("0.7", below("Kappa", 0));
         }
 
+        // Ref 10 and New 22 excluded leave the pairs (30, 33), (40, 44), (50, 55): N 3, mean difference 4;
+        // Old Neg and New Neg excluded in two discordant pairs leave Neg-Neg 1 and Pos-Pos 2.
+        [Fact]
+        public void ExcludedValuesAreLeftOutAsMissingOnesAre()
+        {
+            var data = _excel.OpenCsv("mcexcluded", Csv.Replace("10,", "[10],").Replace(",22", ",[22]"));
+            var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
+            var controller = MethodComparisonAnalysisController.CreateLoA(dataset, DonZFitTask.LoAEstimators.BlandAltman);
+            controller.Y0 = dataset["Ref"];
+            controller.Y1 = dataset["New"];
+            var sheet = Write(controller, data);
+            int n = Enumerable.Range(0, 60).First(r => sheet.Range(r, 0).Text == "N");
+            Assert.Equal("3", sheet.Range(n + 1, 0).Text);
+            Assert.Equal("4", sheet.Range(Enumerable.Range(0, 60).First(r => sheet.Range(r, 0).Text == "Mean difference"), 1).Text);
+
+            var binary = _excel.OpenCsv("mcexbinary", "Old,New\nPos,Pos\nPos,Pos\nPos,[Neg]\n[Neg],Pos\nNeg,Neg\n");
+            dataset = ExcelDatasetSource.Scan(binary.Range("A1")).Dataset;
+            controller = MethodComparisonAnalysisController.CreateBinary(dataset);
+            controller.Y0 = dataset["Old"];
+            controller.Y1 = dataset["New"];
+            Write(controller, binary);
+            var table = ((MethodComparisonAnalysisController.Analysis)controller._Analyses[0]).TasksQualitative.Frequencies.ContingencyTable;
+            Assert.Equal(new[] { 1.0, 0, 0, 2 }, Enumerable.Range(0, 4).Select(i => table[i / 2, i % 2].N));
+        }
+
         [Fact]
         public void TheKappaTestButtonIsOffWhileOnlyPObservedIsEstimated()
         {

@@ -17,7 +17,7 @@ namespace IxmeRa.Analyses.ComparePairs
         /// </summary>
         internal PairedModel(IList<Variable> ys)
         {
-            var cursors = ys[0].Dataset.Hierarchy.Cursors.Where(c => ys.All(y => !y.Values.IsMissing(c)));
+            var cursors = ys[0].Dataset.Hierarchy.Cursors.Where(c => ys.All(y => !y.Values.IsMissing(c) && !y.ExcludedCases.Contains(c)));
             Samples = ys.Select(y => new Sample(y.Values, cursors)).ToList();
             Names = ys.Select(y => y.ToString()).ToList();
             Y = new Sample(ys[0]);
@@ -38,7 +38,7 @@ namespace IxmeRa.Analyses.ComparePairs
             XQuantity = x.Values.Quantity;
             var bySubject = new Dictionary<int, double?[]>();
             var order = new List<int>();
-            foreach (Cursor c in y.Dataset.Hierarchy.Cursors)
+            foreach (Cursor c in y.Dataset.Hierarchy.Cursors.ExcludeAny(y.ExcludedCases, x.ExcludedCases, block.ExcludedCases))
             {
                 if (y.Values.IsMissing(c) || x.Values.IsMissing(c) || block.Values.IsMissing(c))
                     continue;

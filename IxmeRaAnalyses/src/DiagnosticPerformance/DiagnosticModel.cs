@@ -29,8 +29,8 @@ namespace IxmeRa.Analyses.DiagnosticPerformance
             var groups = group == null ? null : new Sample(group).Groups;
             var weights = c.Frequency == null ? null : (IValues<double>)c.Frequency.Values;
             Curves = new List<Curve>();
-            var cases = TrueState.Dataset.Hierarchy.Cursors.Where(x => !TrueState.Values.IsMissing(x) && tests.All(t => !t.Values.IsMissing(x))
-                && (group == null || !group.Values.IsMissing(x)) && (weights == null || !double.IsNaN(weights[x])));
+            var cases = TrueState.Dataset.Hierarchy.Cursors.Where(x => !TrueState.Values.IsMissing(x) && !TrueState.ExcludedCases.Contains(x) && tests.All(t => !t.Values.IsMissing(x) && !t.ExcludedCases.Contains(x))
+                && (group == null || !group.Values.IsMissing(x) && !group.ExcludedCases.Contains(x)) && (weights == null || !double.IsNaN(weights[x]) && !c.Frequency.ExcludedCases.Contains(x)));
             // A categorical test has no ROC curve (a binary test's analysis reads only the text).
             bool quantitative = tests.All(t => t.IsCompatible(AllowedMeasurementScales.Quantitative));
             for (int g = 0; quantitative && g < (groups == null ? 1 : groups.Count); g++)

@@ -232,7 +232,7 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.Tasks
                         // Y in each of the first two groups of X.
                         var groups = new Sample(c.X).Groups;
                         return Enumerable.Range(0, Math.Min(2, groups.Count)).Select(g => new BinaryTest(c, c.Y, YCutOffCriteria, _yPositiveGroup,
-                            x => !c.X.Values.IsMissing(x) && groups.IndexOf(c.X.Values, x) == g, string.Format("{0} ({1})", c.Y, groups.GetLevel(g)))).ToList();
+                            x => !c.X.Values.IsMissing(x) && !c.X.ExcludedCases.Contains(x) && groups.IndexOf(c.X.Values, x) == g, string.Format("{0} ({1})", c.Y, groups.GetLevel(g)))).ToList();
                     }
                     var tests = new List<BinaryTest> { new BinaryTest(c, c.Y, YCutOffCriteria, _yPositiveGroup, null, c.Y.ToString()) };
                     if (c.ModelType == DiagnosticPerformanceAnalysisController.ModelTypes.PairedYs && c.Y2 != null)
@@ -357,7 +357,7 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.Tasks
                 var states = new Sample(c.TrueState).Groups;
                 int statePositive = c.PositiveLevel;
                 var weights = c.Frequency == null ? null : (IValues<double>)c.Frequency.Values;
-                foreach (Cursor x in c.Dataset.Hierarchy.Cursors)
+                foreach (Cursor x in c.Dataset.Hierarchy.Cursors.ExcludeAny(y.ExcludedCases, c.TrueState.ExcludedCases, c.Frequency?.ExcludedCases))
                 {
                     if (y.Values.IsMissing(x) || c.TrueState.Values.IsMissing(x) || include != null && !include(x))
                         continue;

@@ -82,7 +82,7 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Categorical
                 var names = Enumerable.Range(0, xs.Count).Select(i => xs.GetLevel(i).ToString()).ToList();
                 var bySubject = new Dictionary<int, string[]>();
                 var order = new List<int>();
-                foreach (Cursor c in y.Dataset.Hierarchy.Cursors)
+                foreach (Cursor c in y.Dataset.Hierarchy.Cursors.ExcludeAny(y.ExcludedCases, x.ExcludedCases, block.ExcludedCases))
                 {
                     if (y.Values.IsMissing(c) || x.Values.IsMissing(c) || block.Values.IsMissing(c))
                         continue;
@@ -106,7 +106,7 @@ namespace IxmeRa.Analyses.ComparePairs.Tasks.Categorical
             var groups = variables.Select(v => new Sample(v).Groups).ToList();
             var subjects = new List<string[]>();
             foreach (Cursor c in variables[0].Dataset.Hierarchy.Cursors)
-                if (variables.All(v => !v.Values.IsMissing(c)))
+                if (variables.All(v => !v.Values.IsMissing(c) && !v.ExcludedCases.Contains(c)))
                     subjects.Add(variables.Select((v, j) => groups[j].GetLevel(groups[j].IndexOf(v.Values, c)).ToString()).ToArray());
             return new PairedCounts(variables.Select(v => v.ToString()).ToList(), variables.Select(v => v.Values.Quantity).ToList(), subjects);
         }

@@ -17,7 +17,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Qualitative
             var g0 = new Sample(y0).Groups;
             var g1 = new Sample(y1).Groups;
             var pairs = new List<string[]>();
-            foreach (Cursor c in y0.Dataset.Hierarchy.Cursors)
+            foreach (Cursor c in y0.Dataset.Hierarchy.Cursors.ExcludeAny(y0.ExcludedCases, y1.ExcludedCases))
                 if (!y0.Values.IsMissing(c) && !y1.Values.IsMissing(c))
                     pairs.Add(new[] { g0.GetLevel(g0.IndexOf(y0.Values, c)).ToString(), g1.GetLevel(g1.IndexOf(y1.Values, c)).ToString() });
             var levels = Enumerable.Range(0, g0.Count).Select(i => g0.GetLevel(i).ToString()).ToList();
