@@ -133,7 +133,7 @@ namespace IxmeRa.ExcelAddin.Tests
         {
             Worksheet sheet;
             var values = Values.Split(',').Take(20).Select((v, i) => i == 0 || i == 17 ? "[" + v + "]" : v);
-            var analysis = Analyse("excluded", string.Join(",", values), ReferenceIntervalTask.Estimators.Quantile, out sheet);
+            var analysis = Analyse("referenceexcluded", string.Join(",", values), ReferenceIntervalTask.Estimators.Quantile, out sheet);
             // 28.2 and 105.6 excluded: the other 18, sum 969.5 (by hand).
             var descriptives = analysis.ReferenceIntervalAnalysis.Descriptives.DescriptivesUntransformed;
             Assert.Equal(18, descriptives.N);
