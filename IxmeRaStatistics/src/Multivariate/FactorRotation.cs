@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using IxmeRa.Core.LinearAlgebra;
 
 namespace IxmeRa.Statistics.Multivariate
@@ -64,7 +63,7 @@ namespace IxmeRa.Statistics.Multivariate
 
         public static FactorRotation Rotate(double[,] a, Criterion criterion, bool oblique, bool normalize)
         {
-            Matrix an = new Matrix(a), h = normalize ? an.ApplyRow(Norm) : new ColumnVector(an.Rows, 1.0);
+            Matrix an = new Matrix(a), h = normalize ? an.ApplyRow(r => r.FrobeniusNorm) : new ColumnVector(an.Rows, 1.0);
             an = an / h;
             Matrix t = oblique ? Oblique(an, criterion) : Orthogonal(an, criterion);
             Matrix l = oblique ? an * Inverse(t).T : an * t;
@@ -77,7 +76,7 @@ namespace IxmeRa.Statistics.Multivariate
         /// </summary>
         public static FactorRotation Promax(double[,] a, double power, bool normalize)
         {
-            Matrix an = new Matrix(a), h = normalize ? an.ApplyRow(Norm) : new ColumnVector(an.Rows, 1.0);
+            Matrix an = new Matrix(a), h = normalize ? an.ApplyRow(r => r.FrobeniusNorm) : new ColumnVector(an.Rows, 1.0);
             an = an / h;
             Matrix x = an * Orthogonal(an, Varimax) % h;
             Matrix q = x.Apply(v => v * Math.Pow(Math.Abs(v), power - 1));
@@ -226,7 +225,7 @@ namespace IxmeRa.Statistics.Multivariate
             {
                 Matrix mt = t.T * g;
                 Matrix gp = g - t * ((mt + mt.T) / 2);
-                double s = Norm(gp);
+                double s = gp.FrobeniusNorm;
                 if (s < 1e-5)
                     break;
                 al *= 2;
@@ -260,7 +259,7 @@ namespace IxmeRa.Statistics.Multivariate
             for (int iteration = 0; iteration < 1000; iteration++)
             {
                 Matrix gp = g - t * Matrix.DiagonalMatrix((t.T * g).Diagonal);
-                double s = Norm(gp);
+                double s = gp.FrobeniusNorm;
                 if (s < 1e-5)
                     break;
                 al *= 2;
@@ -270,7 +269,7 @@ namespace IxmeRa.Statistics.Multivariate
                 for (int i = 0; i <= 10; i++)
                 {
                     Matrix x = t - al * gp;
-                    tt = x / x.ApplyColumn(Norm);
+                    tt = x / x.ApplyColumn(c => c.FrobeniusNorm);
                     tit = Inverse(tt);
                     lt = a * tit.T;
                     ft = criterion(ToArray(lt), out gqt);
@@ -286,11 +285,6 @@ namespace IxmeRa.Statistics.Multivariate
                 g = -(l.T * new Matrix(gq) * ti).T;
             }
             return t;
-        }
-
-        private static double Norm(Matrix a)
-        {
-            return Math.Sqrt(a.Sum(v => Math.Pow(v, 2)));
         }
 
         private static Matrix Inverse(Matrix a)
