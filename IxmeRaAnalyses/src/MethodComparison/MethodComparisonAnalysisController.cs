@@ -225,8 +225,7 @@ namespace IxmeRa.Analyses.MethodComparison
                 Variable y0 = Method0, y1 = Method1;
                 if (y0 == null || y1 == null)
                     return null;
-                var cursors = y0.Dataset.Hierarchy.Cursors.Where(c => !y0.Values.IsMissing(c) && !y1.Values.IsMissing(c) && !y0.ExcludedCases.Contains(c) && !y1.ExcludedCases.Contains(c));
-                return new[] { y0, y1 }.Select(v => new Sample(v.Values, cursors).Iterator.ToArray()).ToArray();
+                return new ComparePairs.PairedModel(new[] { y0, y1 }).Values;
             }
         }
 
