@@ -90,7 +90,7 @@ namespace IxmeRa.Analyses.MethodComparison.Tasks.Quantitative
         }
 
         /// <summary>
-        /// A row per level (not cached: the levels grid edits no option).
+        /// A row per level.
         /// </summary>
         public IList<PredictedY> PredictedYs
         {
