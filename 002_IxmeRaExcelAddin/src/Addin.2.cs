@@ -97,7 +97,7 @@ namespace IxmeRa.ExcelAddin
 
             var dataset = storage.Deserialize<Dataset>();
             // The variables are restored into the source's dataset: the analysis is restored against it.
-            dataset = ((ExcelDatasetSource)dataset.Source).Dataset ?? dataset;
+            dataset = ((ExcelDatasetSource)dataset.Source).Dataset;
             // When the stored dataset refers to the same source as the active one, the active
             // dataset object is used. The restored controller and worksheets are then deserialized
             // against it, so no second copy is held.
