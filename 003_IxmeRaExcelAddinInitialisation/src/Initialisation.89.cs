@@ -116,7 +116,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             }
 
             /// <summary>
-            /// This part depends on Part648 for _7425, _7432 and _7390. Reordering the Part calls
+            /// This part depends on Part648 for _7425 and _7390. Reordering the Part calls
             /// so this one runs first would give the estimator buttons unassigned expressions.
             /// </summary>
             internal void Part649() {
