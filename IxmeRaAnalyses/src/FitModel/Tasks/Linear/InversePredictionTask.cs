@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using IxmeRa.Core.Statistics.Inference;
 using IxmeRa.Stdlib.Persistence;
 
@@ -43,9 +42,8 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
         /// X for each value y₀ of InversePredictionValues on a fitted straight line (Y by one X,
         /// with a constant): x̂ = (y₀ − b₀)/b₁, and the set of x whose band about the line holds y₀
         /// (Fieller; Draper and Smith, Applied Regression Analysis, 3rd ed., 1998, sect. 3.2):
-        /// (y₀ − b₀ − b₁x)² ≤ c² s² (k + 1/n + (x − x̄)²/Sxx), with the fit's weights w (all 1 when
-        /// unweighted) n = Σw, x̄ = Σwx/Σw and Sxx = Σw(x − x̄)², so that 1/n + (x − x̄)²/Sxx is the
-        /// x'(X'WX)⁻¹x of Predict Y's bands at x' = [1, x]; k = 1 with c = t(1 − α/2; DFE)
+        /// (y₀ − b₀ − b₁x)² ≤ c² s² (k + x'(X'WX)⁻¹x) at x' = [1, x] (1/n + (x − x̄)²/Sxx unweighted,
+        /// Predict Y's bands); k = 1 with c = t(1 − α/2; DFE)
         /// for an individual Y (Individual), k = 0 with the Working-Hotelling c = √(2F(1 − α; 2,
         /// DFE)) for the mean (Simultaneous). Null for other fits; an unbounded set gives no CI.
         /// </summary>
@@ -57,8 +55,6 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 var fit = linear?.LinearFit;
                 if (fit == null || !linear.Controller.IsSimpleModel || linear.SimpleFitType != LinearAnalysis.SimpleFitTypes.Line || !fit.HasConstant)
                     return null;
-                double[] w = fit.Weights ?? linear.RawX.Select(x => 1.0).ToArray();
-                double n = w.Sum(), xbar = linear.RawX.Select((x, i) => w[i] * x).Sum() / n, sxx = linear.RawX.Select((x, i) => w[i] * (x - xbar) * (x - xbar)).Sum();
                 double b0 = fit.Coefficients[0], b1 = fit.Coefficients[1];
                 bool simultaneous = ComputationMethod == IxmeRa.Statistics.FitModel.LinearFit.YPrediction.ConfidenceIntervalMethod.WorkingHotelling;
                 var rows = new List<InversePredictionRow>();
@@ -76,9 +72,9 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                         double level = PredictionConfidenceLevel.Level;
                         double c2 = simultaneous ? 2 * new IxmeRa.Core.Distributions.FDistribution(2, fit.DFE).InverseCDF(level)
                             : System.Math.Pow(new IxmeRa.Core.Distributions.TDistribution(fit.DFE).InverseCDF(1 - (1 - level) / 2), 2);
-                        // (b₁² − c²s²/Sxx) x² − 2(b₁(y₀ − b₀) − c²s² x̄/Sxx) x + (y₀ − b₀)² − c²s²(k + 1/n + x̄²/Sxx) ≤ 0.
+                        // With V = (X'WX)⁻¹: (b₁² − c²s²V₁₁) x² − 2(b₁(y₀ − b₀) + c²s²V₀₁) x + (y₀ − b₀)² − c²s²(k + V₀₀) ≤ 0.
                         double q = c2 * fit.MSe, k = simultaneous ? 0 : 1;
-                        double a = b1 * b1 - q / sxx, b = -2 * (b1 * (y0 - b0) - q * xbar / sxx), cc = (y0 - b0) * (y0 - b0) - q * (k + 1.0 / n + xbar * xbar / sxx);
+                        double a = b1 * b1 - q * fit.XtXInverse[1, 1], b = -2 * (b1 * (y0 - b0) + q * fit.XtXInverse[0, 1]), cc = (y0 - b0) * (y0 - b0) - q * (k + fit.XtXInverse[0, 0]);
                         double disc = b * b - 4 * a * cc;
                         if (a > 0 && disc >= 0)
                             ci = new ConfidenceInterval(PredictionConfidenceLevel, new IxmeRa.Stdlib.Maths.Interval((-b - System.Math.Sqrt(disc)) / (2 * a), (-b + System.Math.Sqrt(disc)) / (2 * a)));
