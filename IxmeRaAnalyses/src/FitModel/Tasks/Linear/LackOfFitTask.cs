@@ -74,7 +74,7 @@ namespace IxmeRa.Analyses.FitModel.Tasks.Linear
                 get
                 {
                     var fit = LinearAnalysis.Of(this)?.LinearFit;
-                    if (fit == null || TestId != TestIds.ChiSquared || !(HypothesizedVariance > 0) || fit.DFE < 1)
+                    if (fit == null || TestId != TestIds.ChiSquared || !(HypothesizedVariance > 0))
                         return null;
                     var h1 = Hypotheses == null ? IxmeRa.Core.Statistics.Inference.H1.TwoTailedNotEqual : Hypotheses.H1Direction;
                     return new IxmeRa.Statistics.OneSample.X2VarianceTest(fit.SSE, fit.DFE, h1, HypothesizedVariance);
