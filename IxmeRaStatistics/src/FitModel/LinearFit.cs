@@ -108,7 +108,7 @@ namespace IxmeRa.Statistics.FitModel
             X = x;
         }
 
-        private double W(int i)
+        public double W(int i)
         {
             return Weights == null ? 1 : Weights[i];
         }

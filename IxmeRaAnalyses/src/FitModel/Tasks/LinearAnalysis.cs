@@ -643,15 +643,10 @@ namespace IxmeRa.Analyses.FitModel.Tasks
             return new[] { (Variable.IVariableSource)writeback.Invoke(source, new object[] { variable }) };
         }
 
-        private static double CaseWeight(IxmeRa.Statistics.FitModel.LinearFit f, int i)
-        {
-            return f.Weights == null ? 1 : f.Weights[i];
-        }
-
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedY() { return WriteBack("Predicted " + Controller.Y, (f, i) => f.Predicted[i]); }
-        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedSE() { return WriteBack("SE of predicted " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * f.Leverage[i] / CaseWeight(f, i))); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackPredictedSE() { return WriteBack("SE of predicted " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * f.Leverage[i] / f.W(i))); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidual() { return WriteBack("Residual " + Controller.Y, (f, i) => f.Residuals[i]); }
-        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidualSE() { return WriteBack("SE of residual " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * (1 - f.Leverage[i]) / CaseWeight(f, i))); }
+        public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackResidualSE() { return WriteBack("SE of residual " + Controller.Y, (f, i) => Math.Sqrt(f.MSe * (1 - f.Leverage[i]) / f.W(i))); }
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStandardizedResidual() { return WriteBack("Standardized residual " + Controller.Y, (f, i) => f.StandardizedResidual(i)); }
 
         public System.Collections.Generic.IEnumerable<Variable.IVariableSource> WriteBackStudentizedResidual()
