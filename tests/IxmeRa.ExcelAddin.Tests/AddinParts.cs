@@ -38,6 +38,17 @@ namespace IxmeRa.ExcelAddin.Tests
             return ui;
         }
 
+        /// <summary>
+        /// The TypeLookup keys ("OneSample.X2VarianceTest", ...) 003 registers at start for the types of these
+        /// IxmeRa.Statistics namespaces, which the reports' "as" casts name.
+        /// </summary>
+        public static void RegisterStatisticsTypes(params string[] namespaces)
+        {
+            foreach (var t in typeof(IxmeRa.Statistics.YbyXModel).Assembly.GetTypes())
+                if (Array.IndexOf(namespaces, t.Namespace) >= 0 && TypeLookup.Find(t.Namespace.Substring(18) + "." + t.Name) == null)
+                    TypeLookup.Types[t.Namespace.Substring(18) + "." + t.Name] = t;
+        }
+
         /// <summary>003's ribbon bound to the state of the analysis' report, as the add-in binds it (Addin.GetRibbon, SetRibbonBinding).</summary>
         public static RibbonSet Ribbon(Analysis analysis, Worksheet sheet)
         {

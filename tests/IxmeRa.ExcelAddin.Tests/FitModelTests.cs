@@ -96,9 +96,7 @@ namespace IxmeRa.ExcelAddin.Tests
             using (AddinParts.ReportDefinition(i => i.GetFitModelAnalysisControllerReportDefinition()))
             {
                 // The report's "Comparisons as IndependentSamples..." casts need the TypeLookup keys 003 registers at start.
-                foreach (var t in typeof(IxmeRa.Statistics.IndependentSamples.MCA).Assembly.GetTypes().Where(t => t.Namespace == "IxmeRa.Statistics.IndependentSamples"))
-                    if (TypeLookup.Find("IndependentSamples." + t.Name) == null)
-                        TypeLookup.Types["IndependentSamples." + t.Name] = t;
+                AddinParts.RegisterStatisticsTypes("IxmeRa.Statistics.IndependentSamples");
                 var data = _excel.OpenCsv("fitglm", "Y,A,B\n2,a1,b1\n4,a1,b1\n6,a1,b2\n8,a1,b2\n10,a1,b2\n5,a2,b1\n11,a2,b2\n13,a2,b2\n,a2,b1\n");
                 var dataset = ExcelDatasetSource.Scan(data.Range("A1")).Dataset;
                 var controller = FitModelAnalysisController.CreateGLMModel(dataset);
@@ -197,9 +195,7 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Equal(new[] { 3, 6, 0.382306 }, new[] { test.Test.X2, (double)test.Test.X2Distribution.DF, test.Test.p.p }.Select(v => Math.Round(v, 6)));
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
             // The report's "... as IndependentSamples/OneSample..." casts need the TypeLookup keys 003 registers at start.
-            foreach (var t in typeof(IxmeRa.Statistics.OneSample.X2VarianceTest).Assembly.GetTypes().Where(t => t.Namespace == "IxmeRa.Statistics.IndependentSamples" || t.Namespace == "IxmeRa.Statistics.OneSample"))
-                if (TypeLookup.Find(t.Namespace.Substring(18) + "." + t.Name) == null)
-                    TypeLookup.Types[t.Namespace.Substring(18) + "." + t.Name] = t;
+            AddinParts.RegisterStatisticsTypes("IxmeRa.Statistics.IndependentSamples", "IxmeRa.Statistics.OneSample");
             using (AddinParts.ReportDefinition(i => i.GetFitModelAnalysisControllerReportDefinition()))
             {
                 var sheet = data.Workbook.AddWorksheetAfter(data);

@@ -27,9 +27,7 @@ namespace IxmeRa.ExcelAddin.Tests
         {
             var analysis = (MethodComparisonAnalysisController.Analysis)controller._Analyses[0];
             // The report's "LoA as RelatedSamples..." casts need the TypeLookup keys 003 registers at start.
-            foreach (Type t in new[] { typeof(BlandAltmanLoARegress), typeof(BlandAltmanLoAEstimator), typeof(NonParametricLoAEstimator), typeof(IxmeRa.Statistics.FitModel.SimpleLSFit), typeof(IxmeRa.Statistics.FitModel.DemingFit), typeof(IxmeRa.Statistics.FitModel.PassingBablokFit) })
-                if (IxmeRa.Stdlib.TypeLookup.Find(t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1) + "." + t.Name) == null)
-                    IxmeRa.Stdlib.TypeLookup.Types[t.Namespace.Substring(t.Namespace.LastIndexOf('.') + 1) + "." + t.Name] = t;
+            AddinParts.RegisterStatisticsTypes("IxmeRa.Statistics.RelatedSamples", "IxmeRa.Statistics.FitModel");
             StyleDefinition.Current = new StyleDefinition { Chart = new PlotStyle(), StyleMaps = new StyleMap[0] };
             Worksheet sheet;
             using (AddinParts.ReportDefinition(i => i.GetMethodComparisonAnalysisControllerReportDefinition()))
