@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using IxmeRa.Stdlib;
 using IxmeRa.Stdlib.Persistence;
 
 namespace IxmeRa.Analyses.Common
@@ -27,13 +28,13 @@ namespace IxmeRa.Analyses.Common
         public event PropertyChangedEventHandler PropertyChanged;
 
         [PersistMember("Type")]
-        public GoalTypes Type { get { return _type; } set { _type = value; OnPropertyChanged("Type"); } }
+        public GoalTypes Type { get { return _type; } set { _type = value; this.NotifyPropertyChanged(PropertyChanged, "Type"); } }
 
         [PersistMember("Goal")]
-        public CombinedGoal Goal { get { return _goal; } set { _goal = value; OnPropertyChanged("Goal"); } }
+        public CombinedGoal Goal { get { return _goal; } set { _goal = value; this.NotifyPropertyChanged(PropertyChanged, "Goal"); } }
 
         [PersistMember("Goal2")]
-        public CombinedGoal Goal2 { get { return _goal2; } set { _goal2 = value; OnPropertyChanged("Goal2"); } }
+        public CombinedGoal Goal2 { get { return _goal2; } set { _goal2 = value; this.NotifyPropertyChanged(PropertyChanged, "Goal2"); } }
 
         [PersistMember("LevelGoals")]
         public LevelGoalList LevelGoals
@@ -46,19 +47,13 @@ namespace IxmeRa.Analyses.Common
                 _levelGoals = value;
                 if (_levelGoals != null)
                     _levelGoals.ListChanged += OnLevelGoalsChanged;
-                OnPropertyChanged("LevelGoals");
+                this.NotifyPropertyChanged(PropertyChanged, "LevelGoals");
             }
         }
 
         private void OnLevelGoalsChanged(object sender, ListChangedEventArgs e)
         {
-            OnPropertyChanged("LevelGoals");
-        }
-
-        private void OnPropertyChanged(string property)
-        {
-            if (PropertyChanged != null)
-                PropertyChanged(this, new PropertyChangedEventArgs(property));
+            this.NotifyPropertyChanged(PropertyChanged, "LevelGoals");
         }
 
         // Whether a goal (allowable value) is specified: a value, an absolute or relative part, or (interval) a level's goal;
