@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
-using IxmeRa.Core.Distributions;
-using IxmeRa.Core.Statistics;
 using IxmeRa.Core.Statistics.Inference;
 
 namespace IxmeRa.Statistics.RelatedSamples
@@ -15,9 +12,9 @@ namespace IxmeRa.Statistics.RelatedSamples
     {
         public MedianLocationShiftEstimator(IList<double> differences, ConfidenceLevel level, Bounds bounds)
         {
-            var d = PairedValues.Check(differences, 1).OrderBy(v => v).ToArray();
-            Estimate = new Quantile(d, 0.5).Value;
-            CI = new ConfidenceInterval(level, OneSample.MedianEstimator.OrderStatisticInterval(d, new BinomialDistribution(d.Length, 0.5), level, bounds));
+            var median = new OneSample.MedianEstimator(PairedValues.Check(differences, 1), level, bounds);
+            Estimate = median.Estimate;
+            CI = median.CI;
         }
     }
 }
