@@ -51,7 +51,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
 
             public Frequencies.BinSpec Classes
             {
-                get { return _classes ?? Frequencies.ChooseBest(DatasetHelpers.CreateSample(Samples.SelectMany(s => s.Iterator).ToArray())); }
+                get { return _classes ?? Bins; }
                 set { SetOption(ref _classes, value); }
             }
 
@@ -76,13 +76,7 @@ namespace IxmeRa.Analyses.ProcessControl.Tasks.Quantitative
 
             public Frequencies.BinSpec Bins
             {
-                get
-                {
-                    var all = DatasetHelpers.CreateSample(Samples.SelectMany(s => s.Iterator).ToArray());
-                    if (AutoDetermineBins || Classes.Count < 1)
-                        return Frequencies.ChooseBest(all);
-                    return Classes;
-                }
+                get { return AutoDetermineBins || !(_classes?.Count >= 1) ? Frequencies.ChooseBest(DatasetHelpers.CreateSample(Samples.SelectMany(s => s.Iterator).ToArray())) : _classes.Value; }
             }
 
             public Histogram Plot
