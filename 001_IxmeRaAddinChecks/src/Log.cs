@@ -99,8 +99,12 @@ namespace IxmeRa.AddinChecks
         {
             var text = ReadShared(path, Encoding.Unicode);
             // A log written as UTF-8 without a byte-order mark does not decode as UTF-16, so it is read again as UTF-8.
-            if (text.IndexOf('\0') >= 0 && text.IndexOf("Start log") < 0)
-                text = ReadShared(path, Encoding.UTF8);
+            if (text.IndexOf("Start log") < 0)
+            {
+                var utf8 = ReadShared(path, Encoding.UTF8);
+                if (text.IndexOf('\0') >= 0 || utf8.IndexOf("Start log") >= 0)
+                    text = utf8;
+            }
             return text;
         }
 
