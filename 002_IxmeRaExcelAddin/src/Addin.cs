@@ -653,7 +653,7 @@ namespace IxmeRa.ExcelAddin
         public bool IsAnalysisDeleted(Analysis a)
         {
             ExcelAnalysisWorksheet analysisWorksheet = this.Active.GetWorksheetForAnalysis(a);
-            return (analysisWorksheet != null && !analysisWorksheet.Worksheet.IsNull) && analysisWorksheet.Worksheet.IsValid;
+            return (analysisWorksheet != null && !analysisWorksheet.Worksheet.IsNull) && !analysisWorksheet.Worksheet.IsValid;
         }
 
         private bool DiscardActive()
@@ -761,14 +761,22 @@ namespace IxmeRa.ExcelAddin
                 {
                     // On the study sheet only the analysis pane must close; on an analysis sheet
                     // only the study pane must close; on any other sheet all three must close.
-                    if (this.Active.CloseAnalysisTaskPane(prompt) && this.Active.IsValid)
+                    if (!this.Active.CloseAnalysisTaskPane(prompt))
+                    {
+                        return false;
+                    }
+                    if (this.Active.IsValid)
                     {
                         return true;
                     }
                 }
                 else if (this.Active.GetAnalysisForWorksheet(worksheet) != null)
                 {
-                    if (this.Active.CloseStudyTaskPane(prompt) && this.Active.IsValid)
+                    if (!this.Active.CloseStudyTaskPane(prompt))
+                    {
+                        return false;
+                    }
+                    if (this.Active.IsValid)
                     {
                         UpdateUIState();
                         return true;
