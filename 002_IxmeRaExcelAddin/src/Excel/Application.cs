@@ -76,6 +76,8 @@ namespace IxmeRa.ExcelAddin.Excel
 				_application = _object;
 				// _application can be null for 32/64 exchange in process COM
 				Function = new WorksheetFunction(_object?.WorksheetFunction);
+				if (_object == null)
+					return;
 
 				Version = _object.Version;
 				BuildNumber = _object.Build;
