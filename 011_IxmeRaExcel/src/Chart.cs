@@ -567,12 +567,12 @@ public class Chart
         public void Hide()
         {
             using var hold = LCID.Set();
-            // An axis the chart does not currently show is skipped. Otherwise the whole axis is
-            // switched off through the parent chart, and its title is cleared.
+            // An axis the chart does not currently show is skipped. Otherwise its title is cleared
+            // and the whole axis is switched off through the parent chart.
             if (IsValid)
             {
-                _chart.set_HasAxis(_axis.Type, _axis.AxisGroup, false);
                 HasTitle = false;
+                _chart.set_HasAxis(_axis.Type, _axis.AxisGroup, false);
             }
         }
 

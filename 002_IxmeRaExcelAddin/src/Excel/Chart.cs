@@ -676,9 +676,9 @@ namespace IxmeRa.ExcelAddin.Excel
             using (LCID.Set())
             {
                 Microsoft.Office.Interop.Excel.SeriesCollection col = SeriesCollection;
-                foreach (Microsoft.Office.Interop.Excel.Series ser in col)
+                while (col.Count > 0)
                 {
-                    ser.Delete();
+                    col.Item(1).Delete();
                 }
             }
         }
@@ -1075,13 +1075,13 @@ namespace IxmeRa.ExcelAddin.Excel
                 using (LCID.Set())
                 {
                     // The IsValid check keeps an absent axis from being touched. The title is
-                    // cleared after the axis is turned off.
+                    // cleared before the axis is turned off.
                     if (IsValid)
                     {
                         // The axis is switched off through its parent chart, keyed by its own type
                         // and group, so this works for primary and secondary axes alike.
-                        _chart.HasAxis[_axis.Type, _axis.AxisGroup] = false;
                         HasTitle = false;
+                        _chart.HasAxis[_axis.Type, _axis.AxisGroup] = false;
                     }
                 }
             }
