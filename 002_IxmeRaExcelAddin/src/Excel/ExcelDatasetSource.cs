@@ -884,7 +884,7 @@ namespace IxmeRa.ExcelAddin.Excel
         /// <returns></returns>
         public static ExcelDatasetSource Scan(Range rgFrom)
         {
-            return Scan(rgFrom, 1);
+            return Scan(rgFrom, -1);
         }
 
         public static ExcelDatasetSource Scan(Range rgFrom, int cHeaderRows)
@@ -954,7 +954,7 @@ namespace IxmeRa.ExcelAddin.Excel
                 if (tryRestore)
                     dataset = Restore(rgFrom);
                 if (dataset == null)
-                    dataset = new ExcelDatasetSource(rgFrom) { _headerRows = -1 };
+                    dataset = new ExcelDatasetSource(rgFrom) { _headerRows = cHeaderRows };
 
                 // rescan the dataset.
                 dataset.Rescan();
