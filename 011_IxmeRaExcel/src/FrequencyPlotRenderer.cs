@@ -98,7 +98,7 @@ namespace IxmeRa.Excel
           BarSeries.Bar bar = series.AddBar(b, value, this.FrequencyPlot.IsSingleStackedBar ? "" : FrequencyPlot.Frequencies[b].ToString());
           if (this.FrequencyPlot.VaryColor)
           {
-            bar.FillStyle = series.FillStyle.For(ExcelPlotRenderer.GetFillColor(this.FrequencyPlot.Frequencies.Dimension, b, PlotStyle.Current.FillNoneColor));
+            bar.FillStyle = series.FillStyle.For(ExcelPlotRenderer.GetFillColor(this.FrequencyPlot.Frequencies.Dimension, this.FrequencyPlot.IsSingleStackedBar ? s : b, PlotStyle.Current.FillNoneColor));
           }
           if (this.FrequencyPlot.ShowDataLabels && value > 0 && series.ShowInLegend)
           {

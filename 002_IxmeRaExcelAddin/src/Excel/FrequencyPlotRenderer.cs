@@ -84,7 +84,7 @@ namespace IxmeRa.ExcelAddin.Excel {
 				}
 				for (int i = 0; i < numBars; ++i) {
 					double value = FrequencyPlot.GetFrequency (FrequencyPlot.IsSingleStackedBar ? k : i, false);
-					int index = FrequencyPlot.ContingencyTable.ColumnTotals[i].Cursor;
+					int index = FrequencyPlot.ContingencyTable.ColumnTotals[FrequencyPlot.IsSingleStackedBar ? k : i].Cursor;
 					var bar = series.AddBar (i, value, FrequencyPlot.IsSingleStackedBar ? "" : quantityDimension.GetLevel (index).ToString ());
 					// With VaryColor each bar gets its own fill keyed by the level's original
 					// index, so colours follow the level rather than the bar's position after
