@@ -44,13 +44,12 @@ namespace IxmeRa.ExcelAddin.Excel {
                     if (Application.UseOptimisedNativeCalls) {
                         return new Name(_names.GetName(name));
                     }
-                    // Fallback scan matches only names whose full name ends in "!" plus the given
-                    // name, so sheet-scoped names match and workbook-level names without "!" do
-                    // not.
+                    // Fallback scan matches names whose full name equals the given name or ends in
+                    // "!" plus the given name, so both workbook-level and sheet-scoped names match.
                     foreach (ex.Name nm in _names) {
                         // it's possible to have a lot of names, and NAME::Name isn't cheap
                         // so we'll test the suffix first before constructing our Name
-                        if (nm.Name.EndsWith("!" + name))
+                        if (nm.Name == name || nm.Name.EndsWith("!" + name))
                             return new Name(nm);
                     }
                     return new Name(null);
