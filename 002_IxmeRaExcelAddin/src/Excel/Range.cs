@@ -886,7 +886,13 @@ namespace IxmeRa.ExcelAddin.Excel
         public bool IsHidden
         {
             get { return RowHeight == 0; }
-            set { RowHeight = 0; }
+            set
+            {
+                if (value)
+                    RowHeight = 0;
+                else
+                    using (LCID.Set()) { _range.EntireRow.Hidden = false; }
+            }
         }
 
         public bool IsAllMerged

@@ -48,6 +48,7 @@ namespace Microsoft.Office.Interop.Excel
 		object MergeCells { get; set; }
 		object ColumnWidth { get; set; }
 		object RowHeight { get; set; }
+		object Hidden { get; set; }
 		object Left { get; }
 		object Top { get; }
 		object Width { get; }
@@ -432,6 +433,22 @@ namespace Microsoft.Office.Interop.Excel
 				foreach (var a in _areas)
 					for (int r = a.R1; r <= a.R2; r++)
 						sheet.SetRowHeight(r, Convert.ToDouble(value));
+			}
+		}
+
+		/// <summary>Rows hidden (height 0); showing them gives back the height they had.</summary>
+		public object Hidden
+		{
+			get => Equals(RowHeight, 0.0);
+			set
+			{
+				var sheet = LiveSheet;
+				foreach (var a in _areas)
+					for (int r = a.R1; r <= a.R2; r++)
+						if ((bool)value)
+							sheet.HiddenRows.Add(r);
+						else
+							sheet.HiddenRows.Remove(r);
 			}
 		}
 
