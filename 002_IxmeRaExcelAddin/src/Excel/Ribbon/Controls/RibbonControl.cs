@@ -428,7 +428,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls {
 				if (ExecuteAction(controlChild, ref returnValue)) {
 					// PostAction runs only after a successful action, and its boolean result
 					// becomes the overall result.
-					return PostActionMethod == null || (bool)PostActionMethod.Invoke(null);
+					return PostActionMethod == null || InvokeAction(PostActionMethod, null, control._definition);
 				}
 			}
 
