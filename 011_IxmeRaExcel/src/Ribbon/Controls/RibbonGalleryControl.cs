@@ -41,10 +41,10 @@ public class RibbonGalleryControl: RibbonControl
 		this.Definition = definition;
 		VisibleExpression = GetProperty(Definition.Visible, VisibleChanged);
 		EnabledExpression = GetProperty(Definition.Enabled, EnabledChanged);
-		eSelected = GetProperty(Definition.Items.SelectedItem, null);
+		eSelected = GetProperty(Definition.Items?.SelectedItem, null);
 		// A method handler must take exactly one argument, because OnAction always passes the
 		// selected item's value as a single argument.
-		Verify.Assert(eSelected == null || !(eSelected is MethodExpression) || ((MethodExpression) eSelected).Method.GetParameters().Length == 1, string.Format("{0} must be a property setter or a method with a single argument", Definition.Items.SelectedItem));
+		Verify.Assert(eSelected == null || !(eSelected is MethodExpression) || ((MethodExpression) eSelected).Method.GetParameters().Length == 1, string.Format("{0} must be a property setter or a method with a single argument", Definition.Items?.SelectedItem));
 	}
 
 	/// <summary>
@@ -60,20 +60,22 @@ public class RibbonGalleryControl: RibbonControl
 		xml.AppendAttribute("supertip", Definition.SuperTip);
 		xml.AppendAttribute("screentip", Definition.ScreenTip);
 		xml.AppendAttribute("size", ImageSize);
-		if (Definition.Items.Rows != 0) {
-			xml.AppendAttribute("rows", Definition.Items.Rows.ToString());
-		}
-		if (Definition.Items.Columns != 0) {
-			xml.AppendAttribute("columns", Definition.Items.Columns.ToString());
-		}
-		if (Definition.Items.ItemHeight != 0) {
-			xml.AppendAttribute("itemHeight", Definition.Items.ItemHeight.ToString());
-		}
-		if (Definition.Items.ItemWidth != 0) {
-			xml.AppendAttribute("itemWidth", Definition.Items.ItemWidth.ToString());
-		}
-		if (Definition.Items.GalleryItemStyle == RibbonGallery.RibbonGalleryItems.GalleryItemStyles.LargeIcons) {
-			xml.AppendAttribute("showItemLabel", "false");
+		if (Definition.Items != null) {
+			if (Definition.Items.Rows != 0) {
+				xml.AppendAttribute("rows", Definition.Items.Rows.ToString());
+			}
+			if (Definition.Items.Columns != 0) {
+				xml.AppendAttribute("columns", Definition.Items.Columns.ToString());
+			}
+			if (Definition.Items.ItemHeight != 0) {
+				xml.AppendAttribute("itemHeight", Definition.Items.ItemHeight.ToString());
+			}
+			if (Definition.Items.ItemWidth != 0) {
+				xml.AppendAttribute("itemWidth", Definition.Items.ItemWidth.ToString());
+			}
+			if (Definition.Items.GalleryItemStyle == RibbonGallery.RibbonGalleryItems.GalleryItemStyles.LargeIcons) {
+				xml.AppendAttribute("showItemLabel", "false");
+			}
 		}
 		if (HasVisible) {
 			xml.AppendAttribute("getVisible", "Ribbon_GetVisible");

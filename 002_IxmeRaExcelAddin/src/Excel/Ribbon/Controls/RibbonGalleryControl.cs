@@ -96,9 +96,10 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls {
             // take reference to the expressions
             VisibleExpression = GetProperty(Definition.Visible, VisibleChanged);
 			EnabledExpression = GetProperty(Definition.Enabled, EnabledChanged);
-			// Subscribed with no change handler; Definition.Items is dereferenced here, so a
-			// gallery needs Items even though later code allows null.
-			eSelected = GetProperty(Definition.Items.SelectedItem, null);
+			// Subscribed with no change handler; a gallery without Items has no selection target.
+			if (Definition.Items != null) {
+				eSelected = GetProperty(Definition.Items.SelectedItem, null);
+			}
         }
 
         /// <summary>
@@ -116,24 +117,26 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls {
 			xml.AppendAttribute(@"size", ImageSize);
 
             // configure photogallery style options
-            if (Definition.Items.Rows != 0) {
-                xml.AppendAttribute(@"rows", Definition.Items.Rows.ToString());
-            }
+            if (Definition.Items != null) {
+                if (Definition.Items.Rows != 0) {
+                    xml.AppendAttribute(@"rows", Definition.Items.Rows.ToString());
+                }
 
-            if (Definition.Items.Columns != 0) {
-                xml.AppendAttribute(@"columns", Definition.Items.Columns.ToString());
-            }
+                if (Definition.Items.Columns != 0) {
+                    xml.AppendAttribute(@"columns", Definition.Items.Columns.ToString());
+                }
 
-            if (Definition.Items.ItemHeight != 0) {
-                xml.AppendAttribute(@"itemHeight", Definition.Items.ItemHeight.ToString());
-            }
+                if (Definition.Items.ItemHeight != 0) {
+                    xml.AppendAttribute(@"itemHeight", Definition.Items.ItemHeight.ToString());
+                }
 
-            if (Definition.Items.ItemWidth != 0) {
-                xml.AppendAttribute(@"itemWidth", Definition.Items.ItemWidth.ToString());
-            }
+                if (Definition.Items.ItemWidth != 0) {
+                    xml.AppendAttribute(@"itemWidth", Definition.Items.ItemWidth.ToString());
+                }
 
-            if (Definition.Items.GalleryItemStyle == RibbonDefinition.RibbonGallery.RibbonGalleryItems.GalleryItemStyles.noText) {
-                xml.AppendAttribute(@"showItemLabel", "false");
+                if (Definition.Items.GalleryItemStyle == RibbonDefinition.RibbonGallery.RibbonGalleryItems.GalleryItemStyles.noText) {
+                    xml.AppendAttribute(@"showItemLabel", "false");
+                }
             }
 
             // register with ribbonui that visible is supported
