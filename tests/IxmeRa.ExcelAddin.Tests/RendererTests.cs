@@ -223,6 +223,20 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ConnectingLinesPassThroughTheDotsBesideAMeanPlot()
+        {
+            var plot = new UnivariatePlot(DatasetHelpers.CreateSample(1, 2, 3, 4, 5)) { ConnectDots = true };
+            plot.Cells[0].MeanPlots.Add(new UnivariatePlot.ErrorbarPlot("Mean", 3, new Stdlib.Maths.Interval(2, 4)));
+
+            var renderer = Draw(plot);
+
+            // Box and mean plots sit side by side, so the dots are moved off the row centre; the lines must follow.
+            var dots = Series(renderer).Single(s => s.Name == "" && s.ChartType == Interop.XlChartType.xlXYScatter && s.Values != null);
+            var lines = Series(renderer, "Connected observations");
+            Assert.Equal(Numbers(dots.Values).Select(y => Math.Round(y, 9)).OrderBy(y => y), Numbers(lines.Values).Select(y => Math.Round(y, 9)).OrderBy(y => y));
+        }
+
+        [Fact]
         public void LinesAreDrawnOverTheirCategoriesAndTheirLegendMerged()
         {
             var plot = new LinePlot(new[] { "Mon", "Tue", "Wed" }, "Day", "Visits");

@@ -86,9 +86,9 @@ namespace IxmeRa.ExcelAddin.Excel {
                     for (int i = 0; i < dot_enum.Length; i++) {
                         // The first point of each sweep gets LineStyle.None so no segment is drawn
                         // back from the last cell of the previous observation. The dot's Y, which
-                        // lies in 0 to 1, is shrunk around 0.5 by Scale and moved into row i.
+                        // lies in 0 to 1, is shrunk around 0.5 as in RenderDotPlot and moved into row i.
                         serieConnect.AddPoint(dot_enum[i].Current.X,
-                                                (dot_enum[i].Current.Y - 0.5) * Scale + 0.5 + i,
+                                                (dot_enum[i].Current.Y - 0.5) * Scale * (OffsetBoxMeanPlots ? 0.5 : 1) + 0.5 + i - mean_offset,
                                                 i == 0 ? LineStyle.None : null,
                                                 -1);
                     }
