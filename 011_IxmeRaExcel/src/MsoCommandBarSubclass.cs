@@ -59,12 +59,13 @@ namespace IxmeRa.Excel
             // of 300 gives columns 280 to 296.
             if (pt.X >= width - 20 && pt.X <= width - 4)
             {
-              // The close is deferred to the UI thread, and both the down and the up message reach
-              // this branch, so Close can be invoked twice per click.
-              ApplicationBase.Instance.InvokeUIThread(() =>
-              {
-                _taskpane.Close();
-              });
+              // The close is deferred to the UI thread and runs on the button-up message only, so
+              // one click closes once.
+              if (m.Msg == W32.User.WM_LBUTTONUP)
+                ApplicationBase.Instance.InvokeUIThread(() =>
+                {
+                  _taskpane.Close();
+                });
               return;
             }
             else if (pt.X >= width - 38 && pt.X <= width - 22)

@@ -388,9 +388,10 @@ namespace IxmeRa.ExcelAddin.UI
 						if (p.X >= (width - 20) && p.X <= (width - 4) )
 						{
 							// close button
-							IxmeRa.Stdlib.ApplicationBase.Instance.InvokeUIThread(() => {
-								_taskpane.Close();
-							});
+							if (m.Msg == WM_LBUTTONUP)
+								IxmeRa.Stdlib.ApplicationBase.Instance.InvokeUIThread(() => {
+									_taskpane.Close();
+								});
 							// Returning without the default handling keeps the host from acting on
 							// clicks in these areas.
 							return;
