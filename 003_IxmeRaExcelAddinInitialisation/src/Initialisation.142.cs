@@ -340,7 +340,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     c5.Label = "Cut-off";
                     // The option value is a path into the controller, and it must match the
                     // QualitativeAnalysis member read by name above.
-                    c5.Value = "QualitativeAnalysis.HasYCutOffCriteria";
+                    c5.Value = "QualitativeAnalysis.YCutOffCriteria";
                 _101022 = c5;
             }
 

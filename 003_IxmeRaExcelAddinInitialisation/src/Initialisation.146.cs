@@ -303,7 +303,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				_101018 = IxmeRa.Stdlib.Reflection.GetProperty(typeof(IxmeRa.Analyses.DiagnosticPerformance.DiagnosticPerformanceAnalysisController), "Y");
 				// These members are looked up on QualitativeAnalysis, not on the controller.
 				// Renaming them there breaks these lookups in the same way.
-				_101027 = IxmeRa.Stdlib.Reflection.GetProperty(typeof(IxmeRa.Analyses.DiagnosticPerformance.Tasks.QualitativeAnalysis), "HasYCutOffCriteria");
+				_101027 = IxmeRa.Stdlib.Reflection.GetProperty(typeof(IxmeRa.Analyses.DiagnosticPerformance.Tasks.QualitativeAnalysis), "YCutOffCriteria");
 				_101040 = IxmeRa.Stdlib.Reflection.GetProperty(typeof(IxmeRa.Analyses.DiagnosticPerformance.Tasks.QualitativeAnalysis), "YCutOffCriteria");
 				_101054 = IxmeRa.Stdlib.Reflection.GetProperty(typeof(IxmeRa.Analyses.DiagnosticPerformance.Tasks.QualitativeAnalysis), "YPositiveGroup");
 				_101059 = IxmeRa.Stdlib.Reflection.GetProperty(typeof(IxmeRa.Analyses.DiagnosticPerformance.Tasks.QualitativeAnalysis), "AvailableYGroups");
