@@ -334,7 +334,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // labelled estimate column chosen by method, then the CI and the SE.
                 _30196 = new Table() {
                     Orientation = Table.Orientations.Vertical,
-                    Format = "Model.Y.Quantity.Format",
+                    Format = "Model.YQuantity.Format",
                     Columns = new ReportDefinition.Table.Column[] { _30198, _30202, _30206, _30208 },
                     Value = "Estimate"
                 };
