@@ -117,10 +117,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				Initialisation.ComparePairsAnalysisControllerReportBuilder columnTarget = this;
 				IxmeRa.Analyses.ReportDefinition.Table.Column column = new IxmeRa.Analyses.ReportDefinition.Table.Column();
 				column.Label = "Max p-value";
-				// This column reads Test.p rather than p because the table binds to the section's
-				// model, not to a single test. TOST reports the larger of the two one-sided
+				// This column reads p because the table binds to Test, so p is the test's own
+				// value. TOST reports the larger of the two one-sided
 				// p-values: with p = 0.01 and p = 0.03, equivalence rests on 0.03.
-				column.Value = "Test.p";
+				column.Value = "p";
 				column.Notes = new IxmeRa.Analyses.ReportDefinition.Table.Note[]
 				{
 					_30294,
@@ -131,9 +131,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// can differ from the ordinary significance columns.
 				column.StylesMapName = "AltSignificance";
 				column.Selector = "IsSignificant";
-				// The guard must name Test.p, the same path as Value above; a bare "p" would not
-				// resolve here.
-				column.SelectorAppliesWhen = "!Test.p.IsNaN and SignificanceLevel.IsSpecified";
+				// The guard must name p, the same path as Value above.
+				column.SelectorAppliesWhen = "!p.IsNaN and SignificanceLevel.IsSpecified";
 				columnTarget._30292 = column;
 				Initialisation.ComparePairsAnalysisControllerReportBuilder tableTarget = this;
 				IxmeRa.Analyses.ReportDefinition.Table table = new IxmeRa.Analyses.ReportDefinition.Table();
