@@ -73,12 +73,12 @@ namespace IxmeRa.ExcelAddin.Initialisation
                         Rule = false
                     };
                     _90776 = new FormattedStringDefinition { StringOnly = "Optional. Compute a confidence interval for the parameter." };
-                    // NumberTypes.Number is used here, while the significance level further down
-                    // uses Percentage. The two fields do not share an entry format.
+                    // NumberTypes.Percentage is used here, like the significance level further
+                    // down. The two fields share an entry format.
                     additions._90774 = new EditNumericDefinition
                     {
                         VariableId = 90774,
-                        NumberType = EditNumericDefinition.NumberTypes.Number,
+                        NumberType = EditNumericDefinition.NumberTypes.Percentage,
                         Label = "Confidence interval",
                         SuperTip = _90776,
                         Width = 50,
