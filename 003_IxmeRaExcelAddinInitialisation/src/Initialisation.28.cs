@@ -95,7 +95,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				// tests' p columns.
 				_120278 = new Analyses.ReportDefinition.Table.Column() {
 					Label = "Max p-value",
-					Value = "Test.p",
+					Value = "p",
 					Notes = new Analyses.ReportDefinition.Table.Note[] {
 						_120280,
 						_120282,
@@ -103,7 +103,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 					},
 					StylesMapName = "AltSignificance",
 					Selector = "IsSignificant",
-					SelectorAppliesWhen = "!Test.p.IsNaN and SignificanceLevel.IsSpecified"
+					SelectorAppliesWhen = "!p.IsNaN and SignificanceLevel.IsSpecified"
 				};
 				_120276 = new Analyses.ReportDefinition.Table() {
 					Orientation = Analyses.ReportDefinition.Table.Orientations.Horizontal,
