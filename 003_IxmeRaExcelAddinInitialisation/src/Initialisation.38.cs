@@ -292,8 +292,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
 		        column.Format = "Variable";
 		        column.Notes = new Analyses.ReportDefinition.Table.Note[]{_80536};
 		        column.StylesMapName = "Significance";
-		        // A Y value gets the "*" note when IsCommutable selects index 1.
-		        column.Selector = "IsCommutable";
+		        // A Y value gets the "*" note when it is not commutable, which selects index 1.
+		        column.Selector = "!IsCommutable";
 		        columnOwner._80534 = column;
 		    }
 		    internal void Part53() {
