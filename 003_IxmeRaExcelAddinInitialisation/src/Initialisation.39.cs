@@ -80,7 +80,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				{
 					Label = "Assigned SD",
 					Value = "AssignedImprecision",
-					Visible = "YonXFit.FitType == OrdinaryDeming and YonXFit.ImprecisionSpecification==Fixed and !YonXFit.IsLambdaSpecified",
+					Visible = "YonXFit != null and YonXFit.FitType == OrdinaryDeming and YonXFit.ImprecisionSpecification==Fixed and !YonXFit.IsLambdaSpecified",
 					Format = "VariablePlus1DP"
 				};
 				// The or-branch lets ordinary Deming show SD from replicates even when the
