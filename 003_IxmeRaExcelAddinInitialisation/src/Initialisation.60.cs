@@ -89,10 +89,10 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			{
 				RibbonTrace.At(956);
 				Initialisation.RibbonBuilder standardizedOwner = this;
-				// This Action string is written with a "CompareGroups." prefix, while the other
-				// two estimate buttons use "CreateLocationParameterEstimate" without it. The
+				// This Action string is written as "CreateLocationParameterEstimate", the same as
+				// the other two estimate buttons. The
 				// action is resolved from the exact text.
-				global::IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonButton standardizedButton = new global::IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonButton() { Action = "CompareGroups.CreateLocationParameterEstimate", Value = "StandardizedMeanDifference", Activate = "Location" };
+				global::IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonButton standardizedButton = new global::IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonButton() { Action = "CreateLocationParameterEstimate", Value = "StandardizedMeanDifference", Activate = "Location" };
 				((global::IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonInteractiveControl)standardizedButton).Label = "Standardized Mean Difference";
 				((global::IxmeRa.ExcelAddin.Excel.Ribbon.RibbonDefinition.RibbonInteractiveControl)standardizedButton).SuperTip = _1924;
 				standardizedOwner._1922 = standardizedButton;
