@@ -157,10 +157,9 @@ namespace IxmeRa.ExcelAddin.Initialisation
 			{
 				_81997 = new ValueExpression(null, MethodComparisonAnalysisController.ReplicateMethods._Quintuplicates);
 				_81994 = new BinaryOperatorExpression(_81438, Expression.Operators.Equality, _81225, _81997);
-				// _81225 is compared with both _No and _Quintuplicates. This AND can only be true
-				// if the equality expressions treat that as possible. Where one value cannot equal
-				// both, _81991 never adds a case.
-				_81991 = new BinaryOperatorExpression(_81438, Expression.Operators.LogicalAnd, _81958, _81994);
+				// _81225 is compared with both _No and _Quintuplicates. _81991 holds when either
+				// comparison holds.
+				_81991 = new BinaryOperatorExpression(_81438, Expression.Operators.LogicalOr, _81958, _81994);
 				_81982 = new BinaryOperatorExpression(_81438, Expression.Operators.LogicalOr, _81985, _81991);
 				_81979 = new BinaryOperatorExpression(_81438, Expression.Operators.LogicalOr, _81982, _81930);
 			}
