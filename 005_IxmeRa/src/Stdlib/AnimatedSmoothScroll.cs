@@ -75,7 +75,7 @@ namespace IxmeRa.Stdlib
             for(int a = 0; a < alScrolling.Count; a++ )
             {
                 ScrollWindow scroll = alScrolling[a];
-                if(scroll.CurrentScroll != scroll.scrollTo)
+                if(scroll.CurrentScroll != scroll.scrollTo && scroll.iStep < 180)
                 {
                     Point pt;
                     do
