@@ -18,6 +18,7 @@ namespace IxmeRa.Stdlib
     [SerializerAttribute(typeof(TraceMethodCalls.Serializer))]
     public class TraceMethodCalls : OnMethodBoundaryAspect
     {
+        [ThreadStatic]
         static int indent;
 
         public TraceMethodCalls()
@@ -37,8 +38,8 @@ namespace IxmeRa.Stdlib
             // Each nesting level adds one space of indent, so a call made inside a traced call
             // prints one column further right.
             Trace.WriteLine(new string(' ', indent) + args.Method.DeclaringType.Name + "." + args.Method.Name);
-            // The indent is a single static shared by all threads, so output from threads tracing
-            // at the same time interleaves and skews the nesting.
+            // The indent is kept per thread, so each thread's output shows its own nesting,
+            // though lines from threads tracing at the same time may interleave.
             indent++;
         }
 
