@@ -69,11 +69,12 @@ namespace IxmeRa.StdLib.ColorSpace
 		}
 		
 		/// <summary>
-		/// For black X+Y+Z is 0, and the division gives NaN for u and v.
+		/// For black X+Y+Z is 0, and u and v are then returned as 0.
 		/// </summary>
 		internal void ToUV(out double u, out double v)
 		{
 			double N = X + Y + Z;
+			if (N == 0) { u = 0; v = 0; return; }
 			double x = X / N;
 			double y = Y / N;
 
