@@ -33,8 +33,8 @@ namespace IxmeRa.Stdlib
         }
 
 		/// <summary>
-		/// Fields of these types are skipped; Type.GetType can return null for the COM type, and
-		/// IsAssignableFrom would then throw.
+		/// Fields of these types are skipped; Type.GetType can return null for the COM type, which
+		/// is then passed over.
 		/// </summary>
 		private static readonly Type[] types = new[] { typeof(MulticastDelegate), typeof(Delegate), typeof(MemberInfo), Type.GetType("System.__ComObject") };
         private readonly StringBuilder sb = new StringBuilder();
@@ -164,7 +164,7 @@ namespace IxmeRa.Stdlib
         private bool IgnoreType(Type fieldType)
         {
             foreach (var t in types)
-                if (t.IsAssignableFrom(fieldType))
+                if (t != null && t.IsAssignableFrom(fieldType))
                     return true;
 
             return false;
@@ -188,6 +188,11 @@ namespace IxmeRa.Stdlib
             // collected.
             if (o is WeakReference)
                 o=((WeakReference)o).Target;
+            if (o == null)
+            {
+                Append("null");
+                return;
+            }
 
             Type objectType = o.GetType();
 
