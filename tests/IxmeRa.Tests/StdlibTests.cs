@@ -82,6 +82,13 @@ namespace IxmeRa.Tests
         }
 
         [Fact]
+        public void ComparisonWithANegativeNumberParses()
+        {
+            Assert.True(Root.EvaluateBool("Inner.Value > -3"));
+            Assert.False(Root.EvaluateBool("Inner.Value<-3"));
+        }
+
+        [Fact]
         public void AddSumsInTheLeftOperandsTypeIsNotNullTestsForAValueAndIdentityPassesItOn()
         {
             Expression root = Root;

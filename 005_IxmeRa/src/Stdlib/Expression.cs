@@ -27,9 +27,9 @@ namespace IxmeRa.Stdlib
     /// A leading minus belongs to the number only at the start or after an operator or "(". So
     /// "a-1" tokenises as a, -, 1, and "-1" as one constant.
     /// </summary>
-    private const string _regexConstValue = @"(((?<=[-+*/(])|(?<=^))-)?\d+(\.\d+)?";
+    private const string _regexConstValue = @"(((?<=[-+*/(<>=!|&]\s*)|(?<=^))-)?\d+(\.\d+)?";
     private const string _regexMember = @"[a-zA-Z_][a-zA-Z0-9_\.]*(\[\]){0,1}";
-    private const string _regexOperator = @"[+\-*/!|&<>=]{1,2}|(is)|(as)|(and)|(or)";
+    private const string _regexOperator = @"[+\-*/!|&<>=][+*/!|&<>=]?|(\bis\b)|(\bas\b)|(\band\b)|(\bor\b)";
     private const string _regexParenthesis = @"[()]";
     private static Regex _tokeniser;
 
