@@ -23,7 +23,8 @@ namespace IxmeRa.Stdlib
 
     protected internal override void StoreValue(object newValue)
     {
-      if (Parent._value != null)
+      // An instance field on a null parent is not written. A static field writes with a null target.
+      if (Parent._value != null || ((FieldInfo)Member).IsStatic)
       {
         newValue = newValue.ConvertToType(((FieldInfo)Member).FieldType);
         object parentValue = Parent._value;
