@@ -76,16 +76,18 @@ namespace IxmeRa.Stdlib
       string strFolder = Path.GetTempPath();
 
       string strPath = "";
-      // Loops until a create succeeds; a failure that never clears, such as an invalid leaf name,
-      // loops forever.
+      // Loops until a create succeeds; a failure to create the file in a fresh folder, such as an
+      // invalid leaf name, removes that folder and is raised.
       while (true)
       {
         var strRandom = Path.GetRandomFileName();
         string strFolderRandom = Path.Combine(strFolder, strRandom);
+        bool bCreated = false;
 
         try
         {
           Directory.CreateDirectory(strFolderRandom);
+          bCreated = true;
 
           strPath = Path.Combine(strFolderRandom, strLeafname);
           // The file is created empty and closed at once, reserving the name for the caller.
@@ -93,6 +95,18 @@ namespace IxmeRa.Stdlib
         }
         catch
         {
+          if (bCreated)
+          {
+            try
+            {
+              Directory.Delete(strFolderRandom);
+            }
+            catch
+            {
+              // Silence.
+            }
+            throw;
+          }
           // Just loop round again until success.
         }
       }
@@ -101,8 +115,8 @@ namespace IxmeRa.Stdlib
     }
 
     /// <summary>
-    /// Unlike the method above, no folder is made; the directory must already exist or this never
-    /// returns.
+    /// Unlike the method above, no folder is made; the directory must already exist and be
+    /// writable or this throws.
     /// </summary>
     public static string GetTempFileName(string strDirectory, string strExtension)
     {
@@ -117,6 +131,7 @@ namespace IxmeRa.Stdlib
         }
         catch
         {
+          if (!File.Exists(strPath)) throw;
           // Just loop round again until success.
         }
       }
