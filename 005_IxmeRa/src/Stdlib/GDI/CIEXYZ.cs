@@ -67,8 +67,14 @@ namespace IxmeRa.Stdlib.GDI
 
 		internal void ToUV(out double u, out double v)
 		{
-			// Zero (black) makes t zero and the results NaN, which then carries through ToLUV.
+			// Zero (black) makes t zero; u and v are then reported as zero.
 			double t = X + Y + Z;
+			if (t == 0)
+			{
+				u = 0;
+				v = 0;
+				return;
+			}
 			double x = X / t;
 			double y = Y / t;
 
