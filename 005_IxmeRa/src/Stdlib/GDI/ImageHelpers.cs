@@ -97,13 +97,13 @@ namespace IxmeRa.Stdlib.GDI
             }
             
             // NB n.b PixelFormats must match
-            var bmpOriginal = imgOriginal.LockBits(new Rectangle(0, 0, imgOriginal.Width - 1, imgOriginal.Height - 1),
+            var bmpOriginal = imgOriginal.LockBits(new Rectangle(0, 0, imgOriginal.Width, imgOriginal.Height),
                                                   ImageLockMode.ReadOnly, imgOriginal.PixelFormat);
-            var bmpNew = imgNew.LockBits(new Rectangle(0, 0, imgNew.Width - 1, imgNew.Height - 1), ImageLockMode.ReadOnly, imgNew.PixelFormat);
+            var bmpNew = imgNew.LockBits(new Rectangle(0, 0, imgNew.Width, imgNew.Height), ImageLockMode.ReadOnly, imgNew.PixelFormat);
 
-            // The buffer holds only two bytes per pixel, whatever the pixel format.
-            var cbBytesOriginal = new byte[imgOriginal.Width * imgOriginal.Height * 2];
-            var cbBytesNew = new byte[imgNew.Width * imgNew.Height * 2];
+            // The buffer holds every locked row, stride bytes per row.
+            var cbBytesOriginal = new byte[bmpOriginal.Stride * bmpOriginal.Height];
+            var cbBytesNew = new byte[bmpNew.Stride * bmpNew.Height];
             Marshal.Copy(bmpOriginal.Scan0, cbBytesOriginal, 0, cbBytesOriginal.Length);
             Marshal.Copy(bmpNew.Scan0, cbBytesNew, 0, cbBytesNew.Length);
 
