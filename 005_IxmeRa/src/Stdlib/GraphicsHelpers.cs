@@ -61,8 +61,9 @@ namespace IxmeRa.Stdlib
 
         public static void DrawIcon(System.Drawing.Graphics g, System.Drawing.Icon icon, int x, int y, bool fDisabled)
         {
-            // ToBitmap creates a new bitmap on each call, and it is not disposed here.
-            DrawImage(g, icon.ToBitmap(), x, y, fDisabled);
+            // ToBitmap creates a new bitmap on each call, so it is disposed after drawing.
+            using (var bmp = icon.ToBitmap())
+                DrawImage(g, bmp, x, y, fDisabled);
         }
 
 
@@ -356,6 +357,8 @@ namespace IxmeRa.Stdlib
                 // Measures the first iCaret characters; the caret is drawn at the right edge of
                 // that span. A negative iCaret draws no caret.
                 Rectangle rcCaret = MeasureString(g, str, f, 0, iCaret, rc.Top + 1, false);
+                if (rcCaret.Height == 0)
+                    rcCaret = new Rectangle(0, rc.Top + 1, 0, f.Height);
                 g.DrawLine(fSelected ? Pens.Yellow : Pens.Blue,
                     rc.X + rcCaret.Right + xTextOffset, rcCaret.Top,
                     rc.X + rcCaret.Right + xTextOffset, rcCaret.Bottom);

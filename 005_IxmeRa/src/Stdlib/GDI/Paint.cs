@@ -47,8 +47,9 @@ namespace IxmeRa.Stdlib.GDI
 
         public static void DrawIcon(Graphics g, Icon icon, int x, int y, bool fDisabled)
         {
-            // ToBitmap creates a new bitmap on every call, and this code does not dispose it.
-            Paint.DrawImage(g, icon.ToBitmap(), x, y, fDisabled);
+            // ToBitmap creates a new bitmap on every call, so it is disposed after drawing.
+            using (var bmp = icon.ToBitmap())
+                Paint.DrawImage(g, bmp, x, y, fDisabled);
         }
 
         public static void DrawImage(Graphics g, Image image, int x, int y, bool fDisabled)
@@ -394,6 +395,8 @@ namespace IxmeRa.Stdlib.GDI
                 // The caret is placed at the measured right edge of the first iCaret characters,
                 // and drawn in yellow over a selection.
                 var rect = MeasureString(g, str, f, 0, iCaret, rc.Top + 1, false);
+                if (rect.Height == 0)
+                    rect = new Rectangle(0, rc.Top + 1, 0, f.Height);
 
                 g.DrawLine(fSelected ? Pens.Yellow : Pens.Blue, rc.X + rect.Right + xTextOffset, rect.Top, rc.X + rect.Right + xTextOffset, rect.Bottom);
             }
