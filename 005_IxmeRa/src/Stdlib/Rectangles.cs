@@ -36,8 +36,8 @@ namespace IxmeRa.Stdlib
         {
             for(int a=0; a<alrc.Count; a++)
             {
-                if(a != iLocationInList && (rc.IntersectsWith(alrc[a]) || rc.Left==alrc[a].Right || rc.Right==alrc[a].Left || 
-					rc.Top==alrc[a].Bottom || rc.Bottom==alrc[a].Top))
+                if(a != iLocationInList && (rc.IntersectsWith(alrc[a]) || (rc.Left==alrc[a].Right || rc.Right==alrc[a].Left) && rc.Top<alrc[a].Bottom && rc.Bottom>alrc[a].Top || 
+					(rc.Top==alrc[a].Bottom || rc.Bottom==alrc[a].Top) && rc.Left<alrc[a].Right && rc.Right>alrc[a].Left))
 			    {
                     Point ptMinimum = new Point(Math.Min(alrc[a].Left, rc.Left), Math.Min(alrc[a].Top, rc.Top));
                     Point ptMaximum = new Point(Math.Max(alrc[a].Right, rc.Right), Math.Max(alrc[a].Bottom, rc.Bottom));

@@ -56,8 +56,9 @@ namespace IxmeRa.Stdlib.Geomerty
 			{
 				if ( i != iLocationInList)
 				{
-					if ( rc.IntersectsWith(alrc[i]) || rc.Left == alrc[i].Right || rc.Right == alrc[i].Left
-						|| rc.Top == alrc[i].Bottom || rc.Bottom == alrc[i].Top )
+					if ( rc.IntersectsWith(alrc[i])
+						|| ((rc.Left == alrc[i].Right || rc.Right == alrc[i].Left) && rc.Top < alrc[i].Bottom && rc.Bottom > alrc[i].Top)
+						|| ((rc.Top == alrc[i].Bottom || rc.Bottom == alrc[i].Top) && rc.Left < alrc[i].Right && rc.Right > alrc[i].Left) )
 					{
 						// joining rectangles.. as they seem to be overlapping or perfectly adjacent
 						Point ptTopLeft = new Point(Math.Min(alrc[i].Left,rc.Left),Math.Min(alrc[i].Top,rc.Top));
