@@ -387,9 +387,6 @@ namespace IxmeRa.Stdlib
             string str, Font f, bool fSelected, bool fDisabled, Rectangle rc, int xTextOffset, StringFormat sf)
         {
             g.FillRectangle(fSelected ? SystemBrushes.Highlight : SystemBrushes.Window, rc);
-            TextRenderer.DrawText(g, str, f,
-                new Rectangle(rc.X + xTextOffset, rc.Y, rc.Width - xTextOffset, rc.Height),
-                fSelected ? SystemColors.HighlightText : fDisabled ? SystemColors.GrayText : SystemColors.ControlText);
             g.DrawString(str, f, fSelected ? SystemBrushes.HighlightText : fDisabled ? SystemBrushes.GrayText : SystemBrushes.ControlText,
                     new Rectangle(rc.X + xTextOffset, rc.Y, rc.Width - xTextOffset, rc.Height), sf);
         }

@@ -421,12 +421,7 @@ namespace IxmeRa.Stdlib.GDI
 
         public static void DrawStringWithSelection(Graphics g, string str, Font f, bool fSelected, bool fDisabled, Rectangle rc, int xTextOffset, StringFormat sf)
         {
-            // Draws the text twice, once with TextRenderer (GDI) and once with DrawString (GDI+).
             g.FillRectangle(fSelected ? SystemBrushes.Highlight : SystemBrushes.Window, rc);
-            
-            TextRenderer.DrawText(g, str, f, 
-                new Rectangle(rc.X + xTextOffset, rc.Y, rc.Width - xTextOffset, rc.Height),
-                fSelected ? SystemColors.HighlightText : fDisabled ? SystemColors.GrayText : SystemColors.ControlText);
 			
 			// hacks to make overlay text work and be focus sensitive
             g.DrawString(str, f, fSelected ? SystemBrushes.HighlightText : fDisabled ? SystemBrushes.GrayText : SystemBrushes.ControlText, 
