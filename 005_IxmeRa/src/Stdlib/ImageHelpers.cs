@@ -65,14 +65,14 @@ namespace IxmeRa.Stdlib
                 return false;  // still different!  they're not the same.
             }
 
-            // The locked rectangle is one pixel short in each direction, so the last row and
-            // column are never in the byte comparison.
-            BitmapData bmpData1 = img1.LockBits(new Rectangle(0, 0, img1.Width - 1, img1.Height - 1), ImageLockMode.ReadOnly, img1.PixelFormat);
-            BitmapData bmpData2 = img2.LockBits(new Rectangle(0, 0, img2.Width - 1, img2.Height - 1), ImageLockMode.ReadOnly, img2.PixelFormat);
-            // Copies two bytes per pixel regardless of format; the pixel-by-pixel pass below
+            // The locked rectangle covers the whole image, so every row and column is in the
+            // byte comparison.
+            BitmapData bmpData1 = img1.LockBits(new Rectangle(0, 0, img1.Width, img1.Height), ImageLockMode.ReadOnly, img1.PixelFormat);
+            BitmapData bmpData2 = img2.LockBits(new Rectangle(0, 0, img2.Width, img2.Height), ImageLockMode.ReadOnly, img2.PixelFormat);
+            // Copies the whole locked buffer (stride times height); the pixel-by-pixel pass below
             // decides when this comparison fails.
-            var img1bytes = new byte[img1.Width * img1.Height * 2];
-            var img2bytes = new byte[img2.Width * img2.Height * 2];
+            var img1bytes = new byte[System.Math.Abs(bmpData1.Stride) * bmpData1.Height];
+            var img2bytes = new byte[System.Math.Abs(bmpData2.Stride) * bmpData2.Height];
             Marshal.Copy(bmpData1.Scan0, img1bytes, 0, img1bytes.Length);
             Marshal.Copy(bmpData2.Scan0, img2bytes, 0, img2bytes.Length);
             bool fResult = img1bytes.ContainsSameInSameOrder(img2bytes);
