@@ -375,7 +375,7 @@ namespace IxmeRa.Stdlib {
 				// partial input like "-" or ".5" is accepted while typing.
 				if (!string.IsNullOrEmpty(strParts[0]) && strParts[0] != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NegativeSign && Math.Abs(double.Parse(strParts[0])) >= Math.Pow(10, MaxDigits))
 					return false;
-				else if ((strParts.Length == 2) && (!string.IsNullOrEmpty(strParts[1])) && (strParts[1].Length >= MaxDigitsAfterDP))
+				else if ((strParts.Length == 2) && (!string.IsNullOrEmpty(strParts[1])) && (strParts[1].Length > MaxDigitsAfterDP))
 					return false;
 				else
 					return true;
