@@ -78,8 +78,9 @@ namespace IxmeRa.Stdlib.Maths
             /// Returns the number of ways, up to order, in which you can choose 'k' items out of 'n'.
             /// </summary>
             public static double BinomialCoefficient(long N, long k) {
-                // Negative k gives 0, and N = 0 gives 1, before any factorial is taken.
+                // Negative k or k above N gives 0, and N = 0 gives 1, before any factorial is taken.
                 if (k < 0) return 0;
+                if (k > N) return 0;
                 if (N == 0) return 1;
                 // Working in logs keeps large factorials out of the arithmetic, since 171! is
                 // already beyond the double range. RoundNearest removes the small error from Exp:
