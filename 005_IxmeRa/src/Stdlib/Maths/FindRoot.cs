@@ -403,12 +403,12 @@ namespace IxmeRa.Stdlib.Maths
 						// Pulls the target back inside the range. Example: xLow 0, xHigh 1, x 0.4
 						// gives 0.5 * 0.4 * 0.4 = 0.08.
 						xTarget = xLow + 0.5*(x-xLow)/(xHigh-xLow)*(x-xLow);
-						if ( xTarget <= 0 ) break;
+						if ( xTarget <= xLow ) break;
 					}
 					if ( xTarget >= xHigh )
 					{
 						xTarget = xHigh - 0.5*(xHigh-x)/(xHigh-xLow)*(xHigh-x);
-						if ( xTarget >= 1 ) break;
+						if ( xTarget >= xHigh ) break;
 					}
 
 					// Convergence is judged on the step in x, not on the residual.
