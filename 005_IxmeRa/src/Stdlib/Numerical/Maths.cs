@@ -702,7 +702,7 @@ namespace IxmeRa.Stdlib.Numerical
             // cell goes below when the grid starts at or above zero, and above otherwise.
             if (x < nMinimum)
             { /* be smarter */
-                double n_new = nMinimum - x;
+                int n_new = (int)nMinimum - x;
                 if (ns >= 0.0)
                 {
                     nu += (n_new / 2);
@@ -1066,10 +1066,10 @@ namespace IxmeRa.Stdlib.Numerical
 
             public static double BinomialCoefficient(long N, long k)
             {
-                if (k < 0) return 0.0;
+                if (k < 0 || k > N) return 0.0;
 
                 // Rounding to the nearest integer removes the approximation error from the
-                // exponent of log-factorials. N = 0 always gives 1, and a negative k gives 0.
+                // exponent of log-factorials. N = 0 with k = 0 gives 1, and a k outside 0..N gives 0.
                 return (N != 0 ? Maths.RoundNearest(System.Math.Exp(LnFactorial(N) - LnFactorial(k) - LnFactorial(N - k)), 1) : 1);
             }
 
