@@ -27,6 +27,8 @@ namespace IxmeRa.Stdlib
         }
         public void Remove(Rectangle rc)
         {
+            rc.Width++;
+            rc.Height++;
             for(int a=0; a<alrc.Count; a++)
                 if(rc.Contains(alrc[a]))
                     alrc.RemoveAt(a--);

@@ -35,6 +35,8 @@ namespace IxmeRa.Stdlib.Geomerty
 
 		public void Remove( Rectangle rc )
 		{
+			rc.Width++;
+			rc.Height++;
 			for ( int i = 0 ; i < alrc.Count ; i ++)
 			{
 				if ( rc.Contains( alrc[i] ))
