@@ -471,18 +471,18 @@ namespace IxmeRa.Stdlib
             {
                 string[] astrMembers = strMember.Split('.');
                 PropertyInfo pi = null;
-                foreach (string str in astrMembers)
+                for (int i = 0; i < astrMembers.Length; i++)
                 {
+                    string str = astrMembers[i];
                     if (t != null)
                     {
                         pi = t.GetProperty(str,
                             BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic
                                 | BindingFlags.FlattenHierarchy | BindingFlags.GetProperty);
                         t = (pi == null ? null : pi.PropertyType);
-                        // The comparison is by string value, not position, so a segment equal to
-                        // the last name, as in "A.A", also stops the descent early. A missing
-                        // intermediate property makes pi.GetValue throw NullReferenceException.
-                        if (str != astrMembers[astrMembers.Length - 1])
+                        // The comparison is by position, so only the last segment stops the
+                        // descent. A missing intermediate property leaves pi null and t null.
+                        if (pi != null && i != astrMembers.Length - 1)
                         {
                             o = pi.GetValue(o, null);
                             if (o != null)
@@ -724,16 +724,15 @@ namespace IxmeRa.Stdlib
                     }
                     else
                     {
-                        // Methods and fields are looked up on the starting type t rather than on
-                        // tRes, so they resolve only at the first segment or on the root type.
-                        MethodInfo method = t.GetMethod(str);
+                        // Methods and fields are looked up on the current type tRes.
+                        MethodInfo method = tRes.GetMethod(str);
                         if (method != null)
                         {
                             tRes = method.ReturnType;
                         }
                         else
                         {
-                            FieldInfo fi = t.GetField(str, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                            FieldInfo fi = tRes.GetField(str, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                             if (fi != null)
                             {
                                 tRes = fi.FieldType;
