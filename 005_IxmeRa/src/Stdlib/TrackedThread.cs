@@ -11,6 +11,7 @@ namespace IxmeRa.Stdlib {
 		public readonly Thread Thread;
 		
 		public TrackedThread(string name, ThreadStart ts) {
+			lock (_all) {
 			// We can only figure out who started the app when the first tracked thread is started
 			if (_addExecutingThread) {
 				_addExecutingThread = false;
@@ -26,6 +27,7 @@ namespace IxmeRa.Stdlib {
 			// cleanup.
 			_all.Add(Thread);
 			}
+			}
 
 		public bool IsBackground {
 			get { return Thread.IsBackground; }
@@ -34,11 +36,15 @@ namespace IxmeRa.Stdlib {
 			
 		public static IEnumerable<Thread> IterateAll() {
 			// Change-during-iteration is exception
-			CleanUpUnused();
+			Thread[] snapshot;
+			lock (_all) {
+				CleanUpUnused();
+				snapshot = _all.ToArray();
+				}
 			
-			// The list is shared with no lock, so creating a tracked thread while this enumerates
-			// makes it throw.
-			foreach (var t in _all)
+			// A snapshot taken under the lock is enumerated, so creating a tracked thread
+			// meanwhile does not affect it.
+			foreach (var t in snapshot)
 				yield return t;
 			}
 			
