@@ -29,6 +29,10 @@ namespace IxmeRa.Tests
     [EnableTypeLookup(Name = "LookupAlias")]
     public class LookedUp
     {
+        [EnableTypeLookup]
+        public class Nested
+        {
+        }
     }
 
     [Persist]
@@ -121,6 +125,12 @@ namespace IxmeRa.Tests
         {
             Assert.Same(typeof(LookedUp), TypeLookup.Find("LookupAlias"));
             Assert.Same(typeof(Format), TypeLookup.Find("Format"));
+        }
+
+        [Fact]
+        public void NestedTypeIsFoundInTheScopeOfItsOuterType()
+        {
+            Assert.Same(typeof(LookedUp.Nested), TypeLookup.Find(typeof(LookedUp), "Nested"));
         }
 
         [Fact]

@@ -32,9 +32,9 @@ namespace IxmeRa.Stdlib
 
         public static Type Find(Type scope, string name)
         {
-            // Nested types are registered under "Outer+Inner", using the namespace-trimmed outer
-            // name.
-            return Find(Reflection.GetTypeNameWithNamespace(scope) + "+" + name);
+            // Nested types are registered under "Outer.Inner", as GetTypeNameWithNamespace names
+            // them.
+            return Find(Reflection.GetTypeNameWithNamespace(scope) + "." + name);
         }
         public static Type Find(string name, Assembly a)
         {
@@ -110,12 +110,12 @@ namespace IxmeRa.Stdlib
                             }
                         }
 
-                        // Persisted static fields are collected from generic types as well, and
-                        // their current values are captured at registration time.
+                        // Persisted static fields are collected from types without open generic
+                        // parameters, and their current values are captured at registration time.
                         foreach (FieldInfo member in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                         {
                             PersistGlobalAttribute pga = member.GetAttribute<PersistGlobalAttribute>();
-                            if (pga != null)
+                            if (pga != null && !type.ContainsGenericParameters)
                             {
                                 AddGlobalPersistent(pga.Name, member);
                             }
