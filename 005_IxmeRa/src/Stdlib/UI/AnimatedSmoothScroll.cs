@@ -100,7 +100,7 @@ namespace IxmeRa.Stdlib.UI
             for (int i = 0; i < alScrolling.Count; i++)
             {
                 ScrollWindow window = alScrolling[i];
-                if (window.CurrentScroll != window.scrollTo)
+                if (window.CurrentScroll != window.scrollTo && window.iStep < 180)
                 {
                     Point ptCurrentScroll;
                     do
