@@ -49,7 +49,7 @@ namespace IxmeRa.Stdlib.W32
 	{
 		public byte AceType;
 		public byte AceFlags;
-		public int AceSize;
+		public short AceSize;
 	};
 
 	/// <summary>
@@ -105,6 +105,7 @@ namespace IxmeRa.Stdlib.W32
 		public RGBTRIPLE bmciColors;
 	};
 
+	[StructLayout(LayoutKind.Sequential, Pack = 2)]
 	public struct BITMAPFILEHEADER
 	{
 		public short bfType;
@@ -328,7 +329,7 @@ namespace IxmeRa.Stdlib.W32
 		public short Reserved;
 		public short fAckReq;
 		public short cfFormat;
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1)]
+		[MarshalAs(UnmanagedType.U1)]
 		public byte Value;
 	};
 
@@ -347,7 +348,7 @@ namespace IxmeRa.Stdlib.W32
 		public int uiHi;
 		public int cbData;
 		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-		public int Data;
+		public int[] Data;
 	};
 
 	public struct DDEPOKE
@@ -356,7 +357,7 @@ namespace IxmeRa.Stdlib.W32
 		public short fRelease;
 		public short fReserved;
 		public short cfFormat;
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1)]
+		[MarshalAs(UnmanagedType.U1)]
 		public byte Value;
 	};
 
