@@ -115,7 +115,7 @@ namespace IxmeRa.Stdlib
         public static Point ToPoint(this IntPtr lparam)
         {
             uint lpInt = (uint)lparam.ToInt32();
-            return new Point((int)lpInt & 0xffff, (int)(lpInt >> 16) & 0xffff);
+            return new Point((short)(lpInt & 0xffff), (short)((lpInt >> 16) & 0xffff));
         }
 
 
