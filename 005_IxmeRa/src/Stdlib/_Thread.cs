@@ -22,8 +22,7 @@ namespace IxmeRa.Stdlib
 		/// </summary>
 		private static bool _addExecutingThread = true;
 		/// <summary>
-		/// This static list is shared without locking, so creating threads concurrently from
-		/// several threads can corrupt it.
+		/// This static list is shared between threads; every access locks on the list itself.
 		/// </summary>
 		private static readonly List<Thread> _all = new List<Thread>();
 		/// <summary>
@@ -33,6 +32,8 @@ namespace IxmeRa.Stdlib
 		/// <param name="ts">The <see cref="ThreadStart"/> to use.</param>
 		public _Thread(string name, ThreadStart ts)
 		{
+			lock (_all)
+			{
 			if (_addExecutingThread)
 			{
 				_addExecutingThread = false;
@@ -45,6 +46,7 @@ namespace IxmeRa.Stdlib
 			
 			Thread = new Thread(ts){Name = name };
 			_all.Add(Thread);
+			}
 		}
 		
 		/// <summary>
@@ -69,10 +71,14 @@ namespace IxmeRa.Stdlib
 		/// <returns>IEnumerable thread</returns>
 		public static IEnumerable<Thread> IterateAll()
 		{
-			CleanUpUnused();
-			// The list is read lazily; changing it while a caller enumerates throws
-			// InvalidOperationException.
-			foreach (var t in _all)
+			List<Thread> snapshot;
+			lock (_all)
+			{
+				CleanUpUnused();
+				snapshot = new List<Thread>(_all);
+			}
+			// Callers enumerate a copy taken under the lock, so later changes to the list do not affect them.
+			foreach (var t in snapshot)
 				yield return t;
 		}
 		
