@@ -182,7 +182,7 @@ namespace IxmeRa.TroubleShooter
 
 				// Auto-start is re-read after Excel has run, since Excel may have changed it
 				// during start-up.
-				Checks.RecheckAutoStart(progress, report, installState);
+				Safe(progress, report, "Auto-start recheck", () => Checks.RecheckAutoStart(progress, report, installState));
 			}
 			else
 			{
