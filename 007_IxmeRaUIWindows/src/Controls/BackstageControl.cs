@@ -24,8 +24,7 @@ namespace IxmeRa.UI.Windows.Controls
 			// never processes dialog keys here.
 			if (k.KeyCode == System.Windows.Forms.Keys.Tab && k.Shift == false && GetNextControl(null, true) != null)
 			{
-				ActiveControl = GetNextControl(null, true);
-				SelectNextControl(ActiveControl, true, false, true, false);
+				ActiveControl = GetNextControl(ActiveControl, true) ?? GetNextControl(null, true);
 			}
 			return true;
 		}
