@@ -530,7 +530,7 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 
 						// For strings, null and empty count as equal, so clearing an already empty
 						// cell stores nothing.
-						if ( ( oOld is string || v is string ) ? String.IsNullOrEmpty ( ( string )oOld ) && String.IsNullOrEmpty ( ( string )v ) ? false : fChanged : fChanged )
+						if ( ( ( oOld is string || v is string ) && ( oOld == null || oOld is string ) && ( v == null || v is string ) ) ? String.IsNullOrEmpty ( ( string )oOld ) && String.IsNullOrEmpty ( ( string )v ) ? false : fChanged : fChanged )
 						{
 							// The first stored value makes a pending new item permanent, so
 							// CheckForRollbackNew no longer removes it.
