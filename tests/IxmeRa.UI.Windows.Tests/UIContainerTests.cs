@@ -223,5 +223,17 @@ namespace IxmeRa.UI.Windows.Tests
             Assert.Equal(7, _settings.Rows[1].Weight);
             Assert.Equal(1, _settings.Rows[0].Weight);
         }
+
+        [Fact]
+        public void GridMovesTwoSelectedRowsDownTogether()
+        {
+            var grid = Find<DataGridControl>("rows");
+            _settings.Rows.Add(new Row { Weight = 3 });
+            // Select the first two rows, top first, and move them down one.
+            grid.Select(_settings.Rows[0], true, true);
+            grid.Select(_settings.Rows[1]);
+            grid.MoveSelectedRowsDown();
+            Assert.Equal(new double[] { 3, 1, 2 }, new[] { _settings.Rows[0].Weight, _settings.Rows[1].Weight, _settings.Rows[2].Weight });
+        }
     }
 }

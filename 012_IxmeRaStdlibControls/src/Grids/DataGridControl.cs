@@ -288,11 +288,11 @@
 
 			public void MoveSelectedRows(int moveBy) {
 				// Iterates a copy because moving rows raises list events that can change the
-				// selection.
-				foreach (object o in new List<object>(alSelected)) {
+				// selection; the row furthest in the direction of travel moves first.
+				List<object> l = new List<object>(alSelected);
+				l.Sort((a, b) => moveBy > 0 ? ListIndexOf(b).CompareTo(ListIndexOf(a)) : ListIndexOf(a).CompareTo(ListIndexOf(b)));
+				foreach (object o in l) {
 					int iFrom = ListIndexOf(o);
-					// Rows move one at a time, so moving several adjacent rows the same way can
-					// reorder them among themselves.
 					MoveRow(iFrom, iFrom + moveBy);
 				}
 			}
@@ -713,12 +713,12 @@
 				// the same surviving item.
 				for (int r = crCurrent.Row - 1; r >= 0; r--) {
 					if (selectedOrdered.Contains(this[r]))
-						crCurrent = crCurrent.OffsetBy(0, -1);
+						crCurrent = crCurrent.OffsetBy(0, 1);
 				}
 				foreach (object o in selectedOrdered)
 					_list.Remove(o);
 				// If the active row ends up past the last row, it moves back by one.
-				ActiveCell = crCurrent.OffsetBy(0, crCurrent.Row == Rows.Count ? -1 : 0);
+				ActiveCell = crCurrent.OffsetBy(0, crCurrent.Row == Rows.Count ? 1 : 0);
 			}
 
 			public void RemoveCurrentRow() {
@@ -876,8 +876,6 @@
 				}
 				if (cRowsPerItem == 1) PaintCellsGrid(g, cr, penGrid);
 				else {
-					g.FillRectangle(Brushes.White, GetRectangle(cr));
-
 					for (int r = cr.from.Row; r <= cr.to.Row; r++) {
 						foreach (Column col in alcColumns)
 							g.DrawRectangle(penGrid, GetRectangle(Cells(col.iColumn, r)));

@@ -546,7 +546,6 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 			{
 				// Each item spans several stacked sub-rows; every column's box is outlined, then
 				// the whole item with the divider pen.
-				g.FillRectangle ( Brushes.White, GetRectangle ( cr ) );
 
 				// Outline each column cell, then the whole item
 				for ( int iRow = cr.from.Row; iRow <= cr.to.Row; iRow++ )
@@ -941,9 +940,10 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 
 		public void MoveSelectedRows ( int moveBy )
 		{
-			// Items move one at a time in selection order; an item at the edge stays put because
-			// MoveRow ignores out-of-range targets.
+			// Items move one at a time, the one furthest in the direction of travel first; an item
+			// at the edge stays put because MoveRow ignores out-of-range targets.
 			List<object> l = new List<object>( alSelected );
+			l.Sort ( ( a, b ) => moveBy > 0 ? ListIndexOf ( b ).CompareTo ( ListIndexOf ( a ) ) : ListIndexOf ( a ).CompareTo ( ListIndexOf ( b ) ) );
 
 			foreach ( object item in l )
 			{
@@ -1164,7 +1164,7 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 		{
 			using ( DeferredLayout.SuspendLayouts ( this, true ) )
 			{
-				Rows[ -1 ] = DefaultRowHeight;
+				Rows[ -1 ] = ShowColumnHeaders ? DefaultRowHeight : 0;
 
 				// The addition row is appended only when insertion is allowed, the list is bound,
 				// no pending item exists and AddNew is not running; a pending item occupies that
@@ -1380,17 +1380,19 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 					else
 					{
 						wTotalWeight--;
+						int wCol;
 
 						if ( wTotalWeight == 0 )
 						{
-							wWidthUsed += Math.Max ( wWidthTotal, col.cMinimumWidthPixels );
+							wCol = Math.Max ( wWidthTotal, col.cMinimumWidthPixels );
 						}
 						else
 						{
-							wWidthUsed += Math.Max ( ( int )( ( double )col.PreferredWidth / wWidthFixed * wWidthTotal ), col.cMinimumWidthPixels );
+							wCol = Math.Max ( ( int )( ( double )col.PreferredWidth / wWidthFixed * wWidthTotal ), col.cMinimumWidthPixels );
 						}
 
-						wWidthTotal -= col.Width;
+						wWidthUsed += wCol;
+						wWidthTotal -= wCol;
 						wWidthFixed -= col.PreferredWidth;
 					}
 				}
