@@ -163,7 +163,7 @@ namespace IxmeRa.UI.Windows.Controls
               g.DrawLine (pen, rc.Right, rc.Bottom, rc.Left, rc.Top);
               break;
             case IxmeRa.Core.Symbols.VerticalLines:
-              g.DrawLine (pen, rc.Left + rc.Width / 2, rc.Top + rc.Height / 2, rc.Left + rc.Width / 2, rc.Top + rc.Height / 2);
+              g.DrawLine (pen, rc.Left + rc.Width / 2, rc.Bottom, rc.Left + rc.Width / 2, rc.Top);
               break;
             case IxmeRa.Core.Symbols.HorizontalLines:
               g.DrawLine (pen, rc.Left, rc.Top + rc.Height / 2, rc.Right, rc.Top + rc.Height / 2);
