@@ -40,7 +40,8 @@ namespace IxmeRa.UI.Windows.Controls
                         // Ctrl toggles and Shift extends the range; base is skipped, and the flag
                         // keeps the following AfterSelect from applying the click a second time.
                         SelectNode(tn, ModifierCodes != Keys.Shift);
-                        fIgnoreNextAfterSelect = true;
+                        fIgnoreNextAfterSelect = tn != SelectedNode &&
+                            HitTest(e.Location).Location != TreeViewHitTestLocations.PlusMinus;
                         return;
                     }
                 }
