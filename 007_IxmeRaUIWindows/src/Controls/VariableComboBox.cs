@@ -128,7 +128,7 @@ namespace IxmeRa.UI.Windows.Controls
                 if (value != null && value.Count > 1)
                 {
                     valueVars = new Variables();
-                    valueVars.Add(value.WithCommonQuantity(value.CommonQuantity()));
+                    valueVars.Add(SelectionList.Variables.WithCommonQuantity(value.CommonQuantity()));
                 }
                 else
                 {
