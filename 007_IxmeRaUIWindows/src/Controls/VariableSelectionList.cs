@@ -95,13 +95,13 @@ namespace IxmeRa.UI.Windows.Controls
             _variables.Insert(index, with);
 
             var selectionIndex = Selection.IndexOf(variable);
+            var selected = this[variable];
+            _selection.Remove(variable);
+            _selection[with] = selected;
             if (selectionIndex >= 0)
             {
                 Selection.RemoveAt(selectionIndex);
                 Selection.Insert(selectionIndex, with);
-                var selected = _selection[variable];
-                _selection.Remove(variable);
-                _selection.Add(with, selected);
             }
 
             // Swapping a variable for itself changes nothing available, so only owners of the
@@ -438,7 +438,7 @@ namespace IxmeRa.UI.Windows.Controls
             using (this.SuspendLayouts(true))
             {
                 Items.Clear();
-                foreach (var v in SelectionList.Variables)
+                foreach (var v in (SelectionList != null ? SelectionList.Variables : new Variables()))
                 {
                     // Each variable's parent quantities are inserted ahead of it to form the tree.
                     // The Contains check adds a parent shared by several variables only once.
