@@ -31,6 +31,7 @@ namespace IxmeRa.UI.Windows.Controls
             tbSetScale,
             tbNumberFormat;
         private DropDownControl ddTransform;
+        private bool _updatingMenuState;
         private MenuItem[] AdditionalItems;
         public class MenuItem
         {
@@ -153,7 +154,11 @@ namespace IxmeRa.UI.Windows.Controls
             pm.Items.Add(ddTransform);
             // The drop-down index is looked up in transforms, so the items added above must stay
             // in the same order as that table.
-            ddTransform.SelectedIndexChanged += (sender, args) => SetTransform(transforms[ddTransform.SelectedIndex]);
+            ddTransform.SelectedIndexChanged += (sender, args) =>
+            {
+                if (!_updatingMenuState)
+                    SetTransform(transforms[ddTransform.SelectedIndex]);
+            };
 
             pm.EndInit();
             pm.Owner = this;
@@ -251,7 +256,15 @@ namespace IxmeRa.UI.Windows.Controls
                     // With several variables selected, the last one that passes the check above
                     // decides the transform shown. Array.IndexOf gives -1 for a transform that is
                     // not in the transforms table.
-                    ddTransform.SelectedIndex = v.IsTransformed ? Array.IndexOf(transforms, v.Transformed.Transform) : 0;
+                    _updatingMenuState = true;
+                    try
+                    {
+                        ddTransform.SelectedIndex = v.IsTransformed ? Array.IndexOf(transforms, v.Transformed.Transform) : 0;
+                    }
+                    finally
+                    {
+                        _updatingMenuState = false;
+                    }
                 }
                 if (AdditionalItems != null)
                 {
