@@ -203,9 +203,9 @@ namespace IxmeRa.UI.Windows.Elements
 
 			// _argument is set only when the click method takes exactly one parameter, so a null
 			// argument means the parameterless call.
-			if (_argument != null)
+			if (_onClick != null && _argument != null)
 				_onClick.Invoke(_argument);
-			else
+			else if (_onClick != null)
 				_onClick.Invoke();
 
 			if (Definition.Activate != null)
