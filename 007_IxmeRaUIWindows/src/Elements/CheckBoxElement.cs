@@ -175,9 +175,11 @@ namespace IxmeRa.UI.Windows.Elements
 		{
 			if (base.Arrange(layout))
 			{
-				// With the box on the right it is offset from the element's right side by 12 units
-				// scaled from 96 DPI; the 2-unit top offset centres it vertically.
-				layout.Arrange(_checkbox, Definition.checkboxRight ? Bounds.Width - Bounds.Left - Stdlib.UI.UI.ScaleFrom96DPI(12) : 0, Stdlib.UI.UI.ScaleFrom96DPI(2));
+				// The 2-unit top offset centres the check box vertically. With the box on the right
+				// the check box ends at the element's right side.
+				layout.Arrange(_checkbox, 0, Stdlib.UI.UI.ScaleFrom96DPI(2));
+				if (Definition.checkboxRight)
+					_checkbox.Left = Bounds.Right - _checkbox.Width;
 				return true;
 			}
 			return false;
