@@ -192,7 +192,7 @@ namespace IxmeRa.UI.Windows.Elements
                     {
                         // The index is -1 when no item's value equals the bound value, which
                         // clears the selection.
-                        int index = _dropdown.Items.IndexOf<DropDownControl.ItemData>(i => (i.Value.Equals(value)));
+                        int index = _dropdown.Items.IndexOf<DropDownControl.ItemData>(i => (i != null && object.Equals(i.Value, value)));
                         if (_dropdown.SelectedIndex != index)
                         {
                             _dropdown.SelectedIndex = index;
@@ -339,9 +339,13 @@ namespace IxmeRa.UI.Windows.Elements
                         _dropdown.Items.Add(data);
                         if (itemExpression.SupportChangeNotification)
                         {
-                            // Only labels that can notify get text, set when the binding fires;
-                            // items whose label cannot notify keep empty text.
+                            // Labels that can notify get text, set when the binding fires;
+                            // items whose label cannot notify get their text once here.
                             Bind(itemExpression, (object value) => { data.Text = itemExpression.Value.ToString(); });
+                        }
+                        else
+                        {
+                            data.Text = Convert.ToString(itemExpression.Value);
                         }
                     }
                 }
