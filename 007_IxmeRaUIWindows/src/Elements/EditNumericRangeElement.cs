@@ -232,6 +232,8 @@ namespace IxmeRa.UI.Windows.Elements
 
 			private bool _settingValue;
 
+			private bool _clearingText;
+
 			public CustomNumericUpDown()
 			{
 				// A zero increment makes the base step a no-op, so only GetNextValue moves the
@@ -296,7 +298,15 @@ namespace IxmeRa.UI.Windows.Elements
 								else
 								{
 									// hacky hack to clear anything previously inside the text box
-									base.Value = (decimal)value - 1;
+									_clearingText = true;
+									try
+									{
+										base.Value = (decimal)value - 1;
+									}
+									finally
+									{
+										_clearingText = false;
+									}
 									// The cast throws for values outside the decimal range, for
 									// example infinities.
 									base.Value = (decimal)value;
@@ -314,6 +324,10 @@ namespace IxmeRa.UI.Windows.Elements
 
 			protected override void OnValueChanged(EventArgs e)
 			{
+				if(_clearingText)
+				{
+					return;
+				}
 				base.OnValueChanged(e);
 				if(!double.IsNaN(Value))
 				{
