@@ -97,6 +97,16 @@ namespace IxmeRa.UI.Windows.Tests
                                 new CheckBoxDefinition { Id = "right", Label = "Right", ValueBinding = "Flag" },
                             },
                         },
+                        new VerticalLayoutDefinition
+                        {
+                            Id = "methods",
+                            ValueBinding = "Method",
+                            Controls = new ElementDefinition[]
+                            {
+                                new RadioGroupDefinition.RadioButtonDefinition { Id = "first", Label = "First", Enum = "First" },
+                                new RadioGroupDefinition.RadioButtonDefinition { Id = "second", Label = "Second", Enum = "Second" },
+                            },
+                        },
                         new GridDefinition
                         {
                             Id = "rows",
@@ -158,6 +168,17 @@ namespace IxmeRa.UI.Windows.Tests
             Assert.Equal(Methods.Third, _settings.Method);
             _settings.Method = Methods.Second;
             Assert.Equal(1, dropdown.SelectedIndex);
+        }
+
+        [Fact]
+        public void RadioOptionsShowAndWriteTheirProperty()
+        {
+            _settings.Method = Methods.Second;
+            _settings.Method = Methods.First;
+            Assert.Equal(Methods.First, _settings.Method);
+            Assert.True(Find<RadioButtonControl>("first").Checked);
+            Find<RadioButtonControl>("second").Checked = true;
+            Assert.Equal(Methods.Second, _settings.Method);
         }
 
         [Fact]

@@ -127,7 +127,7 @@ namespace IxmeRa.UI.Windows.Elements
 		{
 			// Skips writes caused by GetValueBinding, and does nothing until both target and enum
 			// are known.
-			if (_ignoreCheckedChanged == 0 && _valueExpression != null && Enum != null)
+			if (_ignoreCheckedChanged == 0 && _radio.Checked && _valueExpression != null && Enum != null)
 				HandleExceptions(delegate
 				{
 					// An array-typed target gets a new one-element array, so choosing this button
