@@ -90,7 +90,7 @@ namespace IxmeRa.Core
         /// <summary>
         /// Determines index within parent collection, or -1 if outside
         /// </summary>
-        public int Index { get { return _codings.IndexOf(this); } }
+        public int Index { get { return _codings == null ? -1 : _codings.IndexOf(this); } }
 
         #region Name (Serialised)
         [PersistMember("Name")]
