@@ -52,7 +52,7 @@ namespace IxmeRa.Core
                     converter3 = CursorIndex.Converter.Get(_filter.Hierarchy, cursor.Hierarchy, ref converter3, false);
                     // Skips any cursor that contradicts the filter on the dimensions the two
                     // hierarchies share.
-                    if (converter3.CanConvert && converter3.ConvertToCursor(cursor.Index) != cursor)
+                    if (converter3.CanConvert && converter3.Convert(_filter.Index, cursor.Index) != cursor.Index)
                         continue;
 
                     qCursor = filterCursor.Combine(cursor, ref converter2);
