@@ -52,7 +52,7 @@ namespace IxmeRa.Core.Distributions
 		/// x = (N+1) P
 		/// </summary>
 
-		public double[] Mode { get { var x = (N+1) * ProbabilityOfSuccess; return x >= N ? new double[] { N } : Maths.Maths.IsInteger(x) && x != 0 ? new[] { x-1, x } : new[] { x }; } }
+		public double[] Mode { get { var x = (N+1) * ProbabilityOfSuccess; return x >= N ? new double[] { N } : Maths.Maths.IsInteger(x) && x != 0 ? new[] { x-1, x } : new[] { global::System.Math.Floor(x) }; } }
 
 		/// <summary>
 		/// N P (1 - P)
