@@ -85,7 +85,7 @@ namespace IxmeRa.Core.Distributions
 
 		/// <summary>
 		/// If x finite discontinuous into [0, ∞], 0 where x is ∞, 0 outside [0, ∞], or double.NaN where x is NaN; when x is 0 then behaviour is dependant on Shape:
-		/// <br/> 0 where Shape(1, ∞], ∞ otherwise.
+		/// <br/> 0 where Shape(1, ∞], 1 / Scale where Shape is 1, ∞ otherwise.
 		/// </summary>
 
 		public override double PDF(double x)
@@ -94,11 +94,13 @@ namespace IxmeRa.Core.Distributions
 
 			if (Support.Excludes(x)) return 0;
 
-			// The density at 0 is handled here, not by GammaPDF. For Shape > 1 it is 0; for Shape
-			// <= 1 it is returned as infinity, which includes the exponential case Shape = 1.
+			// The density at 0 is handled here, not by GammaPDF. For Shape > 1 it is 0; for the
+			// exponential case Shape = 1 it is 1 / Scale; for Shape < 1 it is returned as infinity.
 			if (x == 0 && Shape > 1) return 0;
 
-			if (x == 0 && Shape <= 1) return double.PositiveInfinity;
+			if (x == 0 && Shape == 1) return 1 / Scale;
+
+			if (x == 0 && Shape < 1) return double.PositiveInfinity;
 
 			if (double.IsPositiveInfinity(x)) return 0;
 
