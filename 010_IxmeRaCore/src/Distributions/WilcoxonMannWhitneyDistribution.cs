@@ -144,7 +144,7 @@ namespace IxmeRa.Core.Distributions
 
             double pactual;
             double x = SumLeftTail(p, out pactual);
-            if (M.AreAlmostEqualAbsolute(p, pactual, 1E-14)) return x;
+            if (M.AreAlmostEqualAbsolute(p, CDF(x), 1E-14)) return x;
             x = (rounding == QuantilePolicy.AtLeast) ? x : x - 1;
             if (!Support.Includes(x)) return Support.a;
             return x;
