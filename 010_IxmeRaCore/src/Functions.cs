@@ -138,7 +138,7 @@ namespace IxmeRa.Core
 
 		public static Iterator<double> Transform(this Iterator<double> Y, MeasurementScale ms, ICursors cursors, TransformFunction fn)
 		{
-			return IteratorExtensions.Iterate<double>(Transform((IValues<double>) Y, ms, cursors, fn), Y.Cursors);
+			return IteratorExtensions.Iterate<double>(Transform((IValues<double>) Y, ms, cursors, fn), cursors);
 		}
 
 		/// <summary>
