@@ -346,11 +346,12 @@ namespace IxmeRa.Core.LinearAlgebra
         //
         public void Resize(Int32 rows, Int32 columns, double v = 0)
         {
-            // Old contents are copied into the top-left corner of the new storage; the rest takes
+            // Old contents that fit are copied into the top-left corner of the new storage; the rest takes
             // v. The matrix then owns new data, so views taken earlier no longer see it.
             Matrix m = new Matrix(rows, columns, v);
-            if (Rows > 0 && Columns > 0)
-                m.SubMatrix(0, 0, Rows - 1, Columns - 1).Inject(this);
+            Int32 keepRows = Math.Min(rows, Rows), keepCols = Math.Min(columns, Columns);
+            if (keepRows > 0 && keepCols > 0)
+                m.SubMatrix(0, 0, keepRows - 1, keepCols - 1).Inject(SubMatrix(0, 0, keepRows - 1, keepCols - 1));
             data = m.data;
             md = m.md;
         }
