@@ -157,8 +157,8 @@ namespace IxmeRa.Core.LinearAlgebra
 
         public static ColumnVector Subset(this ColumnVector x, Int32[] indexes)
         {
-            // The result keeps x's length; positions after the last index stay 0.
-            ColumnVector newX = new ColumnVector(x.Rows);
+            // The result has one element per index, in the order given.
+            ColumnVector newX = new ColumnVector(indexes.Length);
             Int32 t = 0;
             foreach (Int32 c in indexes)
             {
