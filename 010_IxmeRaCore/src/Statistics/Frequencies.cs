@@ -256,7 +256,7 @@ namespace IxmeRa.Core.Statistics
 				if (u != 0)
 					u *= 1 + doubleEpsilon;
 				else
-					u = double.MaxValue;
+					u = double.Epsilon;
 			}
 
 			while (ll * unit > l)
@@ -271,13 +271,13 @@ namespace IxmeRa.Core.Statistics
 				ni = nMinimum - ni;
 				if (ll >= 0)
 				{
-					uu += ni / 2;
-					ll -= ni / 2 + (ni % 2);
+					uu += Math.Floor(ni / 2);
+					ll -= Math.Floor(ni / 2) + (ni % 2);
 				}
 				else
 				{
-					ll -= ni / 2;
-					uu += ni / 2 + (ni % 2);
+					ll -= Math.Floor(ni / 2);
+					uu += Math.Floor(ni / 2) + (ni % 2);
 				}
 				ni = nMinimum;
 			}
