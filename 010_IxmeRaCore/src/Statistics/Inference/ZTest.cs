@@ -64,8 +64,9 @@ namespace IxmeRa.Core.Statistics.Inference {
 
 			TestStatistic = value;
 
-			// A NaN scale fails this comparison, so no distribution is built and Z is not set
-			// here. It then reaches the p-value step as whatever Z already held.
+			// A NaN scale fails this comparison, so no distribution is built and Z is set
+			// to NaN. It then reaches the p-value step as NaN.
+			Z = double.NaN;
 			if (s >= 0.0) {
 				TestStatisticDistribution = new NormalDistribution(hypothesizedValue, s);
 				// Z is the standard deviate of value under a normal centred on the hypothesized
