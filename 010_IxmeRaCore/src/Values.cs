@@ -54,6 +54,7 @@ namespace IxmeRa.Core
 		
 		void Hierarchy.IHierarchyEvents.SizeChanged(Hierarchy sender, HierarchySizeChangedEventArgs e)
 		{
+			if(t == null) return;
 			var values = new T[Hierarchy.TotalLevels];
 			
 			for(int i=0, ic=Hierarchy.TotalLevels; i<ic; i++)

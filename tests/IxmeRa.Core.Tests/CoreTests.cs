@@ -93,6 +93,16 @@ namespace IxmeRa.Core.Tests
         }
 
         [Fact]
+        public void GrowingKeepsAVariableWhoseValuesWereNeverUsed()
+        {
+            Codings codings = null;
+            var height = ds.Add(new Variable { Quantity = new Quantity { Name = "Height" } });
+            height.CreateValues(MeasurementScale.Ratio, ref codings);
+            ds.N = 10;
+            Assert.True(double.IsNaN(((IValues<double>)height.Values)[(CursorIndex)9]));
+        }
+
+        [Fact]
         public void CursorsSelectCasesByWhereIncludeExcludeAndFilter()
         {
             var all = ds.Hierarchy.Cursors;
