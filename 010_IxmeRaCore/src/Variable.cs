@@ -57,7 +57,7 @@ namespace IxmeRa.Core {
                 if (dataset != null) {
                     // Trimmed before the name lookup, so surrounding whitespace in the stored name
                     // cannot cause a miss and a spurious placeholder.
-                    Name = Name.Trim();
+                    Name = Name?.Trim();
                     Variable variable = null;
                     // Reference is only written for variables that had a Source, and is persisted
                     // from version 0x81. When it is absent, or the dataset has no source, the name
