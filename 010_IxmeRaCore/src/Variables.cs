@@ -133,9 +133,9 @@ namespace IxmeRa.Core {
 					qCommon = variable.Quantity;
 				} else {
 					// The running common quantity and its parents are intersected with the next
-					// variable's parents. The last item of the intersection becomes the new common
+					// variable's quantity and its parents. The last item of the intersection becomes the new common
 					// quantity, and an empty intersection means there is no shared quantity.
-					var int1 = CollectionHelpers.Intersect(CollectionHelpers.ThenWith(qCommon.IterateParents(), new Quantity[] { qCommon }), variable.Quantity.IterateParents());
+					var int1 = CollectionHelpers.Intersect(CollectionHelpers.ThenWith(qCommon.IterateParents(), new Quantity[] { qCommon }), CollectionHelpers.ThenWith(variable.Quantity.IterateParents(), new Quantity[] { variable.Quantity }));
 					if (int1.Count == 0) {
 						return null;
 					}
