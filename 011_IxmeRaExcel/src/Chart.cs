@@ -943,11 +943,10 @@ public class Chart
         using var hold = LCID.Set();
 
         var series = SeriesCollection;
-        // Enumerates the host collection while deleting from it; the constructor uses the index-1
-        // loop for the same job.
-        foreach (Xl.Series item in series)
+        // Always delete item 1, as the constructor does, because deleting renumbers the collection.
+        while (series.Count > 0)
         {
-            item.Delete();
+            series.Item(1).Delete();
         }
     }
 
