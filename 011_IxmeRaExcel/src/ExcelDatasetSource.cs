@@ -710,7 +710,7 @@ namespace IxmeRa.Excel
 		#region Data range
 		public static ExcelDatasetSource Scan(Range rgFrom)
 		{
-			return Scan(rgFrom, 1);
+			return Scan(rgFrom, -1);
 		}
 
 		public static ExcelDatasetSource Scan(Range rgFrom, int cHeaderRows)
@@ -734,7 +734,7 @@ namespace IxmeRa.Excel
 			if (tryRestore)
 				ds = Restore(rgFrom);
 			if (ds == null)
-				ds = new ExcelDatasetSource(rgFrom) { _headerRows = -1 };
+				ds = new ExcelDatasetSource(rgFrom) { _headerRows = cHeaderRows };
 			ds.Rescan();
 			if (!ds.IsValid)
 				return null;
@@ -1032,7 +1032,7 @@ namespace IxmeRa.Excel
 
 		Variable Retrieve(string name, MeasurementScale type, Range rangeAttributes, Range rangeName, Range rangeData, Quantity group, bool relink, bool autoAssigned)
 		{
-			if (relink)
+			if (relink && _reuseVariableSources.Count > 0)
 			{
 				// When relinking, old sources are taken strictly in order, one per scanned column.
 				// Their positions are not matched.
