@@ -155,11 +155,11 @@ public static class ExcelFormatConverter
                     return "0 E+00";
             }
 
-            // Above seven significant figures the decimal places come from 7 - exponent rather
-            // than from SF, in scientific form.
+            // Above seven significant figures the decimal places come from 7 - exponent, floored
+            // at zero, rather than from SF, in scientific form.
             if (shift < 0 && SF > 7)
             {
-                return "0." + new string('0', 7 - exponent) + " E+00";
+                return "0." + new string('0', Math.Max(7 - exponent, 0)) + " E+00";
             }
             else if (shift < 0)
             {
