@@ -898,7 +898,7 @@ namespace IxmeRa.ExcelAddin.Excel
                             ahideLegends.Add(index);
                         else index++;
                     }
-                    iLegend -= ahideLegends.Count;
+                    iLegend = iLegend - ahideLegends.Count + 1;
                 }
 
                 // Entries are deleted in ascending recorded order; each recorded index already
@@ -2207,12 +2207,12 @@ namespace IxmeRa.ExcelAddin.Excel
                     }
                     ApplyDataLabels(DataLabelPosition);
 
-                    int i = Count;
+                    int i = ab.Length;
 
                     // styled series
 
                     ApplyPointStyles(
-                        i, null, null, null, i => al[i].FillStyle, i => al[i].Label, null, null,
+                        i, null, null, null, i => ab[i] == null ? null : ab[i].FillStyle, i => ab[i] == null ? null : ab[i].Label, null, null,
                         FillStyle, _series);
 
                     Renderer.Chart.HasXSecondaryAxis = true;
@@ -2436,7 +2436,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     if (Renderer.Orientation == Orientation.Vertical)
                         OutputVerticalArea(ab, rgData);
 
-                    if (Renderer.Orientation == Orientation.Horizontal)
+                    else if (Renderer.Orientation == Orientation.Horizontal)
                         OutputArea(ab, rgData);
                     else
                         OutputPolygonOutline(ab, rgData, _series);
