@@ -141,7 +141,7 @@ namespace IxmeRa.Excel
                 // The worksheet Count function counts numeric cells only, so a data column with no
                 // numbers at all is treated as categorical. Any column with at least one number,
                 // or no data range at all, stays continuous.
-                if (Application.Instance.Function.Count(_rangeData) == 0) scale = MeasurementScale.Categorical;
+                if (Application.Instance.Function.Count(_rangeData) == 0) scale = MeasurementScale.Nominal;
             }
 
             SetScale(scale, permanent);
@@ -426,7 +426,7 @@ namespace IxmeRa.Excel
             Variable.Comments = new Values<Comment>(Variable.Dataset.Hierarchy);
         }
 
-        [PersistMember("Codings", AppliesWhen = @"Scale==Nominal or Scale==Ordinal")]
+        [PersistMember("Codings", AppliesWhen = @"Scale==Binary or Scale==Ordinal")]
         public Codings Codings
         {
             get { return _codings; }
