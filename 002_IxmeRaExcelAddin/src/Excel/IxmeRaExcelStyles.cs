@@ -522,13 +522,13 @@ namespace IxmeRa.ExcelAddin.Excel
         protected Color ChangeDefaultColor(Style s)
         {
             // Up to four series take the fixed palette. Once MaxIndex reaches the palette length,
-            // hues are spread by Index / MaxIndex at saturation 1.0 and lightness 0.3. For
-            // example, Index 2 with MaxIndex 8 gives hue 0.25.
+            // hues are spread by Index / (MaxIndex + 1) at saturation 1.0 and lightness 0.3. For
+            // example, Index 2 with MaxIndex 7 gives hue 0.25.
             if (s.MaxIndex >= SeriesStyleColours.Length)
             {
-                // The casts to double keep the division from truncating to 0 for every Index below
+                // The casts to double keep the division from truncating to 0 for every Index up to
                 // MaxIndex.
-                return Paint.HSLtoRGB((double)s.Index / (double)s.MaxIndex, 1.0, 0.3);
+                return Paint.HSLtoRGB((double)s.Index / (double)(s.MaxIndex + 1), 1.0, 0.3);
             }
             else return SeriesStyleColours[s.Index];
         }
