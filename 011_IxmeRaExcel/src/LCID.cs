@@ -30,8 +30,7 @@ namespace IxmeRa.Excel
         /// </summary>
         public static LCID Set()
         {
-            // Captures the current culture of the thread that first loaded the type, which is not
-            // necessarily the calling thread.
+            // Captures the current culture of the calling thread.
             return new LCID(thread.CurrentCulture);
         }
         
@@ -83,9 +82,8 @@ namespace IxmeRa.Excel
 
         private static readonly CultureInfo LCID_US = new CultureInfo(1033);
         /// <summary>
-        /// This field is bound once, to the thread that runs the static initializer, so culture
-        /// changes always target that thread and never the thread calling Set.
+        /// Resolves to the thread currently executing, so culture changes target the calling thread.
         /// </summary>
-        private static readonly Thread thread = Thread.CurrentThread;
+        private static Thread thread { get { return Thread.CurrentThread; } }
     }
 }

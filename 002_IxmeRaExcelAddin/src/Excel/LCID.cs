@@ -14,10 +14,9 @@ namespace IxmeRa.ExcelAddin.Excel
 		public static CultureInfo _cultureInfoLast;
 		static readonly CultureInfo LCID_US = new CultureInfo(0x409);
 		/// <summary>
-		/// Captured once, on the thread that first touches this type. Later switches always act on
-		/// that thread.
+		/// The thread currently executing, so switches act on the calling thread.
 		/// </summary>
-		static readonly System.Threading.Thread thread = System.Threading.Thread.CurrentThread;
+		static System.Threading.Thread thread { get { return System.Threading.Thread.CurrentThread; } }
 
 		public static CultureInfo _cultureToUse;
 
