@@ -93,9 +93,9 @@ namespace IxmeRa.Excel
 										
 					foreach ( Microsoft.Office.Interop.Excel.Name nm in _names )
 					{
-						// Only names whose text ends in "!" plus the requested name match, so
-						// names stored without a sheet prefix are not found by this scan.
-						if ( nm.Name.EndsWith( '!' + name ) )
+						// Names match when their text equals the requested name or ends in "!"
+						// plus the requested name.
+						if ( nm.Name == name || nm.Name.EndsWith( '!' + name ) )
 							return new Name( nm );
 					}
 					// A missing name yields a wrapper around null rather than an exception;
