@@ -1020,10 +1020,10 @@ namespace IxmeRa.Excel
 		/// </summary>
 		public bool IsHidden
 		{
-			// A row counts as hidden only when its height is exactly 0. Setting the property to
-			// either true or false sets the height to 0.
+			// A row counts as hidden only when its height is exactly 0. Setting the property hides
+			// or shows the entire rows of the range.
 			get { return RowHeight == 0; }
-			set { RowHeight = 0; }
+			set { using (LCID.Set()) _range.EntireRow.Hidden = value; }
 		}
 
 		/// <summary>
@@ -1509,7 +1509,9 @@ namespace IxmeRa.Excel
 			public override object Resolve()
 			{
 				// Names are looked up on the storage worksheet, and a missing name resolves to
-				// Range.Null.
+				// Range.Null. Without a storage worksheet, the stored address is parsed directly.
+				if (_ps.Worksheet.IsNull)
+					return ParseAddress(Name);
 				var name = _ps.Worksheet.Names[Name];
 				if (name.IsNull) 
 					return Range.Null; 
