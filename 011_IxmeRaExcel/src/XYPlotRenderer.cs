@@ -137,12 +137,12 @@ namespace IxmeRa.Excel
 				switch (XYPlot.ShowIdentityLine)
 				{
 					case XYPlot.IdentityLine.Positive:
-						// The line runs from the smaller of the two minimums to the smaller of the
+						// The line runs from the larger of the two minimums to the smaller of the
 						// two maximums, so it stays within both scales. For example, x from 0 to
-						// 10 and y from 2 to 8 gives (0, 0) to (8, 8).
+						// 10 and y from 2 to 8 gives (2, 2) to (8, 8).
 						identitySeries.DrawLine(
-							Maths.Min(Plot.XAxis.Scale.Min, Plot.YAxis.Scale.Min),
-							Maths.Min(Plot.XAxis.Scale.Min, Plot.YAxis.Scale.Min),
+							Maths.Max(Plot.XAxis.Scale.Min, Plot.YAxis.Scale.Min),
+							Maths.Max(Plot.XAxis.Scale.Min, Plot.YAxis.Scale.Min),
 							Maths.Min(Plot.XAxis.Scale.Max, Plot.YAxis.Scale.Max),
 							Maths.Min(Plot.XAxis.Scale.Max, Plot.YAxis.Scale.Max));
 						break;

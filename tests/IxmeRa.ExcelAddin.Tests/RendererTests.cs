@@ -104,6 +104,19 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void IdentityLineStaysWithinBothScales()
+        {
+            // X from 0 to 10, Y from 2 to 8: the line runs from (2, 2) to (8, 8).
+            var plot = new XYPlot("Method A", "Method B") { IdentityLine = XYPlot.IdentityLineTypes.IdentitySquare };
+            plot.AddXY("Pairs", new[] { new PointD(0, 2), new PointD(10, 8) });
+            plot.UpdateAxes();
+
+            var identity = Series(Draw(plot), "Identity");
+            Assert.Equal(new[] { 2.0, 8 }, Numbers(identity.XValues));
+            Assert.Equal(new[] { 2.0, 8 }, Numbers(identity.Values));
+        }
+
+        [Fact]
         public void BarsHoldTheHistogramBinsAndTheBarPlotValues()
         {
             // 1..20 in bins of 10 from 0: relative frequencies 0.45, 0.5, 0.05.

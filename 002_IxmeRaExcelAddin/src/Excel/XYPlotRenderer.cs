@@ -126,11 +126,11 @@ namespace IxmeRa.ExcelAddin.Excel
 				switch (XYPlot.IdentityLine)
 				{
 					case XYPlot.IdentityLineTypes.IdentitySquare:
-						// Both ends use the smaller of the two axis minima and the smaller of the
+						// The line runs from the larger of the two axis minima to the smaller of the
 						// two maxima. The diagonal therefore keeps x == y and never runs past
-						// either axis. Example: X 0..10 and Y 2..8 give a line from (0,0) to
+						// either axis. Example: X 0..10 and Y 2..8 give a line from (2,2) to
 						// (8,8).
-						series.DrawLine(Maths.Min(XYPlot.XAxis.Scale.Min, XYPlot.YAxis.Scale.Min), Maths.Min(XYPlot.XAxis.Scale.Min, XYPlot.YAxis.Scale.Min),
+						series.DrawLine(Maths.Max(XYPlot.XAxis.Scale.Min, XYPlot.YAxis.Scale.Min), Maths.Max(XYPlot.XAxis.Scale.Min, XYPlot.YAxis.Scale.Min),
 							Maths.Min(XYPlot.XAxis.Scale.Max, XYPlot.YAxis.Scale.Max), Maths.Min(XYPlot.XAxis.Scale.Max, XYPlot.YAxis.Scale.Max));
 						break;
 					case XYPlot.IdentityLineTypes.Center:
