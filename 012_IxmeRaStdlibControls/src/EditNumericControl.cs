@@ -246,6 +246,10 @@ public class EditNumericControl : EditControl
         // Additional checking to ensure it is a valid number
         if (IntegerOnly)
         {
+            // Allow a partially typed negative number
+            if (AllowNegative && strNewText == CultureInfo.CurrentCulture.NumberFormat.NegativeSign)
+                return true;
+
             // Check if the string is a valid integer number, but don't bother translating it
             return Int32.TryParse(strNewText, signStyle | NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.CurrentInfo, out var iUnused);
         }

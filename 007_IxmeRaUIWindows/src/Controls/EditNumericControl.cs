@@ -373,6 +373,9 @@ namespace IxmeRa.UI.Windows.Controls
             // Integer mode accepts no percent symbol and no decimal point.
             if (IntegerOnly)
             {
+                // A lone minus sign is a partly typed negative number.
+                if (AllowNegative && strNewText == NumberFormatInfo.CurrentInfo.NegativeSign)
+                    return true;
                 return Int32.TryParse(strNewText, NumberStyles.AllowLeadingWhite |
                                         NumberStyles.AllowTrailingWhite |
                                         (AllowNegative ? NumberStyles.AllowLeadingSign : 0), 
