@@ -50,8 +50,9 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
             var date = GetDateTime(GetValue(cr));
             
             // An empty or non-date cell opens on the current date; a value outside the picker
-            // range will throw on assignment.
-            dtp.Value = (date.HasValue == false) ? DateTime.Now : date.Value;
+            // range opens at the nearest limit.
+            dtp.Value = (date.HasValue == false) ? DateTime.Now
+                : (date.Value < dtp.MinDate ? dtp.MinDate : (date.Value > dtp.MaxDate ? dtp.MaxDate : date.Value));
 
             return dtp;
         }
