@@ -118,7 +118,8 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 		void SetValue(GridControl.Cell.Range cr, double value, DoubleOrPercent doubleOrPercent, bool fPassOnException)
 		{
 			// The current type
-			Type t = GetValue(cr).GetType();
+			object current = GetValue(cr);
+			Type t = current != null ? current.GetType() : ((AllowPercent || AlwaysPercent) ? typeof(DoubleOrPercent) : typeof(double));
 
 			object newValue;
 			if (t == typeof(DoubleOrPercent))
@@ -131,7 +132,7 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 			}
 			else if (t == typeof(int))
 			{
-				newValue = (int) value;
+				newValue = double.IsNaN(value) ? (object) null : (int) value;
 			}
 			else if (tc.CanConvertFrom(typeof(DoubleOrPercent)))
 			{
@@ -181,10 +182,18 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 			bool fInteger = o is int;
 
 			DoubleOrPercent dp = DoubleOrPercent.None;
-			// Invalid text is stored as DoubleOrPercent.None and still reports success.
+			// Empty text or "-" is stored as DoubleOrPercent.None; other invalid text is rejected.
 			if (EditNumericControl.IsValid(str, fInteger, AllowNegative, AllowPercent, AlwaysPercent))
 			{
 				dp = EditNumericControl.Parse(str, AllowPercent, AlwaysPercent);
+			}
+			else if (!string.IsNullOrEmpty(str) && str != "-")
+			{
+				if (fExceptionIfInvalid)
+				{
+					throw new FormatException("The text is not a valid number: " + str);
+				}
+				return false;
 			}
 		    SetValue(new GridControl.Cell.Range(cr), dp.Value, dp, false);
 
