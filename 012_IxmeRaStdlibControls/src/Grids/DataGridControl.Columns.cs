@@ -173,7 +173,7 @@
 							object o = (oRow == null ? oNewDisplayValue : Reflection.Get(oRow, strDataMember));
 
 							if (HasArrayIndex)
-								o = ArrayIndex < ((System.Collections.IList) o).Count ? ((System.Collections.IList) o)[ArrayIndex] : null;
+								o = o is System.Collections.IList && ArrayIndex < ((System.Collections.IList) o).Count ? ((System.Collections.IList) o)[ArrayIndex] : null;
 							return o;
 						}
 						else if (Grid._fetchValue != null) {
@@ -199,7 +199,7 @@
 							bool fChanged = vOld == null || !vOld.Equals(v);
 							// Null and empty strings count as equal, so clearing an empty cell is
 							// not a change.
-							if (fChanged && (vOld is string || v is string ? (!string.IsNullOrEmpty((string) vOld) || !string.IsNullOrEmpty((string) v)) && fChanged : fChanged)) {
+							if (fChanged && (vOld is string || v is string ? (!string.IsNullOrEmpty(Convert.ToString(vOld)) || !string.IsNullOrEmpty(Convert.ToString(v))) && fChanged : fChanged)) {
 								// Storing any real change commits the pending new item so it is no
 								// longer rolled back.
 								Grid.oNewToRollback = null;
