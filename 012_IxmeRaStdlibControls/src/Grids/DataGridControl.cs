@@ -298,9 +298,8 @@
 			}
 
 			public void MoveRow(int from, int to) {
-				// Negative targets are ignored; a target past the end is left for the list to
-				// reject.
-				if (from != to && to >= 0) {
+				// Targets outside the list are ignored.
+				if (from != to && to >= 0 && to < ListCount) {
 					try {
 						// Suppresses ListChanged handling so the active cell is repositioned here
 						// instead of reset by a relayout.
@@ -308,7 +307,7 @@
 						int iCurrent = ActiveCell.Row;
 						// Keeps the active cell on the same item. Example: active row 5, moving
 						// row 2 to row 7 makes it row 4.
-						int iNewCurrent = iCurrent == from ? to : iCurrent - (from < iCurrent ? -1 : 0) + (to < iCurrent ? 1 : 0);
+						int iNewCurrent = iCurrent == from ? to : iCurrent - (from < iCurrent ? 1 : 0) + (to < iCurrent || (to == iCurrent && from > iCurrent) ? 1 : 0);
 						object o = _list[from];
 						_list.RemoveAt(from);
 						_list.Insert(to, o);
@@ -564,7 +563,7 @@
 					// Raises SelectionChanged only when the contents or order actually differ.
 					if (!CollectionHelpers.ContainsSameInSameOrder<object>(alSelected, sel)) {
 						alSelected.Clear();
-						if (value != null) alSelected.Add(CollectionHelpers.Iterate<object>(sel, false));
+						if (value != null) alSelected.AddRange(sel);
 						if (_selectionChanged != null) _selectionChanged(this, EventArgs.Empty);
 						Invalidate();
 					}

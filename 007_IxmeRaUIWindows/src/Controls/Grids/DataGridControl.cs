@@ -1468,7 +1468,7 @@ namespace IxmeRa.UI.Windows.Controls.Grids
 					alSelected.Clear ( );
 
 					if ( value != null )
-						alSelected.Add ( iNew.Iterate<object> ( false ) );
+						alSelected.AddRange ( iNew );
 
 					if ( SelectionChanged != null )
 						SelectionChanged ( this, EventArgs.Empty );
