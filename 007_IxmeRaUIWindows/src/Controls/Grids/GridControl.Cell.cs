@@ -372,12 +372,12 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
 
                 public Cell.Range InternalColumn(int c)
                 {
-                    return new Cell.Range(new Cell.Reference(Left + c, Top), new Cell.Reference(Left + c, Bottom));
+                    return new Cell.Range(new Cell.Reference(Left + c, Top), new Cell.Reference(Left + c + 1, Bottom));
                 }
 
                 public Cell.Range InternalRow(int r)
                 {
-                    return new Cell.Range(new Cell.Reference(Left, Top + r), new Cell.Reference(Right, Top + r));
+                    return new Cell.Range(new Cell.Reference(Left, Top + r), new Cell.Reference(Right, Top + r + 1));
                 }
 
                 public Cell.Range ForRange(Cell.ColumnRange rg)
@@ -793,15 +793,15 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
                 }
 
                 /// <summary>
-                /// Runs only when the size differs. It sets the right edge from cCols but the
-                /// bottom edge from the current top, not from cRows.
+                /// Runs only when the size differs. It sets the right edge from cCols and the
+                /// bottom edge from cRows.
                 /// </summary>
                 public void Resize(int cCols, int cRows)
                 {
                     if (Columns != cCols || Rows != cRows)
                     {
-                        _to.Column = from.Column + cCols - 1;
-                        _to.Row = from.Row - 1;
+                        _to.Column = from.Column + cCols;
+                        _to.Row = from.Row + cRows;
                     }
                 }
 
@@ -814,8 +814,8 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
                 public void OffsetTop(int cRows)
                 {
                     // Moving from.Row up or down changes the height; a negative cRows makes the
-                    // range taller at the top.
-                    if (cRows != 0) _from.Row += cRows;
+                    // range shorter at the top.
+                    if (cRows != 0) _from.Row -= cRows;
                 }
 
                 /// <summary>
@@ -837,7 +837,7 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
                 /// </param>
                 public void OffsetLeft(int cCols)
                 {
-                    if (cCols != 0) _from.Column += cCols;
+                    if (cCols != 0) _from.Column -= cCols;
                 }
 
                 /// <summary>
@@ -895,12 +895,12 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
                 }
 
                 /// <summary>
-                /// Compares the reference with the bounds inclusively on every side, so a reference
-                /// at to.Column or to.Row, one past the last cell, also counts as inside.
+                /// Compares the reference with the half-open bounds, so a reference at to.Column or
+                /// to.Row, one past the last cell, does not count as inside.
                 /// </summary>
                 public bool Contains(Cell.Reference cr)
                 {
-                    return cr.Row >= Top && cr.Row <= Bottom && cr.Column >= Left && cr.Column <= Right;
+                    return cr.Row >= Top && cr.Row < Bottom && cr.Column >= Left && cr.Column < Right;
                 }
 
                 /// <summary>
