@@ -289,9 +289,8 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
         {
             get
             {
-                // Covers the whole grid with headers, the same range as AllCellsWithHeaders, and
-                // not only the corner where the headers meet.
-                return Cells(-Columns.CountHeaders, -Rows.CountHeaders, Columns.Count, Rows.Count);
+                // Only the corner where the row and column headers meet.
+                return Cells(-Columns.CountHeaders, -Rows.CountHeaders, 0, 0);
             }
         }
 
@@ -1013,15 +1012,14 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
                     bool fAllEmpty = true;
                     for (int r = 0; fAllEmpty && r < Rows.Count; r++)
                     {
-                        // Indexed from the top-left of cr and run over the full row count of the
-                        // grid, so rows beyond cr's height are checked too.
-                        Cell.Range crCell = cr[c, r];
+                        // Each column of cr is checked over every row of the grid.
+                        Cell.Range crCell = Cells(cr.Left + c, r);
                         if (!GetCellHandler(crCell).IsUnused(crCell))
                             fAllEmpty = false;
                     }
 
                     if (fAllEmpty)
-                        Columns[c] = 0;
+                        Columns[cr.Left + c] = 0;
                 }
 
                 for (int r = 0; r < cr.Rows; r++)
@@ -1029,13 +1027,13 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
                     bool fAllEmpty = true;
                     for (int c = 0; fAllEmpty && c < Columns.Count; c++)
                     {
-                        Cell.Range crCell = cr[c, r];
+                        Cell.Range crCell = Cells(c, cr.Top + r);
                         if (!GetCellHandler(crCell).IsUnused(crCell))
                             fAllEmpty = false;
                     }
 
                     if (fAllEmpty)
-                        Rows[r] = 0;
+                        Rows[cr.Top + r] = 0;
                 }
             }
         }
@@ -2041,9 +2039,8 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
                                     break;
 
                                 case KeyMapping.Action.MoveToLeft:
-                                    // The column is taken as a negative, so this starts the search
-                                    // from -from.Column - 1, not from one before the left edge.
-                                    ActiveCell = Cells(new Cell.Reference(-AllowableSelectionRange.from.Column - 1, ActiveCell.Row)).TryMoveTo(CanActivate, AllowableSelectionRange, 1, 0, ActiveCell);
+                                    // The search starts from one before the left edge.
+                                    ActiveCell = Cells(new Cell.Reference(AllowableSelectionRange.from.Column - 1, ActiveCell.Row)).TryMoveTo(CanActivate, AllowableSelectionRange, 1, 0, ActiveCell);
                                     break;
 
                                 case KeyMapping.Action.MoveToRight:
@@ -2972,6 +2969,7 @@ namespace IxmeRa.UI.Windows.Controls.Grids {
         {
             // Asks once for the whole cut, before copying, so a refused cut leaves the clipboard
             // as it was.
+            if (OnQueryCanEdit())
             if (OnQueryCanDelete(DetermineEditableCellContents(i)))
                 Exceptions.ReportToUser(delegate
                 {
