@@ -83,7 +83,7 @@ public class PanelControl : global::Elegant.Ui.Panel
     {
         // Ticks can still arrive after the panel is detached or the parent's handle is gone, so
         // the animation stops instead of redrawing.
-        if (Parent.IsHandleCreated)
+        if (Parent != null && Parent.IsHandleCreated)
         {
             _animationAngle += 15;
             // Alpha follows a sine wave between 0.2 and 1.0, starting at 0.2 when the angle is 0.

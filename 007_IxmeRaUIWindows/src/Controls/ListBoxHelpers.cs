@@ -111,7 +111,7 @@ namespace IxmeRa.UI.Windows.Controls
 		private void AnimationTimerTick(object sender, EventArgs e)
 		{
 			// A parent without a handle cannot be redrawn, so the flash ends.
-			if (Parent.IsHandleCreated)
+			if (Parent != null && Parent.IsHandleCreated)
 			{
 				this._animationAngle += 15;
 				// The angle steps 15 degrees every 30 ms. Alpha = sin(angle-90°)*0.4+0.6 ranges
