@@ -45,13 +45,14 @@ namespace IxmeRa.Stdlib.Controls
                         // twice.
                         SelectNode(tn, modKeys != Keys.Shift);
 
-                        fIgnoreNextAfterSelect = true;
+                        fIgnoreNextAfterSelect = tn != SelectedNode &&
+                            HitTest(e.Location).Location != TreeViewHitTestLocations.PlusMinus;
                     }
                 }
                 else
                     base.OnMouseDown(e);
             }
-            else
+            else if (!CheckBoxes)
                 this.ClearSelection();
         }
 
@@ -85,7 +86,7 @@ namespace IxmeRa.Stdlib.Controls
             if (!fSupportCtrl || ks != Keys.Control)
                 SetNodeSelectedState(false);
 
-            if (ks == Keys.Shift)
+            if (ks == Keys.Shift && Nodes.IndexOf(tnSelectionAnchor) >= 0 && Nodes.IndexOf(tn) >= 0)
             {
                 int a = Nodes.IndexOf(tnSelectionAnchor), b = Nodes.IndexOf(tn);
                 // The range runs from the anchor to the clicked node inclusive, in either

@@ -48,7 +48,7 @@ namespace IxmeRa.UI.Windows.Controls
                 else
                     base.OnMouseDown(e);
             }
-            else
+            else if (!CheckBoxes)
             {
                 // Clear check box selections
                 this.ClearSelection();
