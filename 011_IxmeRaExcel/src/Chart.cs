@@ -567,12 +567,12 @@ public class Chart
         public void Hide()
         {
             using var hold = LCID.Set();
-            // An axis the chart does not currently show is skipped. Otherwise the whole axis is
-            // switched off through the parent chart, and its title is cleared.
+            // An axis the chart does not currently show is skipped. Otherwise its title is cleared
+            // and the whole axis is switched off through the parent chart.
             if (IsValid)
             {
-                _chart.set_HasAxis(_axis.Type, _axis.AxisGroup, false);
                 HasTitle = false;
+                _chart.set_HasAxis(_axis.Type, _axis.AxisGroup, false);
             }
         }
 
@@ -943,11 +943,10 @@ public class Chart
         using var hold = LCID.Set();
 
         var series = SeriesCollection;
-        // Enumerates the host collection while deleting from it; the constructor uses the index-1
-        // loop for the same job.
-        foreach (Xl.Series item in series)
+        // Always delete item 1, as the constructor does, because deleting renumbers the collection.
+        while (series.Count > 0)
         {
-            item.Delete();
+            series.Item(1).Delete();
         }
     }
 

@@ -104,6 +104,19 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void IdentityLineStaysWithinBothScales()
+        {
+            // X from 0 to 10, Y from 2 to 8: the line runs from (2, 2) to (8, 8).
+            var plot = new XYPlot("Method A", "Method B") { IdentityLine = XYPlot.IdentityLineTypes.IdentitySquare };
+            plot.AddXY("Pairs", new[] { new PointD(0, 2), new PointD(10, 8) });
+            plot.UpdateAxes();
+
+            var identity = Series(Draw(plot), "Identity");
+            Assert.Equal(new[] { 2.0, 8 }, Numbers(identity.XValues));
+            Assert.Equal(new[] { 2.0, 8 }, Numbers(identity.Values));
+        }
+
+        [Fact]
         public void BarsHoldTheHistogramBinsAndTheBarPlotValues()
         {
             // 1..20 in bins of 10 from 0: relative frequencies 0.45, 0.5, 0.05.
@@ -220,6 +233,20 @@ namespace IxmeRa.ExcelAddin.Tests
             var dots = Series(renderer).Single(s => s.Name == "" && s.ChartType == Interop.XlChartType.xlXYScatter && s.Values != null);
             Assert.Equal(Enumerable.Range(1, 10).Select(i => (double)i), Numbers(dots.XValues).OrderBy(x => x));
             AssertScale(plot.XAxis, renderer.Chart.XAxis);
+        }
+
+        [Fact]
+        public void ConnectingLinesPassThroughTheDotsBesideAMeanPlot()
+        {
+            var plot = new UnivariatePlot(DatasetHelpers.CreateSample(1, 2, 3, 4, 5)) { ConnectDots = true };
+            plot.Cells[0].MeanPlots.Add(new UnivariatePlot.ErrorbarPlot("Mean", 3, new Stdlib.Maths.Interval(2, 4)));
+
+            var renderer = Draw(plot);
+
+            // Box and mean plots sit side by side, so the dots are moved off the row centre; the lines must follow.
+            var dots = Series(renderer).Single(s => s.Name == "" && s.ChartType == Interop.XlChartType.xlXYScatter && s.Values != null);
+            var lines = Series(renderer, "Connected observations");
+            Assert.Equal(Numbers(dots.Values).Select(y => Math.Round(y, 9)).OrderBy(y => y), Numbers(lines.Values).Select(y => Math.Round(y, 9)).OrderBy(y => y));
         }
 
         [Fact]

@@ -29,6 +29,10 @@ namespace IxmeRa.Tests
     [EnableTypeLookup(Name = "LookupAlias")]
     public class LookedUp
     {
+        [EnableTypeLookup]
+        public class Nested
+        {
+        }
     }
 
     [Persist]
@@ -82,6 +86,13 @@ namespace IxmeRa.Tests
         }
 
         [Fact]
+        public void ComparisonWithANegativeNumberParses()
+        {
+            Assert.True(Root.EvaluateBool("Inner.Value > -3"));
+            Assert.False(Root.EvaluateBool("Inner.Value<-3"));
+        }
+
+        [Fact]
         public void AddSumsInTheLeftOperandsTypeIsNotNullTestsForAValueAndIdentityPassesItOn()
         {
             Expression root = Root;
@@ -114,6 +125,12 @@ namespace IxmeRa.Tests
         {
             Assert.Same(typeof(LookedUp), TypeLookup.Find("LookupAlias"));
             Assert.Same(typeof(Format), TypeLookup.Find("Format"));
+        }
+
+        [Fact]
+        public void NestedTypeIsFoundInTheScopeOfItsOuterType()
+        {
+            Assert.Same(typeof(LookedUp.Nested), TypeLookup.Find(typeof(LookedUp), "Nested"));
         }
 
         [Fact]

@@ -97,6 +97,16 @@ namespace IxmeRa.UI.Windows.Tests
                                 new CheckBoxDefinition { Id = "right", Label = "Right", ValueBinding = "Flag" },
                             },
                         },
+                        new VerticalLayoutDefinition
+                        {
+                            Id = "methods",
+                            ValueBinding = "Method",
+                            Controls = new ElementDefinition[]
+                            {
+                                new RadioGroupDefinition.RadioButtonDefinition { Id = "first", Label = "First", Enum = "First" },
+                                new RadioGroupDefinition.RadioButtonDefinition { Id = "second", Label = "Second", Enum = "Second" },
+                            },
+                        },
                         new GridDefinition
                         {
                             Id = "rows",
@@ -161,6 +171,17 @@ namespace IxmeRa.UI.Windows.Tests
         }
 
         [Fact]
+        public void RadioOptionsShowAndWriteTheirProperty()
+        {
+            _settings.Method = Methods.Second;
+            _settings.Method = Methods.First;
+            Assert.Equal(Methods.First, _settings.Method);
+            Assert.True(Find<RadioButtonControl>("first").Checked);
+            Find<RadioButtonControl>("second").Checked = true;
+            Assert.Equal(Methods.Second, _settings.Method);
+        }
+
+        [Fact]
         public void NumericEditWritesWhenValidatedAndShowsItsProperty()
         {
             var edit = Find<EditNumericControl>("level");
@@ -222,6 +243,18 @@ namespace IxmeRa.UI.Windows.Tests
             Assert.True(grid.EditCellEnd(true));
             Assert.Equal(7, _settings.Rows[1].Weight);
             Assert.Equal(1, _settings.Rows[0].Weight);
+        }
+
+        [Fact]
+        public void GridMovesTwoSelectedRowsDownTogether()
+        {
+            var grid = Find<DataGridControl>("rows");
+            _settings.Rows.Add(new Row { Weight = 3 });
+            // Select the first two rows, top first, and move them down one.
+            grid.Select(_settings.Rows[0], true, true);
+            grid.Select(_settings.Rows[1]);
+            grid.MoveSelectedRowsDown();
+            Assert.Equal(new double[] { 3, 1, 2 }, new[] { _settings.Rows[0].Weight, _settings.Rows[1].Weight, _settings.Rows[2].Weight });
         }
     }
 }

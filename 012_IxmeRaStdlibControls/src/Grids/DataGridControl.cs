@@ -288,19 +288,18 @@
 
 			public void MoveSelectedRows(int moveBy) {
 				// Iterates a copy because moving rows raises list events that can change the
-				// selection.
-				foreach (object o in new List<object>(alSelected)) {
+				// selection; the row furthest in the direction of travel moves first.
+				List<object> l = new List<object>(alSelected);
+				l.Sort((a, b) => moveBy > 0 ? ListIndexOf(b).CompareTo(ListIndexOf(a)) : ListIndexOf(a).CompareTo(ListIndexOf(b)));
+				foreach (object o in l) {
 					int iFrom = ListIndexOf(o);
-					// Rows move one at a time, so moving several adjacent rows the same way can
-					// reorder them among themselves.
 					MoveRow(iFrom, iFrom + moveBy);
 				}
 			}
 
 			public void MoveRow(int from, int to) {
-				// Negative targets are ignored; a target past the end is left for the list to
-				// reject.
-				if (from != to && to >= 0) {
+				// Targets outside the list are ignored.
+				if (from != to && to >= 0 && to < ListCount) {
 					try {
 						// Suppresses ListChanged handling so the active cell is repositioned here
 						// instead of reset by a relayout.
@@ -308,7 +307,7 @@
 						int iCurrent = ActiveCell.Row;
 						// Keeps the active cell on the same item. Example: active row 5, moving
 						// row 2 to row 7 makes it row 4.
-						int iNewCurrent = iCurrent == from ? to : iCurrent - (from < iCurrent ? -1 : 0) + (to < iCurrent ? 1 : 0);
+						int iNewCurrent = iCurrent == from ? to : iCurrent - (from < iCurrent ? 1 : 0) + (to < iCurrent || (to == iCurrent && from > iCurrent) ? 1 : 0);
 						object o = _list[from];
 						_list.RemoveAt(from);
 						_list.Insert(to, o);
@@ -564,7 +563,7 @@
 					// Raises SelectionChanged only when the contents or order actually differ.
 					if (!CollectionHelpers.ContainsSameInSameOrder<object>(alSelected, sel)) {
 						alSelected.Clear();
-						if (value != null) alSelected.Add(CollectionHelpers.Iterate<object>(sel, false));
+						if (value != null) alSelected.AddRange(sel);
 						if (_selectionChanged != null) _selectionChanged(this, EventArgs.Empty);
 						Invalidate();
 					}
@@ -713,12 +712,12 @@
 				// the same surviving item.
 				for (int r = crCurrent.Row - 1; r >= 0; r--) {
 					if (selectedOrdered.Contains(this[r]))
-						crCurrent = crCurrent.OffsetBy(0, -1);
+						crCurrent = crCurrent.OffsetBy(0, 1);
 				}
 				foreach (object o in selectedOrdered)
 					_list.Remove(o);
 				// If the active row ends up past the last row, it moves back by one.
-				ActiveCell = crCurrent.OffsetBy(0, crCurrent.Row == Rows.Count ? -1 : 0);
+				ActiveCell = crCurrent.OffsetBy(0, crCurrent.Row == Rows.Count ? 1 : 0);
 			}
 
 			public void RemoveCurrentRow() {
@@ -876,8 +875,6 @@
 				}
 				if (cRowsPerItem == 1) PaintCellsGrid(g, cr, penGrid);
 				else {
-					g.FillRectangle(Brushes.White, GetRectangle(cr));
-
 					for (int r = cr.from.Row; r <= cr.to.Row; r++) {
 						foreach (Column col in alcColumns)
 							g.DrawRectangle(penGrid, GetRectangle(Cells(col.iColumn, r)));

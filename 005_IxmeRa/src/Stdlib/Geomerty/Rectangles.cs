@@ -35,6 +35,8 @@ namespace IxmeRa.Stdlib.Geomerty
 
 		public void Remove( Rectangle rc )
 		{
+			rc.Width++;
+			rc.Height++;
 			for ( int i = 0 ; i < alrc.Count ; i ++)
 			{
 				if ( rc.Contains( alrc[i] ))
@@ -56,8 +58,9 @@ namespace IxmeRa.Stdlib.Geomerty
 			{
 				if ( i != iLocationInList)
 				{
-					if ( rc.IntersectsWith(alrc[i]) || rc.Left == alrc[i].Right || rc.Right == alrc[i].Left
-						|| rc.Top == alrc[i].Bottom || rc.Bottom == alrc[i].Top )
+					if ( rc.IntersectsWith(alrc[i])
+						|| ((rc.Left == alrc[i].Right || rc.Right == alrc[i].Left) && rc.Top < alrc[i].Bottom && rc.Bottom > alrc[i].Top)
+						|| ((rc.Top == alrc[i].Bottom || rc.Bottom == alrc[i].Top) && rc.Left < alrc[i].Right && rc.Right > alrc[i].Left) )
 					{
 						// joining rectangles.. as they seem to be overlapping or perfectly adjacent
 						Point ptTopLeft = new Point(Math.Min(alrc[i].Left,rc.Left),Math.Min(alrc[i].Top,rc.Top));
