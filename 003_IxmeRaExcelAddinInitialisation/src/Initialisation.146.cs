@@ -141,8 +141,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
 				_102123 = v186;
 				_102208 = new IxmeRa.Stdlib.PropertyExpression((IxmeRa.Stdlib.Expression)_102112, _102210);
 				_102213 = new IxmeRa.Stdlib.ValueExpression((IxmeRa.Stdlib.Expression)null, (object)(IxmeRa.Analyses.DiagnosticPerformance.Tasks.Qualitative.ComparisonsTask.ParameterEstimateTask.ComputationMethods)0);
-				// The layout that uses this condition applies only for one ComputationMethods
-				// value, shown here as the cast 0.
+				// The layout that uses this condition is shown for every ComputationMethods value
+				// but the one shown here as the cast 0.
 				_102205 = new IxmeRa.Stdlib.BinaryOperatorExpression((IxmeRa.Stdlib.Expression)_102112, (IxmeRa.Stdlib.Expression.Operators)2081, (IxmeRa.Stdlib.Expression)_102208, (IxmeRa.Stdlib.Expression)_102213);
 				_102215 = new IxmeRa.UI.Windows.Elements.SeparatorElement(_100716, (IxmeRa.Stdlib.Expression)null);
 			}
