@@ -292,7 +292,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
             /// <summary>
             /// Part0 to Part7 build the predefined colours, the two style maps and the header rows
-            /// through the named steps of the other StylesBuilder file (Initialisation.108.cs), in
+            /// through the named steps of the other StylesBuilder file (StylesBuilder.Colours.cs), in
             /// its order; the numbered fields the later parts read point at the objects they build.
             /// </summary>
             internal void Part0 ()
