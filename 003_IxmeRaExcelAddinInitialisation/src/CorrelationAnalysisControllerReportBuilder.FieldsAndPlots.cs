@@ -559,7 +559,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
 
 						Legend = ReportDefinition.Chart.ShowLegend.ExcludePlotsWithoutLegend,
 					};
-				// Part6 to Part24 (Initialisation.21.cs) build the Descriptives section under
+				// Part6 to Part24 (CorrelationAnalysisControllerReportBuilder.DescriptivesAndCorrelation.cs) build the Descriptives section under
 				// names: its overview is the matrix chart _40006 and its simple XY plot is _40066.
 				descriptivesOverview = _40006;
 				plotSimpleXY = _40066;
