@@ -9,11 +9,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
     {
         sealed partial class RibbonBuilder
         {
-            // Initialisation.69.cs, Initialisation.Partial332.cs and Initialisation.74.cs build parts of
+            // RibbonBuilder.FitModelDiagnosticsAndPredict.cs, RibbonBuilder.FitModelLogisticAndTask.cs
+            // and RibbonBuilder.DiagnosticPerformanceComparisonsAndDecision.cs build parts of
             // the FitModel and DiagnosticPerformance tasks under names. Each name below is the
             // numbered field that the task groups and the controls read, so both reach one object.
-            // The tooltips nothing else reads stay plain fields, and the five names .74 shares with
-            // .69 (predictMenu, tasksSeparator, resetTasksButton, tasksMenu, tasksBox) are written as
+            // The tooltips nothing else reads stay plain fields, and the five names the
+            // DiagnosticPerformance piece shares with the FitModel diagnostics piece (predictMenu,
+            // tasksSeparator, resetTasksButton, tasksMenu, tasksBox) are written as
             // their numbered fields there.
             internal RibbonDefinition.RibbonGallery residualsGallery { get { return _3122; } set { _3122 = value; } }
             internal RibbonDefinition.RibbonGallery.RibbonGalleryItems residualsGalleryItems { get { return _3124; } set { _3124 = value; } }
