@@ -70,9 +70,9 @@ namespace IxmeRa.ExcelAddin.Excel {
             }
             return this;
         }
-        public TextBox SetVerticalAlignment(VerticalAlignment ha) {
+        public TextBox SetVerticalAlignment(VerticalAlignment va) {
             using (LCID.Set()) {
-                _textbox.VerticalAlignment = ha;
+                _textbox.VerticalAlignment = va;
             }
             return this;
         }
