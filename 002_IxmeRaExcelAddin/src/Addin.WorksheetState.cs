@@ -99,7 +99,7 @@ namespace IxmeRa.ExcelAddin
         }
 
         [DebuggerHidden]
-        private void hz(Exception e)
+        private void HandleExceptionDebuggerHidden(Exception e)
         {
             HandleException(e);
         }
