@@ -84,9 +84,9 @@ namespace IxmeRa.ExcelAddin.Excel
 
 				// Host events are received through a raw COM connection point; the cookie from
 				// Advise is what Detach needs to Unadvise.
-				var wnc = (IConnectionPointContainer)_object;
+				var connectionPointContainer = (IConnectionPointContainer)_object;
 				var eventsGuid = typeof(AppEvents).GUID;
-				wnc.FindConnectionPoint(ref eventsGuid, out _connectionPoint);
+				connectionPointContainer.FindConnectionPoint(ref eventsGuid, out _connectionPoint);
 				_connectionPoint.Advise(this, out _connectionPointCookie);
 
 				// Initialise state from already active workbook
@@ -219,10 +219,10 @@ namespace IxmeRa.ExcelAddin.Excel
 				// at -1 and Substring then throws.
 				if (_majorVersion==0)
 				{
-					var ri = Version;
-					var p=ri.IndexOf('.');
+					var version = Version;
+					var p=version.IndexOf('.');
 					Stdlib.Testing.Diagnostics.Check(p>0,55322775,$"Major version parsing failed '{Version}' {Instance!=null}");
-					_majorVersion = int.Parse(ri.Substring(0, p));
+					_majorVersion = int.Parse(version.Substring(0, p));
 				}
 				return _majorVersion;
 			}
