@@ -1151,12 +1151,11 @@ namespace IxmeRa.ExcelAddin.Excel
                     Application.Instance.COMObject.Intersect(_range, rg._range);
                 // The passed range is contained exactly when the intersection has the same origin
                 // and the same size as that range.
-                bool rv = intersection != null
+                return intersection != null
                     && intersection.Row == rg.COMObject.Row
                     && intersection.Column == rg.COMObject.Column
                     && intersection.Rows.Count == rg.COMObject.Rows.Count
                     && intersection.Columns.Count == rg.COMObject.Columns.Count;
-                return rv;
             }
         }
 
