@@ -632,8 +632,7 @@ namespace IxmeRa.ExcelAddin
         {
             return Exceptions.GuardUnexpectedExceptions<bool>(() =>
             {
-                bool result = _ribbonApplication.GetVisible(control);
-                return result;
+                return _ribbonApplication.GetVisible(control);
 
             }, (e) =>
             {

@@ -1167,8 +1167,7 @@ namespace IxmeRa.ExcelAddin.Excel
 
         protected static Color GetFillColor(IDimension groups, int i, Color colorDefault, out bool usedDefault)
         {
-            Color color = GetColor(groups, i, colorDefault, out usedDefault);
-            return color;
+            return GetColor(groups, i, colorDefault, out usedDefault);
         }
 
         protected static Color GetFillColor(IDimension groups, int i, Color colorDefault)

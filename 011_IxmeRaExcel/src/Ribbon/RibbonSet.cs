@@ -139,8 +139,7 @@ namespace IxmeRa.Excel.Ribbon
 			// Every control type needs a constructor taking (RibbonSet, RibbonControl, exact
 			// definition type); GetConstructor returns null if there is none.
 			var cons = cc.GetConstructor(new Type[] { typeof(RibbonSet), typeof(RibbonControl), rc.GetType() });
-			var o = (RibbonControl)cons.Invoke(new object[] { this, parent, rc });
-			return o;
+			return (RibbonControl)cons.Invoke(new object[] { this, parent, rc });
 		}
 
 

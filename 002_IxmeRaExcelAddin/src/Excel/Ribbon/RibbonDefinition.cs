@@ -584,8 +584,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon
                 {
                     get
                     {
-                        RibbonItem[] items = GalleryItems;
-                        return items;
+                        return GalleryItems;
                     }
                 }
 

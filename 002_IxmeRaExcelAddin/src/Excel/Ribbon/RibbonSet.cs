@@ -297,8 +297,7 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon
 			// ButtonControl, and it needs a constructor taking (RibbonSet, RibbonControl,
 			// definition type).
 			var constructorInfo = GetXMLControlImplementationType(rc).GetConstructor(new[] {typeof (RibbonSet), typeof (RibbonControl), rc.GetType()});
-			var rcImpl = (RibbonControl) constructorInfo.Invoke(new object[] {this, parent, rc});
-			return rcImpl;
+			return (RibbonControl) constructorInfo.Invoke(new object[] {this, parent, rc});
 		}
 
 		internal static Type GetXMLControlImplementationType(RibbonDefinition.RibbonControl xml)
