@@ -460,13 +460,13 @@ namespace IxmeRa.ExcelAddin
                                             AnalysisController.SaveFilterOptions.SaveFilter)
                                         {
                                             using (
-                                                ExcelXMLPersistentStorage activeStudyState2 =
+                                                ExcelXMLPersistentStorage filterStorage =
                                                     ExcelXMLPersistentStorage.Create(Worksheet.Null, "", "Filter",
                                                                                      PersistVersion))
                                             {
-                                                activeStudyState2.Serialize(Active.DatasetSource.Filter);
-                                                activeStudyState2.Flush();
-                                                state += activeStudyState2.StreamContents + "\n\n";
+                                                filterStorage.Serialize(Active.DatasetSource.Filter);
+                                                filterStorage.Flush();
+                                                state += filterStorage.StreamContents + "\n\n";
                                             }
                                         }
                                     }
@@ -476,14 +476,14 @@ namespace IxmeRa.ExcelAddin
                                         // no dataset, is passed when creating the analysis
                                         // storage.
                                         using (
-                                            ExcelXMLPersistentStorage activeStudyState3 =
+                                            ExcelXMLPersistentStorage analysisStorage =
                                                 ExcelXMLPersistentStorage.Create(Worksheet.Null, "", "Analysis",
                                                                                  PersistVersion,
                                                                                  activeStudyState))
                                         {
-                                            activeStudyState3.Serialize(Active.AnalysisController);
-                                            activeStudyState3.Flush();
-                                            state += activeStudyState3.StreamContents + "\n\n";
+                                            analysisStorage.Serialize(Active.AnalysisController);
+                                            analysisStorage.Flush();
+                                            state += analysisStorage.StreamContents + "\n\n";
                                         }
                                     }
                                 });
