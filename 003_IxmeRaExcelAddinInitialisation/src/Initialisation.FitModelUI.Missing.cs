@@ -8,8 +8,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
         private sealed partial class FitModelAnalysisControllerUIBuilder
         {
             /// <summary>
-            /// Initialisation.162.cs (Part35 to Part45) names the Fit panel's fields export_N where every
-            /// other part names them _N (declared in Initialisation.159.cs). Each export_N is the field _N,
+            /// FitModelAnalysisControllerUIBuilder.FitAndModelEffectDefinitions.cs (Part35 to Part45) names the Fit panel's fields export_N where every
+            /// other part names them _N (declared in FitModelAnalysisControllerUIBuilder.Fields.cs). Each export_N is the field _N,
             /// so the objects those parts build are the ones the element parts read, and the reverse.
             /// </summary>
             internal CollapsiblePanelDefinition export_50152 { get { return _50152; } set { _50152 = value; } }

@@ -10,12 +10,12 @@ namespace IxmeRa.ExcelAddin.Initialisation
     public partial class Initialisation
     {
         /// <summary>
-        /// Part114-134 (Initialisation.203.cs) build the rest of the fixed panel and the start of the
+        /// Part114-134 (MeasurementSystemAnalysisControllerUIBuilder.FactorsAndVariationElements.cs) build the rest of the fixed panel and the start of the
         /// Descriptives panel under names of their own. Each name they read but no part assigns stands for
         /// the object the numbered parts build in the same place of the definition tree (same VariableId,
-        /// same ValueBinding, same member handle). Part135-156 (Initialisation.204.cs) name the numbered
+        /// same ValueBinding, same member handle). Part135-156 (MeasurementSystemAnalysisControllerUIBuilder.OutliersAndPrecisionElements.cs) name the numbered
         /// fields __TmpN: those are pointed at _N, or at the named object built in the place of _N, at the
-        /// top of the builder (Initialisation.193.cs). Read-only: nothing assigns these.
+        /// top of the builder (MeasurementSystemAnalysisControllerUIBuilder.Fields.cs). Read-only: nothing assigns these.
         /// </summary>
         private sealed partial class MeasurementSystemAnalysisControllerUIBuilder
         {

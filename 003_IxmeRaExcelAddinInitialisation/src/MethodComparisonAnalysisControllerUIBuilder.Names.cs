@@ -3,7 +3,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
     public partial class Initialisation
     {
         /// <summary>
-        /// Part130-149 (Initialisation.188.cs) build the rest of the Descriptives panel and the start of the
+        /// Part130-149 (MethodComparisonAnalysisControllerUIBuilder.DescriptivesAndFitElements.cs) build the rest of the Descriptives panel and the start of the
         /// Fit Y on X panel under names of their own, and Part31-41 build some definitions under names
         /// (MethodComparisonAnalysisController.UI.cs). Here each name a part reads but no part assigns stands
         /// for the object the numbered parts build in the same place of the definition tree (same VariableId,
