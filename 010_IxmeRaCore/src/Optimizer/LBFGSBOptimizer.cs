@@ -167,7 +167,7 @@ namespace IxmeRa.Core.Optimizer
         private double[] NumericalDerivatives(double[] x, double fx)
         {
             double[] g = new double[x.Length];
-            var c = Math.Sqrt(2.220446049250313e-16);
+            var c = Math.Sqrt(Maths.MachineEpsilon);
             var g2 = new double[1];
             for (int i = 0; i < x.Length; ++i)
             {
