@@ -422,7 +422,7 @@ namespace IxmeRa.Stdlib.Maths
 
 		public class RegulaFalsi
 		{
-			public delegate double ExaluateX(double x);
+			public delegate double EvaluateX(double x);
 
 			const double dStopIterationValueChange = 1E-7;
 			const double dStopIterationDifference = 1E-5;
@@ -432,7 +432,7 @@ namespace IxmeRa.Stdlib.Maths
 			/// Returns an endpoint whose residual is within 1e-7, or NaN when the endpoint
 			/// residuals share a sign. Otherwise it returns the last false-position guess.
 			/// </summary>
-			public static double Evaluate(ExaluateX f,double d,Interval lmts)
+			public static double Evaluate(EvaluateX f,double d,Interval lmts)
 			{
 				double fb = f(lmts.b) - d;
 				if ( Math.Abs(fb) <= dStopIterationValueChange)
