@@ -146,7 +146,7 @@ namespace IxmeRa.UI.Windows.Controls
             // A zero height with WordBreak lets the width limit the lines and the height come out
             // of the measurement.
             return GdiUtilities.MeasureText(new Rectangle(0, 0, max, 0), 
-                font, (int)(TextFormatFlags.WordBreak | TextFormatFlags.LeftAndRightPadding), (string)str);
+                font, (int)(TextFormatFlags.WordBreak | TextFormatFlags.LeftAndRightPadding), str);
         }
 
         /// <summary>
