@@ -11,8 +11,7 @@ namespace Elegant.Ui
     {
         #region Constants
         /// <summary>
-        /// Gap in pixels between image, title and expand button in a group header; also passed as
-        /// the text format flags when the title is measured.
+        /// Gap in pixels between image, title and expand button in a group header.
         /// </summary>
         protected const int GroupHeaderElementsSpacing = 4;
         #endregion
@@ -205,7 +204,7 @@ namespace Elegant.Ui
             if(group.Title == null)
                 throw new System.ArgumentException("group.Title == null");
 
-            return GdiUtilities.MeasureText(Rectangle.Empty, group.GroupedNavigationBar.GroupHeaderNativeFont.FontHandle, GroupHeaderElementsSpacing, group.Title);
+            return GdiUtilities.MeasureText(Rectangle.Empty, group.GroupedNavigationBar.GroupHeaderNativeFont.FontHandle, (int)TextFormatFlags.VerticalCenter, group.Title);
         }
 
         public virtual void PaintGroupHeaderForegroundMinimized(NavigationBarGroupHeader header, Graphics g)
