@@ -18,7 +18,7 @@ namespace IxmeRa.Core {
 	[DebuggerDisplay("Cases: {ToString()}")]
 	public class Cases : ICases, IEnumerable<Cursor>, Hierarchy.IHierarchyEvents {
 
-		Hashset<CursorIndex> _cursorIndexes = new Hashset<CursorIndex>();
+		HashSet<CursorIndex> _cursorIndexes = new HashSet<CursorIndex>();
 		CursorIndex.Converter _cachedConverter;
 
 		public Cases(Hierarchy h) {
@@ -49,7 +49,7 @@ namespace IxmeRa.Core {
 		/// dropped. No Changed event is raised here.
 		/// </summary>
 		void Hierarchy.IHierarchyEvents.SizeChanged(Hierarchy sender, HierarchySizeChangedEventArgs e) {
-			Hashset<CursorIndex> hsNew = new Hashset<CursorIndex>();
+			HashSet<CursorIndex> hsNew = new HashSet<CursorIndex>();
 			foreach (CursorIndex ci in _cursorIndexes) {
 				if (e.MapOldToNewIndex[ci.Index] != -1) {
 					hsNew.Add(e.MapOldToNewIndex[ci.Index]);
@@ -63,7 +63,7 @@ namespace IxmeRa.Core {
 		/// shifts down by its map entry, so index 7 with an entry of 2 becomes 5.
 		/// </summary>
 		public void RemoveCases(RemoveIndexMap removemap) {
-			Hashset<CursorIndex> hsNew = new Hashset<CursorIndex>();
+			HashSet<CursorIndex> hsNew = new HashSet<CursorIndex>();
 			foreach (CursorIndex ci in _cursorIndexes) {
 				if (removemap[ci.Index] != int.MaxValue) {
 					hsNew.Add(ci.Index - removemap[ci.Index]);
