@@ -58,7 +58,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     VariableId = 30314
                 };
                 // This help text is used by dropdown item _30322, which Part31 builds
-                // (Initialisation.ComparePairsUI.Missing.cs). That part runs after this one so the
+                // (ComparePairsAnalysisControllerUIBuilder.UnivariatePlotOptionsAndNormalityTests.cs). That part runs after this one so the
                 // item picks up a non-null SuperTip.
                 _30324 = new IxmeRa.Stdlib.FormattedStringDefinition()
                 {
@@ -67,7 +67,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
             }
 
             /// <summary>
-            /// Part31 (Initialisation.ComparePairsUI.Missing.cs) builds the box plot type items
+            /// Part31 (ComparePairsAnalysisControllerUIBuilder.UnivariatePlotOptionsAndNormalityTests.cs) builds the box plot type items
             /// _30322, _30326 and _30330 that this part lists.
             /// </summary>
             internal void Part32()
@@ -498,7 +498,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     Rule = true
                 };
                 // This help text is for a normality test item (_30430 in Part43), which Part42
-                // builds (Initialisation.ComparePairsUI.Missing.cs), between Part41 and Part43.
+                // builds (ComparePairsAnalysisControllerUIBuilder.UnivariatePlotOptionsAndNormalityTests.cs), between Part41 and Part43.
                 _30432 = new IxmeRa.Stdlib.FormattedStringDefinition()
                 {
                     StringOnly = "Test if the distribution is normal.\r\n\r\nA powerful test that detects most departures from normality when the sample size ≤ 5000."

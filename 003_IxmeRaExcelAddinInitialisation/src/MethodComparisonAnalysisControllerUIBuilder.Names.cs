@@ -5,7 +5,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
         /// <summary>
         /// Part130-149 (MethodComparisonAnalysisControllerUIBuilder.DescriptivesAndFitElements.cs) build the rest of the Descriptives panel and the start of the
         /// Fit Y on X panel under names of their own, and Part31-41 build some definitions under names
-        /// (MethodComparisonAnalysisController.UI.cs). Here each name a part reads but no part assigns stands
+        /// (MethodComparisonAnalysisControllerUIBuilder.DescriptivesAndFitDefinitions.cs). Here each name a part reads but no part assigns stands
         /// for the object the numbered parts build in the same place of the definition tree (same VariableId,
         /// same ValueBinding), and each numbered field the later parts read stands for the object built under
         /// a name. Read-only: nothing assigns these.
