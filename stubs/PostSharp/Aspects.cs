@@ -1,5 +1,5 @@
 // Stand-in for PostSharp's aspect types (the library is not served by any registry), written from
-// the way 005_IxmeRa/src/Stdlib/Attributes.cs uses them. Nothing weaves these aspects into the
+// the way IxmeRaStdlib/src/Stdlib/Attributes.cs uses them. Nothing weaves these aspects into the
 // methods they mark: they are plain attributes, so OnEntry/OnExit/OnInvoke only run when code
 // calls them directly.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for PostSharp's aspect serialisation types (the library is not served by any registry),
-// written from the way 005_IxmeRa/src/Stdlib/Attributes.cs uses them. Nothing weaves or serialises
+// written from the way IxmeRaStdlib/src/Stdlib/Attributes.cs uses them. Nothing weaves or serialises
 // aspects at build time; these types only let the aspects' serialisers compile and be called.
 using System;
 using System.Collections.Generic;

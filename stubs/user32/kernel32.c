@@ -1,6 +1,6 @@
 /*
  * Stand-in for kernel32, the Windows base library, which does not exist outside Windows; only the
- * functions IxmeRa.StdLib (005_IxmeRa/src/Stdlib/W32/Kernel.cs) declares and the add-in calls:
+ * functions IxmeRa.StdLib (IxmeRaStdlib/src/Stdlib/W32/Kernel.cs) declares and the add-in calls:
  *  - GetCurrentThreadId gives the calling thread's kernel id, the id the user32 stand-in's
  *    GetWindowThreadProcessId gives for the same thread;
  *  - OutputDebugString writes to the debugger; with no debugger attached (always the case

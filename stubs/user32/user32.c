@@ -1,6 +1,6 @@
 /*
  * Stand-in for user32, the Windows windowing library, which does not exist outside Windows.
- * IxmeRa.StdLib (005_IxmeRa/src/Stdlib/W32/User.cs) calls these functions; under Mono the
+ * IxmeRa.StdLib (IxmeRaStdlib/src/Stdlib/W32/User.cs) calls these functions; under Mono the
  * windows are run by Mono's own WinForms, which keeps no user32 state (User.SendMessage hands
  * messages to the WinForms controls itself outside Windows, so it is not here). Each function
  * does the plain thing for a window it knows nothing more about:

@@ -5,7 +5,7 @@ namespace IxmeRa.Services.Properties {
     /// The settings of the licence layer: the URL of the licence server's web service
     /// (WebServices.LicenceServices). It is an application setting, so the program that hosts the
     /// layer names it in its own configuration (IxmeRa.Services.Utility.exe.config, from
-    /// 004_IxmeRaServicesUtility/src/App.config); the default is the licence server's address.
+    /// IxmeRaServicesUtility/src/App.config); the default is the licence server's address.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {

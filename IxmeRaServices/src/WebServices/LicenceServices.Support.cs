@@ -3,7 +3,7 @@ namespace IxmeRa.Services.WebServices {
     
     /// <summary>
     /// The support call of the same web service: the one the trouble-shooter's Send to support
-    /// makes (006_IxmeRa/src/TroubleShooter/WebServices), which hands a report's text to the Ixmera
+    /// makes (IxmeRaTroubleShooter/src/TroubleShooter/WebServices), which hands a report's text to the Ixmera
     /// server. FeedbackDialog sends through it.
     /// </summary>
     public partial class LicenceServices {

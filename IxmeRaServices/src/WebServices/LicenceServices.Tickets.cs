@@ -3,7 +3,7 @@ namespace IxmeRa.Services.WebServices {
     
     /// <summary>
     /// The support tickets of the same web service, as the admin web service of the add-in has them
-    /// (002_IxmeRaExcelAddin/src/AdminWebServices): the tickets filed for an issue, and the workbook
+    /// (IxmeRaExcelAddin/src/AdminWebServices): the tickets filed for an issue, and the workbook
     /// and analysis state a ticket's report was sent with. The add-in's debug commands Fetch Ticket
     /// and Rerun Issues read them.
     /// </summary>

@@ -8,7 +8,7 @@ namespace IxmeRa.Services.WebServices {
     
     /// <summary>
     /// The licence server's web service, the SOAP service the admin web service of the add-in also
-    /// lives on (002_IxmeRaExcelAddin/src/AdminWebServices): the licence calls of LicenceManager.
+    /// lives on (IxmeRaExcelAddin/src/AdminWebServices): the licence calls of LicenceManager.
     /// Each answers with the licence record or state the server issues, or fails with a SOAP fault
     /// whose message says why. The URL is the setting IxmeRa_Services_WebServices_LicenceServices.
     /// </summary>

@@ -1,4 +1,4 @@
-// Left out of the build: AutoStartChecks is built from 006_IxmeRa/src/AddinChecks/AutoStartChecks.cs.
+// Left out of the build: AutoStartChecks is built from IxmeRaTroubleShooter/src/AddinChecks/AutoStartChecks.cs.
 using Microsoft.Win32;
 
 namespace IxmeRa.AddinChecks

@@ -3,7 +3,7 @@ namespace IxmeRa.ExcelAddin.Properties {
     
     /// <summary>
     /// The trouble-shooter's copy of the one add-in setting that the admin web-service proxy it
-    /// builds (002_IxmeRaExcelAddin/src/AdminWebServices) reads: the service URL. The add-in's own
+    /// builds (IxmeRaExcelAddin/src/AdminWebServices) reads: the service URL. The add-in's own
     /// Settings (002/src/Properties/Settings.Designer.cs) holds its other settings and needs the
     /// add-in's assemblies; it is built with the add-in. The value comes from
     /// IxmeRa.TroubleShooter.exe.config (src/TroubleShooter/App.config), which points at the
