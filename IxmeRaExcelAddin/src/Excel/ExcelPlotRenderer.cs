@@ -2211,7 +2211,7 @@ namespace IxmeRa.ExcelAddin.Excel
                     // styled series
 
                     ApplyPointStyles(
-                        i, null, null, null, i => ab[i] == null ? null : ab[i].FillStyle, i => ab[i] == null ? null : ab[i].Label, null, null,
+                        i, null, null, null, i => ab[i]?.FillStyle, i => ab[i]?.Label, null, null,
                         FillStyle, _series);
 
                     Renderer.Chart.HasXSecondaryAxis = true;

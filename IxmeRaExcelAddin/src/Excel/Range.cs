@@ -886,13 +886,7 @@ namespace IxmeRa.ExcelAddin.Excel
         public bool IsHidden
         {
             get { return RowHeight == 0; }
-            set
-            {
-                if (value)
-                    RowHeight = 0;
-                else
-                    using (LCID.Set()) { _range.EntireRow.Hidden = false; }
-            }
+            set { using (LCID.Set()) { _range.EntireRow.Hidden = value; } }
         }
 
         public bool IsAllMerged

@@ -35,7 +35,6 @@ namespace IxmeRa.Stdlib {
 			}
 			
 		public static IEnumerable<Thread> IterateAll() {
-			// Change-during-iteration is exception
 			Thread[] snapshot;
 			lock (_all) {
 				CleanUpUnused();
