@@ -88,6 +88,14 @@ namespace IxmeRa.ExcelAddin.Tests
         }
 
         [Fact]
+        public void ColumnsRangeEndsAtItsLastColumn()
+        {
+            var sheet = _excel.OpenCsv("columns", "a,b,c\n1,2,3\n");
+
+            Assert.Equal(3, sheet.Columns(1, 3).ColumnCount);
+        }
+
+        [Fact]
         public void ValuesAndNumberFormatAreWritten()
         {
             var sheet = _excel.OpenCsv("written", "x\n");

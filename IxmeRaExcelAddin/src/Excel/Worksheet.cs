@@ -370,16 +370,14 @@ namespace IxmeRa.ExcelAddin.Excel
 
             using (LCID.Set())
             {
-                // Starts at column A and moves right by from - 1, then widens by to - from. When
-                // to is not greater than from, a single column is returned. Values of from below 2
-                // stay at column A.
+                // Starts at column A and moves right by from - 1, then widens to to - from + 1
+                // columns. When to is not greater than from, a single column is returned. Values
+                // of from below 2 stay at column A.
                 range = _worksheet.Range["A:A"];
                 if (from > 1)
                     range = range.Offset[0, from - 1];
-                // This follows the code as it stands: Resize with to - from gives from..to - 1, so
-                // Columns(1,3) yields A:B, not the A:C the summary describes.
                 if (to > from)
-                    range = range.Resize[Type.Missing, to - from];
+                    range = range.Resize[Type.Missing, to - from + 1];
                 return new Range(range);
             }
         }
