@@ -45,6 +45,9 @@ public class RibbonBoxControl: RibbonControl
 		xml.AppendAttribute("id", FormattedId);
 		// Only Vertical gives a vertical box; any other layout gives a horizontal one.
 		xml.AppendAttribute("boxStyle", Definition.Layout == RibbonBox.Layouts.Vertical? "vertical" : "horizontal");
+		if (HasVisible) {
+			xml.AppendAttribute("getVisible", "Ribbon_GetVisible");
+		}
 
 		// Children are created once, on the first render.
 		if (!this.HasChildren && Definition.Items != null) {

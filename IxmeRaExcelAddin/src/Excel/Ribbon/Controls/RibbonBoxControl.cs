@@ -40,6 +40,9 @@ namespace IxmeRa.ExcelAddin.Excel.Ribbon.Controls
 				   xml.AppendAttribute("boxStyle", "vertical");
 			else xml.AppendAttribute("boxStyle", "horizontal");            
 
+			if (HasVisible)
+				xml.AppendAttribute("getVisible", "IxmeRaRibbon_GetVisible");
+
             // Child controls are created from the definition only on the first render; later
             // renders reuse them so they are not duplicated.
             if (!HasChildren && Definition.Items != null)
