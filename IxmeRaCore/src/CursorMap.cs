@@ -147,10 +147,10 @@ namespace IxmeRa.Core
             if (sortGenericMethod == null)
                 sortGenericMethod = typeof(CursorMap).GetMethod("SortGeneric", BindingFlags.Instance | BindingFlags.NonPublic);
             // Finds the element type through the IValues<T> interface, so that SortGeneric
-            // compares typed values rather than objects. If no such interface exists, the runtime
-            // type itself is used as T.
+            // compares typed values rather than objects. If no such interface exists, the values'
+            // element Type is used as T.
             Type valuesInterface = values.GetType().GetInterfaces().FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IValues<>));
-            MethodInfo g = sortGenericMethod.MakeGenericMethod(valuesInterface != null ? valuesInterface.GetGenericArguments()[0] : values.GetType());
+            MethodInfo g = sortGenericMethod.MakeGenericMethod(valuesInterface != null ? valuesInterface.GetGenericArguments()[0] : values.Type);
             g.Invoke(this, new object[] { values });
         }
 

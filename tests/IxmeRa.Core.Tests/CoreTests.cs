@@ -125,6 +125,14 @@ namespace IxmeRa.Core.Tests
         }
 
         [Fact]
+        public void ACursorMapSortsByValuesOfAnUnstatedType()
+        {
+            var order = new CursorMap(ds.Hierarchy) { Valid() };
+            order.Sort(weight.Values);
+            Assert.Equal(new[] { 1, 6, 0, 4, 7, 3, 5 }, Indexes(order));
+        }
+
+        [Fact]
         public void FrequenciesCountCodingsOfTheSelectedCases()
         {
             var frequencies = new Frequencies(group.Values.For(Valid()));
