@@ -24,11 +24,13 @@ namespace IxmeRa.Core
 
         public override IEnumerable<Cursor> Iterate(Cursor c)
         {
-            CursorIndex.Converter converter = null;
+            CursorIndex.Converter converter = null, converterMapping = null;
             foreach (var ciBase in _cursorsBase.Iterate(c))
             {
-                // One converter is shared by ref across every case of this pass.
-                var ciFreq = ciBase.ConvertIndexTo(Frequencies.Hierarchy, ref converter);
+                // One converter is shared by ref across every case of this pass. With a mapping,
+                // the case is first mapped into the mapping's base hierarchy, where the
+                // frequencies lie.
+                var ciFreq = (Mapping == null ? ciBase : new Cursor(Mapping.HierarchyBase, Mapping.Map(ciBase.ConvertIndexTo(Mapping.WithinCellHierarchy, ref converterMapping)))).ConvertIndexTo(Frequencies.Hierarchy, ref converter);
                 // This is a double. A value of 2.5 yields the case three times, because 2.5, 1.5
                 // and 0.5 all pass the test. Zero or a negative value never yields it.
                 var additionalLoops = Frequencies[ciFreq];

@@ -133,6 +133,17 @@ namespace IxmeRa.Core.Tests
         }
 
         [Fact]
+        public void FrequenciesOfTheBaseCasesRepeatTheMappedCells()
+        {
+            // The cases grouped by Group; the cursors run over the cells and their cases in a
+            // hierarchy of their own, so only the mapping leads back to the cases.
+            var mapping = new Mapping(new Hierarchy { group.Values.ToDimension(ds.Hierarchy.Cursors) }, ds.Hierarchy.Cursors, group.Values);
+            var cells = new Hierarchy { mapping.WithinCellHierarchy.Dimensions };
+            var counts = new Values<double>(ds.Hierarchy, new double[] { 1, 2, 1, 1, 1, 3, 1, 1 });
+            Assert.Equal(11, cells.Cursors.WithFrequencies(counts, mapping).Count());
+        }
+
+        [Fact]
         public void FrequenciesCountCodingsOfTheSelectedCases()
         {
             var frequencies = new Frequencies(group.Values.For(Valid()));
