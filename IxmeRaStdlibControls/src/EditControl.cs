@@ -105,10 +105,7 @@ public class EditControl : Elegant.Ui.TextBox
             // Dump the selection and paint the new text      
             base.Invalidate();
             
-            // TextEdited is raised only for an actual change, though OnTextChanged may already
-            // have raised it while the text was set.
-            if (oldText != base.Text)
-                OnTextEdited(EventArgs.Empty);
+            // Setting the text has raised TextEdited through OnTextChanged if it really changed.
         }
     }
 

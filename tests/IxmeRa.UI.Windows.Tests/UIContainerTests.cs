@@ -213,6 +213,17 @@ namespace IxmeRa.UI.Windows.Tests
         }
 
         [Fact]
+        public void TypingIntoAnEditRaisesTextEditedOnce()
+        {
+            var edit = new EditControl();
+            int edits = 0;
+            edit.TextEdited += (sender, e) => edits++;
+            edit.SetSelectedText("a");
+            Assert.Equal("a", edit.Text);
+            Assert.Equal(1, edits);
+        }
+
+        [Fact]
         public void LayoutsPlaceTheirChildrenInOrder()
         {
             // Under Mono a combo box loses its place when its window is made; lay out again.

@@ -137,11 +137,8 @@ namespace IxmeRa.UI.Windows.Controls
                 // ask to repaint
                 this.Invalidate();
 
-                // TextEdited is raised only when the text really changed.
-                if (strOldText != Text)
-                {
-                    OnTextEdited(EventArgs.Empty);
-                }
+                // Setting Text has raised TextEdited through OnTextChanged if the text really
+                // changed.
  	        }
 
         }
