@@ -267,5 +267,35 @@ namespace IxmeRa.UI.Windows.Tests
             grid.MoveSelectedRowsDown();
             Assert.Equal(new double[] { 3, 1, 2 }, new[] { _settings.Rows[0].Weight, _settings.Rows[1].Weight, _settings.Rows[2].Weight });
         }
+
+        public class Flagged
+        {
+            public object Value { get; set; }
+        }
+
+        class CheckboxColumn : Controls.Grids.Columns.CheckboxDataGridColumn
+        {
+            public string Text(int row)
+            {
+                return GetValue(new GridControl.Cell.Reference(0, row), GridControl.Cell.GetValueTypes.FullPrecision);
+            }
+
+            public void PressSpace(int row)
+            {
+                StartEdit(new GridControl.Cell.Range(new GridControl.Cell.Reference(0, row)), null, " ", GridControl.Cell.StartEditWith.Keypress, Point.Empty, Keys.Space);
+            }
+        }
+
+        [Fact]
+        public void CheckboxColumnReadsCellsOfOtherTypes()
+        {
+            var grid = new DataGridControl();
+            var column = new CheckboxColumn { DataMember = "Value" };
+            grid.AddColumn(column);
+            grid.DataSource = new BindingList<Flagged> { new Flagged { Value = "True" }, new Flagged { Value = 0 } };
+            Assert.Equal(new[] { "True", "False" }, new[] { column.Text(0), column.Text(1) });
+            column.PressSpace(0);
+            Assert.Equal("False", column.Text(0));
+        }
     }
 }

@@ -176,8 +176,9 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
         }
 
 		/// <summary>
-		/// Non-bool values go through a TypeConverter, which is cached from the first such value
-		/// and reused for later ones.
+		/// Non-bool values go through the TypeConverter of their own type, as cells may hold values
+		/// of differing types; one that cannot convert to bool, such as a string's, leaves the value
+		/// to the bool converter, which reads "True" and "False".
 		/// </summary>
 		private bool ConvertToBool(object o)
 		{
@@ -186,12 +187,9 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 				return (bool) o;
 			}
 
-			if (tc == null)
-			{
-				tc = TypeDescriptor.GetConverter(o);
-			}
+			tc = TypeDescriptor.GetConverter(o);
 
-			return (bool) tc.ConvertTo(o, typeof(bool));
+			return (bool) (tc.CanConvertTo(typeof(bool)) ? tc.ConvertTo(o, typeof(bool)) : TypeDescriptor.GetConverter(typeof(bool)).ConvertFrom(o));
 		}
 
 		protected internal override void PaintHeader(System.Drawing.Graphics g, HeaderState hs)
@@ -274,8 +272,8 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 		{
 			if (!IsReadOnly(Grid[rg.Row]))
 			{
-				// The cast assumes the cell holds a bool; any other type throws here.
-				SetValue(rg, !(bool)GetValue(rg) , false);
+				// A cell of another type is read as ConvertToBool reads it and gets a bool back.
+				SetValue(rg, !ConvertToBool(GetValue(rg)) , false);
 				Grid.Invalidate(rg);
 			}
 		}
