@@ -248,15 +248,15 @@ namespace Persistence
 
 			public void StoreMemberValues()
 			{
-				// Runs once: the flag turns off after the first pass, which also stops endless
+				// Runs once: the flag turns off before the first pass, which also stops endless
 				// recursion through circular references in GetUnderlyingValue.
 				if (_storeMemberValues)
 				{
+					_storeMemberValues = false;
 					foreach (var mv in _members.Values)
 					{
 						mv.Store();
 					}
-					_storeMemberValues = false;
 				}
 			}
 
