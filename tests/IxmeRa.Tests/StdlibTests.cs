@@ -165,6 +165,23 @@ namespace IxmeRa.Tests
             // An object member records its value's type by name, here a type of the library itself.
             Assert.Equal(Format.PercentDP1, restored.Shown);
         }
+
+        [Fact]
+        public void StringWrappedInQuotesWithDoubledQuotesReadsBackUnchanged()
+        {
+            var saved = new Settings { Name = "\"say \"\"hi\"\"\"" };
+            var xml = new StringWriter();
+            using (XMLPersistentStorage storage = XMLPersistentStorage.Create(xml, "Settings", 1))
+                storage.Serialize(saved);
+
+            Settings restored;
+            using (XMLPersistentStorage storage = XMLPersistentStorage.Open(new StringReader(xml.ToString()), "Settings"))
+                restored = storage.Deserialize<Settings>();
+
+            Assert.Equal(saved.Name, restored.Name);
+            // The unquoted form the user's defaults keep reads back unchanged too.
+            Assert.Equal(saved.Name, XMLPersistentStorage.ParseSimpleValue(typeof(string), XMLPersistentStorage.ValueAsString(saved.Name, false), false));
+        }
     }
 
     public class FormatTests

@@ -674,7 +674,10 @@ namespace Persistence
             }
             else
             {
-                xmlwriter.WriteString(ValueOrRefAsString(o, false, forwardReference));
+                // A string the reader would strip or collapse (wrapped in quotes, or holding two
+                // quotes in a row) is written quoted, so it reads back unchanged.
+                string str = o as string;
+                xmlwriter.WriteString(ValueOrRefAsString(o, str != null && (str.Contains("\"\"") || str.StripQuotes() != str), forwardReference));
             }
         }
 

@@ -262,13 +262,13 @@ namespace IxmeRa.Stdlib.Persistence {
 			return new XmlSyntaxException(strMessage);
 		}
 		/// <summary>
-		/// Returns null for a null string or a type this method does not handle. A doubled quote ""
-		/// is turned back into a single quote.
+		/// Returns null for a null string or a type this method does not handle. When quotes are
+		/// stripped, a doubled quote "" is turned back into a single quote.
 		/// </summary>
 		static public object ParseSimpleValue(Type t, string strValue, bool fStripQuotes) {
 			if (strValue != null && IsSimpleValue(t)) {
 				string strSanitised = fStripQuotes ? StringHelpers.StripQuotes(strValue) : strValue;
-				strSanitised = strSanitised.Replace("\"\"", "\"");
+				if (fStripQuotes) { strSanitised = strSanitised.Replace("\"\"", "\""); }
 				// For an object-typed value, a leading quote marks a string. Any other text is
 				// parsed as a double.
 				if (t == typeof(string) || (t == typeof(object) && strValue.StartsWith("\""))) {
@@ -379,7 +379,10 @@ namespace IxmeRa.Stdlib.Persistence {
 						WriteReference((PersistentObject)o);
 					}
 				} else {
-					xmlwriter.WriteString(ValueOrRefAsString(o, false, forwardReference));
+					// A string the reader would strip or collapse (wrapped in quotes, or holding two
+					// quotes in a row) is written quoted, so it reads back unchanged.
+					string str = o as string;
+					xmlwriter.WriteString(ValueOrRefAsString(o, str != null && (str.Contains("\"\"") || StringHelpers.StripQuotes(str) != str), forwardReference));
 				}
 			}
 		}
