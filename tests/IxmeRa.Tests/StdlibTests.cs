@@ -184,6 +184,19 @@ namespace IxmeRa.Tests
         }
     }
 
+    public class TrackedThreadTests
+    {
+        [Fact]
+        public void ThreadNotYetStartedStaysTrackedWhenAnotherIsConstructed()
+        {
+            var first = new TrackedThread("first", () => { });
+            new TrackedThread("second", () => { }).Start();
+
+            Assert.Contains(first.Thread, TrackedThread.IterateAll());
+            first.Start();
+        }
+    }
+
     public class FormatTests
     {
         [Fact]

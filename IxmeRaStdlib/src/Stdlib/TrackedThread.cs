@@ -22,9 +22,8 @@ namespace IxmeRa.Stdlib {
 			CleanUpUnused();
 			
 			Thread = new Thread(ts) { Name=name };
-			// Not yet started, but it counts as tracked at once; CleanUpUnused removes threads
-			// that are not alive, so a thread that is never started is dropped by the next
-			// cleanup.
+			// Not yet started, but it counts as tracked at once; CleanUpUnused removes only threads
+			// that have run and finished, so it stays tracked until then.
 			_all.Add(Thread);
 			}
 			}
@@ -48,7 +47,7 @@ namespace IxmeRa.Stdlib {
 			}
 			
 		static void CleanUpUnused() {
-			_all.RemoveAll(t => !t.IsAlive);
+			_all.RemoveAll(t => !t.IsAlive && (t.ThreadState & ThreadState.Unstarted) == 0);
 			}
 
 		public void Start() 	{			Thread.Start();		}

@@ -39,8 +39,8 @@ namespace IxmeRa.Stdlib
 				_addExecutingThread = false;
 				CollectionHelpers.AddOnce(_all, Thread.CurrentThread);
 			}
-			// Threads that are not yet started also have IsAlive false, so an unstarted _Thread is
-			// removed by the next cleanup.
+			// Threads that are not yet started also have IsAlive false; the cleanup keeps them, so an
+			// unstarted _Thread stays tracked.
 			CleanUpUnused();
 
 			
@@ -84,7 +84,7 @@ namespace IxmeRa.Stdlib
 		
 		private static void CleanUpUnused()
 		{
-			_all.RemoveAll(t => !t.IsAlive);
+			_all.RemoveAll(t => !t.IsAlive && (t.ThreadState & ThreadState.Unstarted) == 0);
 		}
 		
 		/// <summary>
