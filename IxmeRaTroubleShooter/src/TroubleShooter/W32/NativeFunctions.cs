@@ -394,7 +394,7 @@ namespace IxmeRa.TroubleShooter.W32 {
 		HRESULT SetAdvise(uint aspects, uint ADVF, IAdviseSink pAdvSink);
 		
 		[PreserveSig]
-		HRESULT GetAdvise([MarshalAs(UnmanagedType.LPArray)] out int[] paspects, [MarshalAs(UnmanagedType.LPArray)] out int[] advf, [MarshalAs(UnmanagedType.LPArray)] out IAdviseSink[] pAdvSink);
+		HRESULT GetAdvise(out int paspects, out int advf, out IAdviseSink pAdvSink);
 	}
 
 
