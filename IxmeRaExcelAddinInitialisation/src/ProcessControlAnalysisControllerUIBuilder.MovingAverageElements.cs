@@ -111,11 +111,11 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 builder._61713 = alignLayout;
                 _61772 = new IxmeRa.UI.Windows.Elements.SeparatorElement(_60254, null);
                 _61780 = new IxmeRa.Stdlib.PropertyExpression(_61487, _61782);
-                _61785 = new IxmeRa.Stdlib.ValueExpression(null, ShewhartPlotRulesTypes.ShowOnlyOutOfControl);
+                _61785 = new IxmeRa.Stdlib.ValueExpression(null, ShewhartPlotRulesTypes.Custom);
                 // This condition shows the first rules grid only when the property read through
-                // _61780 equals ShowOnlyOutOfControl; the grid built in Part159 takes it as its
+                // _61780 equals Custom; the grid built in Part159 takes it as its
                 // visibility condition.
-                _61777 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61487, IxmeRa.Stdlib.Expression.Operators.Is, _61780, _61785);
+                _61777 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61487, IxmeRa.Stdlib.Expression.Operators.Equals, _61780, _61785);
             }
             internal void Part158()
             {
@@ -141,7 +141,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // The second grid is shown under the opposite condition to the first (IsNot
                 // against the same property expression _61780), so exactly one of the two rule
                 // grids is visible for any value of that property.
-                _61808 = new IxmeRa.Stdlib.ValueExpression(null, ShewhartPlotRulesTypes.ShowOnlyOutOfControl);
+                _61808 = new IxmeRa.Stdlib.ValueExpression(null, ShewhartPlotRulesTypes.Custom);
                 _61805 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61487, IxmeRa.Stdlib.Expression.Operators.IsNot, _61780, _61808);
                 _61810 = new IxmeRa.UI.Windows.Elements.GridElement.ColumnDefinition(_60270, null, null);
             }

@@ -275,13 +275,12 @@ namespace IxmeRa.ExcelAddin.Initialisation
             }
 
             /// <summary>
-            /// Rules-type value 5 is the custom case; the grid that follows is visible only while
-            /// the rules type equals 5, and a second grid only while it does not, so exactly one of
-            /// the two grids shows at a time.
+            /// The grid that follows is visible only while the rules type is Custom, and a second
+            /// grid only while it is not, so exactly one of the two grids shows at a time.
             /// </summary>
             internal void Part240()
             {
-                _63000 = new Stdlib.ValueExpression( null, (Analyses.ProcessControl.ShewhartPlotRulesTypes) 5 );
+                _63000 = new Stdlib.ValueExpression( null, Analyses.ProcessControl.ShewhartPlotRulesTypes.Custom );
                 _62992 = new Stdlib.BinaryOperatorExpression( _62815, Stdlib.Expression.Operators.ValueEquals, _62995, _63000 );
                 _63003 = new Stdlib.PropertyExpression( _62815, _63005 );
                 _63007 = new UI.Windows.Elements.GridElement.ColumnDefinition( _61122, null, null );
@@ -294,7 +293,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _63013 = new UI.Windows.Elements.GridElement.ColumnDefinition( _61128, null, null );
                 _63015 = new UI.Windows.Elements.GridElement.ColumnDefinition( _61130, null, null );
                 UI.Windows.Elements.GridElement _a;
-                // Visible only when the rules type equals 5; bound to _63003 and given five
+                // Visible only when the rules type is Custom; bound to _63003 and given five
                 // columns.
                 _62989 = _a = new UI.Windows.Elements.GridElement( _61120, _62992, null, _63003, null, null, null, null, null, null );
                 _a.Columns = new UI.Windows.Elements.GridElement.ColumnDefinition[] {
@@ -304,13 +303,13 @@ namespace IxmeRa.ExcelAddin.Initialisation
                     _63013,
                     _63015
                 };
-                _63023 = new Stdlib.ValueExpression( null, (Analyses.ProcessControl.ShewhartPlotRulesTypes) 5 );
+                _63023 = new Stdlib.ValueExpression( null, Analyses.ProcessControl.ShewhartPlotRulesTypes.Custom );
             }
 
             internal void Part242()
             {
-                // Must test the same property (_62995) and the same value 5 as the equality in
-                // Part240, otherwise both grids could show at once or neither would show.
+                // Must test the same property (_62995) and the same value Custom as the equality
+                // in Part240, otherwise both grids could show at once or neither would show.
                 _63020 = new Stdlib.BinaryOperatorExpression( _62815, Stdlib.Expression.Operators.NotEquals, _62995, _63023 );
                 _63025 = new UI.Windows.Elements.GridElement.ColumnDefinition( _61134, null, null );
                 _63027 = new UI.Windows.Elements.GridElement.ColumnDefinition( _61136, null, null );

@@ -252,5 +252,26 @@ namespace IxmeRa.ExcelAddin.Tests
             ui.Dispose();
             pane.Dispose();
         }
+
+        [Fact]
+        public void CustomRulesShowTheEditableRulesGridAlone()
+        {
+            Worksheet sheet;
+            var variable = Analyse("spccustompane", Csv("Diameter", 10, 12, 11, 13, 9), d => ProcessControlAnalysisController.CreateShewhartPlot(d, VariableControlChartTask.ShewhartTask.Types.IMR), out sheet);
+            var attribute = Analyse("spccustomattr", Csv("Defective", 2, 3, 1, 4), d => ProcessControlAnalysisController.CreateAttributeShewhartPlot(d, AttributeControlChartTask.ShewhartPlotTask.Types.P), out sheet);
+            attribute.Controller.ConstantSize = 50;
+            // The ribbon's custom rules: of the two rules grids only the one whose run and sigma can be edited shows.
+            variable.AnalysisVariable.ApplyAdvancedRules(ShewhartPlotRulesTypes.AllPlotRules);
+            attribute.AnalysisAttribute.ApplyAdvancedRules(ShewhartPlotRulesTypes.Custom);
+            foreach (var analysis in new[] { variable, attribute })
+                using (var pane = new System.Windows.Forms.Control())
+                using (var ui = AddinParts.OpenPane(analysis, pane))
+                {
+                    Func<IxmeRa.UI.Windows.Element, System.Collections.Generic.IEnumerable<IxmeRa.UI.Windows.Element>> all = null;
+                    all = e => new[] { e }.Concat((e as IxmeRa.UI.Windows.Layouts.LayoutElement ?? Enumerable.Empty<IxmeRa.UI.Windows.Element>()).SelectMany(all));
+                    var grids = ui.Panels.SelectMany(all).OfType<IxmeRa.UI.Windows.Elements.GridElement>().Where(g => g.Definition.ValueBinding == "Rules" && g.IsVisibleConsideringParentVisibility).ToList();
+                    Assert.False(Assert.Single(grids).Definition.ColumnsDefinition.Single(c => c.Title == "Run").ReadOnly);
+                }
+        }
     }
 }
