@@ -132,6 +132,13 @@ namespace IxmeRa.ExcelAddin.Tests
             Assert.Equal(new[] { 4, 0.8, 0.2 }, new[] { (double)prediction.Cutoff, prediction.Sensitivity, prediction.FPF });
             var optimal = decision.OptimalThreshold.DecisionThresholds.Single();
             Assert.Equal(new[] { 5, 0.6, 0, 0.2 }, new[] { (double)optimal.Cutoff, optimal.Sensitivity, optimal.FPF, Math.Round(optimal.Cost, 12) });
+
+            // The likelihood-ratio plot's Odds ratio box draws the diagnostic odds ratio: at 4, 4·4/(1·1) = 16.
+            analysis.ROCAnalysis.CreateDecisionPlot();
+            decision.DecisionPlot.Type = IxmeRa.Analyses.DiagnosticPerformance.ROC.DecisionTask.DecisionPlotTask.Types.LikelihoodRatio;
+            decision.DecisionPlot.ShowCombinedIndex = true;
+            var odds = decision.DecisionPlot.Plots.Single().XYs.Single(xy => xy.Label == "Odds ratio").Iterate();
+            Assert.Equal(16, odds.Single(p => p.XY.X == 4).XY.Y, 9);
         }
 
         [Fact]

@@ -44,8 +44,8 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.ROC
 
             /// <summary>
             /// Per test, the measures of its Type against the threshold: sensitivity and
-            /// specificity (with Youden's index, ShowCombinedIndex), the likelihood ratios, the
-            /// predictive values or the expected cost.
+            /// specificity (with Youden's index, ShowCombinedIndex), the likelihood ratios (with the
+            /// diagnostic odds ratio, ShowCombinedIndex), the predictive values or the expected cost.
             /// </summary>
             public IList<XYPlot> Plots
             {
@@ -71,6 +71,8 @@ namespace IxmeRa.Analyses.DiagnosticPerformance.ROC
                                 case Types.LikelihoodRatio:
                                     line("LR+", t => t.LR.Positive.Estimate);
                                     line("LR-", t => t.LR.Negative.Estimate);
+                                    if (ShowCombinedIndex)
+                                        line("Odds ratio", t => t.OR.Estimate);
                                     break;
                                 case Types.PredictiveValue:
                                     line("PV+", t => t.PV.Positive.Estimate);
