@@ -278,7 +278,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 _61935 = new IxmeRa.Stdlib.ValueExpression(null, VariableControlChartTask.MovingAverageTask.Types.Simple);
                 // True when the moving-average type is Simple; this condition controls the
                 // window-span layout built in Part170.
-                _61932 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61914, IxmeRa.Stdlib.Expression.Operators.Is, _61923, _61935);
+                _61932 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61914, IxmeRa.Stdlib.Expression.Operators.Equals, _61923, _61935);
             }
             internal void Part169()
             {
@@ -303,7 +303,7 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 // True when the type is Exponential; it controls the weighting layout assembled in
                 // Part172. Simple and Exponential are tested separately, so a third type value
                 // would hide both layouts.
-                _61956 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61914, IxmeRa.Stdlib.Expression.Operators.Is, _61923, _61959);
+                _61956 = new IxmeRa.Stdlib.BinaryOperatorExpression(_61914, IxmeRa.Stdlib.Expression.Operators.Equals, _61923, _61959);
                 _61966 = new IxmeRa.Stdlib.PropertyExpression(_61914, _61968);
                 _61963 = new IxmeRa.UI.Windows.Elements.EditNumericElement(_60360, null, null, _61966, null);
             }

@@ -273,5 +273,25 @@ namespace IxmeRa.ExcelAddin.Tests
                     Assert.False(Assert.Single(grids).Definition.ColumnsDefinition.Single(c => c.Title == "Run").ReadOnly);
                 }
         }
+
+        [Fact]
+        public void TheMovingAveragePaneShowsTheSettingOfItsType()
+        {
+            Worksheet sheet;
+            var analysis = Analyse("spcewmapane", Csv("Y", 11, 12, 9), d => ProcessControlAnalysisController.CreateMovingAveragePlot(d, VariableControlChartTask.MovingAverageTask.Types.Exponential), out sheet);
+            using (var pane = new System.Windows.Forms.Control())
+            using (var ui = AddinParts.OpenPane(analysis, pane))
+            {
+                Func<IxmeRa.UI.Windows.Element, System.Collections.Generic.IEnumerable<IxmeRa.UI.Windows.Element>> all = null;
+                all = e => new[] { e }.Concat((e as IxmeRa.UI.Windows.Layouts.LayoutElement ?? Enumerable.Empty<IxmeRa.UI.Windows.Element>()).SelectMany(all));
+                // An exponential average shows its Weight, not the Span of a simple one.
+                var definition = typeof(IxmeRa.UI.Windows.Element).GetField("_definition", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Func<IxmeRa.UI.Windows.Element, string> binding = e => (definition.GetValue(e) as IxmeRa.UI.Windows.XML.Elements.ControlDefinition)?.ValueBinding;
+                var panel = ui.Panels.Single(p => p.IsVisibleConsideringParentVisibility && all(p).Any(e => binding(e) == "Lambda"));
+                var shown = all(panel).Where(e => e.IsVisibleConsideringParentVisibility).Select(binding).ToList();
+                Assert.Contains("Lambda", shown);
+                Assert.DoesNotContain("Span", shown);
+            }
+        }
     }
 }
