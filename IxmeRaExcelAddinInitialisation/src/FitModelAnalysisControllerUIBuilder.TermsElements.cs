@@ -333,8 +333,8 @@ namespace IxmeRa.ExcelAddin.Initialisation
                 };
                 _52010 = new SeparatorElement(_50212, null);
                 _52018 = new PropertyExpression(_51386, _52020);
-                // ToString turns _52018 into a string that is passed as the first argument of the
-                // layout in Part178, scoped to _51983.
+                // ToString (Identity) reads _52018 unchanged, a boolean; it is passed as the first
+                // argument of the layout in Part178, scoped to _51983.
                 _52015 = new UnaryOperatorExpression(_51983, Expression.Operators.ToString, _52018);
             }
             
