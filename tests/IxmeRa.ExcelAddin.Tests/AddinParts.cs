@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 using IxmeRa.Analyses;
 using IxmeRa.ExcelAddin.Excel;
@@ -36,6 +37,12 @@ namespace IxmeRa.ExcelAddin.Tests
             ((ValueExpression)ui.Expression.Parent).GetDyanmicMemberValue = analysis.GetDyanmicMemberValue;
             ui.CreateInContainer(pane);
             return ui;
+        }
+
+        /// <summary>An element of a pane and, through its layouts, every element under it.</summary>
+        public static System.Collections.Generic.IEnumerable<Element> Elements(Element element)
+        {
+            return new[] { element }.Concat((element as IxmeRa.UI.Windows.Layouts.LayoutElement ?? System.Linq.Enumerable.Empty<Element>()).SelectMany(Elements));
         }
 
         /// <summary>

@@ -162,9 +162,7 @@ namespace IxmeRa.ExcelAddin.Tests
             IxmeRa.UI.Windows.UIContainer ui;
             using (var pane = new System.Windows.Forms.Control())
                 ui = AddinParts.OpenPane(analysis, pane);
-            Func<IxmeRa.UI.Windows.Element, System.Collections.Generic.IEnumerable<IxmeRa.UI.Windows.Element>> all = null;
-            all = e => new[] { e }.Concat((e as IxmeRa.UI.Windows.Layouts.LayoutElement ?? Enumerable.Empty<IxmeRa.UI.Windows.Element>()).SelectMany(all));
-            var elements = ui.Panels.SelectMany(all).ToList();
+            var elements = ui.Panels.SelectMany(AddinParts.Elements).ToList();
             var boxes = elements.OfType<IxmeRa.UI.Windows.Elements.EditNumericElement>().Where(e => new[] { "Kappa", "Gamma", "Delta", "Power" }.Contains(e.Definition.Label)).ToList();
             // Promax's power alone of the rotation parameters, under the method (shown once rotating).
             Assert.Equal(new[] { "Power" }, boxes.Where(e => e.Visible).Select(e => e.Definition.Label));

@@ -267,9 +267,7 @@ namespace IxmeRa.ExcelAddin.Tests
                 using (var pane = new System.Windows.Forms.Control())
                 using (var ui = AddinParts.OpenPane(analysis, pane))
                 {
-                    Func<IxmeRa.UI.Windows.Element, System.Collections.Generic.IEnumerable<IxmeRa.UI.Windows.Element>> all = null;
-                    all = e => new[] { e }.Concat((e as IxmeRa.UI.Windows.Layouts.LayoutElement ?? Enumerable.Empty<IxmeRa.UI.Windows.Element>()).SelectMany(all));
-                    var grids = ui.Panels.SelectMany(all).OfType<IxmeRa.UI.Windows.Elements.GridElement>().Where(g => g.Definition.ValueBinding == "Rules" && g.IsVisibleConsideringParentVisibility).ToList();
+                    var grids = ui.Panels.SelectMany(AddinParts.Elements).OfType<IxmeRa.UI.Windows.Elements.GridElement>().Where(g => g.Definition.ValueBinding == "Rules" && g.IsVisibleConsideringParentVisibility).ToList();
                     Assert.False(Assert.Single(grids).Definition.ColumnsDefinition.Single(c => c.Title == "Run").ReadOnly);
                 }
         }
@@ -282,13 +280,11 @@ namespace IxmeRa.ExcelAddin.Tests
             using (var pane = new System.Windows.Forms.Control())
             using (var ui = AddinParts.OpenPane(analysis, pane))
             {
-                Func<IxmeRa.UI.Windows.Element, System.Collections.Generic.IEnumerable<IxmeRa.UI.Windows.Element>> all = null;
-                all = e => new[] { e }.Concat((e as IxmeRa.UI.Windows.Layouts.LayoutElement ?? Enumerable.Empty<IxmeRa.UI.Windows.Element>()).SelectMany(all));
                 // An exponential average shows its Weight, not the Span of a simple one.
                 var definition = typeof(IxmeRa.UI.Windows.Element).GetField("_definition", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 Func<IxmeRa.UI.Windows.Element, string> binding = e => (definition.GetValue(e) as IxmeRa.UI.Windows.XML.Elements.ControlDefinition)?.ValueBinding;
-                var panel = ui.Panels.Single(p => p.IsVisibleConsideringParentVisibility && all(p).Any(e => binding(e) == "Lambda"));
-                var shown = all(panel).Where(e => e.IsVisibleConsideringParentVisibility).Select(binding).ToList();
+                var panel = ui.Panels.Single(p => p.IsVisibleConsideringParentVisibility && AddinParts.Elements(p).Any(e => binding(e) == "Lambda"));
+                var shown = AddinParts.Elements(panel).Where(e => e.IsVisibleConsideringParentVisibility).Select(binding).ToList();
                 Assert.Contains("Lambda", shown);
                 Assert.DoesNotContain("Span", shown);
             }
