@@ -286,6 +286,14 @@ namespace IxmeRa.UI.Windows.Tests
             }
         }
 
+        class Backstage : BackstageControl
+        {
+            public bool Press(Keys key)
+            {
+                return ProcessDialogKey(key);
+            }
+        }
+
         [Fact]
         public void CheckboxColumnReadsCellsOfOtherTypes()
         {
@@ -296,6 +304,20 @@ namespace IxmeRa.UI.Windows.Tests
             Assert.Equal(new[] { "True", "False" }, new[] { column.Text(0), column.Text(1) });
             column.PressSpace(0);
             Assert.Equal("False", column.Text(0));
+        }
+
+        [Fact]
+        public void BackstageLeavesEscapeToTheFormsCancelButton()
+        {
+            var cancel = new Button();
+            var backstage = new Backstage();
+            bool cancelled = false;
+            cancel.Click += delegate { cancelled = true; };
+            _form.Controls.Add(cancel);
+            _form.Controls.Add(backstage);
+            _form.CancelButton = cancel;
+            backstage.Press(Keys.Escape);
+            Assert.True(cancelled);
         }
     }
 }

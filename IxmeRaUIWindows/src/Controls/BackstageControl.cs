@@ -20,13 +20,13 @@ namespace IxmeRa.UI.Windows.Controls
 		protected override bool ProcessDialogKey(System.Windows.Forms.Keys keyData)
 		{
 			var k = new System.Windows.Forms.KeyEventArgs(keyData);
-			// Only an unshifted Tab is handled; true is returned for every key, so the base class
-			// never processes dialog keys here.
+			// Only an unshifted Tab is handled here; every other key goes to the base class.
 			if (k.KeyCode == System.Windows.Forms.Keys.Tab && k.Shift == false && GetNextControl(null, true) != null)
 			{
 				ActiveControl = GetNextControl(ActiveControl, true) ?? GetNextControl(null, true);
+				return true;
 			}
-			return true;
+			return base.ProcessDialogKey(keyData);
 		}
 		public bool ActivateControl(System.Windows.Forms.Control active)
 		{
