@@ -284,6 +284,11 @@ namespace IxmeRa.UI.Windows.Tests
             {
                 StartEdit(new GridControl.Cell.Range(new GridControl.Cell.Reference(0, row)), null, " ", GridControl.Cell.StartEditWith.Keypress, Point.Empty, Keys.Space);
             }
+
+            public CheckState HeaderState()
+            {
+                return OnIsHeaderChecked();
+            }
         }
 
         class Backstage : BackstageControl
@@ -304,6 +309,18 @@ namespace IxmeRa.UI.Windows.Tests
             Assert.Equal(new[] { "True", "False" }, new[] { column.Text(0), column.Text(1) });
             column.PressSpace(0);
             Assert.Equal("False", column.Text(0));
+        }
+
+        [Fact]
+        public void CheckboxColumnReadsANullCellAsFalse()
+        {
+            var grid = new DataGridControl();
+            var column = new CheckboxColumn { DataMember = "Value", ShowHeaderCheckbox = true };
+            grid.AddColumn(column);
+            grid.DataSource = new BindingList<Flagged> { new Flagged { Value = true }, new Flagged() };
+            Assert.Equal(CheckState.Indeterminate, column.HeaderState());
+            column.PressSpace(1);
+            Assert.Equal("True", column.Text(1));
         }
 
         [Fact]

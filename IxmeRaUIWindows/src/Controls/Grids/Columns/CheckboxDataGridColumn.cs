@@ -178,10 +178,16 @@ namespace IxmeRa.UI.Windows.Controls.Grids.Columns
 		/// <summary>
 		/// Non-bool values go through the TypeConverter of their own type, as cells may hold values
 		/// of differing types; one that cannot convert to bool, such as a string's, leaves the value
-		/// to the bool converter, which reads "True" and "False".
+		/// to the bool converter, which reads "True" and "False". A null value reads as false, as the
+		/// text export reads it.
 		/// </summary>
 		private bool ConvertToBool(object o)
 		{
+			if (o == null)
+			{
+				return false;
+			}
+
 			if (o is bool)
 			{
 				return (bool) o;
