@@ -42,6 +42,8 @@ namespace IxmeRa.UI.Windows.Tests
             }
 
             public bool Flag { get { return _flag; } set { _flag = value; Changed("Flag"); } }
+            public decimal Offset { get; set; } = -5;
+            public decimal Low { get; set; } = -10;
             public Methods Method { get { return _method; } set { _method = value; Changed("Method"); } }
 
             /// <summary>
@@ -88,6 +90,7 @@ namespace IxmeRa.UI.Windows.Tests
                             },
                         },
                         new EditNumericDefinition { Id = "level", Label = "Level", ValueBinding = "Level" },
+                        new EditNumericSpinDefinition { Id = "offset", Label = "Offset", ValueBinding = "Offset", MinimumBinding = "Low" },
                         new HorizontalLayoutDefinition
                         {
                             Id = "row",
@@ -210,6 +213,15 @@ namespace IxmeRa.UI.Windows.Tests
             Assert.True(edit.Validate());
             Assert.Equal(50, _settings.Level);
             Assert.IsNotType<ErrorElement>(level.NextElement);
+        }
+
+        [Fact]
+        public void SpinShowsAndStepsANegativeValueItsMinimumAllows()
+        {
+            var spin = Find<EditNumericUpDownControl>("offset");
+            Assert.Equal(-5, spin.Value);
+            spin.UpButton();
+            Assert.Equal(-4, _settings.Offset);
         }
 
         [Fact]

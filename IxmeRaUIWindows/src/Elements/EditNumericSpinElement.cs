@@ -105,13 +105,6 @@ namespace IxmeRa.UI.Windows.Elements
             EditControl = _editNumericUpDownControl;
             Add(_editNumericUpDownControl, true);
             SetScreenTip(Definition, _editNumericUpDownControl);
-            if (_valueExpression != null)
-            {
-                Bind<decimal>(_valueExpression, GetValueBinding);
-                // The write-back handler is attached only when a value expression exists, because
-                // SetValueBinding dereferences _valueExpression without a null check.
-                _editNumericUpDownControl.ValueChanged += SetValueBinding;
-            }
             if (_minimumExpression != null)
             {
                 Bind<decimal>(_minimumExpression, GetMinimumBinding);
@@ -123,6 +116,15 @@ namespace IxmeRa.UI.Windows.Elements
             if (_incrementExpression != null)
             {
                 Bind<decimal>(_incrementExpression, GetIncrementBinding);
+            }
+            // The value is bound after its limits, so that it is clamped to the bound limits and
+            // not to the control's defaults.
+            if (_valueExpression != null)
+            {
+                Bind<decimal>(_valueExpression, GetValueBinding);
+                // The write-back handler is attached only when a value expression exists, because
+                // SetValueBinding dereferences _valueExpression without a null check.
+                _editNumericUpDownControl.ValueChanged += SetValueBinding;
             }
             if (_visibleExpression != null)
             {
