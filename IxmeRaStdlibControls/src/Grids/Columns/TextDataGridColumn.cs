@@ -1,9 +1,10 @@
 using System;
-using GridControl.Cell;
+using static IxmeRa.Stdlib.Controls.Grids.GridControl.Cell;
 using Elegant.Ui;
-using DataGridControl;
+using static IxmeRa.Stdlib.Controls.Grids.DataGridControl;
 using System.Windows.Forms;
-using GridControl;
+using Control = System.Windows.Forms.Control;
+using static IxmeRa.Stdlib.Controls.Grids.GridControl;
 using System.Drawing;
 
 namespace IxmeRa.Stdlib.Controls.Grids.Columns
