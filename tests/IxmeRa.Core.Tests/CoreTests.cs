@@ -218,6 +218,16 @@ namespace IxmeRa.Core.Tests
             Assert.Equal(0, jackknife.Variance.Bias, 12);
         }
 
+        [Fact]
+        public void FrequencyWeightsCountAPairThatManyTimes()
+        {
+            // Weights 2 1 1 as x 1 1 2 3, y 2 2 4 5: means 1.75, 3.25; SPxy 4.25, SSx 2.75, SSy 6.75 over 4 - 1.
+            var m = new BivariateSampleProductMoment(new[] { 1.0, 2, 3 }, new[] { 2.0, 4, 5 }, new[] { 2.0, 1, 1 });
+            Assert.Equal(4.25 / 3, m.Covariance, 12);
+            Assert.Equal(2.75 / 3, m.V[0, 0], 12);
+            Assert.Equal(6.75 / 3, m.V[1, 1], 12);
+        }
+
         // The tests below call into the native maths library.
 
         [Fact]

@@ -105,8 +105,8 @@ namespace IxmeRa.Core.Statistics {
                 n                     += 1;
             }
 
-            // sum is the total weight, but Covariance and V still divide by the raw count n - 1,
-            // not by the weights.
+            // sum is the total weight: as frequency weights, Covariance and V divide by sum - 1,
+            // not by the raw count n - 1.
             Compute (x2, y2, xy, dx2, dy2, dxy, sum, n);
         }
 
@@ -181,16 +181,17 @@ namespace IxmeRa.Core.Statistics {
             this.SPDxy              = dxy;
             this.SPxy               = xy;
 
-            // With fewer than two items, covariance and the variances are undefined and give NaN.
-            Covariance              = n <= 1 ? double.NaN : dxy / (n - 1);
+            // With a total weight of at most one (fewer than two items when unweighted), covariance
+            // and the variances are undefined and give NaN.
+            Covariance              = sum <= 1 ? double.NaN : dxy / (sum - 1);
             // Clamping guards against rounding pushing the ratio just past ±1. When either sum of
             // squares is zero the ratio is NaN and stays NaN.
             Correlation             = Maths.Bound (dxy / Maths.Sqrt (dx2 * dy2), -1, 1);
 
             V                       = new Matrix (2, 2, 0);
-            V [0, 0]                = n <= 1 ? double.NaN : dx2 / (n - 1);
+            V [0, 0]                = sum <= 1 ? double.NaN : dx2 / (sum - 1);
             V [0,1] = V [1,0]       = Covariance;
-            V [1, 1]                = n <= 1 ? double.NaN : dy2 / (n - 1);
+            V [1, 1]                = sum <= 1 ? double.NaN : dy2 / (sum - 1);
         }
 
 
@@ -261,7 +262,7 @@ namespace IxmeRa.Core.Statistics {
 
 
         /// <summary>
-        /// SUM [(x - xmean) (y - ymean)] / (n - 1)
+        /// SUM [w (x - xmean) (y - ymean)] / (SUM w - 1); with no weights, w = 1 and SUM w = n
         /// </summary>
         public double   Covariance              { get; private set; }
 
