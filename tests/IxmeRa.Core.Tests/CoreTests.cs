@@ -157,6 +157,18 @@ namespace IxmeRa.Core.Tests
         }
 
         [Fact]
+        public void BinsHoldNoValueBelowTheirStart()
+        {
+            // 4.8 and 4.9 lie below 5, as values above the end, in no bin: 5.1 | 5.5 5.7 | 6.0 6.2, N 5.
+            var fixedBins = new Frequencies(weight.Values.For(Valid()), 5, 0.5, 3);
+            Assert.Equal(new[] { 1.0, 2.0, 2.0, 5.0 }, fixedBins.Select(bin => bin.Frequency).Concat(new[] { fixedBins.N }).ToArray());
+            // Rounded to 14 figures, the start for -299.8 - 0.1 would be -299.9, above it; chosen bins start a unit lower.
+            double min = -299.8 - 0.1, max = -296, k = 40;
+            Assert.Equal(0.1, Frequencies.DetermineBins(ref min, ref max, ref k));
+            Assert.Equal(-300, min);
+        }
+
+        [Fact]
         public void SummaryOfTheValidCases()
         {
             var summary = weight.Values.For(Valid()).Summary;

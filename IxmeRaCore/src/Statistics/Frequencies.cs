@@ -303,13 +303,16 @@ namespace IxmeRa.Core.Statistics
 
 		/// <summary>
 		/// Sets a rounded unit of about range / k, then snaps the minimum down to a multiple of
-		/// that unit. k grows until the last edge lies strictly above the maximum, and the maximum
-		/// becomes that edge. RoundSF at 14 digits keeps the edges free of binary noise.
+		/// that unit, one unit lower when the rounding lifts it above the minimum. k grows until
+		/// the last edge lies strictly above the maximum, and the maximum becomes that edge.
+		/// RoundSF at 14 digits keeps the edges free of binary noise.
 		/// </summary>
 		public static double DetermineBins(ref double minimum, ref double maximum, ref double k)
 		{
 			var units = Maths.RoundUpUnits(RoundRange(minimum, maximum) / k);
-			minimum = Maths.RoundSF(Maths.RoundDown(minimum / units) * units, 14);
+			var start = Maths.RoundSF(Maths.RoundDown(minimum / units) * units, 14);
+			// The first bin takes no value below its start, so the start may not lie above the minimum.
+			minimum = start > minimum ? Maths.RoundSF(start - units, 14) : start;
 			k = Maths.RoundUp(RoundRange(minimum, maximum) / units);
 			// Uses >= so that the maximum always falls inside a bin and is never on the closing
 			// edge.
@@ -615,7 +618,7 @@ namespace IxmeRa.Core.Statistics
 
 			public bool Contains(double d)
 			{
-				if (PreviousBin == null || d >= Start)
+				if (d >= Start)
 					return NextBin == null || NextBin.NextBin == null ? d <= End : d < End;
 				return false;
 			}
