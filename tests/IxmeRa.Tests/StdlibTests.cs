@@ -182,6 +182,23 @@ namespace IxmeRa.Tests
             // The unquoted form the user's defaults keep reads back unchanged too.
             Assert.Equal(saved.Name, XMLPersistentStorage.ParseSimpleValue(typeof(string), XMLPersistentStorage.ValueAsString(saved.Name, false), false));
         }
+
+        [Fact]
+        public void RootWrittenEarlierAsAMemberReadsBackAsThatObject()
+        {
+            var first = new Settings { Name = "first", Child = new Settings { Name = "child", Count = 2 } };
+            var xml = new StringWriter();
+            using (XMLPersistentStorage storage = XMLPersistentStorage.Create(xml, "Settings", 1))
+            { storage.Serialize(first); storage.Serialize(first.Child); }
+
+            using (XMLPersistentStorage storage = XMLPersistentStorage.Open(new StringReader(xml.ToString()), "Settings"))
+            {
+                var restored = storage.Deserialize<Settings>();
+                var second = storage.Deserialize<Settings>();
+                Assert.Same(restored.Child, second);
+                Assert.Equal(2, second.Count);
+            }
+        }
     }
 
     public class TrackedThreadTests

@@ -387,7 +387,8 @@ namespace Persistence
 			try
 			{
 				Context.Push(_oContext);
-				return AddObject(o);
+				// A root already recorded as a member of an earlier root keeps its entry.
+				return FindElseAddObject(o);
 			}
 			finally
 			{

@@ -66,7 +66,8 @@ namespace Persistence
                     // The element name carries the root object's concrete type, so no type
                     // attribute is needed; Deserialize resolves the type back from this name.
                     xmlwriter.WriteStartElement(TypeName(po.Object.GetType()));
-                    WriteElement(po, null);
+                    // A root already written, as a member of an earlier root, becomes a reference.
+                    if (!po.Complete) WriteElement(po, null); else WriteReference(po);
                     xmlwriter.WriteEndElement();
                 }
                 // Closes the root element opened in InitialiseCreateStream, so that must have run
@@ -213,7 +214,7 @@ namespace Persistence
                 // this call's new objects start.
                 int nPreStart = _map.Count;
 
-                ReadElement(PersistentStorage.LookupType(xmlreader.Name, t));
+                PersistentObject poRoot = ReadElement(PersistentStorage.LookupType(xmlreader.Name, t));
 
                 // Process each new object that was read in
                 for (int i = nPreStart; i < _map.Count; ++i)
@@ -233,9 +234,9 @@ namespace Persistence
 
                 NotifyPostRestore();
                 
-                // The first object added by this call is the root just read. If T does not match
-                // its type, the result is null.
-                return _map[nPreStart].BindProxy() as T;
+                // The root just read, or the earlier object it refers to. If T does not match its
+                // type, the result is null.
+                return poRoot.BindProxy() as T;
             }
             return default(T);
         }

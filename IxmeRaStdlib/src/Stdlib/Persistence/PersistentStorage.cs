@@ -158,8 +158,9 @@ namespace IxmeRa.Stdlib.Persistence
         }
 
         /// <summary>
-        /// PersistentVersion is set before AddObject, because member discovery reads it. The
-        /// context is popped even when AddObject throws, so the stack stays balanced.
+        /// PersistentVersion is set before FindElseAddObject, because member discovery reads it. A
+        /// root already recorded as a member of an earlier root keeps its entry. The context is
+        /// popped even when FindElseAddObject throws, so the stack stays balanced.
         /// </summary>
         protected PersistentObject SerializeRoot(object o, object _oContext, int _version)
         {
@@ -168,7 +169,7 @@ namespace IxmeRa.Stdlib.Persistence
             try
             {
                 Context.Push(_oContext);
-                return AddObject(o);
+                return FindElseAddObject(o);
             }
             finally
             {

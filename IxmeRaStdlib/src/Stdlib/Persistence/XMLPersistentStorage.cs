@@ -24,8 +24,8 @@ namespace IxmeRa.Stdlib.Persistence {
 		void IDisposable.Dispose() { Flush(); }
 		/// <summary>
 		/// Roots are buffered in alpoRoot and written only here. Shared objects therefore get their
-		/// "id" on first output, and later uses become references. If the storage is Abandoned, the
-		/// open writer is dropped without finishing the document.
+		/// "id" on first output, and later uses, a later root among them, become references. If the
+		/// storage is Abandoned, the open writer is dropped without finishing the document.
 		/// </summary>
 		public virtual void Flush() {
 			if (xmlwriter != null) {
@@ -36,7 +36,7 @@ namespace IxmeRa.Stdlib.Persistence {
 				try {
 					foreach (PersistentObject po in alpoRoot) {
 						xmlwriter.WriteStartElement(EnableTypeLookupAttribute.TypeName(po.Object.GetType()));
-						WriteElement(po, null);
+						if (!po.Complete) { WriteElement(po, null); } else { WriteReference(po); }
 						xmlwriter.WriteEndElement();
 					}
 					// This closes the root element opened in InitialiseCreateStream.
@@ -117,12 +117,12 @@ namespace IxmeRa.Stdlib.Persistence {
 				// _map keeps growing across calls, so the index of this root's first entry is
 				// recorded before reading.
 				int idxRoot = _map.Count;
-				ReadElement(null, PersistentStorage.LookupType(xmlreader.Name, typeof(T)));
+				PersistentObject po = ReadElement(null, PersistentStorage.LookupType(xmlreader.Name, typeof(T)));
 				StoreMemberValues(idxRoot);
 				Context.Pop();
 				NotifyPostRestore();
 				PostStoreMemberValues();
-				return _map[idxRoot].BindProxy() as T;
+				return po.BindProxy() as T;
 			}
 			return default(T);
 		}
