@@ -223,5 +223,13 @@ namespace IxmeRa.Tests
                 Assert.Contains("System.InvalidOperationException: theme missing", reader.ReadToEnd());
             }
         }
+
+        [Fact]
+        public void RelativePathnameOutsideABuildFolderResolvesAlongsideTheAssembly()
+        {
+            // The core library runs from an installed folder, with no bin Debug or Release part.
+            var installed = typeof(object).Assembly;
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(installed.Location), "results.txt"), FileHelpers.MakePathname("results", ".txt", installed));
+        }
     }
 }

@@ -163,7 +163,9 @@ namespace IxmeRa.Stdlib
           nBinX64Debug = IndexOfRunPath(asmScope, @"bin\x64\Release\", @"bin\Release\");
         }
 
-        // If no Debug or Release folder is found the index stays -1 and Substring throws.
+        // With no Debug or Release folder, as in an installed copy, relative names resolve against
+        // the assembly's own folder.
+        if (nBinX64Debug < 0) nBinX64Debug = asmScope.Location.Length - Path.GetFileName(asmScope.Location).Length;
         strPathname = asmScope.Location.Substring(0, nBinX64Debug) + strFilenameResults;
 
         // The lowered extension is compared case-sensitively, so a name ending in upper case still
