@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.Remoting.Lifetime;
 using System.Windows.Forms;
+using IxmeRa.Stdlib.Debugging;
+using IxmeRa.Stdlib.UI;
 
 namespace IxmeRa.Stdlib
 {
